@@ -1,0 +1,13 @@
+namespace Lorleno.Client.MyPredictor.Views.SimulationSection.TreatmentRulePage
+{
+    /// <summary>
+    /// Declaration order gives the values Force 0, Exclude 1 and Environment 2, so reordering
+    /// changes them.
+    /// </summary>
+    public enum RuleType
+    {
+        Force,
+        Exclude,
+        Environment
+    }
+}

@@ -1,0 +1,40 @@
+namespace Lorleno.Client.MyPredictor.Views.StrategySection.OperationalCostPage.DataObjects
+{
+    /// <summary>
+    /// Represents a "insurance" cost chart data record.
+    /// </summary>
+    public class OperationalCostChartRecord_Insurance : IChartRecord
+    {
+        /// <summary>
+        /// Keeps a reference rather than a copied figure, so each read shows the latest insurance
+        /// edit.
+        /// </summary>
+        private IOperationalCostRecord _record;
+
+        /// <summary>
+        /// Gets the label of the chart record.
+        /// </summary>
+        public string Argument
+        {
+            get { return "Insurance"; }
+        }
+
+        /// <summary>
+        /// Gets the value of the chart record.
+        /// </summary>
+        public double Value
+        {
+            // A null record is not caught by the constructor; it fails here on first read.
+            get { return _record.InsuranceCost; }
+        }
+
+        /// <summary>
+        /// Constructor.
+        /// </summary>
+        /// <param name="record">A OperationalCostRecord instance.</param>
+        public OperationalCostChartRecord_Insurance(IOperationalCostRecord record)
+        {
+            _record = record;
+        }
+    }
+}

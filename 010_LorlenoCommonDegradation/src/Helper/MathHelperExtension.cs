@@ -1,0 +1,20 @@
+using System;
+
+namespace Lorleno.Common.Degradation.Helper
+{
+    public static class MathHelperExtension
+    {
+        /// <summary>
+        /// Midpoint values round away from zero, so 2.5 gives 3, not the banker's 2.
+        /// </summary>
+        public static int RoundFormatInt(this double target)
+        {
+            return (int) Math.Round(target, MidpointRounding.AwayFromZero);
+        }
+
+        public static double RoundFormat(this double target, int fractionalDigit)
+        {
+            return Math.Round(target, fractionalDigit, MidpointRounding.AwayFromZero);
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace Lorleno.Client.CysalixEssentials.Contracts
+{
+    public class RetrieveAssetResponseContract : AEBaseResponseContract
+    {
+        public List<AssetResponseContract> Items;
+    }
+}

@@ -1,0 +1,88 @@
+using System;
+using Lorleno.Client.BusinessEntity.Predictor.Core;
+using Lorleno.Client.BusinessEntity.Base;
+using Lorleno.Common.Toolkit.Adapters;
+using Lorleno.Common.Toolkit.Utilities;
+using Lorleno.Common.Toolkit.Validation;
+using Lorleno.Client.BusinessEntity.Interfaces;
+using Lorleno.Client.BusinessEntity.Interfaces.Core;
+using Lorleno.Client.BusinessEntity.Predictor.Utilities;
+using Lorleno.Common;
+using DevExpress.Xpo;
+using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
+using Microsoft.Practices.EnterpriseLibrary.Validation;
+using Lorleno.Client.BusinessEntity.Interfaces.Settings;
+using Lorleno.Client.BusinessEntity.Predictor.Base.Settings;
+using Lorleno.Client.BusinessEntity.Interfaces.Identities;
+using Lorleno.Client.BusinessEntity.Predictor.Base.Identities;
+using Lorleno.Common.Toolkit.CommonTypes;
+
+namespace Lorleno.Client.BusinessEntity.Predictor.Base.Settings
+{
+    /// <summary>
+    /// One treatment settings record, linking a treatment identity to the template component that
+    /// owns it.
+    /// </summary>
+    [MapInheritance(MapInheritanceType.ParentTable)]
+    public abstract class TreatmentSettings : Settings, ITreatmentSettings
+    {
+        #region fields
+
+        /// <summary>
+        /// Other end of the component's treatmentSettings collection, and its only back-reference.
+        /// </summary>
+        [Association, Persistent("TemplateComponent")]
+        private TemplateComponent templateComponent;
+
+        #endregion
+
+        #region constructor
+
+        /// <summary>
+        /// Used only when the ORM loads the object; the identity and component stay as they are in
+        /// storage.
+        /// </summary>
+        protected TreatmentSettings(DevExpress.Xpo.UnitOfWork session)
+            : base(session)
+        {
+        }
+
+        /// <summary>
+        /// Requires a component; the cast to the concrete TemplateComponent throws if another
+        /// ITemplateComponent implementation is passed.
+        /// </summary>
+        protected TreatmentSettings(DevExpress.Xpo.UnitOfWork session, ITreatmentIdentity identity, ITemplateComponent templateComponent)
+            : base(session, identity)
+        {
+            if (templateComponent == null) throw new ArgumentNullException("templateComponent");
+            SetPropertyValue("templateComponent", ref this.templateComponent, (TemplateComponent)templateComponent);
+        }
+
+        #endregion
+
+        #region properties
+
+        public new ITreatmentIdentity Identity
+        {
+            // The cast is valid because the constructor accepts only an ITreatmentIdentity.
+            get { return (ITreatmentIdentity)base.Identity; }
+        }
+
+        [PersistentAlias("templateComponent")]
+        public ITemplateComponent TemplateComponent
+        {
+            get { return templateComponent; }
+        }
+
+        #endregion
+
+        #region ILorlenoPersistantObject Members
+
+        bool ILorlenoPersistentObject.IsDeleted
+        {
+            get { return IsDeleted; }
+        }
+
+        #endregion
+    }
+}

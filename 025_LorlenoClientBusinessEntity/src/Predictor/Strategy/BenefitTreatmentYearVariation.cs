@@ -1,0 +1,96 @@
+using System;
+
+using Lorleno.Client.BusinessEntity.Base;
+using Lorleno.Client.BusinessEntity.Interfaces;
+using Lorleno.Client.BusinessEntity.Interfaces.Base;
+using Lorleno.Client.BusinessEntity.Interfaces.Predictor;
+using Lorleno.Client.BusinessEntity.Interfaces.Logic;
+using Lorleno.Client.BusinessEntity.Interfaces.Logic.Constraint;
+using Lorleno.Client.BusinessEntity.Interfaces.Logic.Trigger;
+using Lorleno.Client.BusinessEntity.Interfaces.Network;
+using Lorleno.Client.BusinessEntity.Interfaces.Performance.Motion;
+using Lorleno.Client.BusinessEntity.Interfaces.Performance.Shock;
+using Lorleno.Client.BusinessEntity.Interfaces.Proxy;
+using Lorleno.Client.BusinessEntity.Interfaces.Restoration;
+using Lorleno.Client.BusinessEntity.Interfaces.Strategy;
+using Lorleno.Client.BusinessEntity.Interfaces.Utilities;
+
+
+using Lorleno.Client.BusinessEntity.Enums;
+using Lorleno.Client.BusinessEntity.Network.Proxy;
+using DevExpress.Data.Filtering;
+using DevExpress.Xpo;
+using System.Drawing.Printing;
+using Lorleno.Client.BusinessEntity.Toolkit.Utility;
+
+
+namespace Lorleno.Client.BusinessEntity.Predictor.Strategy
+{
+    /// <summary>
+    /// One persisted row per year-and-variation pair, owned by a TreatmentStrategy.
+    /// </summary>
+    public class BenefitTreatmentYearVariation : LorlenoPersistentObject, IBenefitTreatmentYearVariation
+    {
+        private TreatmentStrategy _parent;
+        private Int32 _year;
+        private double _variation;
+
+        public BenefitTreatmentYearVariation(UnitOfWork unitOfWork) : base(unitOfWork) { }
+
+        /// <summary>
+        /// XPO pairs this with the "BenefitTreatmentYearVariations" collection on TreatmentStrategy
+        /// by name, so renaming one side breaks the link.
+        /// </summary>
+        [Association("BenefitTreatmentYearVariations")]
+        public TreatmentStrategy Parent
+        {
+            get
+            {
+                return _parent;
+            }
+            set
+            {
+                // SetPropertyValue raises change notification and marks the object dirty;
+                // assigning the field directly would not be persisted.
+                SetPropertyValue<TreatmentStrategy>("Parent", ref _parent, value);
+            }
+        }
+
+        /// <summary>
+        /// Read-only view of Parent typed to the interface, so it is null whenever Parent is unset.
+        /// </summary>
+        public ITreatmentStrategy Treatment { get { return this.Parent; } }
+      
+        public Int32 Year
+        {
+            get
+            {
+                return _year;
+            }
+            set
+            {
+                base.SetPropertyValue<Int32>("Year", ref _year, value);
+            }
+        }
+
+        public double Variation
+        {
+            get
+            {
+                return _variation;
+            }
+            set
+            {
+                base.SetPropertyValue<double>("Variation", ref _variation, value);
+            }
+        }
+
+        /// <summary>
+        /// Explicit implementation exposes XPO's deleted flag through the interface. XPO defers
+        /// physical deletion, so a deleted record can still be reached until the session commits.
+        /// </summary>
+        bool ILorlenoPersistentObject.IsDeleted { get { return base.IsDeleted; } }
+
+
+    }
+}

@@ -1,0 +1,16 @@
+using Lorleno.Client.BusinessEntity.Interfaces.Identities;
+using Lorleno.Client.BusinessEntity.Interfaces.Utilities;
+using System.ComponentModel;
+
+namespace Lorleno.Client.BusinessEntity.Interfaces.Settings {
+    /// <summary>
+    /// Narrows the identity to a treatment identity.
+    /// </summary>
+    public interface ITreatmentSettings
+        : ISettings, ILorlenoPersistentObject, ISupportValidation, IDataErrorInfo, INotifyPropertyChanged {
+        /// <summary>
+        /// Gets the identity this setting corresponding to.
+        /// </summary>
+        ITreatmentIdentity Identity { get; }
+    }
+}

@@ -1,0 +1,87 @@
+using System.ComponentModel;
+
+namespace Lorleno.Common
+{
+    /// <summary>
+    /// Values are explicit and not in display order: ZeroPass is 3 so QuickPass keeps 0, and
+    /// renumbering would change any stored or cast value.
+    /// </summary>
+    public enum SimulationBehaviour
+    {
+        /// <summary>
+        /// Description text is the label shown to users, while the member name stays QuickPass for
+        /// the "Basic Pass" entry.
+        /// </summary>
+        [Description("Zero Pass")]
+        ZeroPass = 3,
+        [Description("Basic Pass")]
+        QuickPass = 0,
+        [Description("Standard Pass")]
+        StandardPass = 1,
+        [Description("Comprehensive Pass")]
+        ComprehensivePass = 2
+    }
+
+    /// <summary>
+    /// how are service indexes determined
+    /// </summary>
+    public enum ServiceIndexMethod
+    {
+        [Description("Weighted Average")]
+        WeightedAverage = 0,
+
+        [Description("Worst Value")]
+        WorstValue = 1,
+
+        [Description("Average Value")]
+        AverageValue = 2,
+
+        [Description("Best Value")]
+        BestValue = 3,
+
+        [Description("Weighted Worst User Defined")]
+        WeightedWorst = 4
+    }
+
+    /// <summary>
+    /// For Trigger Value, can you set it using the native or the service scale
+    /// </summary>
+    public enum TriggerOption
+    {
+        [Description("Native Scale")]
+        NativeScale = 0,
+
+        [Description("Service State")]
+        Score = 1
+    }
+    /// <summary>
+    /// Numbering is reversed from TriggerOption, where Score is 1 and NativeScale is 0, so the two
+    /// enums must never be cast into each other.
+    /// </summary>
+    public enum TreatmentEffectOption
+    {
+        [Description("Service State")]
+        Score = 0,
+
+        [Description("Native Scale")]
+        NativeDefect = 1
+    }
+    public enum SimulationMode
+    {
+        Full = 0,       // default
+        SmallSampling = 1
+    }
+    /// <summary>
+    /// trigger states are used when a cost is triggered or a treatment is applied
+    /// </summary>
+    public enum TriggerState
+    {
+        Inactive = 0,
+        Active = 1,
+        /// <summary>
+        /// Intermediate is 2, outside the plain inactive/active pair, so a bool cannot hold a
+        /// trigger state.
+        /// </summary>
+        Intermediate = 2
+    }
+}

@@ -1,0 +1,37 @@
+using System.Windows.Forms;
+using Cysalix.Controls.Validation.ErrorManager;
+
+namespace Lorleno.Common.Component.Sections.Validation
+{
+    public class CysalixValidationStrategy
+    {
+        private readonly ISection _section;
+        private readonly ErrorManager _errorMgr;
+        private readonly Control _targetContrl;
+
+        public CysalixValidationStrategy(ISection section, Control targetContrl, ErrorManager errMgr)
+        {
+            _section = section;
+            _errorMgr = errMgr;
+            _targetContrl = targetContrl;
+        }
+
+        /// <summary>
+        /// The result comes from the section. With an error manager, an invalid result shows the
+        /// errors window over the target's form, and a valid one closes it.
+        /// </summary>
+        public bool FinalizeValidation()
+        {
+            bool isValid = _section.Validation().IsValid;
+
+            if (_errorMgr == null) return isValid;
+
+            if (!isValid)
+                _errorMgr.ShowErrorsWindow(_targetContrl.FindForm());
+            else
+                _errorMgr.CloseErrorsWindow();
+
+            return isValid;
+        }
+    }
+}
