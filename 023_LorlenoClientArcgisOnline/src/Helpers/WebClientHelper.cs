@@ -9,6 +9,7 @@ using System.Net;
 using System.Text;
 using Lorleno.Client.ArcgisOnline.Contracts.Publish;
 using Lorleno.Client.ArcgisOnline.Contracts.Share;
+using AddToDefinitionContract = Lorleno.Client.ArcgisOnline.Contracts.Share.AddToDefinitionContract;
 
 namespace Lorleno.Client.ArcgisOnline.Helpers
 {

@@ -38,7 +38,7 @@ namespace Lorleno.Client.ArcgisOnline.Helpers
             {
                 // Parse and read errors are only logged, and default(T) is returned, so a corrupt
                 // file looks the same as a missing one.
-                Helpers.Logger.WriteException(ex);
+                Logger.WriteException(ex);
             }
 
             return document;
@@ -74,7 +74,7 @@ namespace Lorleno.Client.ArcgisOnline.Helpers
             catch (Exception ex)
             {
                 // Errors are logged and reported as false instead of being thrown.
-                Helpers.Logger.WriteException(ex);
+                Logger.WriteException(ex);
                 return false;
             }
         }

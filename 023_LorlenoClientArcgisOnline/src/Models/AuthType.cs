@@ -11,6 +11,16 @@ namespace Lorleno.Client.ArcgisOnline.Models
 		NoAuth,
 
 		[Description("Token")]
-		Token
+		Token,
+
+		// The same two types under the names the wizard and the publish page use.
+		[Description("None")]
+		None = NoAuth,
+
+		[Description("None")]
+		NoAuthentication = NoAuth,
+
+		[Description("Token")]
+		UserPassword = Token
 	}
 }
