@@ -16,6 +16,7 @@ namespace Cysalix.Licence
         public string LicenseKey { get; set; }
         public string LicenseTo { get; set; }
         public DateTime ExpireDate { get; set; }
+        public DateTime GeneratedDate { get; set; }
         public string Domain { get; set; }
         public bool SiteLicense { get; set; }
         public List<AssetCategory> AssetList { get; set; }
@@ -81,6 +82,7 @@ namespace Cysalix.Licence
 
                     LicenseTo = content.LicenseTo;
                     ExpireDate = content.ExpireDate;
+                    GeneratedDate = content.GeneratedDate;
                     Domain = content.Domain;
                     SiteLicense = content.SiteLicense;
                     // The lists are taken by reference from the deserialized object, not copied.

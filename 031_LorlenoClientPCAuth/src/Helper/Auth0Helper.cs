@@ -177,7 +177,7 @@ namespace Lorleno.Client.PCAuth.Helper
             string domain, clientId;
             switch(pcEnvType)
             {
-                case EnvType.LocalTest:
+                case EnvType.Test:
                     domain = Properties.Settings.Default.TestDomain;
                     clientId = Properties.Settings.Default.TestClientId;
                     break;
@@ -185,7 +185,7 @@ namespace Lorleno.Client.PCAuth.Helper
                     domain = Properties.Settings.Default.StagingDomain;
                     clientId = Properties.Settings.Default.StagingClientId;
                     break;
-                case EnvType.CysalixProd:
+                case EnvType.CysalixProduction:
                     domain = Properties.Settings.Default.CysalixProdDomain;
                     clientId = Properties.Settings.Default.CysalixProdClientId;
                     break;

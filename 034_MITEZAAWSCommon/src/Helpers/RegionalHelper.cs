@@ -12,11 +12,9 @@ namespace MITEZA.AWS.Common.Helpers
         {
             switch (region)
             {
-                case DataRegion.usEast1: // there is no "us-east-1" postfix
+                case DataRegion.USEast1: // there is no "us-east-1" postfix
                     return bucketName;
-                case DataRegion.apSouthEast1:
-                case DataRegion.apSouthEast2:
-                case DataRegion.euCentral1:
+                case DataRegion.APSoutheast2:
                 default:
                     return bucketName + $"-{region.GetAttribute<System.Runtime.Serialization.EnumMemberAttribute>().Value}";
             }

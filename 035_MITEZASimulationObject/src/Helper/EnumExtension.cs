@@ -6,6 +6,8 @@ using System.Reflection;
 
 namespace MITEZA.Simulation.Object.Helper
 {
+    using Enum = System.Enum;
+
     /// <summary>
     /// Helpers for validating enum values and listing them with display labels.
     /// </summary>

@@ -659,7 +659,7 @@ namespace MITEZA.Simulation.Object.Validator
                 JsonFieldNameHelper.GetJsonPropertyNames(typeof(RiskInfoContract));
 
             var riskRatingFields =
-                JsonFieldNameHelper.GetJsonPropertyNames(typeof(RiskRatingContract));
+                JsonFieldNameHelper.GetJsonPropertyNames(typeof(Implementation.Risk.RiskRatingContract));
 
             var riskSettingsFields =
                 JsonFieldNameHelper.GetJsonPropertyNames(typeof(RiskSettingContract));

@@ -1,0 +1,94 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Cysalix.Licence;
+using MyPredictor.Licence;
+using NUnit.Framework;
+
+namespace MyPredictor.Tests.Licence
+{
+    [TestFixture]
+    public class LicenceTests
+    {
+        private static LicenseBaseLoader newLoader()
+        {
+            return new LicenseBaseLoader(new ILicenseHandler[] { new DummyLicenseHandler() },
+                                         new ILicenseContent[] { new AssetIndexLicenseContent() });
+        }
+
+        private static LicenseContainer containerFor(AssetIndexLicenseContent content, int version, string signature)
+        {
+            var container = new LicenseContainer { Version = version, Signature = signature };
+            newLoader().LoadContent(container, content);
+            return container;
+        }
+
+        [Test]
+        public void LicenceFileWithUnverifiedSignatureIsRefused()
+        {
+            var content = new AssetIndexLicenseContent { LicenseTo = "Someone", ExpireDate = DateTime.Today.AddYears(1) };
+            var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".lic");
+            try
+            {
+                LicenseContainer.WriteToFile(containerFor(content, ConstantsLicense.LICENSE_HANDLER_VERSION, Convert.ToBase64String(new byte[40])), file);
+                var container = LicenseContainer.ReadFromFile(file);
+
+                Assert.IsFalse(newLoader().Verify(container));
+                Assert.IsNull(newLoader().ReadContent(container));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Test]
+        public void UnknownVersionAndMissingFileFailWithLicenseException()
+        {
+            var container = containerFor(new AssetIndexLicenseContent(), 99, "");
+
+            Assert.Throws<LicenseException>(() => newLoader().GetHandler(container));
+            Assert.IsFalse(newLoader().Verify(container));
+            Assert.Throws<LicenseException>(() => LicenseContainer.ReadFromFile(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".lic")));
+        }
+
+        [Test]
+        public void ContentReadBackKeepsItsDatesAndRights()
+        {
+            var written = new AssetIndexLicenseContent
+            {
+                LicenseTo = "Council",
+                ExpireDate = new DateTime(2030, 1, 31),
+                GeneratedDate = new DateTime(2026, 6, 1),
+                RightObjects = new PredictorRightList()
+            };
+            var read = new AssetIndexLicenseContent();
+            read.ReadFromString(written.WriteToString());
+
+            Assert.AreEqual("Council", read.LicenseTo);
+            Assert.AreEqual(written.ExpireDate, read.ExpireDate);
+            Assert.AreEqual(written.GeneratedDate, read.GeneratedDate);
+            Assert.AreEqual(written.RightObjects[0].SubRights.Count, read.RightObjects[0].SubRights.Count);
+            Assert.Throws<LicenseException>(() => read.ReadFromString("not base64"));
+        }
+
+        [Test]
+        public void PredictorRightsListOneRecordPerFeatureUnderTheRootAndRebuildTheTree()
+        {
+            var rights = new PredictorRightList();
+            var records = RightGuiRecordHandler.GetRightGuiRecordList(rights).ToList();
+
+            Assert.AreEqual(rights[0].SubRights.Count, records.Count);
+            Assert.IsTrue(records.All(r => r.Right == rights[0] && r.NestedRight.NestedRight == null));
+
+            var map = new Dictionary<string, RightObject>();
+            RightObject root = null;
+            foreach (var record in records)
+                root = RightGuiRecordHandler.CreateRightObject(record, ref map);
+
+            Assert.AreEqual(rights[0].Oid, root.Oid);
+            CollectionAssert.AreEqual(rights[0].SubRights.Select(r => r.Oid), root.SubRights.Select(r => r.Oid));
+        }
+    }
+}
