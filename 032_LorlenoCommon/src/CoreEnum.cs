@@ -24,7 +24,9 @@ namespace Lorleno.Common
     public enum FundingType
     {
         Custom,
-        Default
+        Default,
+        Ceiling,
+        Floor
     }
 
     /// <summary>

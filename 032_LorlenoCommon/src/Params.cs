@@ -106,6 +106,8 @@ namespace Lorleno.Common
         NetworkMeasure = 1,
         [Description("Asset Value")]
         AssetValue = 2,
+        Percentage = 3,
+        Monetary = 4,
     }
 
     public enum DeteriorationTrend

@@ -35,6 +35,14 @@ namespace Lorleno.Common.Degradation.Implementation
             _degradationStates = _degradationStates.OrderBy(s => s.Hierarchy).ToList();
         }
 
+        /// <summary>
+        /// A pattern made of the given states, ordered by hierarchy.
+        /// </summary>
+        public DegradationPattern(IEnumerable<IDegradationState> states)
+        {
+            _degradationStates = states.OrderBy(s => s.Hierarchy).ToList();
+        }
+
         #region Properties
 
         public string Oid { get; set; }
@@ -52,6 +60,11 @@ namespace Lorleno.Common.Degradation.Implementation
                 return _degradationStates;
             }
         }
+        public bool IsReverseDm
+        {
+            get { return LastState().DeteriorationMeasure < FirstState().DeteriorationMeasure; }
+        }
+
         #endregion
 
         #region CRUD degradation states
@@ -256,6 +269,27 @@ namespace Lorleno.Common.Degradation.Implementation
         public IDegradationValue GetValueFromWdv(double ul, double targetWdv, double replacementValue, double residualValue)
         {
             return new DegradationValue(0,0);
+        }
+
+        /// <summary>
+        /// The score is interpolated between the two states whose measures enclose dm.
+        /// </summary>
+        public IDegradationValue GetValueFromDM(double dm, double ul)
+        {
+            for (var i = 0; i + 1 < _degradationStates.Count; i++)
+            {
+                var from = _degradationStates[i];
+                var to = _degradationStates[i + 1];
+                var low = Math.Min(from.DeteriorationMeasure, to.DeteriorationMeasure);
+                var high = Math.Max(from.DeteriorationMeasure, to.DeteriorationMeasure);
+                if (dm < low || dm > high)
+                    continue;
+                var score = from.DeteriorationMeasure == to.DeteriorationMeasure
+                    ? from.Score
+                    : from.Score + (to.Score - from.Score) * (dm - from.DeteriorationMeasure) / (to.DeteriorationMeasure - from.DeteriorationMeasure);
+                return this[score, ul];
+            }
+            return null;
         }
 
         #endregion

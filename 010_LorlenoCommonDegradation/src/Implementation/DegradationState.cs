@@ -16,6 +16,14 @@ namespace Lorleno.Common.Degradation.Implementation
             Hierarchy = hierarchy;
         }
 
+        /// <summary>
+        /// A state at a whole score whose hierarchy is the score itself.
+        /// </summary>
+        public DegradationState(double score, double rulPercentage, double spPercentage)
+            : this((int)score, (int)score, rulPercentage, spPercentage)
+        {
+        }
+
         #region Properties
 
         public int Score
@@ -34,6 +42,8 @@ namespace Lorleno.Common.Degradation.Implementation
         {
             get; private set;
         }
+
+        public double DeteriorationMeasure { get; set; }
 
         /// <summary>
         /// Not read or written by the shown calculations.

@@ -21,6 +21,11 @@ namespace Lorleno.Common.Degradation.Interface
 
         IEnumerable<IDegradationState> DegStates { get; }
 
+        /// <summary>
+        /// True when the deterioration measure falls as the condition worsens.
+        /// </summary>
+        bool IsReverseDm { get; }
+
         #endregion
 
         #region CRUD
@@ -59,6 +64,12 @@ namespace Lorleno.Common.Degradation.Interface
         #region Other Calculation methods
 
         IDegradationValue GetValueFromWdv(double ul, double targetWdv, double replacementValue, double residualValue); 
+
+        /// <summary>
+        /// The values at the score that a deterioration measure gives; null when the measure lies
+        /// outside the states' measures.
+        /// </summary>
+        IDegradationValue GetValueFromDM(double dm, double ul);
 
         #endregion
 

@@ -16,6 +16,11 @@ namespace Lorleno.Common.Degradation.Interface
         
         double SpPercentage{ get;}
 
+        /// <summary>
+        /// The native (deterioration measure) value at which this state begins.
+        /// </summary>
+        double DeteriorationMeasure { get; }
+
         #endregion
 
         #region Methods

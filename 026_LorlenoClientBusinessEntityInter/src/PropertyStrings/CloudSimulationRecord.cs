@@ -4,7 +4,7 @@ namespace Lorleno.Client.BusinessEntity.Interfaces.PropertyStrings
     /// Property-name strings for cloud simulation records; unlike the other classes these constants
     /// use member-style names.
     /// </summary>
-    public class CloudSimulationRecord : LorlenoPersistentObject
+    public class CloudSimulationRecord
     {
         public const string Simulation = "Simulation";
         public const string CloudPortfolioId = "CloudPortfolioId";

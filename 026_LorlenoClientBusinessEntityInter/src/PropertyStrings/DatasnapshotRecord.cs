@@ -3,7 +3,7 @@ namespace Lorleno.Client.BusinessEntity.Interfaces.PropertyStrings
     /// <summary>
     /// Property-name strings for data snapshot records.
     /// </summary>
-    public class DatasnapshotRecord : LorlenoPersistentObject
+    public class DatasnapshotRecord
     {
         public const string DATA = "Data";
         /// <summary>

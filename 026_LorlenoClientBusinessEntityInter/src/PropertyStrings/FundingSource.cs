@@ -4,7 +4,7 @@ namespace Lorleno.Client.BusinessEntity.Interfaces.PropertyStrings
     /// Property-name strings for funding sources; each value must match the member name it stands
     /// for.
     /// </summary>
-    public class FundingSource : LorlenoPersistentObject
+    public class FundingSource
     {
         public const string PARENT = "Parent";
         public const string SHORT_DESCRIPTION = "ShortDescription";

@@ -3,7 +3,7 @@ namespace Lorleno.Client.BusinessEntity.Interfaces.PropertyStrings
     /// <summary>
     /// Property-name strings for simulation settings records.
     /// </summary>
-    public class SimulationSettingsRecord : LorlenoPersistentObject
+    public class SimulationSettingsRecord
     {
         public const string SIMULATION = "Simulation";
         /// <summary>

@@ -3,7 +3,7 @@ namespace Lorleno.Client.BusinessEntity.Interfaces.PropertyStrings
     /// <summary>
     /// Property-name strings for simulation task records.
     /// </summary>
-    public class SimulationTaskRecord : LorlenoPersistentObject
+    public class SimulationTaskRecord
     {
         public const string CLOUD_TASK_ID = "CloudTaskId";
         public const string GENERATE_DATE = "GenerateDate";
