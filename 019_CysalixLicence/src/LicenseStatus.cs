@@ -20,6 +20,7 @@ namespace Cysalix.Licence
         private static bool _hasValidLicenseContent = false;
         public static AssetIndexLicenseContent LicenseContent = null;
         public static string LicenceKey;
+        public static string LastCheck;
         private static string _licenseToken = string.Empty;
          
         /// <summary>
