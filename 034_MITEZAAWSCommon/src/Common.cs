@@ -29,6 +29,8 @@ namespace MITEZA.AWS.Common
         AssetList,
         LocationBacklog,
         Surplus_Dist,
+        GeoJson,
+        WKT,
         /// <summary>
         /// Explicit values leave 23 to 29 unused; implicit members added above must stay below 30
         /// or they collide.

@@ -11,5 +11,7 @@ namespace Lorleno.Client.PCApi.Enumerations
         [EnumMember(Value = "editor")] Editor,
         [EnumMember(Value = "admin")] Admin,
         [EnumMember(Value = "owner")] Owner,
+        [EnumMember(Value = "data_editor")] DataEditor,
+        [EnumMember(Value = "system_admin")] SystemAdmin,
     }
 }

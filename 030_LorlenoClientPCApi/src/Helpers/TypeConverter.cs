@@ -8,19 +8,19 @@ namespace Lorleno.Client.PCApi.Helpers
     public static class TypeConverter
     {
         /// <summary>
-        /// Forbidden and NotFound get their own states. Any other status becomes UNKNOWN.
+        /// Forbidden and NotFound get their own states. Any other status becomes Unexpected_Error.
         /// </summary>
         public static TaskState HttpCodeToState(HttpStatusCode code)
         {
             switch (code)
             {
                 case HttpStatusCode.Forbidden:
-                    return TaskState.PERMISSION_DENIED;
+                    return TaskState.Invalid_Permission;
                 case HttpStatusCode.NotFound:
-                    return TaskState.NOT_FOUND;
+                    return TaskState.Not_Found;
 
                 default:
-                    return TaskState.UNKNOWN;
+                    return TaskState.Unexpected_Error;
             }
         }
 
