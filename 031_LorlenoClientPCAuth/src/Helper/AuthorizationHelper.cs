@@ -35,13 +35,13 @@ namespace Lorleno.Client.PCAuth.Helper
 
             if (portfoliosListResponse?.Portfolios == null || !portfoliosListResponse.Portfolios.Any())
             {
-                GlobalLogger.WriteMessage(NoPortfolioMessage);
+                GlobalLogger.WriteMessage(NoPortfolioMessage, LogType.Warn);
                 return NoPortfolioMessage;
             }
 
             if (!portfoliosListResponse.Portfolios.Any(p => p.members.Any(m => m.user_id == profileResponse.Id && IsEditor(m.role))))
             {
-                GlobalLogger.WriteMessage(string.Format(InvalidPermissionLog, profileResponse.Firstname, profileResponse.Lastname));
+                GlobalLogger.WriteMessage(string.Format(InvalidPermissionLog, profileResponse.Firstname, profileResponse.Lastname), LogType.Warn);
                 return string.Format(InvalidPermissionMessage, profileResponse.Firstname, profileResponse.Lastname);
             }
 

@@ -23,10 +23,15 @@ namespace Lorleno.Client.PCAuth.Helper
 
         /// <summary>
         /// A null option passes a null buffer of size 0; otherwise a 4-byte int is allocated,
-        /// written and freed after the call.
+        /// written and freed after the call. Where WinINet is absent (Mono) there is no browser
+        /// session to end, and false is returned.
         /// </summary>
         private static bool SetOption(int settingCode, int? option)
         {
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+            {
+                return false;
+            }
             IntPtr optionPtr = IntPtr.Zero;
             int size = 0;
             if (option != null)
