@@ -14,6 +14,20 @@ namespace Lorleno.Client.BusinessEntity.Interfaces.Enums
         [Description("NS")]
         NS = 2,
         [Description("SPAndNS")]
-        SPAndNS = 3
+        SPAndNS = 3,
+
+        // The same options under the names the Esri helpers and the publish page use.
+        [Description("SP")]
+        SP_Only = SP,
+        [Description("NS")]
+        NS_Only = NS,
+        [Description("SPAndNS")]
+        SP_And_NS = SPAndNS,
+        [Description("SP")]
+        StandardSummaryReport = SP,
+        [Description("NS")]
+        NetworkSummaryReport = NS,
+        [Description("SPAndNS")]
+        StandardAndNetworkSummaryReport = SPAndNS
     }
 }
