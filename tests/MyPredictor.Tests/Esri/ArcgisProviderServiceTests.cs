@@ -68,6 +68,8 @@ namespace MyPredictor.Tests.Esri
 
             Assert.That(info.error, Is.Null);
             Assert.That(_provider.IsValidVersion(info.currentVersion), Is.True);
+            Assert.That(EsriGeometryDispenser.IsValidWellKnownCoordinateSystem(info.spatialReference.latestWkid), Is.True);
+            Assert.That(EsriGeometryDispenser.IsValidWellKnownCoordinateSystem(123), Is.False);
             Assert.That(info.layers.Select(l => l.name), Is.EqualTo(new[] { "Roads" }));
             Assert.That(info.tables.Select(l => l.name), Is.EqualTo(new[] { "Inspections" }));
             Assert.That(_provider.IsValidToken(_server.ServiceUrl("Assets"), response.Token), Is.True);
