@@ -35,6 +35,14 @@ namespace Lorleno.Common.Degradation.Implementation
             _degradationStates = _degradationStates.OrderBy(s => s.Hierarchy).ToList();
         }
 
+        /// <summary>
+        /// Takes the given states as they are, ordered by score.
+        /// </summary>
+        public DegradationPattern(IEnumerable<IDegradationState> states)
+        {
+            _degradationStates = states.OrderBy(s => s.Score).ToList();
+        }
+
         #region Properties
 
         public string Oid { get; set; }
@@ -44,6 +52,11 @@ namespace Lorleno.Common.Degradation.Implementation
         public string Description { get; set; }
         
         public int MinLife { get; set; }
+
+        public bool IsReverseDm
+        {
+            get { return FirstState().DeteriorationMeasure > LastState().DeteriorationMeasure; }
+        }
 
         public IEnumerable<IDegradationState> DegStates
         {
@@ -100,6 +113,17 @@ namespace Lorleno.Common.Degradation.Implementation
                 return null;
             }
 
+            return updatedState;
+        }
+
+        /// <summary>
+        /// As UpdateState, also setting the state's deterioration measure.
+        /// </summary>
+        public IDegradationState UpdateState(int score, double rulPercentage, double spPercentage, double deteriorationMeasure)
+        {
+            IDegradationState updatedState = UpdateState(score, rulPercentage, spPercentage);
+            if (updatedState != null)
+                updatedState.UpdateDeteriorationMeasure(deteriorationMeasure);
             return updatedState;
         }
 
@@ -202,6 +226,7 @@ namespace Lorleno.Common.Degradation.Implementation
                     {
                         RulPerctResult = state.RulPercentage,
                         SpPerctResult = state.SpPercentage,
+                        DMPerctResult = state.DeteriorationMeasure,
                         ResultScore = existingScore
                     };
 
@@ -252,6 +277,27 @@ namespace Lorleno.Common.Degradation.Implementation
         #endregion
 
         #region Other Calculation methods
+        /// <summary>
+        /// The score whose interpolated deterioration measure equals the given one, with its values;
+        /// null when the measure lies outside the profile.
+        /// </summary>
+        public IDegradationValue GetValueFromDM(double deteriorationMeasure, double ul)
+        {
+            IDegradationState prev = null;
+            foreach (var next in _degradationStates)
+            {
+                if (next.DeteriorationMeasure.EqualTo(deteriorationMeasure))
+                    return this[next.Score, ul];
+                if (prev != null && (deteriorationMeasure - prev.DeteriorationMeasure) * (deteriorationMeasure - next.DeteriorationMeasure) < 0)
+                {
+                    var ratio = DegradationCalculator.CalculateRatio(deteriorationMeasure, prev.DeteriorationMeasure, next.DeteriorationMeasure);
+                    return this[prev.Score + ratio * (next.Score - prev.Score), ul, 0, 0];
+                }
+                prev = next;
+            }
+            return null;
+        }
+
 
         public IDegradationValue GetValueFromWdv(double ul, double targetWdv, double replacementValue, double residualValue)
         {

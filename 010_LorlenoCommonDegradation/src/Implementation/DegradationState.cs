@@ -16,6 +16,14 @@ namespace Lorleno.Common.Degradation.Implementation
             Hierarchy = hierarchy;
         }
 
+        /// <summary>
+        /// A state of a given score whose hierarchy is its score, as a seven-state profile builds it.
+        /// </summary>
+        public DegradationState(double score, double rulPercentage, double spPercentage)
+            : this((int) score, (int) score, rulPercentage, spPercentage)
+        {
+        }
+
         #region Properties
 
         public int Score
@@ -31,6 +39,11 @@ namespace Lorleno.Common.Degradation.Implementation
         }
         
         public double SpPercentage
+        {
+            get; private set;
+        }
+
+        public double DeteriorationMeasure
         {
             get; private set;
         }
@@ -54,6 +67,11 @@ namespace Lorleno.Common.Degradation.Implementation
         public void UpdateSpPercentage(double newValue)
         {
             SpPercentage = newValue;
+        }
+
+        public void UpdateDeteriorationMeasure(double newValue)
+        {
+            DeteriorationMeasure = newValue;
         }
 
         public void UpdateHierarchy(int newValue)

@@ -20,6 +20,10 @@ namespace Lorleno.Common.Degradation.Interface
         int MinLife { get; set; }
 
         IEnumerable<IDegradationState> DegStates { get; }
+        /// <summary>
+        /// True when the deterioration measure falls as the score rises.
+        /// </summary>
+        bool IsReverseDm { get; }
 
         #endregion
 
@@ -34,6 +38,7 @@ namespace Lorleno.Common.Degradation.Interface
         bool IsExistingState(int score);
 
         IDegradationState UpdateState(int score, double rulPercentage, double spPercentage);
+        IDegradationState UpdateState(int score, double rulPercentage, double spPercentage, double deteriorationMeasure);
 
         IDegradationState AddState(int score, double rulPercentage, double spPercentage);
 
@@ -58,6 +63,7 @@ namespace Lorleno.Common.Degradation.Interface
       
         #region Other Calculation methods
 
+        IDegradationValue GetValueFromDM(double deteriorationMeasure, double ul);
         IDegradationValue GetValueFromWdv(double ul, double targetWdv, double replacementValue, double residualValue); 
 
         #endregion

@@ -15,6 +15,10 @@ namespace Lorleno.Common.Degradation.Interface
         double RulPercentage{ get; }
         
         double SpPercentage{ get;}
+        /// <summary>
+        /// The state's value on the native (deterioration measure) scale.
+        /// </summary>
+        double DeteriorationMeasure { get; }
 
         #endregion
 
@@ -23,6 +27,7 @@ namespace Lorleno.Common.Degradation.Interface
         void UpdateRulPercentage(double newValue);
 
         void UpdateSpPercentage(double newValue);
+        void UpdateDeteriorationMeasure(double newValue);
 
         void UpdateHierarchy(int newValue);
 
