@@ -1,4 +1,4 @@
-using Lorleno.Common.Extension;
+using Lorleno.Common.Degradation.Helper;
 using Lorleno.Common.Degradation.Interface;
 using System;
 using System.Linq;

@@ -39,6 +39,8 @@ namespace Lorleno.Common.Degradation.Calculator
             IDegradationValue degValue = new DegradationValue(age, rul, ratio);
             degValue.RulPerctResult = rulPercent;
             degValue.ResultScore = targetScore;
+            degValue.DMPerctResult = states.PrevState.DeteriorationMeasure - CalculateConsumption(ratio,
+                states.PrevState.DeteriorationMeasure, states.NextState.DeteriorationMeasure);
 
             // Depreciation fields are filled only when a replacement value is given; otherwise WDV
             // and AccDepr stay zero.
@@ -269,6 +271,14 @@ namespace Lorleno.Common.Degradation.Calculator
             var result = (target - lowerBound) / (upperBound - lowerBound);
 
             return result;
+        }
+
+        /// <summary>
+        /// The useful life stretched or shortened by a life-cycle variation, e.g. 20 years with 0.1 gives 22.
+        /// </summary>
+        public static double LifeWithVariation(double ul, double variation)
+        {
+            return ul * (1 + variation);
         }
 
         public static double CalculateAge(double rulPercentage, double ul)

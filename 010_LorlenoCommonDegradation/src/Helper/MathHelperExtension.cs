@@ -16,5 +16,12 @@ namespace Lorleno.Common.Degradation.Helper
         {
             return Math.Round(target, fractionalDigit, MidpointRounding.AwayFromZero);
         }
+
+        private const double EPSILON = 0.000001;
+
+        public static bool EqualTo(this double target, double compareTo)
+        {
+            return Math.Abs(target - compareTo) <= EPSILON;
+        }
     }
 }

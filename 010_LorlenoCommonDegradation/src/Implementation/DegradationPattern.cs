@@ -36,11 +36,11 @@ namespace Lorleno.Common.Degradation.Implementation
         }
 
         /// <summary>
-        /// A pattern made of the given states, ordered by hierarchy.
+        /// Takes the given states as they are, ordered by score.
         /// </summary>
         public DegradationPattern(IEnumerable<IDegradationState> states)
         {
-            _degradationStates = states.OrderBy(s => s.Hierarchy).ToList();
+            _degradationStates = states.OrderBy(s => s.Score).ToList();
         }
 
         #region Properties
@@ -53,6 +53,11 @@ namespace Lorleno.Common.Degradation.Implementation
         
         public int MinLife { get; set; }
 
+        public bool IsReverseDm
+        {
+            get { return FirstState().DeteriorationMeasure > LastState().DeteriorationMeasure; }
+        }
+
         public IEnumerable<IDegradationState> DegStates
         {
             get
@@ -60,11 +65,6 @@ namespace Lorleno.Common.Degradation.Implementation
                 return _degradationStates;
             }
         }
-        public bool IsReverseDm
-        {
-            get { return LastState().DeteriorationMeasure < FirstState().DeteriorationMeasure; }
-        }
-
         #endregion
 
         #region CRUD degradation states
@@ -113,6 +113,17 @@ namespace Lorleno.Common.Degradation.Implementation
                 return null;
             }
 
+            return updatedState;
+        }
+
+        /// <summary>
+        /// As UpdateState, also setting the state's deterioration measure.
+        /// </summary>
+        public IDegradationState UpdateState(int score, double rulPercentage, double spPercentage, double deteriorationMeasure)
+        {
+            IDegradationState updatedState = UpdateState(score, rulPercentage, spPercentage);
+            if (updatedState != null)
+                updatedState.UpdateDeteriorationMeasure(deteriorationMeasure);
             return updatedState;
         }
 
@@ -215,6 +226,7 @@ namespace Lorleno.Common.Degradation.Implementation
                     {
                         RulPerctResult = state.RulPercentage,
                         SpPerctResult = state.SpPercentage,
+                        DMPerctResult = state.DeteriorationMeasure,
                         ResultScore = existingScore
                     };
 
@@ -265,31 +277,31 @@ namespace Lorleno.Common.Degradation.Implementation
         #endregion
 
         #region Other Calculation methods
+        /// <summary>
+        /// The score whose interpolated deterioration measure equals the given one, with its values;
+        /// null when the measure lies outside the profile.
+        /// </summary>
+        public IDegradationValue GetValueFromDM(double deteriorationMeasure, double ul)
+        {
+            IDegradationState prev = null;
+            foreach (var next in _degradationStates)
+            {
+                if (next.DeteriorationMeasure.EqualTo(deteriorationMeasure))
+                    return this[next.Score, ul];
+                if (prev != null && (deteriorationMeasure - prev.DeteriorationMeasure) * (deteriorationMeasure - next.DeteriorationMeasure) < 0)
+                {
+                    var ratio = DegradationCalculator.CalculateRatio(deteriorationMeasure, prev.DeteriorationMeasure, next.DeteriorationMeasure);
+                    return this[prev.Score + ratio * (next.Score - prev.Score), ul, 0, 0];
+                }
+                prev = next;
+            }
+            return null;
+        }
+
 
         public IDegradationValue GetValueFromWdv(double ul, double targetWdv, double replacementValue, double residualValue)
         {
             return new DegradationValue(0,0);
-        }
-
-        /// <summary>
-        /// The score is interpolated between the two states whose measures enclose dm.
-        /// </summary>
-        public IDegradationValue GetValueFromDM(double dm, double ul)
-        {
-            for (var i = 0; i + 1 < _degradationStates.Count; i++)
-            {
-                var from = _degradationStates[i];
-                var to = _degradationStates[i + 1];
-                var low = Math.Min(from.DeteriorationMeasure, to.DeteriorationMeasure);
-                var high = Math.Max(from.DeteriorationMeasure, to.DeteriorationMeasure);
-                if (dm < low || dm > high)
-                    continue;
-                var score = from.DeteriorationMeasure == to.DeteriorationMeasure
-                    ? from.Score
-                    : from.Score + (to.Score - from.Score) * (dm - from.DeteriorationMeasure) / (to.DeteriorationMeasure - from.DeteriorationMeasure);
-                return this[score, ul];
-            }
-            return null;
         }
 
         #endregion

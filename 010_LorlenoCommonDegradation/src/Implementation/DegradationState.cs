@@ -17,10 +17,10 @@ namespace Lorleno.Common.Degradation.Implementation
         }
 
         /// <summary>
-        /// A state at a whole score whose hierarchy is the score itself.
+        /// A state of a given score whose hierarchy is its score, as a seven-state profile builds it.
         /// </summary>
         public DegradationState(double score, double rulPercentage, double spPercentage)
-            : this((int)score, (int)score, rulPercentage, spPercentage)
+            : this((int) score, (int) score, rulPercentage, spPercentage)
         {
         }
 
@@ -43,7 +43,10 @@ namespace Lorleno.Common.Degradation.Implementation
             get; private set;
         }
 
-        public double DeteriorationMeasure { get; set; }
+        public double DeteriorationMeasure
+        {
+            get; private set;
+        }
 
         /// <summary>
         /// Not read or written by the shown calculations.
@@ -64,6 +67,11 @@ namespace Lorleno.Common.Degradation.Implementation
         public void UpdateSpPercentage(double newValue)
         {
             SpPercentage = newValue;
+        }
+
+        public void UpdateDeteriorationMeasure(double newValue)
+        {
+            DeteriorationMeasure = newValue;
         }
 
         public void UpdateHierarchy(int newValue)

@@ -39,6 +39,10 @@ namespace Lorleno.Common.Degradation.Implementation
         public double RulPerctResult { get; set; }
         
         public double SpPerctResult { get; set; }
+        /// <summary>
+        /// The deterioration measure (native scale) at the result score.
+        /// </summary>
+        public double DMPerctResult { get; set; }
 
         public double ResultScore { get; set; }
 

@@ -20,9 +20,8 @@ namespace Lorleno.Common.Degradation.Interface
         int MinLife { get; set; }
 
         IEnumerable<IDegradationState> DegStates { get; }
-
         /// <summary>
-        /// True when the deterioration measure falls as the condition worsens.
+        /// True when the deterioration measure falls as the score rises.
         /// </summary>
         bool IsReverseDm { get; }
 
@@ -39,6 +38,7 @@ namespace Lorleno.Common.Degradation.Interface
         bool IsExistingState(int score);
 
         IDegradationState UpdateState(int score, double rulPercentage, double spPercentage);
+        IDegradationState UpdateState(int score, double rulPercentage, double spPercentage, double deteriorationMeasure);
 
         IDegradationState AddState(int score, double rulPercentage, double spPercentage);
 
@@ -63,13 +63,8 @@ namespace Lorleno.Common.Degradation.Interface
       
         #region Other Calculation methods
 
+        IDegradationValue GetValueFromDM(double deteriorationMeasure, double ul);
         IDegradationValue GetValueFromWdv(double ul, double targetWdv, double replacementValue, double residualValue); 
-
-        /// <summary>
-        /// The values at the score that a deterioration measure gives; null when the measure lies
-        /// outside the states' measures.
-        /// </summary>
-        IDegradationValue GetValueFromDM(double dm, double ul);
 
         #endregion
 

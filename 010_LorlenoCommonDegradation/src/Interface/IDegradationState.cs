@@ -15,9 +15,8 @@ namespace Lorleno.Common.Degradation.Interface
         double RulPercentage{ get; }
         
         double SpPercentage{ get;}
-
         /// <summary>
-        /// The native (deterioration measure) value at which this state begins.
+        /// The state's value on the native (deterioration measure) scale.
         /// </summary>
         double DeteriorationMeasure { get; }
 
@@ -28,6 +27,7 @@ namespace Lorleno.Common.Degradation.Interface
         void UpdateRulPercentage(double newValue);
 
         void UpdateSpPercentage(double newValue);
+        void UpdateDeteriorationMeasure(double newValue);
 
         void UpdateHierarchy(int newValue);
 

@@ -18,6 +18,7 @@ namespace Lorleno.Common.Degradation.Interface
         double RulPerctResult { get; set; }
 
         double SpPerctResult { get; set; }
+        double DMPerctResult { get; set; }
 
         double ResultScore { get; set; }
     }
