@@ -17,7 +17,10 @@ namespace ArcgisServer
             Description = string.Empty;
             ServiceDescription = name + " feature service";
             Layers = new SortedDictionary<int, FeatureLayer>();
+            CurrentVersion = RestServer.Version;
         }
+
+        public double CurrentVersion { get; set; }
 
         public string Name { get; private set; }
 
@@ -44,7 +47,7 @@ namespace ArcgisServer
         {
             return new JObject
             {
-                ["currentVersion"] = RestServer.Version,
+                ["currentVersion"] = CurrentVersion,
                 ["serviceDescription"] = ServiceDescription,
                 ["description"] = Description,
                 ["capabilities"] = "Query,Create,Delete,Update,Editing",
