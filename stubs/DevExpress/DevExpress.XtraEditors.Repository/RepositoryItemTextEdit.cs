@@ -1,6 +1,7 @@
 // Stand-in for DevExpress.XtraEditors.Repository.RepositoryItemTextEdit: the settings of a TextEdit,
 // passed on to the TextBox it belongs to.
 using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
 using System.ComponentModel;
 using System.Windows.Forms;
 
@@ -36,6 +37,18 @@ namespace DevExpress.XtraEditors.Repository
         {
             get => _owner.MaxLength;
             set => _owner.MaxLength = value;
+        }
+
+        public bool ReadOnly
+        {
+            get => _owner.ReadOnly;
+            set => _owner.ReadOnly = value;
+        }
+
+        public BorderStyles BorderStyle
+        {
+            get => _owner.BorderStyle == System.Windows.Forms.BorderStyle.None ? BorderStyles.NoBorder : BorderStyles.Default;
+            set => _owner.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.Fixed3D;
         }
 
         public void BeginInit() { }

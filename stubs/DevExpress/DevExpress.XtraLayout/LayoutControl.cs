@@ -27,14 +27,15 @@ namespace DevExpress.XtraLayout
         public void BeginInit() { }
         public void EndInit() { }
 
-        private static IEnumerable<BaseLayoutItem> allItems(LayoutControlGroup group)
+        private static IEnumerable<BaseLayoutItem> allItems(LayoutControlGroup group, bool visibleOnly = false)
         {
             foreach (var item in group.Items)
             {
+                if (visibleOnly && item.Visibility == Utils.LayoutVisibility.Never) continue;
                 yield return item;
                 if (item is LayoutControlGroup inner)
                 {
-                    foreach (var innerItem in allItems(inner)) yield return innerItem;
+                    foreach (var innerItem in allItems(inner, visibleOnly)) yield return innerItem;
                 }
             }
         }
@@ -48,6 +49,11 @@ namespace DevExpress.XtraLayout
         protected override void OnLayout(LayoutEventArgs levent)
         {
             base.OnLayout(levent);
+            var shown = new HashSet<BaseLayoutItem>(allItems(_root, true));
+            foreach (var item in allItems(_root).OfType<LayoutControlItem>().Where(i => i.Control != null))
+            {
+                item.Control.Visible = shown.Contains(item);
+            }
             foreach (var item in allItems(_root).OfType<LayoutControlItem>().Where(i => i.Control != null))
             {
                 var caption = captionHeight(item);
@@ -69,7 +75,7 @@ namespace DevExpress.XtraLayout
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            foreach (var item in allItems(_root).Where(i => captionHeight(i) > 0))
+            foreach (var item in allItems(_root, true).Where(i => captionHeight(i) > 0))
             {
                 var caption = item.AppearanceItemCaption;
                 var color = caption.ForeColor.IsEmpty ? ForeColor : caption.ForeColor;
