@@ -1,4 +1,7 @@
+using System.Linq;
+using Lorleno.Client.BusinessEntity.Interfaces.Template;
 using Lorleno.Common.Degradation.Implementation;
+using Lorleno.Common.Degradation.Interface;
 using DegradationProfileResource = Lorleno.Client.BusinessEntity.Interfaces.Properties.DegradationProfileResource;
 
 namespace Lorleno.Client.BusinessEntity.Interfaces
@@ -31,6 +34,26 @@ namespace Lorleno.Client.BusinessEntity.Interfaces
             pattern.MinLife = lifeCycle;
 
             return pattern;
+        }
+
+        /// <summary>
+        /// The pattern of a stored profile: one state per condition (end of life last), each with
+        /// its RUL, SP and native rating as deterioration measure.
+        /// </summary>
+        public static IDegradationPattern ToDegradationPattern(this IDegradationProfile degProfile)
+        {
+            var states = degProfile.Conditions.Concat(new[] { degProfile.EofCondition }).Select(condition =>
+            {
+                IDegradationState state = new DegradationState(condition.Hierarchy, condition.Hierarchy, condition.RULPercentage, condition.ServicePotentialPercentage);
+                state.UpdateDeteriorationMeasure(condition.NativeRating);
+                return state;
+            });
+            return new DegradationPattern(states.ToList())
+            {
+                Name = degProfile.ShortDescription,
+                Description = degProfile.LongDescription,
+                Oid = degProfile.Oid.ToString()
+            };
         }
     }
 }

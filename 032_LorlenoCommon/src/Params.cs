@@ -113,7 +113,9 @@ namespace Lorleno.Common
     public enum DeteriorationTrend
     {
         Ascending = 0,
-        Descending = 1
+        Descending = 1,
+        Increasing = Ascending,
+        Decreasing = Descending
     }
 
     /// <summary>

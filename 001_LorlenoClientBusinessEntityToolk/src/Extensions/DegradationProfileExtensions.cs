@@ -22,7 +22,7 @@ namespace Lorleno.Client.BusinessEntity.Toolkit.Extensions
         /// Delegates to the parser on the profile's degradation pattern, passing the value bounds
         /// through unchanged.
         /// </summary>
-        public static DMScoreRange DMScoreRange(this IDegradationProfile degProfile, double startValue, double endValue)
+        public static Interfaces.DMScoreRange DMScoreRange(this IDegradationProfile degProfile, double startValue, double endValue)
         {
             return Interfaces.NsScoreParser.DMScoreRange(degProfile.ToDegradationPattern(), startValue, endValue);
 
