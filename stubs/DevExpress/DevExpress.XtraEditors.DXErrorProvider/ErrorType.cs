@@ -1,4 +1,4 @@
-// Stand-in for DevExpress XtraEditors: the kind of an error shown beside an editor.
+// Stand-in for DevExpress.XtraEditors.DXErrorProvider.ErrorType: how serious a shown message is.
 namespace DevExpress.XtraEditors.DXErrorProvider
 {
     public enum ErrorType
