@@ -19,6 +19,19 @@ namespace DevExpress.XtraEditors
         public RepositoryItemTextEdit Properties { get; }
         public IStyleController StyleController { get; set; }
 
+        private System.Windows.Forms.ToolTip _toolTip;
+
+        /// <summary>The text shown when the pointer rests on the editor.</summary>
+        public string ToolTip
+        {
+            get => _toolTip?.GetToolTip(this) ?? string.Empty;
+            set
+            {
+                if (_toolTip == null) _toolTip = new System.Windows.Forms.ToolTip();
+                _toolTip.SetToolTip(this, value);
+            }
+        }
+
         public object EditValue
         {
             get => Text;

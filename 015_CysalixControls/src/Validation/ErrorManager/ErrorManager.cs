@@ -1,0 +1,134 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Cysalix.Controls.Validation.ErrorManager
+{
+    /// <summary>
+    /// Collects the errors of the data-bound controls inside ParentContainer: for each binding, the
+    /// error that the bound object (IDataErrorInfo) reports for the bound property. The errors can
+    /// be listed in a window beside the form.
+    /// </summary>
+    public class ErrorManager : Component
+    {
+        private readonly List<string> errors = new List<string>();
+        private Form errorsWindow;
+        private ListBox errorsList;
+
+        public ErrorManager()
+        {
+        }
+
+        public ErrorManager(IContainer container)
+        {
+            container.Add(this);
+        }
+
+        public Control ParentContainer { get; set; }
+
+        /// <summary>
+        /// True when a bound control of the container has an error now.
+        /// </summary>
+        public bool HasErrors
+        {
+            get { return collectErrors().Any(); }
+        }
+
+        public IEnumerable<string> Errors
+        {
+            get { return errors; }
+        }
+
+        /// <summary>
+        /// Starts managing the errors of every control in the container.
+        /// </summary>
+        public void ManagerAllErrors()
+        {
+            UpdateErrors();
+        }
+
+        /// <summary>
+        /// Reads the errors again and refreshes the errors window when it is open.
+        /// </summary>
+        public void UpdateErrors()
+        {
+            errors.Clear();
+            errors.AddRange(collectErrors());
+            if (errorsList != null)
+            {
+                errorsList.DataSource = null;
+                errorsList.DataSource = errors.ToList();
+            }
+        }
+
+        public void ShowErrorsWindow(Form owner)
+        {
+            UpdateErrors();
+            if (errorsWindow == null || errorsWindow.IsDisposed)
+            {
+                errorsList = new ListBox { Dock = DockStyle.Fill, DataSource = errors.ToList() };
+                errorsWindow = new Form
+                {
+                    Text = "Errors",
+                    Width = 400,
+                    Height = 200,
+                    ShowInTaskbar = false,
+                    FormBorderStyle = FormBorderStyle.SizableToolWindow,
+                    StartPosition = FormStartPosition.CenterParent
+                };
+                errorsWindow.Controls.Add(errorsList);
+                errorsWindow.FormClosed += (s, e) => { errorsWindow = null; errorsList = null; };
+            }
+            if (!errorsWindow.Visible)
+                errorsWindow.Show(owner);
+        }
+
+        public void CloseErrorsWindow()
+        {
+            if (errorsWindow != null)
+                errorsWindow.Close();
+        }
+
+        private IEnumerable<string> collectErrors()
+        {
+            if (ParentContainer == null)
+                yield break;
+            var labels = ParentContainer as IDataControlContainer;
+            foreach (var control in allControls(ParentContainer))
+            {
+                foreach (Binding binding in control.DataBindings)
+                {
+                    var manager = binding.BindingManagerBase as CurrencyManager;
+                    if (manager == null || manager.Position < 0 || manager.Position >= manager.Count)
+                        continue;
+                    var info = manager.Current as IDataErrorInfo;
+                    if (info == null)
+                        continue;
+                    var text = info[binding.BindingMemberInfo.BindingField];
+                    if (string.IsNullOrEmpty(text))
+                        continue;
+                    var label = labels != null ? labels.GetControlLabel(control) : control.Name;
+                    yield return label + " - " + text;
+                }
+            }
+        }
+
+        private static IEnumerable<Control> allControls(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (var grandChild in allControls(child))
+                    yield return grandChild;
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && errorsWindow != null)
+                errorsWindow.Dispose();
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,15 @@
+// Stand-in for DevExpress.XtraEditors.MemoEdit: a multi-line TextEdit with a vertical scroll bar.
+using System.Windows.Forms;
+
+namespace DevExpress.XtraEditors
+{
+    public class MemoEdit : TextEdit
+    {
+        public MemoEdit()
+        {
+            Multiline = true;
+            AcceptsReturn = true;
+            ScrollBars = ScrollBars.Vertical;
+        }
+    }
+}
