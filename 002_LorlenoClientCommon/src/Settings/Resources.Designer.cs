@@ -115,6 +115,15 @@ namespace Lorleno.Client.Common.Settings {
         /// <summary>
         ///   Looks up a localized string.
         /// </summary>
+        public static string PrivacyUrl {
+            get {
+                return ResourceManager.GetString("PrivacyUrl", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
         public static string ProductFolderId {
             get {
                 return ResourceManager.GetString("ProductFolderId", resourceCulture);
@@ -162,6 +171,15 @@ namespace Lorleno.Client.Common.Settings {
         public static string SupportMailAddress {
             get {
                 return ResourceManager.GetString("SupportMailAddress", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string TermsConditionUrl {
+            get {
+                return ResourceManager.GetString("TermsConditionUrl", resourceCulture);
             }
         }
         
