@@ -9,7 +9,10 @@ namespace Lorleno.Client.ArcgisOnline.Models
     {
         public Guid Oid { get; set; }
 
-        public string LayerType { get; set; }
+        /// <summary>
+        /// An EsriLayerTypeEnum value.
+        /// </summary>
+        public int LayerType { get; set; }
 
         public int WkId { get; set; }
 

@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using Cysalix.Common.Util;
 using Lorleno.Client.ArcgisOnline.Contracts.Query;
+using Lorleno.Client.ArcgisOnline.Contracts.Share;
 using Lorleno.Client.ArcgisOnline.Models;
 using Lorleno.Client.ArcgisOnline.Services;
 using Lorleno.Client.MyPredictor.Esri.Views.Credentials;
@@ -91,7 +93,7 @@ namespace Lorleno.Client.MyPredictor.Esri.Views.FeatureLayerPage
             if (info == null || info.error != null)
                 return model;
             model.Description = info.description;
-            model.LayerType = info.type;
+            model.LayerType = (int)(info.type == EnumHelper.GetDescription(EsriLayerTypeEnum.TableLayer) ? EsriLayerTypeEnum.TableLayer : EsriLayerTypeEnum.FeatureLayer);
             model.GeometryType = info.geometryType;
             if (info.extent != null)
             {
