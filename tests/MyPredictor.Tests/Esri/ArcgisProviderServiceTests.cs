@@ -213,5 +213,33 @@ namespace MyPredictor.Tests.Esri
             Assert.That(truncated.success, Is.True);
             Assert.That(_provider.GetDataCount(url, 0, token), Is.EqualTo(0));
         }
+        [Test]
+        public void ChangesLayerDefinitionsAsThePublishPageDoes()
+        {
+            var token = Token();
+            var url = _server.ServiceUrl("Assets");
+            var created = _provider.CreateTableLayer(url, token, new FeatureLayerBaseModel { Name = "Results" }, PublishFields());
+            var layerId = created.layers.Single().id;
+
+            _provider.AddColumns(url, layerId, token, new[] { EsriCommonHelper.ConstructStringPredictorAttributeField("Road Class") });
+            _provider.DeleteColumns(url, layerId, token, new[] { EsriCommonHelper.StandardFields[CoreFieldEnum.Cost] });
+            _provider.UpdateLayer(url, token, new FeatureLayerBaseModel { LayerId = layerId, Name = "Results 2030", Description = "Renewals" });
+            _provider.AddTimeInfoToLayer(url, token, new FeatureLayerBaseModel { LayerId = layerId }, 1);
+
+            var layer = _provider.GetLayerInformation(url, layerId, token);
+            Assert.That(layer.type, Is.EqualTo("Table"));
+            Assert.That(layer.name, Is.EqualTo("Results 2030"));
+            Assert.That(layer.description, Is.EqualTo("Renewals"));
+            Assert.That(layer.fields.Select(f => f.name), Does.Contain("Road_Class").And.Not.Contain("cost"));
+            Assert.That(layer.timeInfo.startTimeField, Is.EqualTo("event_start"));
+
+            var toggled = _provider.ToggleLayerDescription(url, token);
+            Assert.That(toggled.success, Is.True);
+            Assert.That(_provider.GetServiceInformation(url, token).description, Is.Empty);
+
+            var deleted = _provider.DeleteLayer(url, token, new[] { layerId });
+            Assert.That(deleted.success, Is.True);
+            Assert.That(_provider.GetServiceInformation(url, token).tables.Select(l => l.name), Is.EqualTo(new[] { "Inspections" }));
+        }
     }
 }
