@@ -39,19 +39,5 @@ namespace Lorleno.Client.MyPredictor.Interface.Constants {
         public const string DOWNLOAD_DEMOFILE_COMMAND = "Lorleno.Client.MyPredictor.Interface.Constants.CommandNames - DOWNLOAD_DEMOFILE_COMMAND";
         public const string FORCE_RESET_DEMOFILE_COMMAND = "Lorleno.Client.MyPredictor.Interface.Constants.CommandNames - FORCE_RESET_DEMOFILE_COMMAND";
         public const string DP_SIMULATOR_COMMAND = "Lorleno.Client.MyPredictor.Interface.Constants.CommandNames - DP_SIMULATOR_COMMAND";
-        // The same commands under the names the module controller and the main view use.
-        public const string ADD_DATA = ADD_ITEM;
-        public const string DELETE_DATA = DELETE_ITEM;
-        public const string DUPLICATE_DATA = DUPLICATE_ITEM;
-        public const string AddData = ADD_ITEM;
-        public const string DeleteData = DELETE_ITEM;
-        public const string DuplicateData = DUPLICATE_ITEM;
-        public const string AddTemplate = ADD_TEMPLATE;
-        public const string ImportCommand = IMPORT_COMMAND;
-        public const string ImportPivotReportCommand = IMPORT_PIVOT_REPORT_COMMAND;
-        public const string IntegrationCommand = INTEGRATION_COMMAND;
-        public const string ViewAggReportCommand = VIEW_ARGREPORT;
-        public const string DegradationPointSimulatorCommand = DP_SIMULATOR_COMMAND;
-        public const string ForceDemofileReset = FORCE_RESET_DEMOFILE_COMMAND;
     }
 }

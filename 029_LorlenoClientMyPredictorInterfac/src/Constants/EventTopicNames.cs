@@ -50,31 +50,5 @@ namespace Lorleno.Client.MyPredictor.Interface.Constants {
         public const string DP_OPEN_VIEW = "Lorleno.Client.MyPredictor.Interface.Constants.EventTopicNames - DP_OPEN_VIEW";
         public const string PORTFOLIO_LOADED_UNLOADED = "Lorleno.Client.MyPredictor.Interface.Constants.EventTopicNames - PORTFOLIO_LOADED_UNLOADED";
         public const string LAUNCH_ESRI_STORYMAP = "Lorleno.Client.MyPredictor.Interface.Constants.EventTopicNames - LAUNCH_ESRI_STORYMAP";
-        // The same topics under the names the main and MCDM views use.
-        public const string MainViewInit = MPP_VIEW_INIT;
-        public const string MainViewInitFinished = MPP_VIEW_INIT_FINISHED;
-        public const string MainViewClosed = MAIN_VIEW_CLOSED;
-        public const string MainViewShowMpp = MAIN_VIEW_SHOW_MPP;
-        public const string ShowMcdmView = MAIN_VIEW_SHOW_MCDM;
-        public const string AskClosingMainView = MPP_VIEW_ASK_CLOSE;
-        public const string AskSaveMainView = MPP_VIEW_ASK_SAVE;
-        public const string AskClosingMcdmView = MCDM_VIEW_ASK_CLOSE;
-        public const string McdmViewAskClose = MCDM_VIEW_ASK_CLOSE;
-        public const string McdmViewAskSave = MCDM_VIEW_ASK_SAVE;
-        public const string McdmViewInit = MCDM_VIEW_INIT;
-        public const string PreferenceChanged = PREFERENCE_CHANGED;
-        public const string NavTreeSelect = NAV_TREE_SELECT;
-        public const string NavTreeAskAdd = NAV_TREE_ASK_ADD;
-        public const string NavTreeAskRemove = NAV_TREE_ASK_REMOVE;
-        public const string NavTreeAskView = NAV_TREE_ASK_VIEW;
-        public const string NavTreeAskDuplicate = NAV_TREE_ASK_DUPLICATE;
-        public const string NavTreeUpdate = MAIN_VIEW_UPDATE_NAV_TREE;
-        public const string ViewReport = VIEW_REPORT;
-        public const string GetPorfolio = GET_PORTFOLIO;
-        public const string MppViewSaved = MPP_VIEW_SAVED;
-        public const string PortfolioLoadedUnloaded = PORTFOLIO_LOADED_UNLOADED;
-        public const string SetApplicationTitle = SET_APP_TITLE;
-        public const string DPOpenView = DP_OPEN_VIEW;
-        public const string ModuleControllerInit = "Lorleno.Client.MyPredictor.Interface.Constants.EventTopicNames - MODULE_CONTROLLER_INIT";
     }
 }

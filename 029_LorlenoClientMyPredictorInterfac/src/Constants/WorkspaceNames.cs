@@ -6,8 +6,5 @@ namespace Lorleno.Client.MyPredictor.Interface.Constants {
     public class WorkspaceNames : Infrastructure.Interface.Constants.WorkspaceNames {
         public const string SECTION_SPACE = "Lorleno.Client.MyPredictor.Interface.Constants.WorkspaceNames - Template Section Space";
         public const string MCDM_SECTION_SPACE = "Lorleno.Client.MyPredictor.Interface.Constants.WorkspaceNames - MCDM Section Space";
-        // The same workspaces under the names the views use.
-        public const string TemplateSectionSpace = SECTION_SPACE;
-        public const string McdmSectionSpace = MCDM_SECTION_SPACE;
     }
 }
