@@ -1,0 +1,351 @@
+// Stand-in for DevExpress.Data.Filtering criteria: parses and evaluates comparisons of a property with a
+// value, And/Or/Not groups and the Count() aggregate.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Text;
+using DevExpress.Xpo;
+
+namespace DevExpress.Data.Filtering
+{
+    public enum BinaryOperatorType { Equal, NotEqual, Greater, Less, LessOrEqual, GreaterOrEqual }
+
+    public enum GroupOperatorType { And, Or }
+
+    public abstract class CriteriaOperator
+    {
+        public static CriteriaOperator Parse(string criteria, params object[] parameters)
+        {
+            if (string.IsNullOrEmpty(criteria)) return null;
+            var parser = new Parser(criteria, parameters);
+            var result = parser.ParseOr();
+            parser.ExpectEnd();
+            return result;
+        }
+
+        /// <summary>
+        /// Whether the object satisfies the criterion.
+        /// </summary>
+        internal virtual bool Fit(object obj)
+        {
+            return Convert.ToBoolean(EvaluateOn(obj), CultureInfo.InvariantCulture);
+        }
+
+        internal virtual object EvaluateOn(object obj)
+        {
+            throw new NotSupportedException(GetType().Name + " cannot be evaluated.");
+        }
+
+        /// <summary>
+        /// Evaluates an aggregate over the given objects.
+        /// </summary>
+        internal virtual object Evaluate(IList<object> objects)
+        {
+            throw new NotSupportedException(GetType().Name + " is not an aggregate.");
+        }
+
+        internal static bool TryGetKeyEquality(CriteriaOperator criteria, out Guid key)
+        {
+            key = Guid.Empty;
+            var binary = criteria as BinaryOperator;
+            var property = binary != null ? binary.LeftOperand as OperandProperty : null;
+            var value = binary != null ? binary.RightOperand as OperandValue : null;
+            if (binary == null || binary.OperatorType != BinaryOperatorType.Equal || property == null || value == null
+                || !string.Equals(property.PropertyName, "Oid", StringComparison.OrdinalIgnoreCase))
+                return false;
+            if (value.Value is Guid)
+            {
+                key = (Guid)value.Value;
+                return true;
+            }
+            return value.Value != null && Guid.TryParse(value.Value.ToString(), out key);
+        }
+
+        private sealed class Parser
+        {
+            private readonly string _text;
+            private readonly object[] _parameters;
+            private int _pos;
+            private int _parameter;
+
+            public Parser(string text, object[] parameters)
+            {
+                _text = text;
+                _parameters = parameters ?? new object[0];
+            }
+
+            private void skip()
+            {
+                while (_pos < _text.Length && char.IsWhiteSpace(_text[_pos])) _pos++;
+            }
+
+            private bool keyword(string word)
+            {
+                skip();
+                if (string.Compare(_text, _pos, word, 0, word.Length, StringComparison.OrdinalIgnoreCase) != 0) return false;
+                int end = _pos + word.Length;
+                if (end < _text.Length && (char.IsLetterOrDigit(_text[end]) || _text[end] == '_')) return false;
+                _pos = end;
+                return true;
+            }
+
+            private bool symbol(string s)
+            {
+                skip();
+                if (string.Compare(_text, _pos, s, 0, s.Length, StringComparison.Ordinal) != 0) return false;
+                _pos += s.Length;
+                return true;
+            }
+
+            public void ExpectEnd()
+            {
+                skip();
+                if (_pos != _text.Length) throw new FormatException("Unexpected text in criteria at " + _pos + ": " + _text);
+            }
+
+            public CriteriaOperator ParseOr()
+            {
+                var left = parseAnd();
+                while (keyword("Or") || symbol("||")) left = new GroupOperator(GroupOperatorType.Or, left, parseAnd());
+                return left;
+            }
+
+            private CriteriaOperator parseAnd()
+            {
+                var left = parseUnary();
+                while (keyword("And") || symbol("&&")) left = new GroupOperator(GroupOperatorType.And, left, parseUnary());
+                return left;
+            }
+
+            private CriteriaOperator parseUnary()
+            {
+                if (keyword("Not") || symbol("!")) return new UnaryOperator(parseUnary());
+                var left = parseOperand();
+                if (left is AggregateOperand) return left;
+                BinaryOperatorType type;
+                if (symbol("<>") || symbol("!=")) type = BinaryOperatorType.NotEqual;
+                else if (symbol("<=")) type = BinaryOperatorType.LessOrEqual;
+                else if (symbol(">=")) type = BinaryOperatorType.GreaterOrEqual;
+                else if (symbol("==") || symbol("=")) type = BinaryOperatorType.Equal;
+                else if (symbol("<")) type = BinaryOperatorType.Less;
+                else if (symbol(">")) type = BinaryOperatorType.Greater;
+                else return left;
+                return new BinaryOperator(left, parseOperand(), type);
+            }
+
+            private CriteriaOperator parseOperand()
+            {
+                skip();
+                if (symbol("("))
+                {
+                    var inner = ParseOr();
+                    if (!symbol(")")) throw new FormatException("Missing ) in criteria: " + _text);
+                    return inner;
+                }
+                if (symbol("?")) return new OperandValue(_parameters[_parameter++]);
+                if (_pos < _text.Length && _text[_pos] == '\'')
+                {
+                    var sb = new StringBuilder();
+                    _pos++;
+                    while (true)
+                    {
+                        if (_pos >= _text.Length) throw new FormatException("Unclosed string in criteria: " + _text);
+                        if (_text[_pos] == '\'')
+                        {
+                            if (_pos + 1 < _text.Length && _text[_pos + 1] == '\'') { sb.Append('\''); _pos += 2; continue; }
+                            _pos++;
+                            break;
+                        }
+                        sb.Append(_text[_pos++]);
+                    }
+                    return new OperandValue(sb.ToString());
+                }
+                if (_pos < _text.Length && (char.IsDigit(_text[_pos]) || _text[_pos] == '-'))
+                {
+                    int start = _pos++;
+                    while (_pos < _text.Length && (char.IsDigit(_text[_pos]) || _text[_pos] == '.')) _pos++;
+                    var number = _text.Substring(start, _pos - start);
+                    return new OperandValue(number.Contains(".") ? (object)double.Parse(number, CultureInfo.InvariantCulture) : long.Parse(number, CultureInfo.InvariantCulture));
+                }
+                if (keyword("True")) return new OperandValue(true);
+                if (keyword("False")) return new OperandValue(false);
+                if (keyword("Null")) return new OperandValue(null);
+                bool bracket = symbol("[");
+                int begin = _pos;
+                while (_pos < _text.Length && (char.IsLetterOrDigit(_text[_pos]) || _text[_pos] == '_' || _text[_pos] == '.' || (bracket && _text[_pos] == ' '))) _pos++;
+                var name = _text.Substring(begin, _pos - begin).Trim();
+                if (bracket && !symbol("]")) throw new FormatException("Missing ] in criteria: " + _text);
+                if (name.Length == 0) throw new FormatException("Cannot parse criteria: " + _text);
+                if (!bracket && string.Equals(name, "Count", StringComparison.OrdinalIgnoreCase) && symbol("("))
+                {
+                    if (!symbol(")")) throw new FormatException("Count takes no argument: " + _text);
+                    return new AggregateOperand();
+                }
+                return new OperandProperty(name);
+            }
+        }
+    }
+
+    public class OperandProperty : CriteriaOperator
+    {
+        public OperandProperty() { }
+
+        public OperandProperty(string propertyName)
+        {
+            PropertyName = propertyName;
+        }
+
+        public string PropertyName { get; set; }
+
+        internal override object EvaluateOn(object obj)
+        {
+            object current = obj;
+            foreach (var part in PropertyName.Split('.'))
+            {
+                var xp = current as XPBaseObject;
+                if (xp == null) return null;
+                current = xp.GetMemberValue(part);
+            }
+            return current;
+        }
+    }
+
+    public class OperandValue : CriteriaOperator
+    {
+        public OperandValue() { }
+
+        public OperandValue(object value)
+        {
+            Value = value;
+        }
+
+        public new object Value { get; set; }
+
+        internal override object EvaluateOn(object obj)
+        {
+            return Value;
+        }
+    }
+
+    public class AggregateOperand : CriteriaOperator
+    {
+        internal override object Evaluate(IList<object> objects)
+        {
+            return objects.Count;
+        }
+    }
+
+    public class BinaryOperator : CriteriaOperator
+    {
+        public BinaryOperator() { }
+
+        public BinaryOperator(CriteriaOperator left, CriteriaOperator right, BinaryOperatorType type)
+        {
+            LeftOperand = left;
+            RightOperand = right;
+            OperatorType = type;
+        }
+
+        public BinaryOperator(string propertyName, object value, BinaryOperatorType type)
+            : this(new OperandProperty(propertyName), new OperandValue(value), type) { }
+
+        public BinaryOperator(string propertyName, object value)
+            : this(propertyName, value, BinaryOperatorType.Equal) { }
+
+        public CriteriaOperator LeftOperand { get; set; }
+        public CriteriaOperator RightOperand { get; set; }
+        public BinaryOperatorType OperatorType { get; set; }
+
+        internal override object EvaluateOn(object obj)
+        {
+            int c = compare(LeftOperand.EvaluateOn(obj), RightOperand.EvaluateOn(obj));
+            switch (OperatorType)
+            {
+                case BinaryOperatorType.Equal: return c == 0;
+                case BinaryOperatorType.NotEqual: return c != 0;
+                case BinaryOperatorType.Less: return c < 0;
+                case BinaryOperatorType.LessOrEqual: return c <= 0;
+                case BinaryOperatorType.Greater: return c > 0;
+                default: return c >= 0;
+            }
+        }
+
+        /// <summary>
+        /// Compares two values, a persistent object by its key and a text with a key or number by value.
+        /// </summary>
+        private static int compare(object a, object b)
+        {
+            a = normalize(a);
+            b = normalize(b);
+            if (a == null || b == null) return a == null && b == null ? 0 : (a == null ? -1 : 1);
+            if (a is Guid || b is Guid)
+            {
+                Guid ga, gb;
+                if (Guid.TryParse(a.ToString(), out ga) && Guid.TryParse(b.ToString(), out gb)) return ga.CompareTo(gb);
+                return 1;
+            }
+            if (isNumber(a) && isNumber(b) || isNumber(a) && b is string || a is string && isNumber(b))
+                return Convert.ToDouble(a, CultureInfo.InvariantCulture).CompareTo(Convert.ToDouble(b, CultureInfo.InvariantCulture));
+            if (a is string || b is string) return string.Compare(a.ToString(), b.ToString(), StringComparison.Ordinal);
+            if (a is IComparable && a.GetType() == b.GetType()) return ((IComparable)a).CompareTo(b);
+            return Equals(a, b) ? 0 : 1;
+        }
+
+        private static object normalize(object v)
+        {
+            var xp = v as XPBaseObject;
+            if (xp != null) return ClassMap.Get(xp.GetType()).KeyOf(xp);
+            if (v is Enum) return Convert.ToInt64(v, CultureInfo.InvariantCulture);
+            if (v is bool) return (bool)v ? 1L : 0L;
+            return v;
+        }
+
+        private static bool isNumber(object v)
+        {
+            return v is int || v is long || v is double || v is float || v is decimal || v is short || v is byte;
+        }
+    }
+
+    public class GroupOperator : CriteriaOperator
+    {
+        public GroupOperator() : this(GroupOperatorType.And) { }
+
+        public GroupOperator(GroupOperatorType type, params CriteriaOperator[] operands)
+        {
+            OperatorType = type;
+            Operands = new List<CriteriaOperator>(operands);
+        }
+
+        public GroupOperatorType OperatorType { get; set; }
+        public List<CriteriaOperator> Operands { get; private set; }
+
+        internal override bool Fit(object obj)
+        {
+            var operands = Operands.Where(o => !ReferenceEquals(o, null));
+            return OperatorType == GroupOperatorType.And ? operands.All(o => o.Fit(obj)) : operands.Any(o => o.Fit(obj));
+        }
+
+        internal override object EvaluateOn(object obj)
+        {
+            return Fit(obj);
+        }
+    }
+
+    public class UnaryOperator : CriteriaOperator
+    {
+        public UnaryOperator() { }
+
+        public UnaryOperator(CriteriaOperator operand)
+        {
+            Operand = operand;
+        }
+
+        public CriteriaOperator Operand { get; set; }
+
+        internal override object EvaluateOn(object obj)
+        {
+            return !Operand.Fit(obj);
+        }
+    }
+}
