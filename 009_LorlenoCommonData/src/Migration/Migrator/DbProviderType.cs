@@ -11,6 +11,7 @@ namespace Lorleno.Common.Data.Migration.Migrator
         SqlServer,
         SqlServer2005,
         SqlServerCe,
+        SqlCe4,
         SQLite
     }
 }
