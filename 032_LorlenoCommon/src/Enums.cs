@@ -82,6 +82,10 @@ namespace Lorleno.Common
         /// Intermediate is 2, outside the plain inactive/active pair, so a bool cannot hold a
         /// trigger state.
         /// </summary>
-        Intermediate = 2
+        Intermediate = 2,
+        /// <summary>
+        /// The state a new trigger starts in (Trigger.DEFAULT_ACTIVE): not yet live, as Inactive.
+        /// </summary>
+        Dormant = Inactive
     }
 }

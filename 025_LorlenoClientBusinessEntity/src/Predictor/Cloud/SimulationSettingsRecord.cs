@@ -17,7 +17,7 @@ namespace Lorleno.Client.BusinessEntity.Predictor.Cloud
         #region Private Fields
         [Persistent( "Simulation" )]
         [Association]
-        private Simulation simulation;
+        private Core.Simulation simulation;
         /// <summary>
         /// Neither constructor fills in the cloud ids; they stay Guid.Empty until assigned.
         /// </summary>

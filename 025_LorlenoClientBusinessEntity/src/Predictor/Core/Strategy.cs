@@ -12,7 +12,6 @@ using Lorleno.Client.BusinessEntity.Predictor.Base.Identities;
 using DevExpress.Xpo;
 using DevExpress.Data.Filtering;
 using Lorleno.Client.BusinessEntity.Interfaces.Identities;
-using Lorleno.Client.BusinessEntity.Interfaces.Events;
 using Lorleno.Client.BusinessEntity.Interfaces.EventArguments;
 using Lorleno.Client.BusinessEntity.Predictor.Strategy;
 using Lorleno.Client.BusinessEntity.Interfaces.Enums;
@@ -20,7 +19,6 @@ using Lorleno.Common.CException;
 using Lorleno.Common.Toolkit.Validation;
 using Lorleno.Client.BusinessEntity.Interfaces.Strategy;
 using Lorleno.Client.BusinessEntity.Toolkit.Extensions;
-using Lorleno.Common.Toolkit.Validators;
 using Lorleno.Client.BusinessEntity.Interfaces;
 
 namespace Lorleno.Client.BusinessEntity.Predictor.Core

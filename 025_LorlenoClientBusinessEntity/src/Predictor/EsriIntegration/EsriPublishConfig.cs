@@ -17,11 +17,11 @@ namespace Lorleno.Client.BusinessEntity.Predictor.EsriIntegration
 	[MapInheritance(MapInheritanceType.OwnTable)]
 	public class EsriPublishConfig : LorlenoPersistentObject, IEsriPublishConfig
 	{
-		[Persistent("Parent"), Association(typeof(Template))]
-		Template parent;
+		[Persistent("Parent"), Association(typeof(Core.Template))]
+		Core.Template parent;
 
-		[Persistent("Simulation"), Association(typeof(Simulation))]
-		Simulation simulation;
+		[Persistent("Core.Simulation"), Association(typeof(Core.Simulation))]
+		Core.Simulation simulation;
 
 		[Persistent("EsriLayer")]
 		EsriFeatureLayer esriLayer;

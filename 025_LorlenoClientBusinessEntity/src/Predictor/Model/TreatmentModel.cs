@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Lorleno.Client.BusinessEntity.Base;
-using Lorleno.Client.BusinessEntity.Base.Settings;
 using Lorleno.Client.BusinessEntity.Interfaces;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
 using Lorleno.Client.BusinessEntity.Interfaces.EventArguments;
@@ -31,7 +30,7 @@ namespace Lorleno.Client.BusinessEntity.Predictor.Model
     /// of a treatment within a model. 
     /// </summary>
     [MapInheritance(MapInheritanceType.ParentTable)]
-    public class TreatmentModel : TreatmentSettings, ITreatmentModel
+    public class TreatmentModel : TreatmentSettings, ITreatmentModel, ISettingsContainer
     {
         #region + Constructors +
         /// <summary>
@@ -63,7 +62,7 @@ namespace Lorleno.Client.BusinessEntity.Predictor.Model
 
         #region LifeCycleVariation
         [Persistent("LifeCycleVariation")]
-        private LifeCycleVariation lifeCycleVariation;
+        private Core.LifeCycleVariation lifeCycleVariation;
         /// <summary>
         /// Get or sets the lifeCycle variation for the Treatment.
         /// </summary>

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using Lorleno.Client.BusinessEntity.Base;
 using Lorleno.Client.BusinessEntity.Interfaces.Strategy;
-using Lorleno.Client.BusinessEntity.Predictor.Core.Strategy;
+using static Lorleno.Client.BusinessEntity.Predictor.Core.Strategy;
 using Lorleno.Client.BusinessEntity.Toolkit.Extensions;
 using Lorleno.Common.Toolkit.Validation;
 using DevExpress.Xpo;

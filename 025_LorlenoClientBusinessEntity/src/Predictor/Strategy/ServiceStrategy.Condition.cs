@@ -1,21 +1,11 @@
 using System;
 using DevExpress.Xpo;
-using Lorleno.Common.GAM.GenericManager;
 using Lorleno.Client.BusinessEntity.Base;
 using Lorleno.Client.BusinessEntity.Interfaces;
 using Lorleno.Client.BusinessEntity.Interfaces.Strategy;
-using Lorleno.Client.BusinessEntity.Predictor.Identities;
-using Lorleno.Client.BusinessEntity.Predictor.Core.ComponentParameter.Strategy.Identities;
-using Lorleno.Client.BusinessEntity.Predictor.Strategy.Identities;
 using Lorleno.Client.BusinessEntity.Toolkit.Extensions;
-using Lorleno.Client.BusinessEntity.Base.ValidationRules;
-using Lorleno.Client.BusinessEntity.Interfaces.ComponentParameter;
 using Lorleno.Client.BusinessEntity.Predictor.Core;
 using Lorleno.Client.BusinessEntity.Predictor.Base.Identities;
-using Lorleno.Client.BusinessEntity.Predictor.Core.BusinessRules;
-using Lorleno.Client.BusinessEntity.Predictor.BusinessRules;
-using Lorleno.Client.BusinessEntity.Predictor.Core.BusinessLogic;
-using Lorleno.Client.BusinessEntity.Predictor.Core.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 
 namespace Lorleno.Client.BusinessEntity.Predictor.Strategy

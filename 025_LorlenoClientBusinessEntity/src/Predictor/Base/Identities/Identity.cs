@@ -6,7 +6,6 @@ using Lorleno.Client.BusinessEntity.Interfaces.EventArguments;
 using Lorleno.Client.BusinessEntity.Interfaces.Identities;
 using Lorleno.Client.BusinessEntity.Interfaces.Strategy;
 using Lorleno.Client.BusinessEntity.Predictor.Core;
-using Lorleno.Client.BusinessEntity.Predictor.Settings;
 using Lorleno.Client.BusinessEntity.Predictor.Strategy;
 using DevExpress.Xpo;
 using Lorleno.Client.BusinessEntity.Interfaces.Settings;
@@ -30,7 +29,7 @@ namespace Lorleno.Client.BusinessEntity.Predictor.Base.Identities
         /// XPO requires the setter.
         /// </summary>
         [Persistent("Template"), Association]
-        private Template template;
+        private Core.Template template;
 
         private string shortDescription;
 

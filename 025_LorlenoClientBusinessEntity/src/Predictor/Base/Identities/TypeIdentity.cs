@@ -1,16 +1,11 @@
 using System;
 using System.Collections.Generic;
 using Lorleno.Client.BusinessEntity.Predictor.Core;
-using Lorleno.Common.Toolkit.Adapters;
-using Lorleno.Common.Toolkit.CommonTypes;
-using Lorleno.Common.Toolkit.Utilities;
 using Lorleno.Common.Toolkit.Validation;
-using Lorleno.Common.Toolkit.Validation.Converters;
 using Lorleno.Client.BusinessEntity.Interfaces;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
 using Lorleno.Client.BusinessEntity.Predictor.Base.Settings;
 using Lorleno.Client.BusinessEntity.Predictor.Model;
-using Lorleno.Client.BusinessEntity.Predictor.Utilities;
 using Lorleno.Common;
 using DevExpress.Xpo;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;

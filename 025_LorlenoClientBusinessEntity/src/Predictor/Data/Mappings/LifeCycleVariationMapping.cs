@@ -2,14 +2,11 @@ using System.Data;
 using System.Collections.Generic;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
-using DevExpress.Xpo.Metadata;
 using Lorleno.Client.BusinessEntity.Base;
 using Lorleno.Client.BusinessEntity.Interfaces;
 using Lorleno.Client.BusinessEntity.Predictor.Data.Scalings;
 using Lorleno.Client.BusinessEntity.Predictor.Template;
-using LORLENO.Common.Misc;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
-using Lorleno.Common.Misc;
 using Lorleno.Common.CException;
 using Lorleno.Client.BusinessEntity.Interfaces.Enums;
 using Lorleno.Client.BusinessEntity.Interfaces.EventArguments;
@@ -17,7 +14,6 @@ using System.Linq;
 
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
-using ScopeId = Microsoft.Practices.EnterpriseLibrary.Validation.Validators.ScopeIdentifier;
 
 namespace Lorleno.Client.BusinessEntity.Predictor.Data.Mappings
 {

@@ -3,18 +3,14 @@ using System.Data;
 using System.ComponentModel;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
-using DevExpress.Xpo.Metadata;
 using Lorleno.Client.BusinessEntity.Base;
 using Lorleno.Client.BusinessEntity.Interfaces;
 using Lorleno.Client.BusinessEntity.Interfaces.Data;
 using Lorleno.Client.BusinessEntity.Interfaces.Enums;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
-using Results = Lorleno.Common.Degradation.Results;
-using Schema = Lorleno.Common.Degradation.Schema;
 using Lorleno.Common.Degradation;
 using Lorleno.Common.CException;
-using ScopeId = Microsoft.Practices.EnterpriseLibrary.Validation.Validators.ScopeIdentifier;
 
 namespace Lorleno.Client.BusinessEntity.Predictor.Data.Mappings
 {

@@ -2,9 +2,7 @@ using System.Data;
 using System.Collections.Generic;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
-using DevExpress.Xpo.Metadata;
 using Lorleno.Client.BusinessEntity.Base;
-using Lorleno.Common.Misc;
 using Lorleno.Common.CException;
 using Lorleno.Client.BusinessEntity.Interfaces;
 using System.Linq;
@@ -16,7 +14,6 @@ using Lorleno.Client.BusinessEntity.Interfaces.EventArguments;
 
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
-using ScopeId = Microsoft.Practices.EnterpriseLibrary.Validation.Validators.ScopeIdentifier;
 
 namespace Lorleno.Client.BusinessEntity.Predictor.Data.Mappings
 {

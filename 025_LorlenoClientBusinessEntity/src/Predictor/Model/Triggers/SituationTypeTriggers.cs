@@ -11,7 +11,6 @@ namespace Lorleno.Client.BusinessEntity.Predictor.Model.Triggers
     using Lorleno.Client.BusinessEntity.Predictor.Model;
 
     using DevExpress.Xpo;
-    using Lorleno.Client.BusinessEntity.Predictor.Base.Validation;
     using Lorleno.Common;
     using Lorleno.Client.BusinessEntity.Predictor.Base.Settings;
 
