@@ -19,7 +19,11 @@ namespace Lorleno.Common
         [Description("Standard Pass")]
         StandardPass = 1,
         [Description("Comprehensive Pass")]
-        ComprehensivePass = 2
+        ComprehensivePass = 2,
+        /// <summary>
+        /// A new simulation's default: no optimisation pass.
+        /// </summary>
+        NoOptimisation = ZeroPass
     }
 
     /// <summary>
@@ -52,7 +56,13 @@ namespace Lorleno.Common
         NativeScale = 0,
 
         [Description("Service State")]
-        Score = 1
+        Score = 1,
+        NativeBased = NativeScale,
+        ScoreBased = Score,
+        /// <summary>
+        /// A new model's default: its range triggers are kept as entered.
+        /// </summary>
+        Any = 2
     }
     /// <summary>
     /// Numbering is reversed from TriggerOption, where Score is 1 and NativeScale is 0, so the two
@@ -69,6 +79,7 @@ namespace Lorleno.Common
     public enum SimulationMode
     {
         Full = 0,       // default
+        Default = Full,
         SmallSampling = 1
     }
     /// <summary>

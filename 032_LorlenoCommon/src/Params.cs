@@ -59,6 +59,14 @@ namespace Lorleno.Common
         Normal9SigmaDegradationDistribution = 4,
         [Description("Discrete Uniform Based")]
         DiscreteUniformDistribution = 5,
+        /// <summary>
+        /// A new service model's default: it follows the simulation's option.
+        /// </summary>
+        ConstantPower = SimulationOption,
+        /// <summary>
+        /// A new simulation's default.
+        /// </summary>
+        CurrentAndNew = DegradationDistribution,
     }
 
     /// <summary>
@@ -81,6 +89,10 @@ namespace Lorleno.Common
         StandardPass = 1,
         [Description("Comprehensive Pass")]
         ComprehensivePass = 2,
+        /// <summary>
+        /// A new simulation's default.
+        /// </summary>
+        Budget = QuickPass,
         // Above is from low speed and low rate to high speed and high rate.
         // Do not insert between items.
     }
@@ -96,6 +108,10 @@ namespace Lorleno.Common
         ServiceScore = 1,
         [Description("Service Potential_Cumulative")]
         AreaUnderCurve = 2,
+        /// <summary>
+        /// A new simulation's default.
+        /// </summary>
+        Minimum = ServicePotential,
     }
 
     public enum ReportSumType
@@ -132,5 +148,15 @@ namespace Lorleno.Common
 
         [Description("Direct to Service Potential")]
         ServicePotential = 3,
+
+        /// <summary>
+        /// Service data given as a non-negative percentage.
+        /// </summary>
+        Percent = 4,
+
+        /// <summary>
+        /// Service data given as an index from 0 to 1.
+        /// </summary>
+        Index = 5,
     }
 }

@@ -99,6 +99,14 @@ namespace DevExpress.Xpo
             if (PropertyChanged != null) PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
         }
 
+        /// <summary>
+        /// Tells listeners a property changed without marking the object changed.
+        /// </summary>
+        protected void RaisePropertyChangedEvent(string propertyName)
+        {
+            if (PropertyChanged != null) PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+        }
+
         protected void OnChanged(string propertyName)
         {
             OnChanged(propertyName, null, null);

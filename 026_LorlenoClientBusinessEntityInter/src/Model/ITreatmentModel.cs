@@ -14,7 +14,7 @@ namespace Lorleno.Client.BusinessEntity.Interfaces.Model {
     /// and variations.
     /// </summary>
     public interface ITreatmentModel
-        : ITreatmentSettings, ISettings, ILorlenoPersistentObject, ISupportValidation, IDataErrorInfo, INotifyPropertyChanged {
+        : ITreatmentSettings, ISettings, ILorlenoPersistentObject, ISupportValidation, IDataErrorInfo, INotifyPropertyChanged, ISettingsContainer {
         /// <summary>
         /// Gets the analysis to which this object belongs.
         /// </summary>

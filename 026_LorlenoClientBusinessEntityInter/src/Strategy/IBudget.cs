@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
 using Lorleno.Client.BusinessEntity.Interfaces.Utilities;
@@ -13,5 +14,14 @@ namespace Lorleno.Client.BusinessEntity.Interfaces.Strategy {
         int Year { get; }
 
         double BudgetValue { get; set; }
+
+        /// <summary>
+        /// The funding strategies of this budget, one per funding source.
+        /// </summary>
+        IEnumerable<IFundingStrategy> FundingSettingList { get; }
+
+        IFundingStrategy AddFundingStrategy(IFundingSource fundingSource);
+
+        void RemoveFundingStrategy(IFundingSource fundingSource);
     }
 }

@@ -47,7 +47,7 @@ namespace Lorleno.Client.BusinessEntity.Predictor.Cloud
             get => simulation;
             // The setter casts to the concrete Simulation, so another ISimulation implementation
             // throws.
-            set => SetPropertyValue( nameof(Simulation), ref simulation, (Simulation)value );
+            set => SetPropertyValue( nameof(Core.Simulation), ref simulation, (Core.Simulation)value );
         }
 
         public Guid CloudSimSettingsId

@@ -721,6 +721,38 @@ namespace Lorleno.Client.BusinessEntity.Predictor.Core
                 }
             }
 
+            [Association(typeof(FundingStrategy)), Aggregated]
+            private XPCollection<IFundingStrategy> fundingStrategies
+            {
+                get { return GetCollection<IFundingStrategy>("fundingStrategies"); }
+            }
+
+            public IEnumerable<IFundingStrategy> FundingSettingList
+            {
+                get { return fundingStrategies; }
+            }
+
+            /// <summary>
+            /// Adds the funding strategy of a source to this budget.
+            /// </summary>
+            public IFundingStrategy AddFundingStrategy(IFundingSource fundingSource)
+            {
+                var fundingStrategy = new FundingStrategy(UnitOfWork, fundingSource);
+                fundingStrategies.Add(fundingStrategy);
+                return fundingStrategy;
+            }
+
+            /// <summary>
+            /// Deletes the funding strategies of a source from this budget.
+            /// </summary>
+            public void RemoveFundingStrategy(IFundingSource fundingSource)
+            {
+                foreach (var fundingStrategy in fundingStrategies.Where(fs => fs.FundingSourceRecord.Oid == fundingSource.Oid).ToList())
+                {
+                    ((FundingStrategy)fundingStrategy).Delete();
+                }
+            }
+
             #endregion Properties
 
             #region ILorlenoPersistentObject Members

@@ -30,7 +30,7 @@ namespace Lorleno.Client.BusinessEntity.Predictor.Model
     /// of a treatment within a model. 
     /// </summary>
     [MapInheritance(MapInheritanceType.ParentTable)]
-    public class TreatmentModel : TreatmentSettings, ITreatmentModel, ISettingsContainer
+    public class TreatmentModel : TreatmentSettings, ITreatmentModel
     {
         #region + Constructors +
         /// <summary>

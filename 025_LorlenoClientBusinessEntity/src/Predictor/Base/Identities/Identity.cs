@@ -55,7 +55,7 @@ namespace Lorleno.Client.BusinessEntity.Predictor.Base.Identities
         protected Identity(UnitOfWork session, Int32 hierarchy, ITemplate template) : base(session, hierarchy)
         {
             if (template == null) throw new ArgumentNullException("template");
-            SetPropertyValue("template", ref this.template, (Template)template);
+            SetPropertyValue("template", ref this.template, (Core.Template)template);
         }
 
         // Need this for XPO material.

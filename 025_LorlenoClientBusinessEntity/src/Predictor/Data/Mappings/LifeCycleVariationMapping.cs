@@ -1,4 +1,5 @@
 using System.Data;
+using MappingType = Lorleno.Client.BusinessEntity.Interfaces.Enums.MappingType;
 using System.Collections.Generic;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
@@ -7,6 +8,7 @@ using Lorleno.Client.BusinessEntity.Interfaces;
 using Lorleno.Client.BusinessEntity.Predictor.Data.Scalings;
 using Lorleno.Client.BusinessEntity.Predictor.Template;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
+using Lorleno.Client.BusinessEntity.Interfaces.Data;
 using Lorleno.Common.CException;
 using Lorleno.Client.BusinessEntity.Interfaces.Enums;
 using Lorleno.Client.BusinessEntity.Interfaces.EventArguments;

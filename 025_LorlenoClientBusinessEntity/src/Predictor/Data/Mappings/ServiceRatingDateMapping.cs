@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using MappingType = Lorleno.Client.BusinessEntity.Interfaces.Enums.MappingType;
 using System.ComponentModel;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;

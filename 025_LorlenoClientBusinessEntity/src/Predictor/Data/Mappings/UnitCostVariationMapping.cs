@@ -1,4 +1,5 @@
 using System.Data;
+using MappingType = Lorleno.Client.BusinessEntity.Interfaces.Enums.MappingType;
 using System.Collections.Generic;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
@@ -8,6 +9,7 @@ using Lorleno.Client.BusinessEntity.Interfaces;
 using System.Linq;
 using Lorleno.Client.BusinessEntity.Predictor.Template;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
+using Lorleno.Client.BusinessEntity.Interfaces.Data;
 using Lorleno.Client.BusinessEntity.Predictor.Data.Scalings;
 using Lorleno.Client.BusinessEntity.Interfaces.Enums;
 using Lorleno.Client.BusinessEntity.Interfaces.EventArguments;
