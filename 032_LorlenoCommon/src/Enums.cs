@@ -44,7 +44,13 @@ namespace Lorleno.Common
         BestValue = 3,
 
         [Description("Weighted Worst User Defined")]
-        WeightedWorst = 4
+        WeightedWorst = 4,
+
+        /// <summary>
+        /// A new service index's default: found by linear programming.
+        /// </summary>
+        Lp = 5,
+        Linear = Lp
     }
 
     /// <summary>
@@ -74,7 +80,15 @@ namespace Lorleno.Common
         Score = 0,
 
         [Description("Native Scale")]
-        NativeDefect = 1
+        NativeDefect = 1,
+        /// <summary>
+        /// The effect sets availability, with an offset and a threshold.
+        /// </summary>
+        Availability = 2,
+        /// <summary>
+        /// A new effect's default.
+        /// </summary>
+        OverallImpact = 3
     }
     public enum SimulationMode
     {

@@ -44,7 +44,7 @@ namespace Lorleno.Client.BusinessEntity.Predictor.EsriIntegration
 				throw new ArgumentNullException("parent");
 			}
 			// The parent is set once here; Parent has no setter.
-			SetPropertyValue("Parent", ref this.parent, (Template)parent);
+			SetPropertyValue("Parent", ref this.parent, (Core.Template)parent);
 
 			Parent.SimulationCollectionChanged += onSimulationChanged;
 		}
@@ -65,20 +65,20 @@ namespace Lorleno.Client.BusinessEntity.Predictor.EsriIntegration
 		public ISimulation Simulation
 		{
 			get { return simulation; }
-			set { SetPropertyValue("Simulation", ref simulation, (Simulation)value); }
+			set { SetPropertyValue("Simulation", ref simulation, (Core.Simulation)value); }
 		}
 
 		private void onSimulationChanged(object sender, CollectionChangedEventArgs<ISimulation> e)
 		{
 			// Nothing to clear when no simulation is chosen or the item is not a Simulation.
-			if(e.Item as Simulation == null || simulation == null) { return; }
+			if(e.Item as Core.Simulation == null || simulation == null) { return; }
 			switch(e.ActionType)
 			{
 				case ActionType.Add:
 					break;
 				case ActionType.Delete:
 					// Compared by Oid so a different instance of the same record still matches.
-					if(((Simulation)e.Item).Oid == simulation.Oid)
+					if(((Core.Simulation)e.Item).Oid == simulation.Oid)
 					{
 						// Assigns the field directly, bypassing SetPropertyValue, so no property
 						// change is raised for the cleared simulation.

@@ -253,7 +253,7 @@ namespace Lorleno.Client.BusinessEntity.Predictor.Model
                 // The parent and the variation are set only here. Passing objects that are not a
                 // ServiceModel and a LifeCycleVariation fails on the cast.
                 SetPropertyValue("parent", ref this.parent, (ServiceModel) parent);
-                SetPropertyValue("variation", ref this.variation, (LifeCycleVariation)variation);
+                SetPropertyValue("variation", ref this.variation, (Core.LifeCycleVariation)variation);
                 
                 Variance = 0;
             }

@@ -72,7 +72,7 @@ namespace Lorleno.Client.BusinessEntity.Predictor.Model
             get { return lifeCycleVariation; }
             // The setter casts to the concrete persistent type. An IVariation of another
             // implementation throws InvalidCastException.
-            set { SetPropertyValue("LifeCycleVariation", ref lifeCycleVariation, (LifeCycleVariation)value); }
+            set { SetPropertyValue("LifeCycleVariation", ref lifeCycleVariation, (Core.LifeCycleVariation)value); }
         }
         #endregion
 

@@ -34,7 +34,7 @@ namespace Lorleno.Client.BusinessEntity.Predictor.Strategy
             this.fundingSource = (Core.FundingSource)fundingSource;
             // A default funding source is the only source for its budget, so the whole budget goes
             // to it with a rate of 1 and no per-treatment allocations are built.
-            if( fundingSource.FundingType == Common.FundingType.Default )
+            if( fundingSource.FundingType == Lorleno.Common.FundingType.Default )
             {
                 // 一つの資金源しかない資金戦略は割合を1にしておく
                 Rate = 1;

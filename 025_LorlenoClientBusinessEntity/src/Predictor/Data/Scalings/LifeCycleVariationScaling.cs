@@ -31,7 +31,7 @@ namespace Lorleno.Client.BusinessEntity.Predictor.Data.Scalings
 			{
 				throw new ArgumentNullException("variation");
 			}
-			this.SetPropertyValue("variation", ref this.variation, (LifeCycleVariation) variation);
+			this.SetPropertyValue("variation", ref this.variation, (Core.LifeCycleVariation) variation);
 		}
 
 		/// <summary>
