@@ -12,6 +12,24 @@ namespace Lorleno.Client.BusinessEntity.Interfaces
     public class Constants
     {
         /// <summary>
+        /// The service index method the migrations store for service indices made before the
+        /// method could be chosen (a number of Lorleno.Common.ServiceIndexMethod).
+        /// </summary>
+        public enum ServiceIndexMethod
+        {
+            Vci = Lorleno.Common.ServiceIndexMethod.WeightedAverage
+        }
+
+        /// <summary>
+        /// The trigger option the migrations store for models made before it could be chosen
+        /// (a number of Lorleno.Common.TriggerOption).
+        /// </summary>
+        public enum ServiceIndexTriggerOption
+        {
+            AllServiceIndices = Lorleno.Common.TriggerOption.Any
+        }
+
+        /// <summary>
         /// Hierarchy identity base for every dynamical resource in Application
         /// </summary>
         public const int HIERARCHY_IDENTITY_MIN = 1;

@@ -111,6 +111,13 @@ namespace Lorleno.Common
         /// <summary>
         /// The state a new trigger starts in (Trigger.DEFAULT_ACTIVE): not yet live, as Inactive.
         /// </summary>
-        Dormant = Inactive
+        Dormant = Inactive,
+        /// <summary>
+        /// The names the migrations give the two states.
+        /// </summary>
+        Enabled = Active,
+        Good = Active,
+        Disabled = Inactive,
+        Undefined = Inactive
     }
 }

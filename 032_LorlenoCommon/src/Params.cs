@@ -67,6 +67,10 @@ namespace Lorleno.Common
         /// A new simulation's default.
         /// </summary>
         CurrentAndNew = DegradationDistribution,
+        /// <summary>
+        /// The option the migration gives simulations made before there was one.
+        /// </summary>
+        Default = DegradationDistribution,
     }
 
     /// <summary>
@@ -112,6 +116,10 @@ namespace Lorleno.Common
         /// A new simulation's default.
         /// </summary>
         Minimum = ServicePotential,
+        /// <summary>
+        /// The option the migration gives simulations made before there was one.
+        /// </summary>
+        Default = ServicePotential,
     }
 
     public enum ReportSumType

@@ -9,7 +9,7 @@ namespace Lorleno.Common.Data.DataAccess
     public interface IDataAccessProcessor : IDisposable
     {
         T Create<T>(params object[] parameters) where T : class;
-        IEnumerable<T> Load<T>(string criteriaString) where T : class;
+        IEnumerable<T> Load<T>(string criteriaString = null) where T : class;
         void Save();
         void ClearCache();
         bool HasChanges();

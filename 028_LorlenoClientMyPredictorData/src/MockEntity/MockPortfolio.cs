@@ -6,7 +6,6 @@ using Lorleno.Client.BusinessEntity.Interfaces.EventArguments;
 using Lorleno.Client.BusinessEntity.Interfaces.Utilities;
 using DevExpress.Xpo;
 using Lorleno.Client.BusinessEntity.Base;
-using DevExpress.Xpo.Metadata;
 
 namespace Lorleno.Client.MyPredictor.Data.MockEntity
 {

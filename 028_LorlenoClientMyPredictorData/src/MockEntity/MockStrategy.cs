@@ -10,7 +10,6 @@ using Lorleno.Client.BusinessEntity.Interfaces.Strategy;
 using Lorleno.Client.BusinessEntity.Interfaces.Utilities;
 using DevExpress.Xpo;
 using Lorleno.Client.BusinessEntity.Base;
-using DevExpress.Xpo.Metadata;
 
 namespace Lorleno.Client.MyPredictor.Data.MockEntity
 {

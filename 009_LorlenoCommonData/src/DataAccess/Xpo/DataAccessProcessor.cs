@@ -56,7 +56,7 @@ namespace Lorleno.Common.Data.DataAccess.Xpo
         }
         
         #region IDataAccessProcessor Memebers
-        public IEnumerable<T> Load<T>(string criteriaString) where T : class
+        public IEnumerable<T> Load<T>(string criteriaString = null) where T : class
         {
             var coll = new XPCollection(_uow, _dataTypeTranslator.InterfaceToClass<T>());
 

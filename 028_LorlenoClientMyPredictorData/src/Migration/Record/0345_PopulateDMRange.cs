@@ -91,7 +91,7 @@ namespace Lorleno.Client.MyPredictor.Data.Migration.Record
                                 // is set to Enabled, whatever state it had. For example, Enabled,
                                 // Disabled, Enabled, Disabled becomes Enabled, Enabled, Enabled,
                                 // Disabled.
-                                for (int j = firstEnabledIdx + 1; j < lastEnabledIdx; j++) triggers[j].Active = Common.TriggerState.Enabled;
+                                for (int j = firstEnabledIdx + 1; j < lastEnabledIdx; j++) triggers[j].Active = Lorleno.Common.TriggerState.Enabled;
                             }
                         }
                     }
@@ -110,9 +110,9 @@ namespace Lorleno.Client.MyPredictor.Data.Migration.Record
         /// Enabled, Disabled gives 2 and is valid; Enabled, Disabled, Enabled gives 3 and is not.
         /// An empty array is valid.
         /// </summary>
-        private static bool AreEffectTriggersValid(Common.TriggerState[] triggers)
+        private static bool AreEffectTriggersValid(Lorleno.Common.TriggerState[] triggers)
         {
-            Common.TriggerState lastState = Common.TriggerState.Disabled;
+            Lorleno.Common.TriggerState lastState = Lorleno.Common.TriggerState.Disabled;
             int changeCount = 0;
             for (int i = 0; i < triggers.Length; i++)
             {
@@ -120,7 +120,7 @@ namespace Lorleno.Client.MyPredictor.Data.Migration.Record
 
                 // A change between two different non-Disabled states is not counted, and lastState
                 // is not updated for it.
-                if (triggers[i] == Common.TriggerState.Disabled || lastState == Common.TriggerState.Disabled)
+                if (triggers[i] == Lorleno.Common.TriggerState.Disabled || lastState == Lorleno.Common.TriggerState.Disabled)
                 {
                     changeCount++;
                     lastState = triggers[i];

@@ -3,13 +3,12 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using Lorleno.Client.BusinessEntity.Interfaces;
-using Lorleno.Client.BusinessEntity.Interfaces.Constants;
+using static Lorleno.Client.BusinessEntity.Interfaces.Constants;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
 using Lorleno.Client.BusinessEntity.Interfaces.Identities;
 using Lorleno.Client.BusinessEntity.Interfaces.Model;
 using Lorleno.Client.BusinessEntity.Interfaces.Settings;
 using Lorleno.Client.BusinessEntity.Interfaces.Template;
-using Lorleno.Client.BusinessEntity.Interfaces.Utils;
 using Lorleno.Client.MyPredictor.Data.Manager;
 using Lorleno.Common.Degradation.Interface;
 using Migrator.Framework;
@@ -21,7 +20,7 @@ namespace Lorleno.Client.MyPredictor.Data.Migration.Record
     /// It will update all treatment models in the template, not just the treatment environment which the migration is executed from.
     /// </summary>
     [Migration(VERSION_ID)]
-    public class _0435_PopulateScoreRangeToTriggerAndEffect : Migration
+    public class _0435_PopulateScoreRangeToTriggerAndEffect : Migrator.Framework.Migration
     {
         /// <summary>
         /// Migration version stamped into the Version table once Up runs, and the value the 435

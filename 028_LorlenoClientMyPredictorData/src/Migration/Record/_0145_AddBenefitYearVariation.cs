@@ -3,7 +3,7 @@ using Migrator.Framework;
 namespace Lorleno.Client.MyPredictor.Data.Migration.Record
 {
     [Migration(VERSION_ID)]
-    public class _0145_AddBenefitYearVariation : Migration
+    public class _0145_AddBenefitYearVariation : Migrator.Framework.Migration
     {
         internal const int VERSION_ID = 145;
 

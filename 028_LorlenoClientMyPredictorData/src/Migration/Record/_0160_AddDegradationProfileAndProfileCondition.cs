@@ -5,7 +5,7 @@ using Migrator.Framework;
 namespace Lorleno.Client.MyPredictor.Data.Migration.Record
 {
     [Migration(VERSION_ID)]
-    public class _0160_AddDegradationProfileAndProfileCondition : Migration
+    public class _0160_AddDegradationProfileAndProfileCondition : Migrator.Framework.Migration
     {
         internal const int VERSION_ID = 160;
         /// <summary>

@@ -10,7 +10,7 @@ namespace Lorleno.Client.MyPredictor.Data.Migration.Record
     /// same way as the rating-date mapping in version 150.
     /// </summary>
     [Migration(VersionID)]
-    public class _0165_AddULAndDegradationPattern : Migration
+    public class _0165_AddULAndDegradationPattern : Migrator.Framework.Migration
     {
         internal const int VersionID = 165;
         public override void Up()

@@ -5,7 +5,7 @@ using Migrator.Framework;
 namespace Lorleno.Client.MyPredictor.Data.Migration.Record
 {
     [Migration(VersionID)]
-    public class _0175_UpdateSimulationRecord : Migration
+    public class _0175_UpdateSimulationRecord : Migrator.Framework.Migration
     {
         internal const int VersionID = 175;
         public override void Up()

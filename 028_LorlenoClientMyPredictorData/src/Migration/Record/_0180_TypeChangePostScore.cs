@@ -5,7 +5,7 @@ using Migrator.Framework;
 namespace Lorleno.Client.MyPredictor.Data.Migration.Record
 {
     [Migration(VersionID)]
-    public class _0180_TypeChangePostScore : Migration
+    public class _0180_TypeChangePostScore : Migrator.Framework.Migration
     {
         internal const int VersionID = 180;
         public override void Up()

@@ -8,7 +8,6 @@ using System.Data.SqlServerCe;
 using System.Linq;
 using Lorleno.Client.BusinessEntity.Predictor;
 using Lorleno.Common;
-using Lorleno.Common.Migration;
 using Migrator.Framework;
 
 namespace Lorleno.Client.MyPredictor.Data.Migration.Record

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Data.SqlServerCe;
 using System.IO;
 using System.Xml.Linq;
-using Lorleno.Common.Migration;
 using Migrator.Framework;
 
 namespace Lorleno.Client.MyPredictor.Data.Migration.Record

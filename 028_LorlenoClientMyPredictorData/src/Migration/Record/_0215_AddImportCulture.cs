@@ -3,7 +3,6 @@ using System.ComponentModel.Design;
 using System.Data.Common;
 using System.Data.SqlClient;
 using System.Data.SqlServerCe;
-using Lorleno.Common.Migration;
 using Migrator.Framework;
 
 namespace Lorleno.Client.MyPredictor.Data.Migration.Record

@@ -6,7 +6,6 @@ using Migrator.Framework;
 using System.Data.SqlServerCe;
 using System.Data.Common;
 using System.ComponentModel.Design;
-using Lorleno.Common.Migration;
 using Lorleno.Common.Data;
 
 namespace Lorleno.Client.MyPredictor.Data.Migration.Record
@@ -33,7 +32,7 @@ namespace Lorleno.Client.MyPredictor.Data.Migration.Record
 
             // Existing simulations get the integer value of DegradationStrategyOption.Default
             // written as text.
-            Database.ExecuteNonQuery(string.Format(@" Update Simulation set [DegradationStrategyOption]='{0}'", (int)DegradationStrategyOption.Default));
+            Database.ExecuteNonQuery(string.Format(@" Update Simulation set [DegradationStrategyOption]='{0}'", (int)Lorleno.Common.DegradationStrategyOption.Default));
             Database.Update("Version", new[] { "CurrentVersion" }, new[] { VersionID.ToString(CultureInfo.InvariantCulture) });
         }
         #endregion

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Text;
-using Lorleno.Common.Migration;
 using Migrator.Framework;
 
 namespace Lorleno.Client.MyPredictor.Data.Migration.Record

@@ -6,7 +6,6 @@ using Migrator.Framework;
 using System.Data.SqlServerCe;
 using System.Data.Common;
 using System.ComponentModel.Design;
-using Lorleno.Common.Migration;
 using Lorleno.Common.Data;
 
 namespace Lorleno.Client.MyPredictor.Data.Migration.Record

@@ -1,6 +1,6 @@
 using System.Linq;
 using Lorleno.Client.BusinessEntity.Interfaces;
-using Lorleno.Client.BusinessEntity.Interfaces.Constants;
+using static Lorleno.Client.BusinessEntity.Interfaces.Constants;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
 using Lorleno.Client.BusinessEntity.Interfaces.Identities;
 using Lorleno.Client.BusinessEntity.Interfaces.Model;
@@ -53,7 +53,7 @@ namespace Lorleno.Client.MyPredictor.Data.Migration.Record
 
                                 // Hierarchy -1 is excluded. Only Good states count, and the range
                                 // spans the lowest to the highest such hierarchy.
-                                var degStates = trigger.Triggers.Where(t => t.Active == Common.TriggerState.Good && t.Hierarchy != -1).ToList();
+                                var degStates = trigger.Triggers.Where(t => t.Active == Lorleno.Common.TriggerState.Good && t.Hierarchy != -1).ToList();
                                 if (degStates.Any())
                                 {
                                     int upper = degStates.Max(t => t.Hierarchy);
@@ -82,7 +82,7 @@ namespace Lorleno.Client.MyPredictor.Data.Migration.Record
                     {
                         if (effect.Triggers != null)
                         {
-                            var states = effect.Triggers.Where(t => t.Active == Common.TriggerState.Good && t.Hierarchy != -1).ToList();
+                            var states = effect.Triggers.Where(t => t.Active == Lorleno.Common.TriggerState.Good && t.Hierarchy != -1).ToList();
 
                             if (states.Any())
                             {

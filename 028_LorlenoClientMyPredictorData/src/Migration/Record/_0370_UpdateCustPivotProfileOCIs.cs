@@ -62,7 +62,7 @@ namespace Lorleno.Client.MyPredictor.Data.Migration.Record
             {
                 // The exception is logged and then rethrown, so the version row is not updated and
                 // the step runs again next time.
-                Common.GlobalLogger.WriteException(ex);
+                Lorleno.Common.GlobalLogger.WriteException(ex);
                 throw;
             }
         }

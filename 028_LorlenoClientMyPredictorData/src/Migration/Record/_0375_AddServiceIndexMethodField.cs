@@ -32,7 +32,7 @@ namespace Lorleno.Client.MyPredictor.Data.Migration.Record
             }
             catch (Exception ex)
             {
-                Common.GlobalLogger.WriteException(ex);
+                Lorleno.Common.GlobalLogger.WriteException(ex);
                 throw;
             }
         }

@@ -6,7 +6,7 @@ using Migrator.Framework;
 namespace Lorleno.Client.MyPredictor.Data.Migration.Record
 {
     [Migration(VersionID)]
-    public class _0395_AddConsequenceOfFailureField : Migration
+    public class _0395_AddConsequenceOfFailureField : Migrator.Framework.Migration
     {
         internal const int VersionID = 395;
         private const string COF_COLUMN_NAME = "CoF";

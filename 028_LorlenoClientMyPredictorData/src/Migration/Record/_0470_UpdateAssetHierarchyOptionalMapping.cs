@@ -1,4 +1,3 @@
-using Lorleno.Client.MyPredictor.Data.Migration.Scripts;
 using Lorleno.Common;
 using Migrator.Framework;
 using System;

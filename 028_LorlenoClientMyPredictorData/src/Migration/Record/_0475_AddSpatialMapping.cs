@@ -1,7 +1,6 @@
 using System.Globalization;
 using Migrator.Framework;
 using System;
-using Lorleno.Client.MyPredictor.Data.Migration.Scripts;
 using Lorleno.Common;
 
 namespace Lorleno.Client.MyPredictor.Data.Migration.Record

@@ -1,4 +1,6 @@
-namespace Lorleno.Client.BusinessEntity.Interfaces.Core
+using Lorleno.Client.BusinessEntity.Interfaces.Core;
+
+namespace Lorleno.Client.BusinessEntity.Predictor.Core
 {
     /// <summary>
     /// A user-defined portfolio field; its key is fixed when it is created.
