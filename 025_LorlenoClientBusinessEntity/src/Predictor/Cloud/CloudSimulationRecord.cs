@@ -20,7 +20,7 @@ namespace Lorleno.Client.BusinessEntity.Predictor.Cloud
     {
         [Persistent("Simulation")]
         [Association]
-        private Simulation _simulation;
+        private Core.Simulation _simulation;
         private Guid _cPortfolioId;
         private Guid _cWorkspaceId;
         private Guid _cSimulationId;
@@ -47,7 +47,7 @@ namespace Lorleno.Client.BusinessEntity.Predictor.Cloud
         /// </summary>
         /// <param name="session">The XPO session.</param>
         /// <param name="simulation">The local simulation.</param>
-        public CloudSimulationRecord(UnitOfWork session, Simulation simulation) : base(session)
+        public CloudSimulationRecord(UnitOfWork session, Core.Simulation simulation) : base(session)
         {
             // The association to the local simulation is set only through this constructor; the
             // Simulation property has no setter.

@@ -17,7 +17,7 @@ namespace Lorleno.Client.BusinessEntity.Predictor.Cloud
         #region Private Fields
         [Persistent( "Simulation" )]
         [Association]
-        private Simulation simulation;
+        private Core.Simulation simulation;
         /// <summary>
         /// Neither constructor fills in the cloud ids; they stay Guid.Empty until assigned.
         /// </summary>
@@ -47,7 +47,7 @@ namespace Lorleno.Client.BusinessEntity.Predictor.Cloud
             get => simulation;
             // The setter casts to the concrete Simulation, so another ISimulation implementation
             // throws.
-            set => SetPropertyValue( nameof(Simulation), ref simulation, (Simulation)value );
+            set => SetPropertyValue( nameof(Core.Simulation), ref simulation, (Core.Simulation)value );
         }
 
         public Guid CloudSimSettingsId

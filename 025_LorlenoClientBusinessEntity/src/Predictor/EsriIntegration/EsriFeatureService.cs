@@ -7,7 +7,6 @@ using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 
 using Lorleno.Common.Toolkit.Validation;
-using Lorleno.Common.Toolkit.Validation.Validators;
 
 using Lorleno.Common.CException;
 

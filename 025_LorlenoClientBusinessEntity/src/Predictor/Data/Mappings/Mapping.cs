@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using MappingType = Lorleno.Client.BusinessEntity.Interfaces.Enums.MappingType;
 using Lorleno.Client.BusinessEntity.Base;
 using Lorleno.Client.BusinessEntity.Interfaces;
 using Lorleno.Client.BusinessEntity.Interfaces.Data;
