@@ -37,7 +37,7 @@ namespace Lorleno.Client.MyPredictor.Esri
         /// <summary>
         /// Get geometry contract containing drawing information specified by geometry type
         /// </summary>
-        public static DrawingInfoContract GetDrawingInfoContract(esriGeometryType geometryType)
+        public static DrawingInfoContract GetDrawingInfoContract(this esriGeometryType geometryType)
         {
             return EsriGeometryDispenser.GetDrawingInfoContract(geometryType);
         }
@@ -47,7 +47,7 @@ namespace Lorleno.Client.MyPredictor.Esri
         /// default whenever null is returned, which happens when the data is not an Esri import or
         /// its layer is in none of the template's services.
         /// </summary>
-        public static ExtentContract GetLayerExtentContract(IData data, out string geometryType)
+        public static ExtentContract GetLayerExtentContract(this IData data, out string geometryType)
         {
             geometryType = esriGeometryType.esriGeometryPolygon.ToString();
 
@@ -98,7 +98,7 @@ namespace Lorleno.Client.MyPredictor.Esri
             return esriLayerId;
         }
 
-        public static IEsriFeatureLayer GetEsriFeatureLayer(IData data)
+        public static IEsriFeatureLayer GetEsriFeatureLayer(this IData data)
         {
             var layerId = GetDatabaseEsriLayerId(data);
             return layerId != Guid.Empty ? GetEsriFeatureLayer(data.ParentTemplate, layerId) : null;
@@ -122,7 +122,7 @@ namespace Lorleno.Client.MyPredictor.Esri
         /// <summary>
         /// Gets a value indicating if the data object comes from Esri data import
         /// </summary>
-        public static bool IsDataFromEsriProvider(IData data)
+        public static bool IsDataFromEsriProvider(this IData data)
         {
             if (data == null || data.DataImportSettings == null)
                 return false;
@@ -192,7 +192,7 @@ namespace Lorleno.Client.MyPredictor.Esri
             return new Dictionary<string, GeometryContract>();
         }
 
-        public static EsriExtraField GetExtraFields(ISimulation simulation)
+        public static EsriExtraField GetExtraFields(this ISimulation simulation)
         {
             // A null publish config means no extra fields.
             return simulation.EsriPublishConfig == null ? EsriExtraField.None : simulation.EsriPublishConfig.ExtraFields;
@@ -213,7 +213,7 @@ namespace Lorleno.Client.MyPredictor.Esri
         /// A publish config's IncludedSI takes precedence. Without one, the "OSI" component's oid
         /// is returned, and a template lacking that component then throws NullReferenceException.
         /// </summary>
-        public static string GetIncludedSI(ISimulation simulation)
+        public static string GetIncludedSI(this ISimulation simulation)
         {
             var osiComponent = simulation.Template.OciComponents.FirstOrDefault(o => o.ShortDescription == "OSI");
             if (simulation.EsriPublishConfig != null)
@@ -271,7 +271,7 @@ namespace Lorleno.Client.MyPredictor.Esri
         /// <summary>
         /// Gets a collection of field contract
         /// </summary>
-        public static IEnumerable<FieldContract> GetFieldContract(IData data, EsriExtraField extraFields, 
+        public static IEnumerable<FieldContract> GetFieldContract(this IData data, EsriExtraField extraFields, 
             string includedSI)
         {
             if (data == null)
