@@ -5,12 +5,10 @@ using System.Xml.Serialization;
 using DevExpress.Xpo;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 using Lorleno.Client.BusinessEntity.Interfaces;
-using Lorleno.Client.BusinessEntity.Interfaces.Constants;
+using static Lorleno.Client.BusinessEntity.Interfaces.Constants;
 using Lorleno.Client.BusinessEntity.Interfaces.EventArguments;
 using Lorleno.Client.BusinessEntity.Interfaces.Model;
-using Lorleno.Client.BusinessEntity.Interfaces.Serialization;
 using Lorleno.Client.BusinessEntity.Interfaces.Template;
-using Predictor.Xml.Serialization;
 using CoreInterface = Lorleno.Client.BusinessEntity.Interfaces.Core;
 using Lorleno.Common;
 using Lorleno.Common.CException;
@@ -224,7 +222,7 @@ namespace Lorleno.Client.BusinessEntity.Predictor.Model
             public IServiceModel Parent { get { return parent; } }
 
             [Persistent("Variation")]
-            private LifeCycleVariation variation;
+            private Core.LifeCycleVariation variation;
             [PersistentAlias("variation")]
             public CoreInterface.IVariation Variation { get { return variation; } }
 
@@ -255,7 +253,7 @@ namespace Lorleno.Client.BusinessEntity.Predictor.Model
                 // The parent and the variation are set only here. Passing objects that are not a
                 // ServiceModel and a LifeCycleVariation fails on the cast.
                 SetPropertyValue("parent", ref this.parent, (ServiceModel) parent);
-                SetPropertyValue("variation", ref this.variation, (LifeCycleVariation)variation);
+                SetPropertyValue("variation", ref this.variation, (Core.LifeCycleVariation)variation);
                 
                 Variance = 0;
             }

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Lorleno.Client.BusinessEntity.Base;
-using Lorleno.Client.BusinessEntity.Base.Settings;
 using Lorleno.Client.BusinessEntity.Interfaces;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
 using Lorleno.Client.BusinessEntity.Interfaces.EventArguments;
@@ -63,7 +62,7 @@ namespace Lorleno.Client.BusinessEntity.Predictor.Model
 
         #region LifeCycleVariation
         [Persistent("LifeCycleVariation")]
-        private LifeCycleVariation lifeCycleVariation;
+        private Core.LifeCycleVariation lifeCycleVariation;
         /// <summary>
         /// Get or sets the lifeCycle variation for the Treatment.
         /// </summary>
@@ -73,7 +72,7 @@ namespace Lorleno.Client.BusinessEntity.Predictor.Model
             get { return lifeCycleVariation; }
             // The setter casts to the concrete persistent type. An IVariation of another
             // implementation throws InvalidCastException.
-            set { SetPropertyValue("LifeCycleVariation", ref lifeCycleVariation, (LifeCycleVariation)value); }
+            set { SetPropertyValue("LifeCycleVariation", ref lifeCycleVariation, (Core.LifeCycleVariation)value); }
         }
         #endregion
 

@@ -1,7 +1,6 @@
 using Lorleno.Client.BusinessEntity.Base;
 using Lorleno.Client.BusinessEntity.Interfaces;
 using Lorleno.Client.BusinessEntity.Interfaces.Template;
-using Lorleno.Common.Serialization;
 using DevExpress.Xpo;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 

@@ -6,7 +6,6 @@ using Lorleno.Client.BusinessEntity.Interfaces.EventArguments;
 using Lorleno.Client.BusinessEntity.Interfaces.Identities;
 using Lorleno.Client.BusinessEntity.Interfaces.Strategy;
 using Lorleno.Client.BusinessEntity.Predictor.Core;
-using Lorleno.Client.BusinessEntity.Predictor.Settings;
 using Lorleno.Client.BusinessEntity.Predictor.Strategy;
 using DevExpress.Xpo;
 using Lorleno.Client.BusinessEntity.Interfaces.Settings;
@@ -30,7 +29,7 @@ namespace Lorleno.Client.BusinessEntity.Predictor.Base.Identities
         /// XPO requires the setter.
         /// </summary>
         [Persistent("Template"), Association]
-        private Template template;
+        private Core.Template template;
 
         private string shortDescription;
 
@@ -56,7 +55,7 @@ namespace Lorleno.Client.BusinessEntity.Predictor.Base.Identities
         protected Identity(UnitOfWork session, Int32 hierarchy, ITemplate template) : base(session, hierarchy)
         {
             if (template == null) throw new ArgumentNullException("template");
-            SetPropertyValue("template", ref this.template, (Template)template);
+            SetPropertyValue("template", ref this.template, (Core.Template)template);
         }
 
         // Need this for XPO material.

@@ -8,11 +8,9 @@ namespace Lorleno.Client.BusinessEntity.Predictor.Model.Triggers
     using Lorleno.Client.BusinessEntity.Interfaces.Core;
     using Lorleno.Client.BusinessEntity.Interfaces.Identities;
     using Lorleno.Client.BusinessEntity.Interfaces.Model;
-    using Lorleno.Client.BusinessEntity.Toolkit.Context;
     using Lorleno.Common.Toolkit.Validation;
 
     using DevExpress.Xpo;
-    using Lorleno.Client.BusinessEntity.Predictor.Base.Validation;
     using Lorleno.Client.BusinessEntity.Predictor.Base.Settings;
 
     #endregion

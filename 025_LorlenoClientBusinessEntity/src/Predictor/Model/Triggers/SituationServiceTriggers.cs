@@ -12,7 +12,6 @@ namespace Lorleno.Client.BusinessEntity.Predictor.Model.Triggers
 
     using DevExpress.Xpo;
     using Lorleno.Client.BusinessEntity.Predictor.Base.Settings;
-    using Lorleno.Client.BusinessEntity.Predictor.Base.Validation;
     using Lorleno.Common;
 
     #endregion
