@@ -1,7 +1,9 @@
 using System;
 using System.Linq;
 using Lorleno.Client.PCApi.Client;
+using Lorleno.Client.MyPredictor.Common.Settings;
 using Lorleno.Client.PCApi.Enumerations;
+using Lorleno.Client.PCAuth.Helper;
 using NUnit.Framework;
 using Server = LocalServers.CloudApiServer;
 
@@ -11,6 +13,7 @@ namespace MyPredictor.Tests.Cloud
     public class CloudApiClientTests
     {
         private static readonly Guid UserId = Guid.NewGuid();
+        private static readonly Guid ViewerId = Guid.NewGuid();
         private Server _server;
         private CloudApiClient _client;
 
@@ -20,7 +23,9 @@ namespace MyPredictor.Tests.Cloud
             _server = new Server();
             _server.AddUser("token-ann", UserId, "Ann", "Lee", "ann@example.org", "simulation");
             _server.AddPortfolio("Roads", (UserId, "data_editor"));
-            _server.AddPortfolio("Parks", (Guid.NewGuid(), "owner"));
+            _server.AddPortfolio("Parks", (Guid.NewGuid(), "owner"), (ViewerId, "viewer"));
+            _server.AddUser("token-bob", ViewerId, "Bob", "Ray", "bob@example.org");
+            _server.AddUser("token-cy", Guid.NewGuid(), "Cy", "Fox", "cy@example.org");
             _server.Start();
             _client = new CloudApiClient(_server.BaseUrl);
         }
@@ -40,15 +45,6 @@ namespace MyPredictor.Tests.Cloud
         }
 
         [Test]
-        public void UnknownTokenGivesAProfileWithAMessage()
-        {
-            var profile = _client.GetProfile("stale").Result;
-
-            Assert.That(profile.Id, Is.EqualTo(Guid.Empty));
-            Assert.That(profile.Message, Is.Not.Empty);
-        }
-
-        [Test]
         public void PortfoliosOfTheUserWithTheirMembers()
         {
             var portfolios = _client.GetPortfoliosForUserAsync("token-ann").Result;
@@ -56,6 +52,18 @@ namespace MyPredictor.Tests.Cloud
             var member = portfolios.Portfolios.Single().members.Single();
             Assert.That(member.user_id, Is.EqualTo(UserId));
             Assert.That(member.role, Is.EqualTo(MemberRole.DataEditor));
+        }
+    
+        [TestCase("token-ann", null)]
+        [TestCase("token-bob", "Hi Bob Ray. It appears that you do not have sufficient permissions. Please contact your administrator to request for an 'Editor' access.")]
+        [TestCase("token-cy", AuthorizationHelper.NoPortfolioMessage)]
+        [TestCase("stale", AuthorizationHelper.FailLoginMessage)]
+        public void SignInIsAuthorisedOnlyForAnEditorOfAPortfolio(string token, string message)
+        {
+            var service = new CloudApiService(_client, EnvType.Production);
+            var profile = service.GetProfile(token).Result;
+
+            Assert.That(AuthorizationHelper.Authorize(service, profile, token).Result, Is.EqualTo(message));
         }
     }
 }
