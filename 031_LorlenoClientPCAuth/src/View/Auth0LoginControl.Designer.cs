@@ -1,4 +1,4 @@
-using Lorleno.Common.Component.Utilities;
+using Lorleno.Client.MyPredictor.Component.UIControls;
 
 namespace Lorleno.Client.PCAuth.View
 {

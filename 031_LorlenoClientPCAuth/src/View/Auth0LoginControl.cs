@@ -4,9 +4,7 @@ using System.Windows.Forms;
 using Lorleno.Client.Common.Settings;
 using Lorleno.Client.PCAuth.Model;
 using Lorleno.Common;
-using Lorleno.Common.Component.Model;
 using Lorleno.Common.Component.Sections;
-using Lorleno.Common.Component.Utilities;
 using Lorleno.Client.MyPredictor.Interface.Cloud;
 
 namespace Lorleno.Client.PCAuth.View
