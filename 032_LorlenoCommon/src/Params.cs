@@ -106,12 +106,16 @@ namespace Lorleno.Common
         NetworkMeasure = 1,
         [Description("Asset Value")]
         AssetValue = 2,
+        Percentage = 3,
+        Monetary = 4,
     }
 
     public enum DeteriorationTrend
     {
         Ascending = 0,
-        Descending = 1
+        Descending = 1,
+        Increasing = Ascending,
+        Decreasing = Descending
     }
 
     /// <summary>
