@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.XtraEditors.DXErrorProvider.ErrorType: how serious a shown message is.
+// Stand-in for DevExpress XtraEditors: the kind of an error shown beside an editor.
 namespace DevExpress.XtraEditors.DXErrorProvider
 {
     public enum ErrorType
