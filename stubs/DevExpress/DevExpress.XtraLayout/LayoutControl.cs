@@ -1,5 +1,6 @@
 // Stand-in for DevExpress.XtraLayout.LayoutControl: a panel that places each control of its Root
-// group's items in the item's cell (less padding and caption) and draws the captions.
+// group's items in the item's cell (less padding and caption), hides those of hidden items and
+// draws the captions.
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
@@ -50,6 +51,7 @@ namespace DevExpress.XtraLayout
             base.OnLayout(levent);
             foreach (var item in allItems(_root).OfType<LayoutControlItem>().Where(i => i.Control != null))
             {
+                item.Control.Visible = item.Visible;
                 var caption = captionHeight(item);
                 var p = item.Padding;
                 item.Control.Bounds = new Rectangle(item.Location.X + p.Left, item.Location.Y + p.Top + caption,
@@ -69,7 +71,7 @@ namespace DevExpress.XtraLayout
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            foreach (var item in allItems(_root).Where(i => captionHeight(i) > 0))
+            foreach (var item in allItems(_root).Where(i => i.Visible && captionHeight(i) > 0))
             {
                 var caption = item.AppearanceItemCaption;
                 var color = caption.ForeColor.IsEmpty ? ForeColor : caption.ForeColor;

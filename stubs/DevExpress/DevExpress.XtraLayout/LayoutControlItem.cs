@@ -1,4 +1,5 @@
 // Stand-in for DevExpress.XtraLayout.LayoutControlItem: a layout cell that holds one control.
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace DevExpress.XtraLayout
@@ -7,5 +8,7 @@ namespace DevExpress.XtraLayout
     {
         public Control Control { get; set; }
         public LayoutItemImageOptions ImageOptions { get; } = new LayoutItemImageOptions();
+        public ContentAlignment ControlAlignment { get; set; }
+        public bool TrimClientAreaToControl { get; set; }
     }
 }

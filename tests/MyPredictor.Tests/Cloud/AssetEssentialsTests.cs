@@ -2,6 +2,7 @@ using System.Linq;
 using Lorleno.Client.CysalixEssentials.Contracts;
 using Lorleno.Client.CysalixEssentials.Helpers;
 using Lorleno.Client.CysalixEssentials.Services;
+using Lorleno.Client.CysalixEssentials.Task;
 using Newtonsoft.Json.Linq;
 using NUnit.Framework;
 using AEServer = LocalServers.AssetEssentialsServer;
@@ -31,17 +32,32 @@ namespace MyPredictor.Tests.Cloud
         public void StopServer() => _server.Dispose();
 
         [Test]
-        public void LoginGivesATokenThatRetrievesAssets()
+        public void LoginGivesATokenThatRetrievesAllAssetsPageByPage()
+        {
+            var service = new AEAPIService();
+            var token = service.GetTokenResponse(new TokenContract { LoginName = "planner", Password = "secret" }, _apiUrl).Result;
+            Assert.That(token.ErrorMessage, Is.Null);
+
+            var task = new RetrieveAssetTask(service, _apiUrl, token.Token, null, isSample: false);
+            task.GetAssets(null);
+
+            Assert.That(task.Error, Is.Null);
+            Assert.That(task.AssetCount, Is.EqualTo(2500));
+            Assert.That(task.Result.Select(a => a.AssetId), Is.EqualTo(Enumerable.Range(1, 2500).Select(i => (int?)i)));
+            Assert.That(task.Result[2400].CustomFields.Single().Value, Is.EqualTo("Steel"));
+        }
+
+        [Test]
+        public void SampleRetrievalTakesOnlyTheFirstBatch()
         {
             var service = new AEAPIService();
             var token = service.GetTokenResponse(new TokenContract { LoginName = "planner", Password = "secret" }, _apiUrl).Result;
 
-            Assert.That(token.ErrorMessage, Is.Null);
-            var page = service.RetrieveAssets(_apiUrl, token.Token, null, 2, 1000).Result;
-            Assert.That(page.IsValid(), Is.True);
-            Assert.That(page.TotalItems, Is.EqualTo(2500));
-            Assert.That(page.Items.Select(a => a.AssetId), Is.EqualTo(Enumerable.Range(2001, 500).Select(i => (int?)i)));
-            Assert.That(page.Items[0].CustomFields.Single().Value, Is.EqualTo("Steel"));
+            var task = new RetrieveAssetTask(service, _apiUrl, token.Token, null);
+            task.GetAssets(null);
+
+            Assert.That(task.AssetCount, Is.EqualTo(2500));
+            Assert.That(task.Result.Count, Is.EqualTo(RetrieveAssetTask.SampleBatchSize));
         }
 
         [Test]
