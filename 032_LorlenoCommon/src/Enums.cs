@@ -19,7 +19,9 @@ namespace Lorleno.Common
         [Description("Standard Pass")]
         StandardPass = 1,
         [Description("Comprehensive Pass")]
-        ComprehensivePass = 2
+        ComprehensivePass = 2,
+        [Description("Unbounded")]
+        Unbounded = 4
     }
 
     /// <summary>

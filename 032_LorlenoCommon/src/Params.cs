@@ -59,6 +59,10 @@ namespace Lorleno.Common
         Normal9SigmaDegradationDistribution = 4,
         [Description("Discrete Uniform Based")]
         DiscreteUniformDistribution = 5,
+        [Description("Do Nothing")]
+        DoNothing = 6,
+        [Description("Unknown")]
+        Unknown = 7,
     }
 
     /// <summary>
@@ -83,6 +87,8 @@ namespace Lorleno.Common
         ComprehensivePass = 2,
         // Above is from low speed and low rate to high speed and high rate.
         // Do not insert between items.
+        [Description("Unbounded")]
+        Unbounded = 4,
     }
 
     /// <summary>
