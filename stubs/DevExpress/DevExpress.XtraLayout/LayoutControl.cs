@@ -1,5 +1,6 @@
 // Stand-in for DevExpress.XtraLayout.LayoutControl: a panel that places each control of its Root
-// group's items in the item's cell (less padding and caption) and draws the captions.
+// group's items in the item's cell (less padding and caption), hides those of hidden items and
+// draws the captions.
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
