@@ -21,7 +21,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Localization;
 using DevExpress.XtraGrid.Menu;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraLayout;
 
 using Lorleno.Common.Component.Menu;
@@ -85,6 +84,11 @@ namespace Lorleno.Common.Component
         /// <summary>
         /// Used for H3 title text color
         /// </summary>
+        public static Color MainColor_ActivationBlue
+        {
+            get { return Color.FromArgb(0, 114, 198); }
+        }
+
         public static Color H3CaptionForeColor
         {
             get { return Color.FromArgb(0, 141, 168); }
@@ -770,7 +774,7 @@ namespace Lorleno.Common.Component
             try
             {
                 OsVersionHelper.OsVersion osVersion = OsVersionHelper.GetOsVersion();
-                if ((osVersion == OsVersionHelper.OsVersion.WindowsVista) || (osVersion == OsVersionHelper.OsVersion.WindowsXP))
+                if ((osVersion == OsVersionHelper.OsVersion.WinVista) || (osVersion == OsVersionHelper.OsVersion.WinXP))
                     raven = false;
             }
             catch (Exception ex)

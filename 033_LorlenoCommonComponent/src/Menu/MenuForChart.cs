@@ -4,8 +4,6 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
-using Lorleno.Common.Component.Toolkit;
-using Lorleno.Common.Component.util;
 using DevExpress.XtraCharts;
 using DevExpress.Utils;
 using DevExpress.XtraCharts.Printing;
@@ -578,6 +576,46 @@ namespace Lorleno.Common.Component.Menu
         }
 
         /// <summary>
+        /// Labels show each point's share of the whole; the absolute item is unchecked.
+        /// </summary>
+        private void labelItemPercentage_CheckedChanged(object sender, EventArgs e)
+        {
+            if (!labelpercentageItem.Checked) return;
+            labelabsoluteItem.Checked = false;
+            setLabelTextPattern("{VP:P0}");
+        }
+
+        /// <summary>
+        /// Labels show each point's value; the percentage item is unchecked.
+        /// </summary>
+        private void labelItemAbsolute_CheckedChanged(object sender, EventArgs e)
+        {
+            if (!labelabsoluteItem.Checked) return;
+            labelpercentageItem.Checked = false;
+            setLabelTextPattern("{V}");
+        }
+
+        private void setLabelTextPattern(string pattern)
+        {
+            foreach (Series series in _chart.Series)
+            {
+                series.Label.TextPattern = pattern;
+            }
+            _chart.SeriesTemplate.Label.TextPattern = pattern;
+        }
+
+        /// <summary>
+        /// Shows or hides both axes of the XY diagram.
+        /// </summary>
+        private void barButtonItem_Axis_CheckedChanged(object sender, EventArgs e)
+        {
+            XYDiagram diagram = (XYDiagram)_chart.Diagram;
+            var visibility = axisItem.Checked ? DefaultBoolean.True : DefaultBoolean.False;
+            diagram.AxisX.Visibility = visibility;
+            diagram.AxisY.Visibility = visibility;
+        }
+
+        /// <summary>
         /// 图表显示列表控件为对数改变事件
         /// </summary>
         private void logComboBox_SelectedIndexChanged(object sender, EventArgs e)
@@ -851,7 +889,7 @@ namespace Lorleno.Common.Component.Menu
                 {
                     if (series.View is BarSeriesView)
                     {
-                        ((BarSeriesView)series.View).FillStyle.FillMode = FillMode.Hatch;
+                        ((BarSeriesView)series.View).FillStyle.FillMode = DevExpress.XtraCharts.FillMode.Hatch;
                         ((HatchFillOptions)((BarSeriesView)series.View).FillStyle.Options).HatchStyle = hatchStyles[sIndex];
                         sIndex++;
                         if (sIndex >= hatchStyles.Length) sIndex = 0;
@@ -861,7 +899,7 @@ namespace Lorleno.Common.Component.Menu
                 {
                     if (series.View is BarSeriesView)
                     {
-                        ((BarSeriesView)series.View).FillStyle.FillMode = FillMode.Empty;
+                        ((BarSeriesView)series.View).FillStyle.FillMode = DevExpress.XtraCharts.FillMode.Empty;
                     }
                 }
             }

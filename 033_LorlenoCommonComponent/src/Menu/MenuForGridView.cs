@@ -4,11 +4,8 @@ using System.Reflection;
 using System.Windows.Forms;
 using Lorleno.Common.Component.MessageBox;
 using DevExpress.Utils.Menu;
-using DevExpress.Utils.Serializing;
 using DevExpress.XtraGrid.Menu;
-using DevExpress.XtraGrid.Views.Base.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraPivotGrid;
 
 namespace Lorleno.Common.Component.Menu
 {

@@ -13,6 +13,16 @@ namespace Lorleno.Common.Component.MessageBox
         Yes = 2,
         No = 4,
         Cancel = 8,
-        Close = 16
+        Close = 16,
+        Ok = OK,
+        OKCancel = OK | Cancel,
+        OkCancel = OKCancel,
+        YesNo = Yes | No,
+        YesNoCancel = Yes | No | Cancel,
+        /// <summary>
+        /// A question that has a No button beside Yes; ReturnNo is its No answer.
+        /// </summary>
+        HasNoButton = YesNo,
+        ReturnNo = No
     }
 }

@@ -1,0 +1,14 @@
+// Stand-in for DevExpress.Skins.SkinContainer: one registered skin.
+
+namespace DevExpress.Skins
+{
+    public class SkinContainer
+    {
+        public SkinContainer(string skinName)
+        {
+            SkinName = skinName;
+        }
+
+        public string SkinName { get; }
+    }
+}

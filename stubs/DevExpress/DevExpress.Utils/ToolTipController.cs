@@ -1,0 +1,43 @@
+// Stand-in for DevExpress.Utils.ToolTipController: shows tool tips for the controls it is set on, over a WinForms ToolTip.
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace DevExpress.Utils
+{
+    public class ToolTipController : Component
+    {
+        private readonly ToolTip _toolTip = new ToolTip();
+
+        public ToolTipController()
+        {
+        }
+
+        public ToolTipController(IContainer container)
+        {
+            container?.Add(this);
+        }
+
+        public static ToolTipController DefaultController { get; } = new ToolTipController();
+
+        public ToolTipLocation ToolTipLocation { get; set; }
+        public int InitialDelay { get => _toolTip.InitialDelay; set => _toolTip.InitialDelay = value; }
+        public int ReshowDelay { get => _toolTip.ReshowDelay; set => _toolTip.ReshowDelay = value; }
+        public int AutoPopDelay { get => _toolTip.AutoPopDelay; set => _toolTip.AutoPopDelay = value; }
+        public bool Rounded { get; set; }
+        public bool ShowShadow { get; set; }
+        public bool ShowBeak { get => _toolTip.IsBalloon; set => _toolTip.IsBalloon = value; }
+        public DefaultBoolean CloseOnClick { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        public void SetToolTip(Control control, string text)
+        {
+            _toolTip.SetToolTip(control, text);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) _toolTip.Dispose();
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for DevExpress.XtraCharts.Legend: the legend of a chart.
+using DevExpress.Utils;
+
+namespace DevExpress.XtraCharts
+{
+    public class Legend
+    {
+        public bool Visible { get; set; } = true;
+        public DefaultBoolean Visibility { get; set; }
+    }
+}

@@ -1,0 +1,33 @@
+// Stand-in for DevExpress.XtraCharts.SeriesBase: the settings shared by series and the series template of a chart: view, label and data members.
+using DevExpress.Utils;
+
+namespace DevExpress.XtraCharts
+{
+    public class SeriesBase
+    {
+        private SeriesViewBase _view = new SideBySideBarSeriesView();
+
+        public SeriesViewBase View
+        {
+            get => _view;
+            set { _view = value; if (value != null && Label == null) Label = value.CreateLabel(); }
+        }
+
+        public SeriesLabelBase Label { get; set; } = new SideBySideBarSeriesLabel();
+        public DefaultBoolean LabelsVisibility { get; set; }
+        public string ArgumentDataMember { get; set; }
+        public ValueDataMemberCollection ValueDataMembers { get; } = new ValueDataMemberCollection();
+        public ScaleType ArgumentScaleType { get; set; }
+        public ScaleType ValueScaleType { get; set; } = ScaleType.Numerical;
+        public string LegendText { get; set; }
+        public bool ShowInLegend { get; set; } = true;
+        public bool Visible { get; set; } = true;
+        public object Tag { get; set; }
+
+        public void ChangeView(ViewType viewType)
+        {
+            View = SeriesViewBase.Create(viewType);
+            Label = View.CreateLabel();
+        }
+    }
+}

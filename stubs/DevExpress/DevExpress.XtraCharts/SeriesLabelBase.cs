@@ -1,0 +1,11 @@
+// Stand-in for DevExpress.XtraCharts.SeriesLabelBase: the labels of the points of a series.
+
+namespace DevExpress.XtraCharts
+{
+    public class SeriesLabelBase
+    {
+        public ResolveOverlappingMode ResolveOverlappingMode { get; set; }
+        public string TextPattern { get; set; }
+        public bool Visible { get; set; }
+    }
+}

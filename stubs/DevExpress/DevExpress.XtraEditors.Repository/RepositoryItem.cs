@@ -1,0 +1,17 @@
+// Stand-in for DevExpress.XtraEditors.Repository.RepositoryItem: the settings of an editor.
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+using System.ComponentModel;
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItem : Component, ISupportInitialize
+    {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public BorderStyles BorderStyle { get; set; }
+        public bool ReadOnly { get; set; }
+
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}

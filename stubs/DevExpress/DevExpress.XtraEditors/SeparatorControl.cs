@@ -1,0 +1,24 @@
+// Stand-in for DevExpress.XtraEditors.SeparatorControl: draws a horizontal line across its middle.
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraEditors
+{
+    public class SeparatorControl : Control, ISupportInitialize
+    {
+        public Color LineColor { get; set; } = Color.Gray;
+
+        public void BeginInit() { }
+        public void EndInit() { }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            using (var pen = new Pen(LineColor))
+            {
+                e.Graphics.DrawLine(pen, 0, Height / 2, Width, Height / 2);
+            }
+        }
+    }
+}

@@ -1,0 +1,24 @@
+// Stand-in for DevExpress.XtraGrid.Columns.GridColumn: a column of a grid view.
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace DevExpress.XtraGrid.Columns
+{
+    public class GridColumn
+    {
+        public string Name { get; set; }
+        public string Caption { get; set; }
+        public string FieldName { get; set; }
+        public bool Visible { get; set; } = true;
+        public int VisibleIndex { get; set; }
+        public int Width { get; set; }
+        public object Tag { get; set; }
+        public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
+        public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
+        public FormatInfo DisplayFormat { get; } = new FormatInfo();
+        public RepositoryItem ColumnEdit { get; set; }
+        public GridView View { get; internal set; }
+    }
+}

@@ -1,0 +1,13 @@
+// Stand-in for DevExpress.XtraGrid.Views.Grid.GridOptionsView: how a grid view draws.
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public class GridOptionsView
+    {
+        public bool EnableAppearanceOddRow { get; set; }
+        public bool EnableAppearanceEvenRow { get; set; }
+        public bool ShowGroupPanel { get; set; } = true;
+        public bool ShowIndicator { get; set; } = true;
+        public bool ColumnAutoWidth { get; set; } = true;
+    }
+}

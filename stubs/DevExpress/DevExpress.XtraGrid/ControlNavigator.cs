@@ -1,0 +1,9 @@
+// Stand-in for DevExpress.XtraGrid.ControlNavigator: the record navigator under a grid: its buttons.
+
+namespace DevExpress.XtraGrid
+{
+    public class ControlNavigator
+    {
+        public NavigatorButtons Buttons { get; } = new NavigatorButtons();
+    }
+}

@@ -1,0 +1,48 @@
+// Stand-in for DevExpress.XtraLayout.BaseLayoutItem: a cell of a layout, placed at Location with
+// Size in the layout control, with an optional caption (Text) on one side of its content.
+using DevExpress.Utils;
+using DevExpress.XtraLayout.Utils;
+using System.ComponentModel;
+using System.Drawing;
+
+namespace DevExpress.XtraLayout
+{
+    public abstract class BaseLayoutItem : Component, ISupportInitialize
+    {
+        public string Name { get; set; }
+        public string Text { get; set; }
+        public bool TextVisible { get; set; } = true;
+        public Size TextSize { get; set; }
+        public Locations TextLocation { get; set; }
+        public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
+        public Point Location { get; set; }
+        public Size Size { get; set; }
+        public Size MinSize { get; set; }
+        public Size MaxSize { get; set; }
+        public SizeConstraintsType SizeConstraintsType { get; set; }
+        public Utils.Padding Padding { get; set; }
+        public Utils.Padding Spacing { get; set; }
+        public bool AllowHotTrack { get; set; }
+        public string CustomizationFormText { get; set; }
+        public int TextToControlDistance { get; set; }
+        public LayoutVisibility Visibility { get; set; }
+        public LayoutGroup Parent { get; set; }
+
+        private LayoutControl _owner;
+
+        /// <summary>The layout control the item is in: its own, else its group's.</summary>
+        public LayoutControl Owner
+        {
+            get => _owner ?? Parent?.Owner;
+            set => _owner = value;
+        }
+
+        public int Width => Size.Width;
+        public int Height => Size.Height;
+
+        public Rectangle Bounds => new Rectangle(Location, Size);
+
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for DevExpress.XtraPivotGrid.PivotGridOptionsView: what a pivot table shows.
+
+namespace DevExpress.XtraPivotGrid
+{
+    public class PivotGridOptionsView
+    {
+        public bool ShowFilterHeaders { get; set; } = true;
+        public bool ShowColumnHeaders { get; set; } = true;
+        public bool ShowDataHeaders { get; set; } = true;
+        public bool ShowRowHeaders { get; set; } = true;
+    }
+}
