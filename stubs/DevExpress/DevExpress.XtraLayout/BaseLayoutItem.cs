@@ -25,6 +25,9 @@ namespace DevExpress.XtraLayout
         public bool AllowHotTrack { get; set; }
         public string CustomizationFormText { get; set; }
         public int TextToControlDistance { get; set; }
+        /// <summary>
+        /// Never hides the cell's control (and those of a group's cells).
+        /// </summary>
         public LayoutVisibility Visibility { get; set; }
         public LayoutGroup Parent { get; set; }
 

@@ -18,8 +18,6 @@ using Lorleno.Client.BusinessEntity.Predictor.Base.Settings;
 using Lorleno.Client.BusinessEntity.Predictor.Core;
 using Lorleno.Client.BusinessEntity.Predictor.Data;
 using Lorleno.Client.BusinessEntity.Predictor.Data.Scalings;
-using Lorleno.Client.BusinessEntity.Predictor.Models;
-using Lorleno.Client.BusinessEntity.Predictor.Models.Tables;
 using Lorleno.Client.BusinessEntity.Toolkit.Extensions;
 using Lorleno.Common;
 using Lorleno.Common.CException;

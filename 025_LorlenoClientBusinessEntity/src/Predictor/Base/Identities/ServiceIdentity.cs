@@ -7,7 +7,6 @@ using Lorleno.Client.BusinessEntity.Interfaces.Identities;
 using Lorleno.Client.BusinessEntity.Interfaces.Model;
 using Lorleno.Client.BusinessEntity.Predictor.Core;
 using Lorleno.Client.BusinessEntity.Predictor.Model;
-using Lorleno.Client.BusinessEntity.Predictor.Settings;
 using Lorleno.Client.BusinessEntity.Predictor.Strategy;
 using Lorleno.Common.Toolkit.Validation;
 using DevExpress.Xpo;
