@@ -23,7 +23,9 @@ namespace Lorleno.Common
         /// <summary>
         /// A new simulation's default: no optimisation pass.
         /// </summary>
-        NoOptimisation = ZeroPass
+        NoOptimisation = ZeroPass,
+        [Description("Unbounded")]
+        Unbounded = 4
     }
 
     /// <summary>
@@ -111,6 +113,13 @@ namespace Lorleno.Common
         /// <summary>
         /// The state a new trigger starts in (Trigger.DEFAULT_ACTIVE): not yet live, as Inactive.
         /// </summary>
-        Dormant = Inactive
+        Dormant = Inactive,
+        /// <summary>
+        /// The names the migrations give the two states.
+        /// </summary>
+        Enabled = Active,
+        Good = Active,
+        Disabled = Inactive,
+        Undefined = Inactive
     }
 }

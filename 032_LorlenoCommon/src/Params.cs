@@ -67,6 +67,14 @@ namespace Lorleno.Common
         /// A new simulation's default.
         /// </summary>
         CurrentAndNew = DegradationDistribution,
+        /// <summary>
+        /// The option the migration gives simulations made before there was one.
+        /// </summary>
+        Default = DegradationDistribution,
+        [Description("Do Nothing")]
+        DoNothing = 6,
+        [Description("Unknown")]
+        Unknown = 7,
     }
 
     /// <summary>
@@ -95,6 +103,8 @@ namespace Lorleno.Common
         Budget = QuickPass,
         // Above is from low speed and low rate to high speed and high rate.
         // Do not insert between items.
+        [Description("Unbounded")]
+        Unbounded = 4,
     }
 
     /// <summary>
@@ -112,6 +122,10 @@ namespace Lorleno.Common
         /// A new simulation's default.
         /// </summary>
         Minimum = ServicePotential,
+        /// <summary>
+        /// The option the migration gives simulations made before there was one.
+        /// </summary>
+        Default = ServicePotential,
     }
 
     public enum ReportSumType

@@ -43,6 +43,9 @@ namespace DevExpress.XtraLayout
         public int Width => Size.Width;
         public int Height => Size.Height;
 
+        /// <summary>Whether the item shows at run time.</summary>
+        public bool Visible => Visibility == LayoutVisibility.Always || Visibility == LayoutVisibility.OnlyInRuntime;
+
         public Rectangle Bounds => new Rectangle(Location, Size);
 
         public void BeginInit() { }
