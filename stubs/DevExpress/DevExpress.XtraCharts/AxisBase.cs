@@ -17,5 +17,7 @@ namespace DevExpress.XtraCharts
         public DefaultBoolean Visibility { get; set; }
         public bool Reverse { get; set; }
         public NumericScaleOptions NumericScaleOptions { get; } = new NumericScaleOptions();
+        public AxisTickmarks Tickmarks { get; } = new AxisTickmarks();
+        public string VisibleInPanesSerializable { get; set; }
     }
 }

@@ -9,5 +9,6 @@ namespace DevExpress.XtraCharts
         public string TextPattern { get; set; }
         public bool Visible { get; set; } = true;
         public Font Font { get; set; }
+        public ResolveOverlappingOptions ResolveOverlappingOptions { get; } = new ResolveOverlappingOptions();
     }
 }

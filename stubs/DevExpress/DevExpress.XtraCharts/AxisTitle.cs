@@ -9,5 +9,6 @@ namespace DevExpress.XtraCharts
         public string Text { get; set; }
         public DefaultBoolean Visibility { get; set; }
         public Font Font { get; set; }
+        public bool Antialiasing { get; set; }
     }
 }

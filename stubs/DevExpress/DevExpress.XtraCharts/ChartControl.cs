@@ -1,5 +1,8 @@
 // Stand-in for DevExpress.XtraCharts.ChartControl: a chart; the stand-in holds its series, diagram, titles and palettes and draws each series as a line of its point values, with the titles above.
 using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -34,8 +37,29 @@ namespace DevExpress.XtraCharts
         public PaletteRepository PaletteRepository { get; } = new PaletteRepository();
         public RectangularBorder BorderOptions { get; } = new RectangularBorder();
         public ChartOptionsPrint OptionsPrint { get; } = new ChartOptionsPrint();
-        public object DataSource { get; set; }
+        private object _dataSource;
+
+        /// <summary>
+        /// Rows of a DataTable/DataView or a list of objects. With a SeriesDataMember, each of its
+        /// values gives a series built like the SeriesTemplate, whose points take the template's
+        /// ArgumentDataMember and ValueDataMembers from the rows its DataFilters accept.
+        /// </summary>
+        public object DataSource
+        {
+            get => _dataSource;
+            set { _dataSource = value; RefreshData(); }
+        }
+
+        public string SeriesDataMember { get; set; }
+        public string AppearanceNameSerializable { get; set; }
+        public bool AutoLayout { get; set; } = true;
         public bool RuntimeHitTesting { get; set; }
+
+        public Series[] SeriesSerializable
+        {
+            get => Series.ToArray();
+            set { Series.Clear(); Series.AddRange(value ?? new Series[0]); }
+        }
         public CrosshairOptions CrosshairOptions { get; } = new CrosshairOptions();
         public DefaultBoolean CrosshairEnabled { get; set; }
 
@@ -46,6 +70,7 @@ namespace DevExpress.XtraCharts
 
         public void RefreshData()
         {
+            bindSeries();
             BoundDataChanged?.Invoke(this, EventArgs.Empty);
             Invalidate();
         }
@@ -70,6 +95,42 @@ namespace DevExpress.XtraCharts
                 form.Controls.Add(new PictureBox { Dock = DockStyle.Fill, Image = image, SizeMode = PictureBoxSizeMode.Zoom });
                 form.ShowDialog(FindForm());
             }
+        }
+
+        private List<Series> _boundSeries = new List<Series>();
+
+        private void bindSeries()
+        {
+            foreach (var s in _boundSeries) Series.Remove(s);
+            _boundSeries.Clear();
+            if (_dataSource == null || string.IsNullOrEmpty(SeriesDataMember) || SeriesTemplate.ValueDataMembers.Count == 0) return;
+
+            var rows = rowsOf(_dataSource).ToList();
+            foreach (var group in rows.GroupBy(r => valueOf(r, SeriesDataMember)?.ToString() ?? string.Empty))
+            {
+                var series = new Series { Name = group.Key, View = SeriesTemplate.View, Label = SeriesTemplate.Label, LabelsVisibility = SeriesTemplate.LabelsVisibility };
+                foreach (var row in group.Where(r => SeriesTemplate.DataFilters.Accepts(c => valueOf(r, c))))
+                {
+                    var values = SeriesTemplate.ValueDataMembers.Select(m => Convert.ToDouble(valueOf(row, m) ?? 0d)).ToArray();
+                    series.Points.Add(new SeriesPoint(valueOf(row, SeriesTemplate.ArgumentDataMember), values));
+                }
+                _boundSeries.Add(series);
+                Series.Add(series);
+            }
+        }
+
+        private static IEnumerable<object> rowsOf(object source)
+        {
+            if (source is DataTable table) return table.DefaultView.Cast<object>();
+            if (source is IListSource listSource) return listSource.GetList().Cast<object>();
+            return source is IEnumerable items ? items.Cast<object>() : Enumerable.Empty<object>();
+        }
+
+        private static object valueOf(object row, string member)
+        {
+            if (string.IsNullOrEmpty(member)) return null;
+            if (row is DataRowView view) return view.Row.Table.Columns.Contains(member) ? view[member] : null;
+            return TypeDescriptor.GetProperties(row).Find(member, true)?.GetValue(row);
         }
 
         internal Bitmap toBitmap()

@@ -9,5 +9,6 @@ namespace DevExpress.XtraCharts
         public Font Font { get; set; }
         public Color TextColor { get; set; }
         public bool Visible { get; set; } = true;
+        public DevExpress.Utils.DefaultBoolean Visibility { get; set; }
     }
 }

@@ -21,5 +21,11 @@ namespace DevExpress.XtraCharts
 
         public string Name { get; set; }
         public object AxisValue { get; set; }
+
+        public string AxisValueSerializable
+        {
+            get => AxisValue?.ToString();
+            set => AxisValue = value;
+        }
     }
 }

@@ -7,6 +7,20 @@ namespace DevExpress.XtraCharts
         public bool Auto { get; set; } = true;
         public object MinValue { get; set; }
         public object MaxValue { get; set; }
+        public bool AutoSideMargins { get; set; } = true;
+        public double SideMarginsValue { get; set; }
+
+        public string MinValueSerializable
+        {
+            get => MinValue?.ToString();
+            set { MinValue = value; Auto = false; }
+        }
+
+        public string MaxValueSerializable
+        {
+            get => MaxValue?.ToString();
+            set { MaxValue = value; Auto = false; }
+        }
 
         public void SetMinMaxValues(object min, object max)
         {

@@ -23,6 +23,19 @@ namespace DevExpress.XtraCharts
         public bool ShowInLegend { get; set; } = true;
         public bool Visible { get; set; } = true;
         public object Tag { get; set; }
+        public DataFilterCollection DataFilters { get; } = new DataFilterCollection();
+        public string CrosshairLabelPattern { get; set; }
+
+        public string ValueDataMembersSerializable
+        {
+            get => string.Join(";", ValueDataMembers);
+            set
+            {
+                ValueDataMembers.Clear();
+                foreach (var member in (value ?? string.Empty).Split(';'))
+                    if (member.Length > 0) ValueDataMembers.Add(member);
+            }
+        }
 
         public void ChangeView(ViewType viewType)
         {

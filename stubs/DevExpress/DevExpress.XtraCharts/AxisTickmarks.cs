@@ -1,0 +1,10 @@
+// Stand-in for DevExpress.XtraCharts.AxisTickmarks: the tick marks of an axis.
+
+namespace DevExpress.XtraCharts
+{
+    public class AxisTickmarks
+    {
+        public bool Visible { get; set; } = true;
+        public bool MinorVisible { get; set; } = true;
+    }
+}

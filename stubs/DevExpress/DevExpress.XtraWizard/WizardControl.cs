@@ -1,0 +1,110 @@
+// Stand-in for DevExpress.XtraWizard.WizardControl: a wizard: one page shown at a time under its title and description, with Back, Next (Finish on the last page) and Cancel buttons.
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraWizard
+{
+    public class WizardControl : Panel, ISupportInitialize
+    {
+        private readonly Label _title = new Label { Dock = DockStyle.Top, Height = 22, Font = new Font(Control.DefaultFont, FontStyle.Bold), Padding = new Padding(8, 4, 0, 0) };
+        private readonly Label _description = new Label { Dock = DockStyle.Top, Height = 34, Padding = new Padding(16, 2, 0, 0) };
+        private readonly FlowLayoutPanel _buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft, Padding = new Padding(4) };
+        private readonly Button _cancel = new Button { Text = "Cancel" };
+        private readonly Button _next = new Button { Text = "Next >" };
+        private readonly Button _back = new Button { Text = "< Back" };
+        private BaseWizardPage _selectedPage;
+        private bool _useCancelButton = true;
+
+        public WizardControl()
+        {
+            _buttons.Controls.AddRange(new Control[] { _cancel, _next, _back });
+            base.Controls.Add(_buttons);
+            base.Controls.Add(_description);
+            base.Controls.Add(_title);
+            _back.Click += (s, e) => move(Direction.Backward);
+            _next.Click += (s, e) => move(Direction.Forward);
+            _cancel.Click += (s, e) => CancelClick?.Invoke(this, new CancelEventArgs());
+        }
+
+        public event CancelEventHandler FinishClick;
+        public event CancelEventHandler CancelClick;
+        public event WizardCommandButtonClickEventHandler NextClick;
+        public event WizardCommandButtonClickEventHandler PrevClick;
+        public event WizardPageChangingEventHandler SelectedPageChanging;
+        public event WizardPageChangedEventHandler SelectedPageChanged;
+
+        public WizardPageCollection Pages { get; } = new WizardPageCollection();
+        public bool PreviousButtonCausesValidation { get; set; } = true;
+
+        public bool UseCancelButton
+        {
+            get => _useCancelButton;
+            set { _useCancelButton = value; _cancel.Visible = value; }
+        }
+
+        public int SelectedPageIndex
+        {
+            get => _selectedPage == null ? -1 : Pages.IndexOf(_selectedPage);
+            set => SelectedPage = value >= 0 && value < Pages.Count ? Pages[value] : null;
+        }
+
+        /// <summary>
+        /// Setting the page asks SelectedPageChanging first (in the direction of the move); a
+        /// cancelled change keeps the current page.
+        /// </summary>
+        public BaseWizardPage SelectedPage
+        {
+            get => _selectedPage;
+            set
+            {
+                if (value == _selectedPage) return;
+                var prev = _selectedPage;
+                var direction = prev != null && value != null && Pages.IndexOf(value) < Pages.IndexOf(prev) ? Direction.Backward : Direction.Forward;
+                var changing = new WizardPageChangingEventArgs(prev, value, direction);
+                SelectedPageChanging?.Invoke(this, changing);
+                if (changing.Cancel) return;
+                show(changing.Page);
+                SelectedPageChanged?.Invoke(this, new WizardPageChangedEventArgs(prev, _selectedPage, direction));
+            }
+        }
+
+        public void BeginInit() { }
+        public void EndInit() { }
+        public void BeginUpdate() { SuspendLayout(); }
+        public void EndUpdate() { ResumeLayout(); }
+
+        private void show(BaseWizardPage page)
+        {
+            if (_selectedPage != null) _selectedPage.Visible = false;
+            _selectedPage = page;
+            if (page == null) return;
+            if (page.Parent != this) Controls.Add(page);
+            page.Dock = DockStyle.Fill;
+            page.Visible = true;
+            page.BringToFront();
+            _title.Text = page.Text;
+            _description.Text = (page as WizardPage)?.DescriptionText ?? (page as WelcomeWizardPage)?.IntroductionText ?? (page as CompletionWizardPage)?.FinishText ?? string.Empty;
+            var index = Pages.IndexOf(page);
+            _back.Enabled = index > 0;
+            _next.Text = index == Pages.Count - 1 ? "Finish" : "Next >";
+        }
+
+        private void move(Direction direction)
+        {
+            var index = SelectedPageIndex;
+            if (direction == Direction.Forward && index == Pages.Count - 1)
+            {
+                FinishClick?.Invoke(this, new CancelEventArgs());
+                return;
+            }
+
+            var click = new WizardCommandButtonClickEventArgs(_selectedPage);
+            (direction == Direction.Forward ? NextClick : PrevClick)?.Invoke(this, click);
+            if (click.Handled) return;
+
+            var target = index + (direction == Direction.Forward ? 1 : -1);
+            if (target >= 0 && target < Pages.Count) SelectedPage = Pages[target];
+        }
+    }
+}
