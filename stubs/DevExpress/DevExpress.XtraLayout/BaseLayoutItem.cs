@@ -27,9 +27,7 @@ namespace DevExpress.XtraLayout
         public Utils.Padding Padding { get; set; }
         public Utils.Padding Spacing { get; set; }
         public bool AllowHotTrack { get; set; }
-        public string CustomizationFormText { get; set; }
         public int TextToControlDistance { get; set; }
-        public Utils.LayoutVisibility Visibility { get; set; }
 
         /// <summary>Whether the item shows at run time.</summary>
         public bool Visible => Visibility == Utils.LayoutVisibility.Always || Visibility == Utils.LayoutVisibility.OnlyInRuntime;
