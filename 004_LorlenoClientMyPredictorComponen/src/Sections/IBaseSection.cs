@@ -3,7 +3,7 @@ using Lorleno.Common.Component.Sections;
 
 namespace Lorleno.Client.MyPredictor.Component.Sections
 {
-    public interface IBaseSection
+    public interface IBaseSection : ISection
     {
         /// <summary>
         /// Get or set child sections
