@@ -10,6 +10,8 @@ namespace Lorleno.Common.Component.Sections
     {
         None = 0,
         Isolate = 1,
-        Dirty = 2
+        Dirty = 2,
+        Changed = 4,
+        Loading = 8
     }
 }
