@@ -1,0 +1,13 @@
+// Stand-in for DevExpress.LookAndFeel.LookAndFeelStyle: the drawing style of a control.
+namespace DevExpress.LookAndFeel
+{
+    public enum LookAndFeelStyle
+    {
+        Flat,
+        UltraFlat,
+        Style3D,
+        Office2003,
+        WindowsXP,
+        Skin
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for DevExpress.LookAndFeel.UserLookAndFeel: the style a control is asked to draw in. The
+// stand-in controls draw as plain WinForms controls whatever the style.
+namespace DevExpress.LookAndFeel
+{
+    public class UserLookAndFeel
+    {
+        public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
+        public bool UseDefaultLookAndFeel { get; set; } = true;
+        public string SkinName { get; set; }
+
+        /// <summary>The look and feel every control uses unless it sets its own.</summary>
+        public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
+    }
+}

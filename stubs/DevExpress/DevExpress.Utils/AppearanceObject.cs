@@ -1,0 +1,37 @@
+// Stand-in for DevExpress.Utils.AppearanceObject: font and colours of a control or caption. Changed
+// tells the owner to apply them.
+using System;
+using System.Drawing;
+
+namespace DevExpress.Utils
+{
+    public class AppearanceObject
+    {
+        private Font _font;
+        private Color _foreColor, _backColor, _backColor2, _linkColor;
+
+        public event EventHandler Changed;
+
+        public AppearanceOptions Options { get; } = new AppearanceOptions();
+        public TextOptions TextOptions { get; } = new TextOptions();
+
+        public Font Font { get => _font; set { _font = value; onChanged(); } }
+        public Color ForeColor { get => _foreColor; set { _foreColor = value; onChanged(); } }
+        public Color BackColor { get => _backColor; set { _backColor = value; onChanged(); } }
+        public Color BackColor2 { get => _backColor2; set { _backColor2 = value; onChanged(); } }
+        public Color LinkColor { get => _linkColor; set { _linkColor = value; onChanged(); } }
+
+        /// <summary>Sets on the control each setting that has been given.</summary>
+        public void ApplyTo(System.Windows.Forms.Control control)
+        {
+            if (_font != null) control.Font = _font;
+            if (!_foreColor.IsEmpty) control.ForeColor = _foreColor;
+            if (!_backColor.IsEmpty) control.BackColor = _backColor;
+        }
+
+        private void onChanged()
+        {
+            Changed?.Invoke(this, EventArgs.Empty);
+        }
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for DevExpress.Utils.AppearanceOptions: which settings of an appearance are in use.
+namespace DevExpress.Utils
+{
+    public class AppearanceOptions
+    {
+        public bool UseFont { get; set; }
+        public bool UseForeColor { get; set; }
+        public bool UseBackColor { get; set; }
+        public bool UseTextOptions { get; set; }
+        public bool UseLinkColor { get; set; }
+    }
+}

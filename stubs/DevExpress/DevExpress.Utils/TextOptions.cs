@@ -1,0 +1,9 @@
+// Stand-in for DevExpress.Utils.TextOptions: alignment and wrapping of an appearance's text.
+namespace DevExpress.Utils
+{
+    public class TextOptions
+    {
+        public HorzAlignment HAlignment { get; set; }
+        public WordWrap WordWrap { get; set; }
+    }
+}

@@ -1,0 +1,19 @@
+// Stand-in for DevExpress.XtraEditors.XtraUserControl: a UserControl with an appearance and a look
+// and feel.
+using DevExpress.LookAndFeel;
+using DevExpress.Utils;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraEditors
+{
+    public class XtraUserControl : UserControl
+    {
+        public XtraUserControl()
+        {
+            Appearance.Changed += (s, e) => Appearance.ApplyTo(this);
+        }
+
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+    }
+}
