@@ -6,9 +6,16 @@ namespace DevExpress.LookAndFeel
     {
         public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
         public bool UseDefaultLookAndFeel { get; set; } = true;
-        public string SkinName { get; set; }
 
-        /// <summary>The look and feel every control uses unless it sets its own.</summary>
+        /// <summary>The look and feel that controls left to the default follow.</summary>
         public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
+
+        public string SkinName { get; set; } = "DevExpress Style";
+
+        public void SetSkinStyle(string skinName)
+        {
+            Style = LookAndFeelStyle.Skin;
+            SkinName = skinName;
+        }
     }
 }

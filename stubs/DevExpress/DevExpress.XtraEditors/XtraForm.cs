@@ -1,6 +1,6 @@
 // Stand-in for DevExpress.XtraEditors.XtraForm: a Form with a look and feel.
-using System.Windows.Forms;
 using DevExpress.LookAndFeel;
+using System.Windows.Forms;
 
 namespace DevExpress.XtraEditors
 {
