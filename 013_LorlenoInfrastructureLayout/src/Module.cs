@@ -4,7 +4,6 @@ using Microsoft.Practices.CompositeUI;
 
 using Microsoft.Practices.ObjectBuilder;
 using CABDevExpress.Workspaces;
-using DevExpress.XtraBars .Ribbon.ViewInfo;
  
 #endregion
 

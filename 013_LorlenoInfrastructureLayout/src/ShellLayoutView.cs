@@ -9,7 +9,6 @@ using Microsoft.Practices.CompositeUI.WinForms;
 using Microsoft.Practices.CompositeUI.Utility;
 using Microsoft.Practices.ObjectBuilder;
 using DevExpress.XtraNavBar;
-using DevExpress.XtraNavBar.Helpers;
 using CABDevExpress.Workspaces;
 
 #endregion

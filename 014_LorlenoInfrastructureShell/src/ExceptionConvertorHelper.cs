@@ -2,12 +2,9 @@ using System;
 
 using Lorleno.Common.Component.ExceptionConvertor;
 using Lorleno.Common.Component.Services;
-using Lorleno.Common.Component.Exception;
 using Lorleno.Common.CException;
-using Lorleno.Common.Exceptions.AppConfig;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using Lorleno.Common;
-using Lorleno.Common.Drawing.Composite;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.UIElements;
 using System.Windows.Forms;

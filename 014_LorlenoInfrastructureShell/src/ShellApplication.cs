@@ -11,7 +11,6 @@ using Microsoft.Practices.CompositeUI.Services;
 using Microsoft.Practices.CompositeUI.Utility;
 using DevExpress.LookAndFeel;
 using DevExpress.UserSkins;
-using Lorleno.Common.MenuTabFilter;
 
 
 namespace Lorleno.Infrastructure.Shell

@@ -18,6 +18,9 @@ namespace DevExpress.XtraNavBar
         {
             Groups = new NavBarGroupCollection(this);
             OptionsNavPane.Changed += (s, e) => RefreshGroups();
+            BackColor = SystemColors.Window;
+            Padding = new Padding(1);
+            SetStyle(ControlStyles.ResizeRedraw, true);
         }
 
         public event NavBarGroupEventHandler ActiveGroupChanged;
@@ -49,6 +52,12 @@ namespace DevExpress.XtraNavBar
         {
             updating--;
             RefreshGroups();
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            ControlPaint.DrawBorder(e.Graphics, ClientRectangle, SystemColors.ControlDark, ButtonBorderStyle.Solid);
         }
 
         internal void RefreshGroups()
