@@ -1,5 +1,4 @@
-// Stand-in for DevExpress.XtraEditors.Controls.BorderStyles: the border an editor or panel draws.
-
+// Stand-in for DevExpress.XtraEditors.Controls.BorderStyles: the border an editor draws.
 namespace DevExpress.XtraEditors.Controls
 {
     public enum BorderStyles

@@ -1,6 +1,7 @@
 // Stand-in for DevExpress.XtraEditors.Repository.RepositoryItemTextEdit: the settings of a TextEdit,
 // passed on to the TextBox it belongs to (a grid column's editor has none).
 using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Mask;
 using System.Windows.Forms;
 
@@ -12,6 +13,8 @@ namespace DevExpress.XtraEditors.Repository
         private char _passwordChar;
         private bool _useSystemPasswordChar;
         private int _maxLength = 32767;
+        private bool _readOnly;
+        private BorderStyles _borderStyle;
 
         public RepositoryItemTextEdit()
         {
@@ -45,6 +48,22 @@ namespace DevExpress.XtraEditors.Repository
         {
             get => _owner?.MaxLength ?? _maxLength;
             set { _maxLength = value; if (_owner != null) _owner.MaxLength = value; }
+        }
+
+        public new bool ReadOnly
+        {
+            get => _owner?.ReadOnly ?? _readOnly;
+            set { _readOnly = value; if (_owner != null) _owner.ReadOnly = value; }
+        }
+
+        public new BorderStyles BorderStyle
+        {
+            get => _owner == null ? _borderStyle : _owner.BorderStyle == System.Windows.Forms.BorderStyle.None ? BorderStyles.NoBorder : BorderStyles.Default;
+            set
+            {
+                _borderStyle = value;
+                if (_owner != null) _owner.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.Fixed3D;
+            }
         }
     }
 }

@@ -1,5 +1,4 @@
-// Stand-in for DevExpress.XtraLayout.Utils.LayoutVisibility: when a layout item is shown.
-
+// Stand-in for DevExpress.XtraLayout.Utils.LayoutVisibility: whether a layout cell is shown.
 namespace DevExpress.XtraLayout.Utils
 {
     public enum LayoutVisibility

@@ -25,6 +25,9 @@ namespace DevExpress.XtraLayout
         public bool AllowHotTrack { get; set; }
         public string CustomizationFormText { get; set; }
         public int TextToControlDistance { get; set; }
+        /// <summary>
+        /// Never hides the cell's control (and those of a group's cells).
+        /// </summary>
         public LayoutVisibility Visibility { get; set; }
         public LayoutGroup Parent { get; set; }
 
@@ -39,6 +42,9 @@ namespace DevExpress.XtraLayout
 
         public int Width => Size.Width;
         public int Height => Size.Height;
+
+        /// <summary>Whether the item shows at run time.</summary>
+        public bool Visible => Visibility == LayoutVisibility.Always || Visibility == LayoutVisibility.OnlyInRuntime;
 
         public Rectangle Bounds => new Rectangle(Location, Size);
 

@@ -10,7 +10,6 @@ using Lorleno.Client.BusinessEntity.Interfaces.Data;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
 using Lorleno.Client.BusinessEntity.Interfaces.EventArguments;
 using Lorleno.Client.BusinessEntity.Interfaces.Identities;
-using Lorleno.Client.BusinessEntity.Interfaces.Mechanism;
 using Lorleno.Client.BusinessEntity.Predictor.Data.Mappings;
 using Lorleno.Client.BusinessEntity.Predictor.Base.Settings;
 

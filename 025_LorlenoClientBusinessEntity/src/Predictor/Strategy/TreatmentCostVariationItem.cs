@@ -1,18 +1,14 @@
 using DevExpress.Xpo;
 using Lorleno.Client.BusinessEntity.Base;
 using Lorleno.Client.BusinessEntity.Interfaces;
-using Lorleno.Client.BusinessEntity.Predictor.Identities;
-using Lorleno.Common.GAM.GenericManager;
 using Lorleno.Client.BusinessEntity.Toolkit.Extensions;
 using Lorleno.Common.CException;
 using Lorleno.Client.BusinessEntity.Predictor.Core;
-using Lorleno.Client.BusinessEntity.Base.ValidationRules;
 using Lorleno.Client.BusinessEntity.Interfaces.Utilities;
 using Lorleno.Client.BusinessEntity.Interfaces.Strategy;
 using Lorleno.Client.BusinessEntity.Interfaces.EventArguments;
 using Lorleno.Client.BusinessEntity.Interfaces.Identities;
 using Lorleno.Client.BusinessEntity.Predictor.Base.Identities;
-using Lorleno.Client.BusinessEntity.Interfaces.DependancyParameter;
 
 namespace Lorleno.Client.BusinessEntity.Predictor.Strategy
 {

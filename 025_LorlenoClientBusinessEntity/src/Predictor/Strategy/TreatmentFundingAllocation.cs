@@ -20,7 +20,7 @@ namespace Lorleno.Client.BusinessEntity.Predictor.Strategy
         private FundingStrategy parent;
         private FundingTreatmentRecord treatmentRecord;
 
-        private Common.FundingAllocationMethod _allocationMethod;
+        private Lorleno.Common.FundingAllocationMethod _allocationMethod;
         /// <summary>
         /// Null means no rate has been given; the shown code never fills in a default.
         /// </summary>
@@ -65,7 +65,7 @@ namespace Lorleno.Client.BusinessEntity.Predictor.Strategy
         /// </summary>
         public IFundingTreatmentRecord FundingTreatmentRecord => TreatmentRecord;
 
-        public Common.FundingAllocationMethod AllocationMethod
+        public Lorleno.Common.FundingAllocationMethod AllocationMethod
         {
             get => _allocationMethod;
             set => SetPropertyValue( nameof( AllocationMethod ), ref _allocationMethod, value );

@@ -4,7 +4,6 @@ using Lorleno.Client.BusinessEntity.Interfaces;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
 using Lorleno.Client.BusinessEntity.Interfaces.Identities;
 using Lorleno.Client.BusinessEntity.Predictor.Core;
-using Lorleno.Client.BusinessEntity.Predictor.Settings;
 using DevExpress.Xpo;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;

@@ -1,12 +1,9 @@
 using System;
 using Lorleno.Client.BusinessEntity.Predictor.Core;
 using Lorleno.Client.BusinessEntity.Base;
-using Lorleno.Common.Toolkit.Adapters;
-using Lorleno.Common.Toolkit.Utilities;
 using Lorleno.Common.Toolkit.Validation;
 using Lorleno.Client.BusinessEntity.Interfaces;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
-using Lorleno.Client.BusinessEntity.Predictor.Utilities;
 using Lorleno.Common;
 using DevExpress.Xpo;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
@@ -15,7 +12,6 @@ using Lorleno.Client.BusinessEntity.Interfaces.Settings;
 using Lorleno.Client.BusinessEntity.Predictor.Base.Settings;
 using Lorleno.Client.BusinessEntity.Interfaces.Identities;
 using Lorleno.Client.BusinessEntity.Predictor.Base.Identities;
-using Lorleno.Common.Toolkit.CommonTypes;
 
 namespace Lorleno.Client.BusinessEntity.Predictor.Base.Settings
 {

@@ -1,9 +1,9 @@
 using System;
 using System.Data;
+using MappingType = Lorleno.Client.BusinessEntity.Interfaces.Enums.MappingType;
 using System.ComponentModel;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
-using DevExpress.Xpo.Metadata;
 using Lorleno.Client.BusinessEntity.Base;
 using Lorleno.Client.BusinessEntity.Interfaces;
 using Lorleno.Client.BusinessEntity.Interfaces.Data;
@@ -14,7 +14,6 @@ using System.Linq;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 using Lorleno.Common.CException;
-using ScopeId = Microsoft.Practices.EnterpriseLibrary.Validation.Validators.ScopeIdentifier;
 
 namespace Lorleno.Client.BusinessEntity.Predictor.Data.Mappings
 {
