@@ -4,6 +4,8 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
+using DevExpress.Utils;
 using System.Windows.Forms;
 
 namespace DevExpress.XtraBars
@@ -82,8 +84,11 @@ namespace DevExpress.XtraBars
 
         private Image ImageFromManager()
         {
-            ImageList images = Manager == null ? null : Manager.Images as ImageList;
-            return images != null && imageIndex >= 0 && imageIndex < images.Images.Count ? images.Images[imageIndex] : null;
+            object images = Manager == null ? null : Manager.Images;
+            IList<Image> list = images is ImageCollection ? ((ImageCollection)images).Images
+                : images is ImageList ? ((ImageList)images).Images.Cast<Image>().ToList()
+                : null;
+            return list != null && imageIndex >= 0 && imageIndex < list.Count ? list[imageIndex] : null;
         }
 
         private void Refresh()

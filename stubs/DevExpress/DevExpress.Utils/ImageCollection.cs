@@ -1,0 +1,27 @@
+// Stand-in for DevExpress.Utils.ImageCollection: a list of images that controls pick from by index.
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+
+namespace DevExpress.Utils
+{
+    public class ImageCollection : Component
+    {
+        public ImageCollection()
+        {
+        }
+
+        public ImageCollection(IContainer container)
+        {
+            container.Add(this);
+        }
+
+        public List<Image> Images { get; } = new List<Image>();
+        public Size ImageSize { get; set; } = new Size(16, 16);
+
+        public void AddImage(Image image)
+        {
+            Images.Add(image);
+        }
+    }
+}
