@@ -10,6 +10,11 @@ namespace DevExpress.XtraLayout
     {
         public string Name { get; set; }
         public string Text { get; set; }
+        public string CustomizationFormText { get; set; }
+        /// <summary>
+        /// Never hides the cell's control (and those of a group's cells).
+        /// </summary>
+        public Utils.LayoutVisibility Visibility { get; set; }
         public bool TextVisible { get; set; } = true;
         public Size TextSize { get; set; }
         public Locations TextLocation { get; set; }
