@@ -1,7 +1,7 @@
 // Stand-in for DevExpress.XtraLayout.EmptySpaceItem: a layout cell left blank.
 namespace DevExpress.XtraLayout
 {
-    public class EmptySpaceItem : BaseLayoutItem
+    public class EmptySpaceItem : LayoutControlItem
     {
         public EmptySpaceItem()
         {

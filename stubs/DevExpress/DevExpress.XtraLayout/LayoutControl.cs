@@ -19,7 +19,40 @@ namespace DevExpress.XtraLayout
         public LayoutControlGroup Root
         {
             get => _root;
-            set { _root = value; PerformLayout(); Invalidate(); }
+            set { _root = value; _root.Owner = this; PerformLayout(); Invalidate(); }
+        }
+
+        public OptionsView OptionsView { get; } = new OptionsView();
+        public OptionsFocus OptionsFocus { get; } = new OptionsFocus();
+        public bool AllowCustomizationMenu { get; set; } = true;
+
+        /// <summary>Every item of the layout, groups included.</summary>
+        public List<BaseLayoutItem> Items => allItems(_root).ToList();
+
+        public LayoutControlItem GetItemByControl(Control control)
+        {
+            return allItems(_root).OfType<LayoutControlItem>().FirstOrDefault(i => i.Control == control);
+        }
+
+        /// <summary>
+        /// Where an item stands at the control's current size. Items are placed for the Root's
+        /// size; when the control is larger or smaller, each edge in the right (lower) half moves
+        /// with the right (bottom) side, and items of a fixed size keep it.
+        /// </summary>
+        private Rectangle boundsOf(BaseLayoutItem item)
+        {
+            var design = _root.Size;
+            if (design.Width <= 0 || design.Height <= 0) return item.Bounds;
+
+            int dx = ClientSize.Width - design.Width, dy = ClientSize.Height - design.Height;
+            bool fixedWidth = item.SizeConstraintsType == SizeConstraintsType.Custom && item.MaxSize.Width > 0 && item.MaxSize.Width == item.MinSize.Width;
+            bool fixedHeight = item.SizeConstraintsType == SizeConstraintsType.Custom && item.MaxSize.Height > 0 && item.MaxSize.Height == item.MinSize.Height;
+
+            int left = item.Location.X + (item.Location.X * 2 > design.Width ? dx : 0);
+            int right = fixedWidth ? left + item.Size.Width : item.Location.X + item.Size.Width + ((item.Location.X + item.Size.Width) * 2 > design.Width ? dx : 0);
+            int top = item.Location.Y + (item.Location.Y * 2 > design.Height ? dy : 0);
+            int bottom = fixedHeight ? top + item.Size.Height : item.Location.Y + item.Size.Height + ((item.Location.Y + item.Size.Height) * 2 > design.Height ? dy : 0);
+            return new Rectangle(left, top, System.Math.Max(0, right - left), System.Math.Max(0, bottom - top));
         }
 
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
@@ -59,8 +92,9 @@ namespace DevExpress.XtraLayout
             {
                 var caption = captionHeight(item);
                 var p = item.Padding;
-                item.Control.Bounds = new Rectangle(item.Location.X + p.Left, item.Location.Y + p.Top + caption,
-                    item.Size.Width - p.Left - p.Right, item.Size.Height - p.Top - p.Bottom - caption);
+                var bounds = boundsOf(item);
+                item.Control.Bounds = new Rectangle(bounds.X + p.Left, bounds.Y + p.Top + caption,
+                    bounds.Width - p.Left - p.Right, bounds.Height - p.Top - p.Bottom - caption);
             }
         }
 
@@ -80,8 +114,9 @@ namespace DevExpress.XtraLayout
             {
                 var caption = item.AppearanceItemCaption;
                 var color = caption.ForeColor.IsEmpty ? ForeColor : caption.ForeColor;
+                var bounds = boundsOf(item);
                 TextRenderer.DrawText(e.Graphics, item.Text, caption.Font ?? Font,
-                    new Point(item.Location.X + item.Padding.Left, item.Location.Y + item.Padding.Top), color);
+                    new Point(bounds.X + item.Padding.Left, bounds.Y + item.Padding.Top), color);
             }
         }
     }
