@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using Cysalix.Integration.Export;
 using Lorleno.Client.MyPredictor.Common;
+using Lorleno.Client.MyPredictor.TechOne.PageMapping;
 using Lorleno.Common.Component.ProgressForm;
 using Lorleno.Common.CException;
 

@@ -6,6 +6,7 @@ using System.Net.Sockets;
 using Cysalix.Integration.Export;
 using Cysalix.Integration.T1WebService;
 using Cysalix.Integration.TechOne;
+using Lorleno.Client.MyPredictor.TechOne;
 using NUnit.Framework;
 using T1WorksAndAssets;
 
@@ -42,17 +43,22 @@ namespace MyPredictor.Tests.TechOne
         }
 
         [Test]
-        public void CreateProject_SendsTheActivityBudgets_AndTheServiceKeepsThem()
+        public void CreateProject_SendsEachActivityWithTheCostOfItsTreatments_AndTheServiceKeepsThem()
         {
             var messages = new List<string>();
             var activities = _manager.GetActivities("ROADS", messages);
             Assert.AreEqual(new[] { "RESEAL", "RESHEET" }, activities.Select(a => a.Code).ToArray());
 
-            var project = new ExportProject { ProjectCode = "P2026", Description = "Road program" };
-            project.Items.Add(new ExportProjectItem("RESEAL", 1200.5));
-            project.Items.Add(new ExportProjectItem("RESHEET", 300));
+            var model = new ExportWizardModel(null)
+            {
+                WebUrl = _server.Url, Configuration = "TEST", WorkSystem = "ROADS",
+                ProjectTemplate = "TEMPLATE1", ProjectCode = "P2026", ProjectDescription = "Road program"
+            };
+            model.Mappings.Add(new MappingItem("Reseal", 1000) { ActivityCode = "RESEAL" });
+            model.Mappings.Add(new MappingItem("Resheet", 300) { ActivityCode = "RESHEET" });
+            model.Mappings.Add(new MappingItem("Minor reseal", 200.5) { ActivityCode = "RESEAL" });
 
-            Assert.IsTrue(_manager.CreateProject("ROADS", "TEMPLATE1", project, messages), string.Join("; ", messages));
+            Assert.IsTrue(model.WebServiceManager.CreateProject(model.WorkSystem, model.ProjectTemplate, model.Project, messages), string.Join("; ", messages));
 
             var read = new WorksAndAssetsService(_server.Url).Project_DoRead(new Project_DoReadRequest { WorkSystemName = "ROADS", ProjectCode = "P2026" });
             Assert.IsTrue(read.Successful);
