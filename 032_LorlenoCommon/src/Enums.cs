@@ -20,6 +20,10 @@ namespace Lorleno.Common
         StandardPass = 1,
         [Description("Comprehensive Pass")]
         ComprehensivePass = 2,
+        /// <summary>
+        /// A new simulation's default: no optimisation pass.
+        /// </summary>
+        NoOptimisation = ZeroPass,
         [Description("Unbounded")]
         Unbounded = 4
     }
@@ -42,7 +46,13 @@ namespace Lorleno.Common
         BestValue = 3,
 
         [Description("Weighted Worst User Defined")]
-        WeightedWorst = 4
+        WeightedWorst = 4,
+
+        /// <summary>
+        /// A new service index's default: found by linear programming.
+        /// </summary>
+        Lp = 5,
+        Linear = Lp
     }
 
     /// <summary>
@@ -54,7 +64,13 @@ namespace Lorleno.Common
         NativeScale = 0,
 
         [Description("Service State")]
-        Score = 1
+        Score = 1,
+        NativeBased = NativeScale,
+        ScoreBased = Score,
+        /// <summary>
+        /// A new model's default: its range triggers are kept as entered.
+        /// </summary>
+        Any = 2
     }
     /// <summary>
     /// Numbering is reversed from TriggerOption, where Score is 1 and NativeScale is 0, so the two
@@ -66,11 +82,20 @@ namespace Lorleno.Common
         Score = 0,
 
         [Description("Native Scale")]
-        NativeDefect = 1
+        NativeDefect = 1,
+        /// <summary>
+        /// The effect sets availability, with an offset and a threshold.
+        /// </summary>
+        Availability = 2,
+        /// <summary>
+        /// A new effect's default.
+        /// </summary>
+        OverallImpact = 3
     }
     public enum SimulationMode
     {
         Full = 0,       // default
+        Default = Full,
         SmallSampling = 1
     }
     /// <summary>
@@ -84,6 +109,17 @@ namespace Lorleno.Common
         /// Intermediate is 2, outside the plain inactive/active pair, so a bool cannot hold a
         /// trigger state.
         /// </summary>
-        Intermediate = 2
+        Intermediate = 2,
+        /// <summary>
+        /// The state a new trigger starts in (Trigger.DEFAULT_ACTIVE): not yet live, as Inactive.
+        /// </summary>
+        Dormant = Inactive,
+        /// <summary>
+        /// The names the migrations give the two states.
+        /// </summary>
+        Enabled = Active,
+        Good = Active,
+        Disabled = Inactive,
+        Undefined = Inactive
     }
 }

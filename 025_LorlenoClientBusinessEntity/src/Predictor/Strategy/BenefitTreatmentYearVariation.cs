@@ -2,26 +2,13 @@ using System;
 
 using Lorleno.Client.BusinessEntity.Base;
 using Lorleno.Client.BusinessEntity.Interfaces;
-using Lorleno.Client.BusinessEntity.Interfaces.Base;
-using Lorleno.Client.BusinessEntity.Interfaces.Predictor;
-using Lorleno.Client.BusinessEntity.Interfaces.Logic;
-using Lorleno.Client.BusinessEntity.Interfaces.Logic.Constraint;
-using Lorleno.Client.BusinessEntity.Interfaces.Logic.Trigger;
-using Lorleno.Client.BusinessEntity.Interfaces.Network;
-using Lorleno.Client.BusinessEntity.Interfaces.Performance.Motion;
-using Lorleno.Client.BusinessEntity.Interfaces.Performance.Shock;
-using Lorleno.Client.BusinessEntity.Interfaces.Proxy;
-using Lorleno.Client.BusinessEntity.Interfaces.Restoration;
 using Lorleno.Client.BusinessEntity.Interfaces.Strategy;
 using Lorleno.Client.BusinessEntity.Interfaces.Utilities;
 
 
-using Lorleno.Client.BusinessEntity.Enums;
-using Lorleno.Client.BusinessEntity.Network.Proxy;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using System.Drawing.Printing;
-using Lorleno.Client.BusinessEntity.Toolkit.Utility;
 
 
 namespace Lorleno.Client.BusinessEntity.Predictor.Strategy

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using Lorleno.Client.BusinessEntity.Base;
 using Lorleno.Client.BusinessEntity.Interfaces.Strategy;
-using Lorleno.Client.BusinessEntity.Predictor.Core.Strategy;
+using static Lorleno.Client.BusinessEntity.Predictor.Core.Strategy;
 using Lorleno.Client.BusinessEntity.Toolkit.Extensions;
 using Lorleno.Common.Toolkit.Validation;
 using DevExpress.Xpo;
@@ -34,7 +34,7 @@ namespace Lorleno.Client.BusinessEntity.Predictor.Strategy
             this.fundingSource = (Core.FundingSource)fundingSource;
             // A default funding source is the only source for its budget, so the whole budget goes
             // to it with a rate of 1 and no per-treatment allocations are built.
-            if( fundingSource.FundingType == Common.FundingType.Default )
+            if( fundingSource.FundingType == Lorleno.Common.FundingType.Default )
             {
                 // 一つの資金源しかない資金戦略は割合を1にしておく
                 Rate = 1;

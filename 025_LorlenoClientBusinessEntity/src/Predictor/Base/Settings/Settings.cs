@@ -3,19 +3,15 @@ using Lorleno.Client.BusinessEntity.Predictor.Core;
 using Lorleno.Client.BusinessEntity.Base;
 using Lorleno.Client.BusinessEntity.Interfaces;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
-using Lorleno.Client.BusinessEntity.Predictor.Utilities;
 using Lorleno.Common;
 using DevExpress.Xpo;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Lorleno.Client.BusinessEntity.Interfaces.Settings;
 using Lorleno.Client.BusinessEntity.Predictor.Base.Settings;
-using Lorleno.Common.Toolkit.Validation.Converters;
 using Lorleno.Common.Toolkit.Validation;
-using Lorleno.Common.Toolkit.Adapters;
 using Lorleno.Client.BusinessEntity.Interfaces.Identities;
 using Lorleno.Client.BusinessEntity.Predictor.Base.Identities;
-using Lorleno.Common.Toolkit.CommonTypes;
 
 namespace Lorleno.Client.BusinessEntity.Predictor.Base.Settings
 {

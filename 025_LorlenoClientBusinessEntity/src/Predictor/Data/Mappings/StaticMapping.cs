@@ -1,8 +1,6 @@
 using System;
-using System.Data;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
-using DevExpress.Xpo.Metadata;
 using Lorleno.Client.BusinessEntity.Base;
 using Lorleno.Client.BusinessEntity.Interfaces;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
@@ -12,7 +10,6 @@ using Lorleno.Client.BusinessEntity.Predictor.Core;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 using Lorleno.Common.CException;
-using ScopeId = Microsoft.Practices.EnterpriseLibrary.Validation.Validators.ScopeIdentifier;
 
 namespace Lorleno.Client.BusinessEntity.Predictor.Data.Mappings
 {

@@ -1,7 +1,6 @@
 using System;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
-using DevExpress.Xpo.Metadata;
 using Lorleno.Client.BusinessEntity.Base;
 using Lorleno.Client.BusinessEntity.Predictor.Data.Scalings;
 using Lorleno.Client.BusinessEntity.Predictor.Template;
@@ -16,7 +15,7 @@ namespace Lorleno.Client.BusinessEntity.Predictor.Data.Scalings
 	public class LifeCycleVariationScaling : Scaling
 	{
 		[PersistentAttribute("Variation"), Association]
-		private LifeCycleVariation variation;
+		private Core.LifeCycleVariation variation;
 
 		#region Constructors
 
@@ -32,7 +31,7 @@ namespace Lorleno.Client.BusinessEntity.Predictor.Data.Scalings
 			{
 				throw new ArgumentNullException("variation");
 			}
-			this.SetPropertyValue("variation", ref this.variation, (LifeCycleVariation) variation);
+			this.SetPropertyValue("variation", ref this.variation, (Core.LifeCycleVariation) variation);
 		}
 
 		/// <summary>

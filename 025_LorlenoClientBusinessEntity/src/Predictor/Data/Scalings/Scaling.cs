@@ -10,9 +10,7 @@ using Lorleno.Client.BusinessEntity.Base;
 using Lorleno.Client.BusinessEntity.Interfaces;
 using Lorleno.Client.BusinessEntity.Interfaces.Data;
 using Lorleno.Common.CException;
-using Lorleno.Common.Misc;
 using Lorleno.Common.Scaling;
-using ScopeId = Microsoft.Practices.EnterpriseLibrary.Validation.Validators.ScopeIdentifier;
 using Lorleno.Client.BusinessEntity.Predictor.Data.Mappings;
 
 namespace Lorleno.Client.BusinessEntity.Predictor.Data.Scalings

@@ -1,6 +1,5 @@
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
-using DevExpress.Xpo.Metadata;
 using Lorleno.Client.BusinessEntity.Base;
 using Lorleno.Client.BusinessEntity.Predictor.Data.Mappings;
 using Lorleno.Client.BusinessEntity.Predictor.Template;

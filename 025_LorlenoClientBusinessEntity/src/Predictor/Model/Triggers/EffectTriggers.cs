@@ -9,7 +9,6 @@ namespace Lorleno.Client.BusinessEntity.Predictor.Model.Triggers
     using Lorleno.Client.BusinessEntity.Interfaces.Identities;
     using Lorleno.Client.BusinessEntity.Interfaces.Model;
     using Lorleno.Client.BusinessEntity.Predictor.Base.Settings;
-    using Lorleno.Client.BusinessEntity.Predictor.Base.Validation;
     using Lorleno.Common;
 
     using DevExpress.Xpo;
