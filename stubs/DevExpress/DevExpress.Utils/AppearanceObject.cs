@@ -8,7 +8,7 @@ namespace DevExpress.Utils
     public class AppearanceObject
     {
         private Font _font;
-        private Color _foreColor, _backColor, _backColor2, _linkColor;
+        private Color _foreColor, _backColor, _backColor2, _linkColor, _borderColor;
 
         public event EventHandler Changed;
 
@@ -20,6 +20,7 @@ namespace DevExpress.Utils
         public Color BackColor { get => _backColor; set { _backColor = value; onChanged(); } }
         public Color BackColor2 { get => _backColor2; set { _backColor2 = value; onChanged(); } }
         public Color LinkColor { get => _linkColor; set { _linkColor = value; onChanged(); } }
+        public Color BorderColor { get => _borderColor; set { _borderColor = value; onChanged(); } }
 
         /// <summary>Sets on the control each setting that has been given.</summary>
         public void ApplyTo(System.Windows.Forms.Control control)
