@@ -3,10 +3,11 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using Cysalix.Integration.Export;
 using Cysalix.Integration.T1WebService;
 using Cysalix.Integration.TechOne;
 using Lorleno.Client.MyPredictor.TechOne;
+using Lorleno.Client.MyPredictor.TechOne.PageFinish;
+using Lorleno.Common.CException;
 using NUnit.Framework;
 using T1WorksAndAssets;
 
@@ -43,7 +44,7 @@ namespace MyPredictor.Tests.TechOne
         }
 
         [Test]
-        public void CreateProject_SendsEachActivityWithTheCostOfItsTreatments_AndTheServiceKeepsThem()
+        public void MappingTask_SendsEachActivityWithTheCostOfItsTreatments_AndTheServiceKeepsThem()
         {
             var messages = new List<string>();
             var activities = _manager.GetActivities("ROADS", messages);
@@ -58,7 +59,10 @@ namespace MyPredictor.Tests.TechOne
             model.Mappings.Add(new MappingItem("Resheet", 300) { ActivityCode = "RESHEET" });
             model.Mappings.Add(new MappingItem("Minor reseal", 200.5) { ActivityCode = "RESEAL" });
 
-            Assert.IsTrue(model.WebServiceManager.CreateProject(model.WorkSystem, model.ProjectTemplate, model.Project, messages), string.Join("; ", messages));
+            using (var task = new MappingTask(model))
+            {
+                task.DoWork();
+            }
 
             var read = new WorksAndAssetsService(_server.Url).Project_DoRead(new Project_DoReadRequest { WorkSystemName = "ROADS", ProjectCode = "P2026" });
             Assert.IsTrue(read.Successful);
@@ -68,14 +72,16 @@ namespace MyPredictor.Tests.TechOne
         }
 
         [Test]
-        public void CreateProject_RefusedByTheService_ReturnsFalseWithItsReasons()
+        public void MappingTask_RefusedByTheService_ThrowsTheServiceReasons()
         {
-            var project = new ExportProject { ProjectCode = "P1" };
-            project.Items.Add(new ExportProjectItem("NOPE", 10));
-            var messages = new List<string>();
+            var model = new ExportWizardModel(null) { WebUrl = _server.Url, WorkSystem = "ROADS", ProjectTemplate = "TEMPLATE1", ProjectCode = "P1" };
+            model.Mappings.Add(new MappingItem("Reseal", 10) { ActivityCode = "NOPE" });
 
-            Assert.IsFalse(_manager.CreateProject("ROADS", "TEMPLATE1", project, messages));
-            Assert.AreEqual(new[] { "Activity NOPE does not exist." }, messages.ToArray());
+            using (var task = new MappingTask(model))
+            {
+                var error = Assert.Throws<InfoException>(task.DoWork);
+                Assert.AreEqual(new[] { "Activity NOPE does not exist." }, error.Messages.ToArray());
+            }
         }
     }
 }
