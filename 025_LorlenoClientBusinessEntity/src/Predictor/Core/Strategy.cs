@@ -12,7 +12,6 @@ using Lorleno.Client.BusinessEntity.Predictor.Base.Identities;
 using DevExpress.Xpo;
 using DevExpress.Data.Filtering;
 using Lorleno.Client.BusinessEntity.Interfaces.Identities;
-using Lorleno.Client.BusinessEntity.Interfaces.Events;
 using Lorleno.Client.BusinessEntity.Interfaces.EventArguments;
 using Lorleno.Client.BusinessEntity.Predictor.Strategy;
 using Lorleno.Client.BusinessEntity.Interfaces.Enums;
@@ -20,7 +19,6 @@ using Lorleno.Common.CException;
 using Lorleno.Common.Toolkit.Validation;
 using Lorleno.Client.BusinessEntity.Interfaces.Strategy;
 using Lorleno.Client.BusinessEntity.Toolkit.Extensions;
-using Lorleno.Common.Toolkit.Validators;
 using Lorleno.Client.BusinessEntity.Interfaces;
 
 namespace Lorleno.Client.BusinessEntity.Predictor.Core
@@ -720,6 +718,38 @@ namespace Lorleno.Client.BusinessEntity.Predictor.Core
                 get
                 {
                     return this.parent;
+                }
+            }
+
+            [Association(typeof(FundingStrategy)), Aggregated]
+            private XPCollection<IFundingStrategy> fundingStrategies
+            {
+                get { return GetCollection<IFundingStrategy>("fundingStrategies"); }
+            }
+
+            public IEnumerable<IFundingStrategy> FundingSettingList
+            {
+                get { return fundingStrategies; }
+            }
+
+            /// <summary>
+            /// Adds the funding strategy of a source to this budget.
+            /// </summary>
+            public IFundingStrategy AddFundingStrategy(IFundingSource fundingSource)
+            {
+                var fundingStrategy = new FundingStrategy(UnitOfWork, fundingSource);
+                fundingStrategies.Add(fundingStrategy);
+                return fundingStrategy;
+            }
+
+            /// <summary>
+            /// Deletes the funding strategies of a source from this budget.
+            /// </summary>
+            public void RemoveFundingStrategy(IFundingSource fundingSource)
+            {
+                foreach (var fundingStrategy in fundingStrategies.Where(fs => fs.FundingSourceRecord.Oid == fundingSource.Oid).ToList())
+                {
+                    ((FundingStrategy)fundingStrategy).Delete();
                 }
             }
 

@@ -16,7 +16,6 @@ namespace Lorleno.Client.BusinessEntity.Predictor.Model
     using Lorleno.Client.BusinessEntity.Interfaces.Settings;
     using Lorleno.Client.BusinessEntity.Interfaces.Template;
     using Lorleno.Client.BusinessEntity.Predictor.Model.Triggers;
-    using Lorleno.Client.BusinessEntity.Toolkit.Validation;
     using Lorleno.Common;
     using Lorleno.Common.Toolkit.Validation;
 
