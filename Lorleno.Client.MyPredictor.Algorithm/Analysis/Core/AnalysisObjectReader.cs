@@ -318,16 +318,25 @@ namespace Lorleno.Client.MyPredictor.Algorithm.Analysis.Core
         /// </summary>
         public static double ReadScore(IDegradationPattern pattern, double ul, ScalingMethod method, string recorded)
         {
+            if (recorded == Constants.STR_SCORE_EOF)
+                return Constants.HIERARCHY_SCORE_EOF;
             double value;
             if (!TryParse(recorded, out value) || value < 0)
                 return Constants.HIERARCHY_SCORE_NA;
-            var probe = new ServiceState(pattern, ul, 0, null);
-            if (method == ScalingMethod.DeteriorationMeasure)
-                return probe.ScoreAtDm(value);
-            if (method == ScalingMethod.ServicePotential)
-                return ScoreAtSp(pattern, value > 1 ? value / 100 : value);
-            var states = pattern.DegStates.ToList();
-            return Math.Max(states.First().Score, Math.Min(states.Last().Score, value));
+            switch (method)
+            {
+                case ScalingMethod.DeteriorationMeasure:
+                    return new ServiceState(pattern, ul, 0, null).ScoreAtDm(value);
+                case ScalingMethod.ServicePotential:
+                    return ScoreAtSp(pattern, value > 1 ? value / 100 : value);
+                case ScalingMethod.Percent:
+                    return ScoreAtSp(pattern, value / 100);
+                case ScalingMethod.Index:
+                    return ScoreAtSp(pattern, value);
+                default:
+                    var states = pattern.DegStates.ToList();
+                    return Math.Max(states.First().Score, Math.Min(states.Last().Score, value));
+            }
         }
 
         private static double ScoreAtSp(IDegradationPattern pattern, double sp)
