@@ -12,6 +12,14 @@ namespace Lorleno.Common.Degradation.Helper
             return (int) Math.Round(target, MidpointRounding.AwayFromZero);
         }
 
+        /// <summary>
+        /// A whole score is already rounded (state scores are ints).
+        /// </summary>
+        public static int RoundFormatInt(this int target)
+        {
+            return target;
+        }
+
         public static double RoundFormat(this double target, int fractionalDigit)
         {
             return Math.Round(target, fractionalDigit, MidpointRounding.AwayFromZero);
