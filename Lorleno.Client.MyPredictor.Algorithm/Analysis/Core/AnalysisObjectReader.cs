@@ -281,7 +281,7 @@ namespace Lorleno.Client.MyPredictor.Algorithm.Analysis.Core
                 if (variation != null)
                     ul = Lorleno.Common.Degradation.Calculator.DegradationCalculator.LifeWithVariation(ul, variation.Variance);
                 var generator = generatorFor == null ? null : generatorFor(serviceModel);
-                var score = ReadScore(pattern, ul, data.ServiceScalingMethod, Cell(entity, serviceData.Mapping.LorlenoColumnName));
+                var score = ReadScore(pattern, data.ServiceScalingMethod, Cell(entity, serviceData.Mapping.LorlenoColumnName));
                 asset.Services[serviceData.Identity.Oid] = new ServiceState(pattern, ul, score,
                     generator == null ? (Func<int, int, int, int>) null : generator.GeneratorSample);
             }
@@ -313,43 +313,12 @@ namespace Lorleno.Client.MyPredictor.Algorithm.Analysis.Core
         }
 
         /// <summary>
-        /// The recorded value as a score: a deterioration measure or a service potential is read
-        /// back through the profile; -1 when not rated.
+        /// The recorded value as a score (see UtilAssetEntity.GetDegradationValue); -1 when not rated.
         /// </summary>
-        public static double ReadScore(IDegradationPattern pattern, double ul, ScalingMethod method, string recorded)
+        public static double ReadScore(IDegradationPattern pattern, ScalingMethod method, string recorded)
         {
-            if (recorded == Constants.STR_SCORE_EOF)
-                return Constants.HIERARCHY_SCORE_EOF;
-            double value;
-            if (!TryParse(recorded, out value) || value < 0)
-                return Constants.HIERARCHY_SCORE_NA;
-            switch (method)
-            {
-                case ScalingMethod.DeteriorationMeasure:
-                    return new ServiceState(pattern, ul, 0, null).ScoreAtDm(value);
-                case ScalingMethod.ServicePotential:
-                    return ScoreAtSp(pattern, value > 1 ? value / 100 : value);
-                case ScalingMethod.Percent:
-                    return ScoreAtSp(pattern, value / 100);
-                case ScalingMethod.Index:
-                    return ScoreAtSp(pattern, value);
-                default:
-                    var states = pattern.DegStates.ToList();
-                    return Math.Max(states.First().Score, Math.Min(states.Last().Score, value));
-            }
-        }
-
-        private static double ScoreAtSp(IDegradationPattern pattern, double sp)
-        {
-            var states = pattern.DegStates.OrderBy(s => s.Score).ToList();
-            if (sp >= states[0].SpPercentage)
-                return states[0].Score;
-            for (var i = 1; i < states.Count; i++)
-            {
-                if (sp >= states[i].SpPercentage)
-                    return states[i - 1].Score + (states[i - 1].SpPercentage - sp) / (states[i - 1].SpPercentage - states[i].SpPercentage) * (states[i].Score - states[i - 1].Score);
-            }
-            return states[states.Count - 1].Score;
+            var value = UtilAssetEntity.GetDegradationValue(pattern, method, recorded);
+            return value == null ? Constants.HIERARCHY_SCORE_NA : value.ResultScore;
         }
 
         private static string Cell(IAssetEntity entity, string column)

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using Lorleno.Client.MyPredictor.Algorithm;
 using Lorleno.Client.MyPredictor.Algorithm.Analysis.ProgressTracker;
 using Lorleno.Client.MyPredictor.Algorithm.Analysis.Result;
 using Lorleno.Common;
@@ -145,6 +146,21 @@ namespace MyPredictor.Tests.Engine
             CollectionAssert.Contains(exception.MessageList, "Strategy should have at least one analysis year.");
             CollectionAssert.Contains(exception.MessageList, "Service 'Condition' should have a useful life greater than zero.");
             CollectionAssert.Contains(exception.MessageList, "Service 'Safety' should have a useful life greater than zero.");
+        }
+
+        [Test]
+        public void FirstYearIsTheConditionTheDataRecords()
+        {
+            var portfolio = new EnginePortfolio(10000);
+            var result = portfolio.Run(new EmptyTracker());
+
+            var year0 = new FirstYear(result, portfolio.Simulation, portfolio.Simulation.Data, null);
+
+            Assert.AreEqual(0, year0.Year);
+            // Service potentials 100, 45, 40 and 20 % on the generic profile.
+            Assert.AreEqual(new[] { 0, 3, 3, 4 }, new[] { "A1", "A2", "A3", "A4" }.Select(a => Value(year0, a, "Condition")).ToArray());
+            Assert.AreEqual(0.45, year0.Conditions.Single(c => c.UniqueAssetId == "A2" && c.ServiceName == "Condition").Sp, 1e-9);
+            Assert.IsFalse(year0.Treatments.Any());
         }
     }
 }
