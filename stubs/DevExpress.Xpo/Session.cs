@@ -142,9 +142,16 @@ namespace DevExpress.Xpo
             return obj;
         }
 
+        private int _constructing;
+
+        internal bool IsConstructingLoadedObject
+        {
+            get { return _constructing > 0; }
+        }
+
         private XPBaseObject construct(ClassMap map)
         {
-            XPBaseObject.ConstructingForLoad = true;
+            _constructing++;
             try
             {
                 if (map.LoadConstructor != null)
@@ -157,7 +164,7 @@ namespace DevExpress.Xpo
             }
             finally
             {
-                XPBaseObject.ConstructingForLoad = false;
+                _constructing--;
             }
         }
 

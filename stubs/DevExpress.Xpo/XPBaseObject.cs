@@ -8,8 +8,6 @@ namespace DevExpress.Xpo
 {
     public abstract class XPBaseObject : INotifyPropertyChanged
     {
-        [ThreadStatic] internal static bool ConstructingForLoad;
-
         private readonly Session _session;
         internal bool Loading;
         internal bool Deleted;
@@ -22,9 +20,9 @@ namespace DevExpress.Xpo
         protected XPBaseObject(Session session)
         {
             _session = session;
-            if (ConstructingForLoad)
+            if (session != null && session.IsConstructingLoadedObject)
             {
-                ConstructingForLoad = false;
+                // The object being loaded, and any object its constructor makes, is not new.
                 Loading = true;
             }
             else if (session != null)

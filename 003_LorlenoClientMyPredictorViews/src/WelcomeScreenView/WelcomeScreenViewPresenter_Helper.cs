@@ -41,7 +41,7 @@ namespace Lorleno.Client.MyPredictor.Views.WelcomeScreenView
         /// Set only after a file loads. Save As copies from this path.
         /// </summary>
         private string lastLoadedFile = string.Empty;
-        private const string SQLCE_PASSWORD = "SQLCE_PASSWORD_PLACEHOLDER";
+        private const string SQLCE_PASSWORD = "<sqlce-password>";
         private const string invalidLicence = "Cysalix software requires a valid licence to run. Please update your licence at Help -> Licence menu.";
 
         /// <summary>
