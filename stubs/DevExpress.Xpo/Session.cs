@@ -566,8 +566,11 @@ namespace DevExpress.Xpo
         }
         #endregion
 
+        public bool IsDisposed { get; private set; }
+
         public virtual void Dispose()
         {
+            IsDisposed = true;
             _identity.Clear();
             _new.Clear();
             _newSet.Clear();

@@ -32,9 +32,16 @@ namespace DevExpress.Xpo
             }
         }
 
+        /// <summary>
+        /// Throws once the session is disposed.
+        /// </summary>
         public Session Session
         {
-            get { return _session; }
+            get
+            {
+                if (_session != null && _session.IsDisposed) throw new ObjectDisposedException(_session.GetType().Name);
+                return _session;
+            }
         }
 
         public bool IsLoading

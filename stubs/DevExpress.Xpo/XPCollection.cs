@@ -23,8 +23,48 @@ namespace DevExpress.Xpo
         public SortingDirection Direction { get; set; }
     }
 
-    public class SortingCollection : List<SortProperty>
+    public class SortingCollection : IEnumerable<SortProperty>
     {
+        private readonly List<SortProperty> _items = new List<SortProperty>();
+
+        internal event EventHandler Changed;
+
+        public int Count
+        {
+            get { return _items.Count; }
+        }
+
+        public SortProperty this[int index]
+        {
+            get { return _items[index]; }
+        }
+
+        public void Add(SortProperty sortProperty)
+        {
+            _items.Add(sortProperty);
+            onChanged();
+        }
+
+        public void Clear()
+        {
+            _items.Clear();
+            onChanged();
+        }
+
+        private void onChanged()
+        {
+            if (Changed != null) Changed(this, EventArgs.Empty);
+        }
+
+        public IEnumerator<SortProperty> GetEnumerator()
+        {
+            return _items.GetEnumerator();
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
+        }
     }
 
     public abstract class XPBaseCollection : IList
@@ -60,7 +100,28 @@ namespace DevExpress.Xpo
 
         public CriteriaOperator Criteria { get; set; }
 
-        public SortingCollection Sorting { get; set; }
+        private SortingCollection _sorting;
+        private bool _sortPending;
+
+        /// <summary>
+        /// The order of the objects; a change re-sorts a loaded collection when it is next read.
+        /// </summary>
+        public SortingCollection Sorting
+        {
+            get { return _sorting; }
+            set
+            {
+                if (_sorting != null) _sorting.Changed -= sortingChanged;
+                _sorting = value ?? new SortingCollection();
+                _sorting.Changed += sortingChanged;
+                _sortPending = true;
+            }
+        }
+
+        private void sortingChanged(object sender, EventArgs e)
+        {
+            _sortPending = true;
+        }
 
         public bool IsLoaded
         {
@@ -83,6 +144,7 @@ namespace DevExpress.Xpo
 
         private void sort()
         {
+            _sortPending = false;
             if (Sorting == null || Sorting.Count == 0) return;
             IOrderedEnumerable<object> ordered = null;
             foreach (var s in Sorting)
@@ -102,6 +164,7 @@ namespace DevExpress.Xpo
             get
             {
                 Load();
+                if (_sortPending) sort();
                 return _items;
             }
         }
@@ -111,7 +174,11 @@ namespace DevExpress.Xpo
         /// </summary>
         internal void AddRaw(object obj)
         {
-            if (_loaded && !_items.Contains(obj)) _items.Add(obj);
+            if (_loaded && !_items.Contains(obj))
+            {
+                _items.Add(obj);
+                if (Sorting.Count > 0) _sortPending = true;
+            }
         }
 
         internal void RemoveRaw(object obj)
