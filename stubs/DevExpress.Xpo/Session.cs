@@ -27,6 +27,15 @@ namespace DevExpress.Xpo
         private bool _flushing;
         private bool _inTransaction;
 
+        static Session()
+        {
+            // Criteria compare persistent objects by their keys and read their persistent members.
+            CriteriaOperator.ObjectValue = o => o is XPBaseObject ? (object)ClassMap.Get(o.GetType()).KeyOf(o) : o;
+            CriteriaOperator.MemberValue = (o, name) => o is XPBaseObject
+                ? ((XPBaseObject)o).GetMemberValue(name)
+                : (o.GetType().GetProperty(name) != null ? o.GetType().GetProperty(name).GetValue(o, null) : null);
+        }
+
         public Session(IDataLayer layer)
         {
             _dataLayer = layer;

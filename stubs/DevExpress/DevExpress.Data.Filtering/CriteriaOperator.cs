@@ -1,20 +1,30 @@
-// Stand-in for DevExpress.Data.Filtering criteria: parses and evaluates comparisons of a property with a
-// value, And/Or/Not groups and the Count() aggregate.
+// Stand-in for DevExpress.Data.Filtering.CriteriaOperator: a criterion, parsed from the text the program writes (comparisons of a property with a value, And/Or/Not, Count()) and evaluated against objects.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Text;
-using DevExpress.Xpo;
 
 namespace DevExpress.Data.Filtering
 {
-    public enum BinaryOperatorType { Equal, NotEqual, Greater, Less, LessOrEqual, GreaterOrEqual }
-
-    public enum GroupOperatorType { And, Or }
-
     public abstract class CriteriaOperator
     {
+        /// <summary>
+        /// What a criterion compares an object by; the data layer sets it so that a persistent
+        /// object compares by its key.
+        /// </summary>
+        internal static Func<object, object> ObjectValue = o => o;
+
+        /// <summary>
+        /// How a criterion reads a property of an object; the data layer sets it for persistent
+        /// objects.
+        /// </summary>
+        internal static Func<object, string, object> MemberValue = (o, name) =>
+        {
+            var property = o.GetType().GetProperty(name);
+            return property != null ? property.GetValue(o, null) : null;
+        };
+
         public static CriteriaOperator Parse(string criteria, params object[] parameters)
         {
             if (string.IsNullOrEmpty(criteria)) return null;
@@ -184,168 +194,6 @@ namespace DevExpress.Data.Filtering
                 }
                 return new OperandProperty(name);
             }
-        }
-    }
-
-    public class OperandProperty : CriteriaOperator
-    {
-        public OperandProperty() { }
-
-        public OperandProperty(string propertyName)
-        {
-            PropertyName = propertyName;
-        }
-
-        public string PropertyName { get; set; }
-
-        internal override object EvaluateOn(object obj)
-        {
-            object current = obj;
-            foreach (var part in PropertyName.Split('.'))
-            {
-                var xp = current as XPBaseObject;
-                if (xp == null) return null;
-                current = xp.GetMemberValue(part);
-            }
-            return current;
-        }
-    }
-
-    public class OperandValue : CriteriaOperator
-    {
-        public OperandValue() { }
-
-        public OperandValue(object value)
-        {
-            Value = value;
-        }
-
-        public new object Value { get; set; }
-
-        internal override object EvaluateOn(object obj)
-        {
-            return Value;
-        }
-    }
-
-    public class AggregateOperand : CriteriaOperator
-    {
-        internal override object Evaluate(IList<object> objects)
-        {
-            return objects.Count;
-        }
-    }
-
-    public class BinaryOperator : CriteriaOperator
-    {
-        public BinaryOperator() { }
-
-        public BinaryOperator(CriteriaOperator left, CriteriaOperator right, BinaryOperatorType type)
-        {
-            LeftOperand = left;
-            RightOperand = right;
-            OperatorType = type;
-        }
-
-        public BinaryOperator(string propertyName, object value, BinaryOperatorType type)
-            : this(new OperandProperty(propertyName), new OperandValue(value), type) { }
-
-        public BinaryOperator(string propertyName, object value)
-            : this(propertyName, value, BinaryOperatorType.Equal) { }
-
-        public CriteriaOperator LeftOperand { get; set; }
-        public CriteriaOperator RightOperand { get; set; }
-        public BinaryOperatorType OperatorType { get; set; }
-
-        internal override object EvaluateOn(object obj)
-        {
-            int c = compare(LeftOperand.EvaluateOn(obj), RightOperand.EvaluateOn(obj));
-            switch (OperatorType)
-            {
-                case BinaryOperatorType.Equal: return c == 0;
-                case BinaryOperatorType.NotEqual: return c != 0;
-                case BinaryOperatorType.Less: return c < 0;
-                case BinaryOperatorType.LessOrEqual: return c <= 0;
-                case BinaryOperatorType.Greater: return c > 0;
-                default: return c >= 0;
-            }
-        }
-
-        /// <summary>
-        /// Compares two values, a persistent object by its key and a text with a key or number by value.
-        /// </summary>
-        private static int compare(object a, object b)
-        {
-            a = normalize(a);
-            b = normalize(b);
-            if (a == null || b == null) return a == null && b == null ? 0 : (a == null ? -1 : 1);
-            if (a is Guid || b is Guid)
-            {
-                Guid ga, gb;
-                if (Guid.TryParse(a.ToString(), out ga) && Guid.TryParse(b.ToString(), out gb)) return ga.CompareTo(gb);
-                return 1;
-            }
-            if (isNumber(a) && isNumber(b) || isNumber(a) && b is string || a is string && isNumber(b))
-                return Convert.ToDouble(a, CultureInfo.InvariantCulture).CompareTo(Convert.ToDouble(b, CultureInfo.InvariantCulture));
-            if (a is string || b is string) return string.Compare(a.ToString(), b.ToString(), StringComparison.Ordinal);
-            if (a is IComparable && a.GetType() == b.GetType()) return ((IComparable)a).CompareTo(b);
-            return Equals(a, b) ? 0 : 1;
-        }
-
-        private static object normalize(object v)
-        {
-            var xp = v as XPBaseObject;
-            if (xp != null) return ClassMap.Get(xp.GetType()).KeyOf(xp);
-            if (v is Enum) return Convert.ToInt64(v, CultureInfo.InvariantCulture);
-            if (v is bool) return (bool)v ? 1L : 0L;
-            return v;
-        }
-
-        private static bool isNumber(object v)
-        {
-            return v is int || v is long || v is double || v is float || v is decimal || v is short || v is byte;
-        }
-    }
-
-    public class GroupOperator : CriteriaOperator
-    {
-        public GroupOperator() : this(GroupOperatorType.And) { }
-
-        public GroupOperator(GroupOperatorType type, params CriteriaOperator[] operands)
-        {
-            OperatorType = type;
-            Operands = new List<CriteriaOperator>(operands);
-        }
-
-        public GroupOperatorType OperatorType { get; set; }
-        public List<CriteriaOperator> Operands { get; private set; }
-
-        internal override bool Fit(object obj)
-        {
-            var operands = Operands.Where(o => !ReferenceEquals(o, null));
-            return OperatorType == GroupOperatorType.And ? operands.All(o => o.Fit(obj)) : operands.Any(o => o.Fit(obj));
-        }
-
-        internal override object EvaluateOn(object obj)
-        {
-            return Fit(obj);
-        }
-    }
-
-    public class UnaryOperator : CriteriaOperator
-    {
-        public UnaryOperator() { }
-
-        public UnaryOperator(CriteriaOperator operand)
-        {
-            Operand = operand;
-        }
-
-        public CriteriaOperator Operand { get; set; }
-
-        internal override object EvaluateOn(object obj)
-        {
-            return !Operand.Fit(obj);
         }
     }
 }
