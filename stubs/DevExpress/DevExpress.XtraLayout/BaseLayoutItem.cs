@@ -1,6 +1,7 @@
 // Stand-in for DevExpress.XtraLayout.BaseLayoutItem: a cell of a layout, placed at Location with
 // Size in the layout control, with an optional caption (Text) on one side of its content.
 using DevExpress.Utils;
+using DevExpress.XtraLayout.Utils;
 using System.ComponentModel;
 using System.Drawing;
 
@@ -11,10 +12,6 @@ namespace DevExpress.XtraLayout
         public string Name { get; set; }
         public string Text { get; set; }
         public string CustomizationFormText { get; set; }
-        /// <summary>
-        /// Never hides the cell's control (and those of a group's cells).
-        /// </summary>
-        public Utils.LayoutVisibility Visibility { get; set; }
         public bool TextVisible { get; set; } = true;
         public Size TextSize { get; set; }
         public Locations TextLocation { get; set; }
@@ -28,9 +25,26 @@ namespace DevExpress.XtraLayout
         public Utils.Padding Spacing { get; set; }
         public bool AllowHotTrack { get; set; }
         public int TextToControlDistance { get; set; }
+        /// <summary>
+        /// Never hides the cell's control (and those of a group's cells).
+        /// </summary>
+        public LayoutVisibility Visibility { get; set; }
+        public LayoutGroup Parent { get; set; }
+
+        private LayoutControl _owner;
+
+        /// <summary>The layout control the item is in: its own, else its group's.</summary>
+        public LayoutControl Owner
+        {
+            get => _owner ?? Parent?.Owner;
+            set => _owner = value;
+        }
+
+        public int Width => Size.Width;
+        public int Height => Size.Height;
 
         /// <summary>Whether the item shows at run time.</summary>
-        public bool Visible => Visibility == Utils.LayoutVisibility.Always || Visibility == Utils.LayoutVisibility.OnlyInRuntime;
+        public bool Visible => Visibility == LayoutVisibility.Always || Visibility == LayoutVisibility.OnlyInRuntime;
 
         public Rectangle Bounds => new Rectangle(Location, Size);
 

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraLayout
 {
-    public class LayoutControlItem : BaseLayoutItem
+    public class LayoutControlItem : LayoutItem
     {
         public Control Control { get; set; }
         public LayoutItemImageOptions ImageOptions { get; } = new LayoutItemImageOptions();
