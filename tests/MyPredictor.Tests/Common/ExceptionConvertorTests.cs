@@ -3,7 +3,8 @@ using System.IO;
 using System.Linq;
 using Lorleno.Common;
 using Lorleno.Common.CException;
-using Lorleno.Common.Component.ExceptionConvertor;
+using Lorleno.Common.Component.Services;
+using Lorleno.Infrastructure.Shell;
 using NUnit.Framework;
 
 namespace MyPredictor.Tests.Common
@@ -11,24 +12,11 @@ namespace MyPredictor.Tests.Common
     [TestFixture]
     public class ExceptionConvertorTests
     {
-        /// <summary>
-        /// The convertor as the shell's ExceptionConvertorHelper.Setup registers it outside debug
-        /// mode (its EventTopicException formatter aside, which needs the application block).
-        /// </summary>
-        private static ExceptionConvertor convertorAsTheShellSetsItUp()
+        /// <summary>The convertor the shell registers at start.</summary>
+        private static IExceptionConvertor convertorAsTheShellSetsItUp()
         {
-            var convertor = new ExceptionConvertor();
-            convertor.AddDisplayFormattor(typeof(InfoException), new InfoDisplayFormatter());
-            convertor.AddDisplayFormattor(typeof(CException), null);
-            convertor.AddDisplayFormattor(typeof(NoLicenceFeatureRight), null);
-            convertor.AddDisplayFormattor(typeof(AnalysisStrategyException), null);
-            convertor.AddDisplayFormattor(typeof(RvPercentageException), null);
-            if (ModeChecker.IsDebugMode)
-            {
-                convertor.AddDisplayFormattor(typeof(Exception), null);
-            }
-            convertor.AddExceptionFormattor(typeof(CancelException), new IgnoreExceptionFormatter());
-            return convertor;
+            ExceptionConvertorHelper.Setup();
+            return MainContainer.Instance.Services.Get<IExceptionConvertor>();
         }
 
         [Test]
