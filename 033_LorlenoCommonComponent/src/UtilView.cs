@@ -131,6 +131,22 @@ namespace Lorleno.Common.Component
         {
             get { return Color.White; }
         }
+
+        /// <summary>
+        /// Used for information messages
+        /// </summary>
+        public static Color MainColor_BrightlyNavy
+        {
+            get { return Color.FromArgb(41, 128, 255); }
+        }
+
+        /// <summary>
+        /// Used for warning messages
+        /// </summary>
+        public static Color WarningForeColor
+        {
+            get { return Color.Orange; }
+        }
         /// <summary>
         /// Used for caption labels
         /// </summary>

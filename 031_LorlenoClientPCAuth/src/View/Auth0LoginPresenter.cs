@@ -163,7 +163,7 @@ namespace Lorleno.Client.PCAuth.View
                 if (tokenResult.IsError)
                 {
                     DisplayLabelMessage(tokenResult.Error, ErrorType.Critical, labelControlMsg);
-                    GlobalLogger.WriteMessage(String.Format("Failed to login, error: '{0}'", tokenResult.Error), Logger.LogType.Information);
+                    GlobalLogger.WriteMessage(String.Format("Failed to login, error: '{0}'", tokenResult.Error), Lorleno.Common.Logger.LogType.Info);
                     return false;
                 }
                 var profileResponse = await _cloudApiService.GetProfile(tokenResult.AccessToken);
