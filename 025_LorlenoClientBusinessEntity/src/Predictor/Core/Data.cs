@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using MappingType = Lorleno.Client.BusinessEntity.Interfaces.Enums.MappingType;
 using System.Globalization;
 using System.Linq;
 using Lorleno.Client.ArcgisOnline.Helpers;
@@ -16,8 +17,6 @@ using Lorleno.Client.BusinessEntity.Interfaces.Identities;
 using Lorleno.Client.BusinessEntity.Interfaces.Settings;
 using Lorleno.Client.BusinessEntity.Interfaces.Simulation;
 using Lorleno.Client.BusinessEntity.Predictor.Base;
-using Lorleno.Client.BusinessEntity.Predictor.BaseToolkit.Helpers;
-using Lorleno.Client.BusinessEntity.Predictor.BaseToolkit.StateManager;
 using Lorleno.Client.BusinessEntity.Predictor.Data;
 using Lorleno.Client.BusinessEntity.Predictor.Data.Mappings;
 using Lorleno.Client.BusinessEntity.Predictor.Simulation;
@@ -28,7 +27,6 @@ using Lorleno.Common.Helper;
 using Lorleno.Common.Toolkit.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 using DevExpress.Xpo;
-using Lorleno.Common.Log;
 
 
 namespace Lorleno.Client.BusinessEntity.Predictor.Core

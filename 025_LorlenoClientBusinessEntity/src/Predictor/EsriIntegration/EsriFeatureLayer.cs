@@ -7,7 +7,6 @@ namespace Lorleno.Client.BusinessEntity.Predictor.EsriIntegration
     using Lorleno.Client.BusinessEntity.Base;
     using Lorleno.Client.BusinessEntity.Interfaces;
     using Lorleno.Client.BusinessEntity.Interfaces.EsriIntegration;
-    using Lorleno.Client.BusinessEntity.Predictor.Rules.Validation;
 
     using DevExpress.Xpo;
 

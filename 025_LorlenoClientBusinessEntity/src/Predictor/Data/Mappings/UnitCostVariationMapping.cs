@@ -1,22 +1,21 @@
 using System.Data;
+using MappingType = Lorleno.Client.BusinessEntity.Interfaces.Enums.MappingType;
 using System.Collections.Generic;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
-using DevExpress.Xpo.Metadata;
 using Lorleno.Client.BusinessEntity.Base;
-using Lorleno.Common.Misc;
 using Lorleno.Common.CException;
 using Lorleno.Client.BusinessEntity.Interfaces;
 using System.Linq;
 using Lorleno.Client.BusinessEntity.Predictor.Template;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
+using Lorleno.Client.BusinessEntity.Interfaces.Data;
 using Lorleno.Client.BusinessEntity.Predictor.Data.Scalings;
 using Lorleno.Client.BusinessEntity.Interfaces.Enums;
 using Lorleno.Client.BusinessEntity.Interfaces.EventArguments;
 
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
-using ScopeId = Microsoft.Practices.EnterpriseLibrary.Validation.Validators.ScopeIdentifier;
 
 namespace Lorleno.Client.BusinessEntity.Predictor.Data.Mappings
 {
