@@ -8,5 +8,6 @@ namespace DevExpress.Utils
         public bool UseBackColor { get; set; }
         public bool UseTextOptions { get; set; }
         public bool UseLinkColor { get; set; }
+        public bool UseBorderColor { get; set; }
     }
 }

@@ -1,15 +1,24 @@
 // Stand-in for DevExpress.XtraEditors.Repository.RepositoryItemTextEdit: the settings of a TextEdit,
-// passed on to the TextBox it belongs to.
+// passed on to the TextBox it belongs to (a grid column's editor has none).
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
-using System.ComponentModel;
+using DevExpress.XtraEditors.Mask;
 using System.Windows.Forms;
 
 namespace DevExpress.XtraEditors.Repository
 {
-    public class RepositoryItemTextEdit : ISupportInitialize
+    public class RepositoryItemTextEdit : RepositoryItem
     {
         private readonly TextBox _owner;
+        private char _passwordChar;
+        private bool _useSystemPasswordChar;
+        private int _maxLength = 32767;
+        private bool _readOnly;
+        private BorderStyles _borderStyle;
+
+        public RepositoryItemTextEdit()
+        {
+        }
 
         public RepositoryItemTextEdit(TextBox owner)
         {
@@ -17,41 +26,44 @@ namespace DevExpress.XtraEditors.Repository
             Appearance.Changed += (s, e) => Appearance.ApplyTo(_owner);
         }
 
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-
         public bool AllowFocused { get; set; } = true;
+        public bool ValidateOnEnterKey { get; set; }
+        public MaskProperties Mask { get; } = new MaskProperties();
+        public FormatInfo DisplayFormat { get; } = new FormatInfo();
+        public FormatInfo EditFormat { get; } = new FormatInfo();
 
         public char PasswordChar
         {
-            get => _owner.PasswordChar;
-            set => _owner.PasswordChar = value;
+            get => _owner?.PasswordChar ?? _passwordChar;
+            set { _passwordChar = value; if (_owner != null) _owner.PasswordChar = value; }
         }
 
         public bool UseSystemPasswordChar
         {
-            get => _owner.UseSystemPasswordChar;
-            set => _owner.UseSystemPasswordChar = value;
+            get => _owner?.UseSystemPasswordChar ?? _useSystemPasswordChar;
+            set { _useSystemPasswordChar = value; if (_owner != null) _owner.UseSystemPasswordChar = value; }
         }
 
         public int MaxLength
         {
-            get => _owner.MaxLength;
-            set => _owner.MaxLength = value;
+            get => _owner?.MaxLength ?? _maxLength;
+            set { _maxLength = value; if (_owner != null) _owner.MaxLength = value; }
         }
 
-        public bool ReadOnly
+        public new bool ReadOnly
         {
-            get => _owner.ReadOnly;
-            set => _owner.ReadOnly = value;
+            get => _owner?.ReadOnly ?? _readOnly;
+            set { _readOnly = value; if (_owner != null) _owner.ReadOnly = value; }
         }
 
-        public BorderStyles BorderStyle
+        public new BorderStyles BorderStyle
         {
-            get => _owner.BorderStyle == System.Windows.Forms.BorderStyle.None ? BorderStyles.NoBorder : BorderStyles.Default;
-            set => _owner.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.Fixed3D;
+            get => _owner == null ? _borderStyle : _owner.BorderStyle == System.Windows.Forms.BorderStyle.None ? BorderStyles.NoBorder : BorderStyles.Default;
+            set
+            {
+                _borderStyle = value;
+                if (_owner != null) _owner.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.Fixed3D;
+            }
         }
-
-        public void BeginInit() { }
-        public void EndInit() { }
     }
 }
