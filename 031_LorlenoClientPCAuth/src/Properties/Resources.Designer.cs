@@ -1,4 +1,5 @@
-// Placeholder images: the art of the first commit is missing, each image is a blank 1x1 picture.
+// Placeholder images: the art of the first commit is missing; each image is a plain square in the
+// colour its name gives (navy background, steel-blue login button, white Google button, clear logo).
 namespace Lorleno.Client.PCAuth.Properties {
     using System;
     

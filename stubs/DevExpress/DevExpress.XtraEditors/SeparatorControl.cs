@@ -1,4 +1,5 @@
-// Stand-in for DevExpress.XtraEditors.SeparatorControl: draws a horizontal line across its middle.
+// Stand-in for DevExpress.XtraEditors.SeparatorControl: a clear control with a horizontal line across
+// its middle.
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -7,6 +8,12 @@ namespace DevExpress.XtraEditors
 {
     public class SeparatorControl : Control, ISupportInitialize
     {
+        public SeparatorControl()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+            BackColor = Color.Transparent;
+        }
+
         public Color LineColor { get; set; } = Color.Gray;
 
         public void BeginInit() { }
