@@ -27,6 +27,15 @@ namespace DevExpress.Xpo
         private bool _flushing;
         private bool _inTransaction;
 
+        static Session()
+        {
+            // Criteria compare persistent objects by their keys and read their persistent members.
+            CriteriaOperator.ObjectValue = o => o is XPBaseObject ? (object)ClassMap.Get(o.GetType()).KeyOf(o) : o;
+            CriteriaOperator.MemberValue = (o, name) => o is XPBaseObject
+                ? ((XPBaseObject)o).GetMemberValue(name)
+                : (o.GetType().GetProperty(name) != null ? o.GetType().GetProperty(name).GetValue(o, null) : null);
+        }
+
         public Session(IDataLayer layer)
         {
             _dataLayer = layer;
@@ -142,9 +151,16 @@ namespace DevExpress.Xpo
             return obj;
         }
 
+        private int _constructing;
+
+        internal bool IsConstructingLoadedObject
+        {
+            get { return _constructing > 0; }
+        }
+
         private XPBaseObject construct(ClassMap map)
         {
-            XPBaseObject.ConstructingForLoad = true;
+            _constructing++;
             try
             {
                 if (map.LoadConstructor != null)
@@ -157,7 +173,7 @@ namespace DevExpress.Xpo
             }
             finally
             {
-                XPBaseObject.ConstructingForLoad = false;
+                _constructing--;
             }
         }
 
@@ -559,8 +575,11 @@ namespace DevExpress.Xpo
         }
         #endregion
 
+        public bool IsDisposed { get; private set; }
+
         public virtual void Dispose()
         {
+            IsDisposed = true;
             _identity.Clear();
             _new.Clear();
             _newSet.Clear();

@@ -11,6 +11,7 @@ namespace DevExpress.XtraLayout
     {
         public string Name { get; set; }
         public string Text { get; set; }
+        public string CustomizationFormText { get; set; }
         public bool TextVisible { get; set; } = true;
         public Size TextSize { get; set; }
         public Locations TextLocation { get; set; }
@@ -23,13 +24,11 @@ namespace DevExpress.XtraLayout
         public Utils.Padding Padding { get; set; }
         public Utils.Padding Spacing { get; set; }
         public bool AllowHotTrack { get; set; }
-        public string CustomizationFormText { get; set; }
         public int TextToControlDistance { get; set; }
         /// <summary>
         /// Never hides the cell's control (and those of a group's cells).
         /// </summary>
         public LayoutVisibility Visibility { get; set; }
-        public bool Visible => Visibility != LayoutVisibility.Never;
         public LayoutGroup Parent { get; set; }
 
         private LayoutControl _owner;
@@ -43,6 +42,9 @@ namespace DevExpress.XtraLayout
 
         public int Width => Size.Width;
         public int Height => Size.Height;
+
+        /// <summary>Whether the item shows at run time.</summary>
+        public bool Visible => Visibility == LayoutVisibility.Always || Visibility == LayoutVisibility.OnlyInRuntime;
 
         public Rectangle Bounds => new Rectangle(Location, Size);
 
