@@ -3,6 +3,7 @@ using System.Linq;
 using Cysalix.Integration.Export;
 using Cysalix.Integration.TechOne;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
+using Lorleno.Client.MyPredictor.Algorithm.Analysis.Result;
 
 namespace Lorleno.Client.MyPredictor.TechOne
 {
@@ -25,6 +26,15 @@ namespace Lorleno.Client.MyPredictor.TechOne
 
         public IPortfolio Portfolio { get; private set; }
 
+        /// <summary>The simulations of every template of the portfolio.</summary>
+        public IEnumerable<ISimulation> Simulations
+        {
+            get { return Portfolio == null ? Enumerable.Empty<ISimulation>() : Portfolio.Templates.SelectMany(t => t.Simulations); }
+        }
+
+        /// <summary>The activities of the work system, as the service lists them.</summary>
+        public List<Activity> Activities { get; set; }
+
         public ISimulation Simulation { get; set; }
 
         public string WebUrl { get; set; }
@@ -40,6 +50,19 @@ namespace Lorleno.Client.MyPredictor.TechOne
         public string ProjectDescription { get; set; }
 
         public List<MappingItem> Mappings { get; private set; }
+
+        /// <summary>
+        /// One mapping per treatment the simulation's result applies, holding its cost over all years; the
+        /// activity codes are chosen afterwards.
+        /// </summary>
+        public void LoadMappings(IAnalysisResult result)
+        {
+            Mappings.Clear();
+            foreach (var treatment in result.Years.SelectMany(y => y.Treatments).GroupBy(t => t.TreatmentName).OrderBy(g => g.Key))
+            {
+                Mappings.Add(new MappingItem(treatment.Key, treatment.Sum(t => t.Cost)));
+            }
+        }
 
         public WebServiceManager WebServiceManager
         {

@@ -8,6 +8,8 @@ using Cysalix.Integration.TechOne;
 using Lorleno.Client.MyPredictor.TechOne;
 using Lorleno.Client.MyPredictor.TechOne.PageFinish;
 using Lorleno.Common.CException;
+using Lorleno.Common.ProgressTracker;
+using MyPredictor.Tests.Engine;
 using NUnit.Framework;
 using T1WorksAndAssets;
 
@@ -44,20 +46,24 @@ namespace MyPredictor.Tests.TechOne
         }
 
         [Test]
-        public void MappingTask_SendsEachActivityWithTheCostOfItsTreatments_AndTheServiceKeepsThem()
+        public void MappingTask_SendsTheSimulationsTreatmentsAsActivityBudgets_AndTheServiceKeepsThem()
         {
-            var messages = new List<string>();
-            var activities = _manager.GetActivities("ROADS", messages);
-            Assert.AreEqual(new[] { "RESEAL", "RESHEET" }, activities.Select(a => a.Code).ToArray());
+            var portfolio = new EnginePortfolio(10000);
+            var result = portfolio.Run(new EmptyTracker());
+            var treatmentCost = result.Years.SelectMany(y => y.Treatments).Sum(t => t.Cost);
+            Assert.Greater(treatmentCost, 0);
 
             var model = new ExportWizardModel(null)
             {
                 WebUrl = _server.Url, Configuration = "TEST", WorkSystem = "ROADS",
-                ProjectTemplate = "TEMPLATE1", ProjectCode = "P2026", ProjectDescription = "Road program"
+                ProjectTemplate = "TEMPLATE1", ProjectCode = "P2026", ProjectDescription = "Road program",
+                Simulation = portfolio.Simulation
             };
-            model.Mappings.Add(new MappingItem("Reseal", 1000) { ActivityCode = "RESEAL" });
-            model.Mappings.Add(new MappingItem("Resheet", 300) { ActivityCode = "RESHEET" });
-            model.Mappings.Add(new MappingItem("Minor reseal", 200.5) { ActivityCode = "RESEAL" });
+            model.Activities = model.WebServiceManager.GetActivities(model.WorkSystem, new List<string>());
+            Assert.AreEqual(new[] { "RESEAL", "RESHEET" }, model.Activities.Select(a => a.Code).ToArray());
+            model.LoadMappings(result);
+            Assert.AreEqual(new[] { "Reseal" }, model.Mappings.Select(m => m.Treatment).ToArray());
+            model.Mappings[0].ActivityCode = "RESEAL";
 
             using (var task = new MappingTask(model))
             {
@@ -68,7 +74,19 @@ namespace MyPredictor.Tests.TechOne
             Assert.IsTrue(read.Successful);
             Assert.AreEqual("TEMPLATE1", read.Project.TemplateProjectCode);
             Assert.AreEqual("Road program", read.Project.Description);
-            Assert.AreEqual(new[] { "RESEAL:1200.5", "RESHEET:300" }, read.OperationalItems.Select(i => i.ActivityCode + ":" + i.BudgetAmount1).ToArray());
+            Assert.AreEqual(new[] { "RESEAL" }, read.OperationalItems.Select(i => i.ActivityCode).ToArray());
+            Assert.AreEqual(treatmentCost, double.Parse(read.OperationalItems[0].BudgetAmount1, System.Globalization.CultureInfo.InvariantCulture), 1e-6);
+        }
+
+        [Test]
+        public void Project_SumsTheCostsOfTheTreatmentsMappedToOneActivity()
+        {
+            var model = new ExportWizardModel(null);
+            model.Mappings.Add(new MappingItem("Reseal", 1000) { ActivityCode = "RESEAL" });
+            model.Mappings.Add(new MappingItem("Resheet", 300) { ActivityCode = "RESHEET" });
+            model.Mappings.Add(new MappingItem("Minor reseal", 200.5) { ActivityCode = "RESEAL" });
+
+            Assert.AreEqual(new[] { "RESEAL:1200.5", "RESHEET:300" }, model.Project.Items.Select(i => i.ActivityCode + ":" + i.Cost).ToArray());
         }
 
         [Test]
