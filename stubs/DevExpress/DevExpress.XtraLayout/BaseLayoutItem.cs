@@ -11,6 +11,7 @@ namespace DevExpress.XtraLayout
     {
         public string Name { get; set; }
         public string Text { get; set; }
+        public string CustomizationFormText { get; set; }
         public bool TextVisible { get; set; } = true;
         public Size TextSize { get; set; }
         public Locations TextLocation { get; set; }
@@ -23,7 +24,6 @@ namespace DevExpress.XtraLayout
         public Utils.Padding Padding { get; set; }
         public Utils.Padding Spacing { get; set; }
         public bool AllowHotTrack { get; set; }
-        public string CustomizationFormText { get; set; }
         public int TextToControlDistance { get; set; }
         /// <summary>
         /// Never hides the cell's control (and those of a group's cells).
