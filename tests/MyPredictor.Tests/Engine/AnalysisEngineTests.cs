@@ -85,6 +85,20 @@ namespace MyPredictor.Tests.Engine
         }
 
         [Test]
+        public void SurplusRolloverCarriesWhatAYearLeavesIntoTheNext()
+        {
+            var kept = new EnginePortfolio(1000);
+            kept.Simulation.SurplusRollover = true;
+            var withRollover = kept.Run(new EmptyTracker());
+            var without = new EnginePortfolio(1000).Run(new EmptyTracker());
+
+            // Year 1 spends 500 of 1000; A3 (1500) fits in year 2 only with the 500 carried over.
+            Assert.AreEqual(new[] { "A3" }, Year(withRollover, 2).Treatments.Select(t => t.UniqueAssetId).ToArray());
+            Assert.AreEqual(0, Year(withRollover, 2).Surplus, 1e-6);
+            Assert.IsFalse(Year(without, 2).Treatments.Any());
+        }
+
+        [Test]
         public void StandardPassGoesOnPastATreatmentThatDoesNotFit()
         {
             var portfolio = new EnginePortfolio(2200);
