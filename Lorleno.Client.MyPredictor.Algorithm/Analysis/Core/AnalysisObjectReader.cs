@@ -59,8 +59,11 @@ namespace Lorleno.Client.MyPredictor.Algorithm.Analysis.Core
             var index = 0;
             foreach (var entity in assets)
             {
-                tracker.UpdatePasses(++index, assets.Count);
-                tracker.FinalizeCancellation();
+                if (++index % 100 == 0 || index == assets.Count)
+                {
+                    tracker.UpdatePasses(index, assets.Count);
+                    tracker.FinalizeCancellation();
+                }
                 result.Assets.Add(ReadAsset(_simulation, _simulation.Data, entity, GeneratorFor));
             }
             return result;
