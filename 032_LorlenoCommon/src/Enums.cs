@@ -23,7 +23,9 @@ namespace Lorleno.Common
         /// <summary>
         /// A new simulation's default: no optimisation pass.
         /// </summary>
-        NoOptimisation = ZeroPass
+        NoOptimisation = ZeroPass,
+        [Description("Unbounded")]
+        Unbounded = 4
     }
 
     /// <summary>

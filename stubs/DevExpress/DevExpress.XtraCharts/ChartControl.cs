@@ -1,0 +1,190 @@
+// Stand-in for DevExpress.XtraCharts.ChartControl: a chart; the stand-in holds its series, diagram, titles and palettes and draws each series as a line of its point values, with the titles above.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraCharts
+{
+    public class ChartControl : Control, ISupportInitialize
+    {
+        private SeriesBase _seriesTemplate = new SeriesBase();
+
+        public ChartControl()
+        {
+            BackColor = Color.White;
+            SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer, true);
+        }
+
+        public event CustomDrawSeriesEventHandler CustomDrawSeries;
+        public event CustomDrawCrosshairEventHandler CustomDrawCrosshair;
+        public event CustomDrawAxisLabelEventHandler CustomDrawAxisLabel;
+        public event BoundDataChangedEventHandler BoundDataChanged;
+
+        public SeriesCollection Series { get; } = new SeriesCollection();
+        public SeriesBase SeriesTemplate { get => _seriesTemplate; set => _seriesTemplate = value ?? new SeriesBase(); }
+        public Diagram Diagram { get; set; } = new XYDiagram();
+        public ChartTitleCollection Titles { get; } = new ChartTitleCollection();
+        public Legend Legend { get; } = new Legend();
+        public string PaletteName { get; set; } = "Office";
+        public PaletteRepository PaletteRepository { get; } = new PaletteRepository();
+        public RectangularBorder BorderOptions { get; } = new RectangularBorder();
+        public ChartOptionsPrint OptionsPrint { get; } = new ChartOptionsPrint();
+        private object _dataSource;
+
+        /// <summary>
+        /// Rows of a DataTable/DataView or a list of objects. With a SeriesDataMember, each of its
+        /// values gives a series built like the SeriesTemplate, whose points take the template's
+        /// ArgumentDataMember and ValueDataMembers from the rows its DataFilters accept.
+        /// </summary>
+        public object DataSource
+        {
+            get => _dataSource;
+            set { _dataSource = value; RefreshData(); }
+        }
+
+        public string SeriesDataMember { get; set; }
+        public string AppearanceNameSerializable { get; set; }
+        public bool AutoLayout { get; set; } = true;
+        public bool RuntimeHitTesting { get; set; }
+
+        public Series[] SeriesSerializable
+        {
+            get => Series.ToArray();
+            set { Series.Clear(); Series.AddRange(value ?? new Series[0]); }
+        }
+        public CrosshairOptions CrosshairOptions { get; } = new CrosshairOptions();
+        public DefaultBoolean CrosshairEnabled { get; set; }
+
+        public bool IsPrintingAvailable => true;
+
+        public void BeginInit() { }
+        public void EndInit() { }
+
+        public void RefreshData()
+        {
+            bindSeries();
+            BoundDataChanged?.Invoke(this, EventArgs.Empty);
+            Invalidate();
+        }
+
+        public void ExportToImage(string filePath, ImageFormat format)
+        {
+            using (var image = toBitmap()) image.Save(filePath, format);
+        }
+
+        public void ExportToImage(Stream stream, ImageFormat format)
+        {
+            using (var image = toBitmap()) image.Save(stream, format);
+            stream.Position = 0;
+        }
+
+        /// <summary>Shows the chart's image in a dialog, the stand-in's print preview.</summary>
+        public void ShowPrintPreview()
+        {
+            using (var form = new Form { Text = "Print Preview", Width = 800, Height = 600, StartPosition = FormStartPosition.CenterParent })
+            using (var image = toBitmap())
+            {
+                form.Controls.Add(new PictureBox { Dock = DockStyle.Fill, Image = image, SizeMode = PictureBoxSizeMode.Zoom });
+                form.ShowDialog(FindForm());
+            }
+        }
+
+        private List<Series> _boundSeries = new List<Series>();
+
+        private void bindSeries()
+        {
+            foreach (var s in _boundSeries) Series.Remove(s);
+            _boundSeries.Clear();
+            if (_dataSource == null || string.IsNullOrEmpty(SeriesDataMember) || SeriesTemplate.ValueDataMembers.Count == 0) return;
+
+            var rows = rowsOf(_dataSource).ToList();
+            foreach (var group in rows.GroupBy(r => valueOf(r, SeriesDataMember)?.ToString() ?? string.Empty))
+            {
+                var series = new Series { Name = group.Key, View = SeriesTemplate.View, Label = SeriesTemplate.Label, LabelsVisibility = SeriesTemplate.LabelsVisibility };
+                foreach (var row in group.Where(r => SeriesTemplate.DataFilters.Accepts(c => valueOf(r, c))))
+                {
+                    var values = SeriesTemplate.ValueDataMembers.Select(m => Convert.ToDouble(valueOf(row, m) ?? 0d)).ToArray();
+                    series.Points.Add(new SeriesPoint(valueOf(row, SeriesTemplate.ArgumentDataMember), values));
+                }
+                _boundSeries.Add(series);
+                Series.Add(series);
+            }
+        }
+
+        private static IEnumerable<object> rowsOf(object source)
+        {
+            if (source is DataTable table) return table.DefaultView.Cast<object>();
+            if (source is IListSource listSource) return listSource.GetList().Cast<object>();
+            return source is IEnumerable items ? items.Cast<object>() : Enumerable.Empty<object>();
+        }
+
+        private static object valueOf(object row, string member)
+        {
+            if (string.IsNullOrEmpty(member)) return null;
+            if (row is DataRowView view) return view.Row.Table.Columns.Contains(member) ? view[member] : null;
+            return TypeDescriptor.GetProperties(row).Find(member, true)?.GetValue(row);
+        }
+
+        internal Bitmap toBitmap()
+        {
+            var size = Width > 0 && Height > 0 ? Size : new Size(800, 600);
+            var bitmap = new Bitmap(size.Width, size.Height);
+            using (var g = Graphics.FromImage(bitmap)) draw(g, new Rectangle(Point.Empty, size));
+            return bitmap;
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            draw(e.Graphics, ClientRectangle);
+        }
+
+        private void draw(Graphics g, Rectangle area)
+        {
+            g.Clear(BackColor);
+            var top = area.Top + 4;
+            foreach (var title in Titles)
+            {
+                if (!title.Visible || string.IsNullOrEmpty(title.Text)) continue;
+                var font = title.Font ?? Font;
+                TextRenderer.DrawText(g, title.Text, font, new Rectangle(area.Left, top, area.Width, font.Height), title.TextColor.IsEmpty ? ForeColor : title.TextColor, TextFormatFlags.HorizontalCenter);
+                top += font.Height + 4;
+            }
+
+            var plot = Rectangle.FromLTRB(area.Left + 30, top + 10, area.Right - 10, area.Bottom - 20);
+            var values = Series.Cast<Series>().SelectMany(s => s.Points.Cast<SeriesPoint>().SelectMany(p => p.Values)).ToList();
+            if (plot.Width <= 0 || plot.Height <= 0 || values.Count == 0) return;
+
+            double min = Math.Min(0, values.Min()), max = Math.Max(values.Max(), min + 1);
+            g.DrawRectangle(Pens.Gray, plot);
+            var palette = PaletteRepository.ContainsKey(PaletteName) ? PaletteRepository[PaletteName] : null;
+            var index = 0;
+            foreach (Series series in Series)
+            {
+                var points = series.Points.Cast<SeriesPoint>().Where(p => p.Values.Length > 0).ToList();
+                var color = palette != null && palette.Count > 0 ? palette[index % palette.Count].Color : Color.SteelBlue;
+                index++;
+                if (points.Count == 0) continue;
+                var step = points.Count > 1 ? plot.Width / (float)(points.Count - 1) : 0;
+                var drawn = points.Select((p, i) => new PointF(plot.Left + i * step, (float)(plot.Bottom - (p.Values[0] - min) / (max - min) * plot.Height))).ToArray();
+                using (var pen = new Pen(color, 2))
+                {
+                    if (drawn.Length > 1) g.DrawLines(pen, drawn);
+                    else g.DrawEllipse(pen, drawn[0].X - 2, drawn[0].Y - 2, 4, 4);
+                }
+            }
+        }
+
+        protected virtual void OnCustomDrawSeries(CustomDrawSeriesEventArgs e) { CustomDrawSeries?.Invoke(this, e); }
+        protected virtual void OnCustomDrawCrosshair(CustomDrawCrosshairEventArgs e) { CustomDrawCrosshair?.Invoke(this, e); }
+        protected virtual void OnCustomDrawAxisLabel(CustomDrawAxisLabelEventArgs e) { CustomDrawAxisLabel?.Invoke(this, e); }
+    }
+}
