@@ -108,6 +108,8 @@ namespace DevExpress.Xpo
             if (value == null)
                 return MemberType.IsValueType && Nullable.GetUnderlyingType(MemberType) == null ? Activator.CreateInstance(MemberType) : null;
             if (type.IsEnum) return Enum.ToObject(type, value);
+            // An object gets its own copy of a stored array, as if read from the database.
+            if (value is byte[]) return ((byte[])value).Clone();
             if (type.IsInstanceOfType(value)) return value;
             return Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
         }
@@ -118,6 +120,7 @@ namespace DevExpress.Xpo
         public static object ToStore(object value)
         {
             if (value is Enum) return Convert.ToInt64(value, CultureInfo.InvariantCulture);
+            if (value is byte[]) return ((byte[])value).Clone();
             return value;
         }
     }

@@ -451,12 +451,20 @@ namespace DevExpress.Xpo
         }
 
         /// <summary>
-        /// Forgets every loaded object, so later reads load them again; changes not yet committed stay
-        /// registered.
+        /// Forgets every loaded object and every change not yet committed, so later reads load the
+        /// stored state again.
         /// </summary>
         public void DropIdentityMap()
         {
             _identity.Clear();
+            _classCollections.Clear();
+            _new.Clear();
+            _newSet.Clear();
+            _modified.Clear();
+            _deleted.Clear();
+            if (!_inTransaction) return;
+            _inTransaction = false;
+            if (AfterRollbackTransaction != null) AfterRollbackTransaction(this, new SessionManipulationEventArgs(this));
         }
         #endregion
 

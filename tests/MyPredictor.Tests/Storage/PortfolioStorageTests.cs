@@ -202,6 +202,34 @@ namespace MyPredictor.Tests.Storage
         }
 
         [Test]
+        public void RevertDropsUnsavedChanges()
+        {
+            createPortfolioFile(_file, "North district");
+            addTemplate(_file);
+
+            using (var factory = new DataComponentFacade(_file, Password))
+            using (var dap = factory.CreateDataAccessProcessor())
+            {
+                var states = new System.Collections.Generic.List<bool>();
+                dap.OnStateChanged += states.Add;
+                var portfolio = dap.Load<IPortfolio>().Single();
+                portfolio.ShortDescription = "Unsaved name";
+                portfolio.RemoveTemplate(portfolio.Templates.Single());
+
+                dap.ClearCache();
+
+                CollectionAssert.AreEqual(new[] { true, false }, states);
+                Assert.IsFalse(dap.HasChanges());
+                var reloaded = dap.Load<IPortfolio>().Single();
+                Assert.AreEqual("North district", reloaded.ShortDescription);
+                Assert.AreEqual(1, reloaded.Templates.Count());
+                dap.Save();
+            }
+
+            assertTemplateReadBack(_file, "North district");
+        }
+
+        [Test]
         public void NestedProcessorChangesReachTheFileOnlyThroughItsParent()
         {
             createPortfolioFile(_file, "North district");
