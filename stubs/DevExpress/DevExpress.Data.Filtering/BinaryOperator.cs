@@ -45,7 +45,22 @@ namespace DevExpress.Data.Filtering
         /// <summary>
         /// Compares two values, a persistent object by its key and a text with a key or number by value.
         /// </summary>
-        private static int compare(object a, object b)
+        internal override string ToDataSetWhere()
+        {
+            string op;
+            switch (OperatorType)
+            {
+                case BinaryOperatorType.Equal: op = "="; break;
+                case BinaryOperatorType.NotEqual: op = "<>"; break;
+                case BinaryOperatorType.Less: op = "<"; break;
+                case BinaryOperatorType.LessOrEqual: op = "<="; break;
+                case BinaryOperatorType.Greater: op = ">"; break;
+                default: op = ">="; break;
+            }
+            return LeftOperand.ToDataSetWhere() + " " + op + " " + RightOperand.ToDataSetWhere();
+        }
+
+        internal static int compare(object a, object b)
         {
             a = normalize(a);
             b = normalize(b);

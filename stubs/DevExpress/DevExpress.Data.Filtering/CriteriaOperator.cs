@@ -42,6 +42,14 @@ namespace DevExpress.Data.Filtering
             return Convert.ToBoolean(EvaluateOn(obj), CultureInfo.InvariantCulture);
         }
 
+        /// <summary>
+        /// The criterion in the filter syntax of a DataView (DataColumn expressions).
+        /// </summary>
+        internal virtual string ToDataSetWhere()
+        {
+            throw new NotSupportedException(GetType().Name + " has no DataSet filter form.");
+        }
+
         internal virtual object EvaluateOn(object obj)
         {
             throw new NotSupportedException(GetType().Name + " cannot be evaluated.");

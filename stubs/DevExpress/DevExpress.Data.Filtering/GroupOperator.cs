@@ -26,6 +26,12 @@ namespace DevExpress.Data.Filtering
             return OperatorType == GroupOperatorType.And ? operands.All(o => o.Fit(obj)) : operands.Any(o => o.Fit(obj));
         }
 
+        internal override string ToDataSetWhere()
+        {
+            var parts = Operands.Where(o => !ReferenceEquals(o, null)).Select(o => "(" + o.ToDataSetWhere() + ")").ToList();
+            return string.Join(OperatorType == GroupOperatorType.And ? " AND " : " OR ", parts);
+        }
+
         internal override object EvaluateOn(object obj)
         {
             return Fit(obj);

@@ -18,6 +18,11 @@ namespace DevExpress.Data.Filtering
 
         public string PropertyName { get; set; }
 
+        internal override string ToDataSetWhere()
+        {
+            return "[" + PropertyName.Replace("\\", "\\\\").Replace("]", "\\]") + "]";
+        }
+
         internal override object EvaluateOn(object obj)
         {
             object current = obj;

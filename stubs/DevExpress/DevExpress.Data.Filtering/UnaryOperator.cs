@@ -18,6 +18,11 @@ namespace DevExpress.Data.Filtering
 
         public CriteriaOperator Operand { get; set; }
 
+        internal override string ToDataSetWhere()
+        {
+            return "NOT (" + Operand.ToDataSetWhere() + ")";
+        }
+
         internal override object EvaluateOn(object obj)
         {
             return !Operand.Fit(obj);
