@@ -71,6 +71,10 @@ namespace Lorleno.Common
         /// The option the migration gives simulations made before there was one.
         /// </summary>
         Default = DegradationDistribution,
+        [Description("Do Nothing")]
+        DoNothing = 6,
+        [Description("Unknown")]
+        Unknown = 7,
     }
 
     /// <summary>
@@ -99,6 +103,8 @@ namespace Lorleno.Common
         Budget = QuickPass,
         // Above is from low speed and low rate to high speed and high rate.
         // Do not insert between items.
+        [Description("Unbounded")]
+        Unbounded = 4,
     }
 
     /// <summary>

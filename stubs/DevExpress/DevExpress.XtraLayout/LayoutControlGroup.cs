@@ -4,9 +4,8 @@ using System.Collections.Generic;
 
 namespace DevExpress.XtraLayout
 {
-    public class LayoutControlGroup : BaseLayoutItem
+    public class LayoutControlGroup : LayoutGroup
     {
-        public List<BaseLayoutItem> Items { get; } = new List<BaseLayoutItem>();
         public AppearanceObject AppearanceGroup { get; } = new AppearanceObject();
         public BackgroundImageOptions BackgroundImageOptions { get; } = new BackgroundImageOptions();
         public OptionsItemText OptionsItemText { get; } = new OptionsItemText();

@@ -1,11 +1,14 @@
 // Stand-in for DevExpress.XtraLayout.LayoutControlItem: a layout cell that holds one control.
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace DevExpress.XtraLayout
 {
-    public class LayoutControlItem : BaseLayoutItem
+    public class LayoutControlItem : LayoutItem
     {
         public Control Control { get; set; }
         public LayoutItemImageOptions ImageOptions { get; } = new LayoutItemImageOptions();
+        public ContentAlignment ControlAlignment { get; set; }
+        public bool TrimClientAreaToControl { get; set; }
     }
 }
