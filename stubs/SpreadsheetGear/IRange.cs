@@ -83,7 +83,7 @@ namespace SpreadsheetGear
                 var type = cell.CellType;
                 if (type == CellType.Formula)
                 {
-                    var result = this.worksheet.Workbook.Book.GetCreationHelper().CreateFormulaEvaluator().Evaluate(cell);
+                    var result = this.Evaluate(cell);
                     switch (result.CellType)
                     {
                         case CellType.Numeric: return ToNumberOrDate(cell, result.NumberValue);
@@ -217,6 +217,24 @@ namespace SpreadsheetGear
             }
 
             return number;
+        }
+
+        /// <summary>
+        /// NPOI files its evaluation cache entries by their identity hash code, which under Mono can be negative
+        /// (IndexOutOfRangeException); a fresh evaluator makes fresh entries, so the evaluation is tried again.
+        /// </summary>
+        private CellValue Evaluate(ICell cell)
+        {
+            for (int attempt = 1; ; attempt++)
+            {
+                try
+                {
+                    return this.worksheet.Workbook.Book.GetCreationHelper().CreateFormulaEvaluator().Evaluate(cell);
+                }
+                catch (IndexOutOfRangeException) when (attempt < 20)
+                {
+                }
+            }
         }
 
         private ICell GetCell(bool create)
