@@ -27,6 +27,15 @@ namespace DevExpress.Xpo
         private bool _flushing;
         private bool _inTransaction;
 
+        static Session()
+        {
+            // Criteria compare persistent objects by their keys and read their persistent members.
+            CriteriaOperator.ObjectValue = o => o is XPBaseObject ? (object)ClassMap.Get(o.GetType()).KeyOf(o) : o;
+            CriteriaOperator.MemberValue = (o, name) => o is XPBaseObject
+                ? ((XPBaseObject)o).GetMemberValue(name)
+                : (o.GetType().GetProperty(name) != null ? o.GetType().GetProperty(name).GetValue(o, null) : null);
+        }
+
         public Session(IDataLayer layer)
         {
             _dataLayer = layer;
@@ -142,9 +151,16 @@ namespace DevExpress.Xpo
             return obj;
         }
 
+        private int _constructing;
+
+        internal bool IsConstructingLoadedObject
+        {
+            get { return _constructing > 0; }
+        }
+
         private XPBaseObject construct(ClassMap map)
         {
-            XPBaseObject.ConstructingForLoad = true;
+            _constructing++;
             try
             {
                 if (map.LoadConstructor != null)
@@ -157,7 +173,7 @@ namespace DevExpress.Xpo
             }
             finally
             {
-                XPBaseObject.ConstructingForLoad = false;
+                _constructing--;
             }
         }
 
@@ -435,12 +451,20 @@ namespace DevExpress.Xpo
         }
 
         /// <summary>
-        /// Forgets every loaded object, so later reads load them again; changes not yet committed stay
-        /// registered.
+        /// Forgets every loaded object and every change not yet committed, so later reads load the
+        /// stored state again.
         /// </summary>
         public void DropIdentityMap()
         {
             _identity.Clear();
+            _classCollections.Clear();
+            _new.Clear();
+            _newSet.Clear();
+            _modified.Clear();
+            _deleted.Clear();
+            if (!_inTransaction) return;
+            _inTransaction = false;
+            if (AfterRollbackTransaction != null) AfterRollbackTransaction(this, new SessionManipulationEventArgs(this));
         }
         #endregion
 
@@ -559,8 +583,11 @@ namespace DevExpress.Xpo
         }
         #endregion
 
+        public bool IsDisposed { get; private set; }
+
         public virtual void Dispose()
         {
+            IsDisposed = true;
             _identity.Clear();
             _new.Clear();
             _newSet.Clear();

@@ -3,9 +3,13 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using Cysalix.Integration.Export;
 using Cysalix.Integration.T1WebService;
 using Cysalix.Integration.TechOne;
+using Lorleno.Client.MyPredictor.TechOne;
+using Lorleno.Client.MyPredictor.TechOne.PageFinish;
+using Lorleno.Common.CException;
+using Lorleno.Common.ProgressTracker;
+using MyPredictor.Tests.Engine;
 using NUnit.Framework;
 using T1WorksAndAssets;
 
@@ -42,34 +46,60 @@ namespace MyPredictor.Tests.TechOne
         }
 
         [Test]
-        public void CreateProject_SendsTheActivityBudgets_AndTheServiceKeepsThem()
+        public void MappingTask_SendsTheSimulationsTreatmentsAsActivityBudgets_AndTheServiceKeepsThem()
         {
-            var messages = new List<string>();
-            var activities = _manager.GetActivities("ROADS", messages);
-            Assert.AreEqual(new[] { "RESEAL", "RESHEET" }, activities.Select(a => a.Code).ToArray());
+            var portfolio = new EnginePortfolio(10000);
+            var result = portfolio.Run(new EmptyTracker());
+            var treatmentCost = result.Years.SelectMany(y => y.Treatments).Sum(t => t.Cost);
+            Assert.Greater(treatmentCost, 0);
 
-            var project = new ExportProject { ProjectCode = "P2026", Description = "Road program" };
-            project.Items.Add(new ExportProjectItem("RESEAL", 1200.5));
-            project.Items.Add(new ExportProjectItem("RESHEET", 300));
+            var model = new ExportWizardModel(null)
+            {
+                WebUrl = _server.Url, Configuration = "TEST", WorkSystem = "ROADS",
+                ProjectTemplate = "TEMPLATE1", ProjectCode = "P2026", ProjectDescription = "Road program",
+                Simulation = portfolio.Simulation
+            };
+            model.Activities = model.WebServiceManager.GetActivities(model.WorkSystem, new List<string>());
+            Assert.AreEqual(new[] { "RESEAL", "RESHEET" }, model.Activities.Select(a => a.Code).ToArray());
+            model.LoadMappings(result);
+            Assert.AreEqual(new[] { "Reseal" }, model.Mappings.Select(m => m.Treatment).ToArray());
+            model.Mappings[0].ActivityCode = "RESEAL";
 
-            Assert.IsTrue(_manager.CreateProject("ROADS", "TEMPLATE1", project, messages), string.Join("; ", messages));
+            using (var task = new MappingTask(model))
+            {
+                task.DoWork();
+            }
 
             var read = new WorksAndAssetsService(_server.Url).Project_DoRead(new Project_DoReadRequest { WorkSystemName = "ROADS", ProjectCode = "P2026" });
             Assert.IsTrue(read.Successful);
             Assert.AreEqual("TEMPLATE1", read.Project.TemplateProjectCode);
             Assert.AreEqual("Road program", read.Project.Description);
-            Assert.AreEqual(new[] { "RESEAL:1200.5", "RESHEET:300" }, read.OperationalItems.Select(i => i.ActivityCode + ":" + i.BudgetAmount1).ToArray());
+            Assert.AreEqual(new[] { "RESEAL" }, read.OperationalItems.Select(i => i.ActivityCode).ToArray());
+            Assert.AreEqual(treatmentCost, double.Parse(read.OperationalItems[0].BudgetAmount1, System.Globalization.CultureInfo.InvariantCulture), 1e-6);
         }
 
         [Test]
-        public void CreateProject_RefusedByTheService_ReturnsFalseWithItsReasons()
+        public void Project_SumsTheCostsOfTheTreatmentsMappedToOneActivity()
         {
-            var project = new ExportProject { ProjectCode = "P1" };
-            project.Items.Add(new ExportProjectItem("NOPE", 10));
-            var messages = new List<string>();
+            var model = new ExportWizardModel(null);
+            model.Mappings.Add(new MappingItem("Reseal", 1000) { ActivityCode = "RESEAL" });
+            model.Mappings.Add(new MappingItem("Resheet", 300) { ActivityCode = "RESHEET" });
+            model.Mappings.Add(new MappingItem("Minor reseal", 200.5) { ActivityCode = "RESEAL" });
 
-            Assert.IsFalse(_manager.CreateProject("ROADS", "TEMPLATE1", project, messages));
-            Assert.AreEqual(new[] { "Activity NOPE does not exist." }, messages.ToArray());
+            Assert.AreEqual(new[] { "RESEAL:1200.5", "RESHEET:300" }, model.Project.Items.Select(i => i.ActivityCode + ":" + i.Cost).ToArray());
+        }
+
+        [Test]
+        public void MappingTask_RefusedByTheService_ThrowsTheServiceReasons()
+        {
+            var model = new ExportWizardModel(null) { WebUrl = _server.Url, WorkSystem = "ROADS", ProjectTemplate = "TEMPLATE1", ProjectCode = "P1" };
+            model.Mappings.Add(new MappingItem("Reseal", 10) { ActivityCode = "NOPE" });
+
+            using (var task = new MappingTask(model))
+            {
+                var error = Assert.Throws<InfoException>(task.DoWork);
+                Assert.AreEqual(new[] { "Activity NOPE does not exist." }, error.Messages.ToArray());
+            }
         }
     }
 }
