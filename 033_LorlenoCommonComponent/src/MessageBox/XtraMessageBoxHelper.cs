@@ -36,11 +36,11 @@ namespace Lorleno.Common.Component.MessageBox
         public XtraMessageBoxHelper(string title, MessageBoxButtonTypes buttons, Image image)
         {
             // The form lays buttons out right to left, so the last one here stands leftmost.
-            foreach (var type in new[] { MessageBoxButtonTypes.Close, MessageBoxButtonTypes.Cancel, MessageBoxButtonTypes.No, MessageBoxButtonTypes.Yes, MessageBoxButtonTypes.OK })
-            {
-                if ((buttons & type) == type)
-                    _buttons.Add(type, new BaseButtonCommand(type.ToString()));
-            }
+            addButton(buttons, MessageBoxButtonTypes.Close, new CloseButtonCommand());
+            addButton(buttons, MessageBoxButtonTypes.Cancel, new CancelButtonCommand());
+            addButton(buttons, MessageBoxButtonTypes.No, new NoButtonCommand());
+            addButton(buttons, MessageBoxButtonTypes.Yes, new YesButtonCommand());
+            addButton(buttons, MessageBoxButtonTypes.OK, new OkButtonCommand());
 
             var closeType = _closeOrder.FirstOrDefault(t => _buttons.ContainsKey(t));
             _control = new XtraMessageBoxControl();
@@ -49,6 +49,12 @@ namespace Lorleno.Common.Component.MessageBox
                                        closeType == MessageBoxButtonTypes.None ? null : _buttons[closeType]);
             _form.Size = new Size(420, 220);
             setup();
+        }
+
+        private void addButton(MessageBoxButtonTypes buttons, MessageBoxButtonTypes type, BaseButtonCommand command)
+        {
+            if ((buttons & type) == type)
+                _buttons.Add(type, command);
         }
 
         public void SetTitle(string title)
