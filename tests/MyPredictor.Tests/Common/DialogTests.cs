@@ -2,7 +2,12 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using Lorleno.Common;
+using Lorleno.Common.CException;
+using Lorleno.Common.Component;
 using Lorleno.Common.Component.DialogHelper;
+using Lorleno.Common.Component.Services;
+using Lorleno.Infrastructure.Shell;
 using Lorleno.Common.Component.MessageBox;
 using Lorleno.Common.Component.UIControls.SelectionForm;
 using NUnit.Framework;
@@ -14,7 +19,7 @@ namespace MyPredictor.Tests.Common
     public class DialogTests
     {
         /// <summary>Runs the action on the open dialog once it shows.</summary>
-        private static void whenShown(Action<XtraDialogForm> action)
+        private static Timer whenShown(Action<XtraDialogForm> action)
         {
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -26,12 +31,12 @@ namespace MyPredictor.Tests.Common
                 action(form);
             };
             timer.Start();
+            return timer;
         }
 
         private static void click(Control root, string text)
         {
-            root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(d => d.Controls.Cast<Control>().Concat(new[] { d }))))
-                .OfType<Button>().First(b => b.Text == text).PerformClick();
+            allControls(root).OfType<Button>().First(b => b.Text == text).PerformClick();
         }
 
         [Test]
@@ -57,6 +62,40 @@ namespace MyPredictor.Tests.Common
             box.Show();
 
             Assert.AreEqual(MessageBoxButtonTypes.ReturnNo, box.GetReturnType());
+        }
+
+        [Test]
+        public void AnErrorIsShownWithItsReasonsAndACancelShowsNothing()
+        {
+            ExceptionConvertorHelper.Setup();
+            MainContainer.Instance.Services.Add<IMessageBoxTool>(new MessageBoxTool(), true);
+            string[] shown = null;
+            whenShown(form =>
+            {
+                shown = allControls(form).OfType<TreeView>().SelectMany(v => v.Nodes.Cast<TreeNode>()).Select(n => n.Text).ToArray();
+                click(form, "Close");
+            });
+
+            GlobalMessageBox.Show("Could not open the portfolio.", new CException("The file is locked by another user."));
+
+            Assert.AreEqual(new[] { "The file is locked by another user." }, shown);
+
+            var opened = false;
+            using (whenShown(form => { opened = true; form.Close(); }))
+            {
+                GlobalMessageBox.Show("Cancelled.", new CancelException());
+                Application.DoEvents();
+            }
+            Assert.IsFalse(opened);
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> allControls(Control root)
+        {
+            foreach (Control c in root.Controls)
+            {
+                yield return c;
+                foreach (var d in allControls(c)) yield return d;
+            }
         }
 
         [Test]
