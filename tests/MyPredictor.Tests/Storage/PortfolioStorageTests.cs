@@ -36,13 +36,12 @@ namespace MyPredictor.Tests.Storage
         }
 
         /// <summary>
-        /// The steps of WelcomeScreenViewModel.AddNew: the shipped empty database is written to the
-        /// path, cleared, given the schema, a portfolio and a version record.
+        /// The steps of WelcomeScreenViewModel.AddNew: the empty database of the resources is written
+        /// to the path, cleared, given the schema, a portfolio and a version record.
         /// </summary>
         private static void createPortfolioFile(string path, string name)
         {
-            var template = Path.Combine(TestContext.CurrentContext.TestDirectory, "LorlenoMypredictorDb.sdf");
-            File.WriteAllBytes(path, File.ReadAllBytes(template));
+            File.WriteAllBytes(path, Lorleno.Client.MyPredictor.Component.Properties.Resources.LorlenoMypredictorDb);
             using (var factory = new DataComponentFacade(path, Password))
             {
                 factory.ClearDatabase();
