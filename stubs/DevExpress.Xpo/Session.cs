@@ -309,8 +309,7 @@ namespace DevExpress.Xpo
             var partner = collection.Partner;
             if (collection.IsManyToMany)
             {
-                var other = item.GetType().GetProperty(partner.Name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-                var back = (XPBaseCollection)other.GetValue(item, null);
+                var back = (XPBaseCollection)partner.Property.GetValue(item, null);
                 back.Load();
                 back.AddRaw(owner);
                 RegisterChange(owner);
@@ -325,8 +324,7 @@ namespace DevExpress.Xpo
             var partner = collection.Partner;
             if (collection.IsManyToMany)
             {
-                var other = item.GetType().GetProperty(partner.Name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-                var back = (XPBaseCollection)other.GetValue(item, null);
+                var back = (XPBaseCollection)partner.Property.GetValue(item, null);
                 back.Load();
                 back.RemoveRaw(owner);
                 RegisterChange(owner);
@@ -362,8 +360,8 @@ namespace DevExpress.Xpo
                 var items = ((XPBaseCollection)collection.Property.GetValue(obj, null)).Items.Cast<XPBaseObject>().ToList();
                 foreach (var item in items)
                 {
-                    if (collection.IsManyToMany) RemoveFromAssociation(obj, collection, item);
-                    else if (collection.Aggregated) Delete(item);
+                    if (collection.Aggregated) Delete(item);
+                    else if (collection.IsManyToMany) RemoveFromAssociation(obj, collection, item);
                     else setReference(item, collection.Partner, null);
                 }
             }

@@ -201,6 +201,42 @@ namespace MyPredictor.Tests.Storage
         }
 
         [Test]
+        public void RemovingADataComponentDeletesTheSimulationsBuiltOnIt()
+        {
+            createPortfolioFile(_file, "North district");
+            addTemplate(_file);
+
+            using (var factory = new DataComponentFacade(_file, Password))
+            using (var dap = factory.CreateDataAccessProcessor())
+            {
+                var template = dap.Load<ITemplate>().Single();
+                var data = template.Datas.Single();
+                template.AddSimulation(data, template.Models.Single(), template.Strategies.Single()).ShortDescription = "Run 1";
+                dap.Save();
+            }
+
+            using (var factory = new DataComponentFacade(_file, Password))
+            using (var dap = factory.CreateDataAccessProcessor())
+            {
+                var template = dap.Load<ITemplate>().Single();
+                var simulation = template.Simulations.Single();
+                Assert.AreEqual("Run 1", simulation.ShortDescription);
+                Assert.AreSame(template.Datas.Single(), simulation.Data);
+                Assert.AreSame(template.Strategies.Single(), simulation.Strategy);
+
+                template.RemoveData(template.Datas.Single());
+                dap.Save();
+            }
+
+            using (var factory = new DataComponentFacade(_file, Password))
+            using (var dap = factory.CreateDataAccessProcessor())
+            {
+                Assert.IsEmpty(dap.Load<ISimulation>());
+                Assert.IsEmpty(dap.Load<IModel>().Single().Simulations);
+            }
+        }
+
+        [Test]
         public void RevertDropsUnsavedChanges()
         {
             createPortfolioFile(_file, "North district");
