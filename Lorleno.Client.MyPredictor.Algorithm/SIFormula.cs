@@ -15,8 +15,16 @@ namespace Lorleno.Client.MyPredictor.Algorithm
     {
         public static double Calculate(IEnumerable<KeyValuePair<IServiceIdentity, int>> scores, Dictionary<Guid, int> weights, ServiceIndexMethod method)
         {
-            var rated = scores.Where(s => s.Value >= 0 && weights.ContainsKey(s.Key.Oid))
-                .Select(s => new { Score = (double) s.Value, Weight = (double) weights[s.Key.Oid] }).ToList();
+            return Calculate(scores.Select(s => new KeyValuePair<Guid, int>(s.Key.Oid, s.Value)), weights, method);
+        }
+
+        /// <summary>
+        /// The same with the services given by Oid.
+        /// </summary>
+        public static double Calculate(IEnumerable<KeyValuePair<Guid, int>> scores, Dictionary<Guid, int> weights, ServiceIndexMethod method)
+        {
+            var rated = scores.Where(s => s.Value >= 0 && weights.ContainsKey(s.Key))
+                .Select(s => new { Score = (double) s.Value, Weight = (double) weights[s.Key] }).ToList();
             if (!rated.Any())
                 return -1;
             switch (method)

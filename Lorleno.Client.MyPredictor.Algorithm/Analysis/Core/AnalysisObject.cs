@@ -19,6 +19,8 @@ namespace Lorleno.Client.MyPredictor.Algorithm.Analysis.Core
             Parameters = new List<ParameterInput>();
             Years = new List<YearInput>();
             Assets = new List<AssetState>();
+            BenefitTypeVariations = new Dictionary<Guid, Dictionary<int, double>>();
+            RiskBenefitVariations = new List<RiskBenefitVariation>();
         }
 
         public List<ServiceInput> Services { get; private set; }
@@ -30,6 +32,26 @@ namespace Lorleno.Client.MyPredictor.Algorithm.Analysis.Core
         public double InflationRate { get; set; }
         public double OperationalCost { get; set; }
         public bool TriggerOnNativeScale { get; set; }
+        /// <summary>
+        /// Benefit variation (a fraction) by type and the asset's value of it.
+        /// </summary>
+        public Dictionary<Guid, Dictionary<int, double>> BenefitTypeVariations { get; private set; }
+        public List<RiskBenefitVariation> RiskBenefitVariations { get; private set; }
+        /// <summary>
+        /// The template's risk settings; null where risk is not set up (or the data has no CoF).
+        /// </summary>
+        public Lorleno.Client.BusinessEntity.Interfaces.RiskHelper Risk { get; set; }
+    }
+
+    /// <summary>
+    /// The benefit of treating an asset whose risk score lies within Min and Max varies by Variation
+    /// (a fraction).
+    /// </summary>
+    public class RiskBenefitVariation
+    {
+        public double Min { get; set; }
+        public double Max { get; set; }
+        public double Variation { get; set; }
     }
 
     public class ServiceInput
@@ -188,6 +210,7 @@ namespace Lorleno.Client.MyPredictor.Algorithm.Analysis.Core
         public double NetworkMeasure { get; set; }
         public int DegradationRanking { get; set; }
         public string UnitCostVariation { get; set; }
+        public int? CoF { get; set; }
         public Dictionary<Guid, ServiceState> Services { get; private set; }
         public Dictionary<Guid, int> Types { get; private set; }
         public Dictionary<Guid, double> ParameterUsages { get; private set; }

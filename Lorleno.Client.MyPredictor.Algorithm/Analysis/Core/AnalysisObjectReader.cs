@@ -53,6 +53,7 @@ namespace Lorleno.Client.MyPredictor.Algorithm.Analysis.Core
                 TriggerOnNativeScale = _simulation.Model.TriggerOption == TriggerOption.NativeScale
             };
             ReadIdentities(_simulation, strategy, result);
+            ReadBenefitVariations(_simulation, strategy, result);
             ReadTreatments(result);
             ReadYears(result);
             var assets = new LorlenoData(_simulation.Data.GetLorlenoData(_simulation.SimulationMode));
@@ -142,6 +143,17 @@ namespace Lorleno.Client.MyPredictor.Algorithm.Analysis.Core
                 UserCosts = conditions.ToDictionary(c => c.Hierarchy, c => c.UserCost),
                 OperationCosts = conditions.ToDictionary(c => c.Hierarchy, c => c.OperationCost)
             };
+        }
+
+        private static void ReadBenefitVariations(ISimulation simulation, IStrategy strategy, AnalysisObject result)
+        {
+            foreach (var variation in strategy.BenefitTypeVariationList.Where(v => v.TreatmentFilter != null))
+                result.BenefitTypeVariations[variation.TreatmentFilter.Oid] = variation.TypeVariationItems.GroupBy(i => i.Score).ToDictionary(g => g.Key, g => g.First().Variation);
+            var risk = new RiskHelper(simulation);
+            if (!risk.IsValid || risk.LoFIndex == null)
+                return;
+            result.Risk = risk;
+            result.RiskBenefitVariations.AddRange(strategy.RiskBenefitVariationList.Select(v => new RiskBenefitVariation { Min = v.Min, Max = v.Max, Variation = v.Variation }));
         }
 
         private void ReadTreatments(AnalysisObject result)
@@ -267,7 +279,8 @@ namespace Lorleno.Client.MyPredictor.Algorithm.Analysis.Core
                 UniqueAssetId = entity.UniqueAssetId,
                 AssetId = entity.AssetId,
                 NetworkMeasure = entity.NetworkMeasure,
-                UnitCostVariation = entity.UnitCostVariation
+                UnitCostVariation = entity.UnitCostVariation,
+                CoF = entity.CoF
             };
             int ranking;
             asset.DegradationRanking = int.TryParse(Cell(entity, "Degradation Ranking"), out ranking) ? ranking : 0;

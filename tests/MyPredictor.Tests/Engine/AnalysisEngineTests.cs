@@ -2,6 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using Lorleno.Client.BusinessEntity.Predictor.Base.Identities;
+using Lorleno.Client.BusinessEntity.Predictor.Core;
+using Lorleno.Client.BusinessEntity.Predictor.Strategy;
 using Lorleno.Client.MyPredictor.Algorithm;
 using Lorleno.Client.MyPredictor.Algorithm.Analysis.ProgressTracker;
 using Lorleno.Client.MyPredictor.Algorithm.Analysis.Result;
@@ -96,6 +99,23 @@ namespace MyPredictor.Tests.Engine
             Assert.AreEqual(new[] { "A3" }, Year(withRollover, 2).Treatments.Select(t => t.UniqueAssetId).ToArray());
             Assert.AreEqual(0, Year(withRollover, 2).Surplus, 1e-6);
             Assert.IsFalse(Year(without, 2).Treatments.Any());
+        }
+
+        [Test]
+        public void BenefitVariesByTheStrategysTypeVariation()
+        {
+            var plain = Year(new EnginePortfolio(10000).Run(new EmptyTracker()), 1);
+            var varied = new EnginePortfolio(10000);
+            var strategy = (Strategy) varied.Simulation.Strategy;
+            var variation = new BenefitTypeVariation(strategy.UnitOfWork) { Parent = strategy, TypeIdentity = (TypeIdentity) varied.Surface };
+            variation.BenefitTypeVariationItems.Add(new BenefitTypeVariationItem(strategy.UnitOfWork) { Score = -1, Variation = 1.0 });
+
+            var first = Year(varied.Run(new EmptyTracker()), 1);
+
+            // +100 % for assets whose Surface is N/A (all of them).
+            var before = plain.Benefits.Single(b => b.UniqueAssetId == "A3").Benefit;
+            Assert.Greater(before, 0);
+            Assert.AreEqual(2 * before, first.Benefits.Single(b => b.UniqueAssetId == "A3").Benefit, 1e-9);
         }
 
         [Test]

@@ -20,8 +20,8 @@ namespace MyPredictor.Tests.Engine
     /// <summary>
     /// A small portfolio made through the program's own entities (in memory): two services on the
     /// generic profile (fixed degradation, 10 years), four assets, one treatment (unit cost 10)
-    /// triggered by a Condition of state 3 or worse that renews both services, and the same budget
-    /// in each of five years.
+    /// triggered by a Condition of state 3 or worse that renews both services, an unmapped treatment
+    /// filter, and the same budget in each of five years.
     /// </summary>
     public class EnginePortfolio
     {
@@ -29,6 +29,7 @@ namespace MyPredictor.Tests.Engine
         public readonly ITemplate Template;
         public readonly ISimulation Simulation;
         public readonly ITreatmentIdentity Reseal;
+        public readonly ITypeIdentity Surface;
 
         public EnginePortfolio(double yearlyBudget)
         {
@@ -39,6 +40,9 @@ namespace MyPredictor.Tests.Engine
             road.ShortDescription = "Condition";
             var safety = Template.AddServiceIdentity();
             safety.ShortDescription = "Safety";
+            // A treatment filter the data does not map: every asset's value of it is N/A.
+            Surface = Template.AddTypeIdentity();
+            Surface.ShortDescription = "Surface";
             Reseal = Template.AddTreatmentIdentity();
             Reseal.ShortDescription = "Reseal";
 

@@ -214,7 +214,34 @@ namespace Lorleno.Client.MyPredictor.Algorithm.Analysis.Core.V5
                 }
                 benefit += Weight(score.Key) * gain;
             }
-            return benefit * asset.NetworkMeasure;
+            return benefit * asset.NetworkMeasure * BenefitVariation(input, asset);
+        }
+
+        /// <summary>
+        /// The strategy's benefit variations that apply to the asset: by its value of each type, and
+        /// by its risk score (likelihood of failure from the template's LoF index, times its CoF).
+        /// </summary>
+        private static double BenefitVariation(AnalysisObject input, AssetState asset)
+        {
+            var factor = 1.0;
+            foreach (var typeVariation in input.BenefitTypeVariations)
+            {
+                int value;
+                double variation;
+                if (asset.Types.TryGetValue(typeVariation.Key, out value) && typeVariation.Value.TryGetValue(value, out variation))
+                    factor *= 1 + variation;
+            }
+            if (input.Risk == null || !asset.CoF.HasValue || !input.RiskBenefitVariations.Any())
+                return factor;
+            var lofIndex = input.Risk.LoFIndex;
+            var lof = SIFormula.Calculate(asset.Services.Select(s => new KeyValuePair<Guid, int>(s.Key, s.Value.Value)),
+                lofIndex.OciServiceRecords.Where(r => r.Identity != null).GroupBy(r => r.Identity.Oid).ToDictionary(g => g.Key, g => g.First().Weight), lofIndex.SiMethod);
+            if (lof < 0)
+                return factor;
+            var riskScore = input.Risk.RiskScore(asset.CoF.Value, (int) Math.Floor(lof));
+            foreach (var riskVariation in input.RiskBenefitVariations.Where(v => riskScore >= v.Min && riskScore <= v.Max))
+                factor *= 1 + riskVariation.Variation;
+            return factor;
         }
 
         private void Apply(AnalysisObject input, Candidate candidate, YearInput year)
