@@ -35,10 +35,7 @@ namespace MyPredictor.Tests.Engine
         [Test]
         public void WithoutTreatmentEveryConditionWorsensOverTheYears()
         {
-            var portfolio = new EnginePortfolio(1000);
-            portfolio.Simulation.SimulationBehaviour = SimulationBehaviour.ZeroPass;
-
-            var result = portfolio.Run(new EmptyTracker());
+            var result = new EnginePortfolio(0).Run(new EmptyTracker());
 
             Assert.AreEqual(new[] { 1, 2, 3, 4, 5 }, result.Years.Select(y => y.Year).ToArray());
             Assert.IsFalse(result.Years.SelectMany(y => y.Treatments).Any());
@@ -116,6 +113,33 @@ namespace MyPredictor.Tests.Engine
             var before = plain.Benefits.Single(b => b.UniqueAssetId == "A3").Benefit;
             Assert.Greater(before, 0);
             Assert.AreEqual(2 * before, first.Benefits.Single(b => b.UniqueAssetId == "A3").Benefit, 1e-9);
+        }
+
+        [Test]
+        public void ZeroPassFundsInTheDataRankingWithoutOptimising()
+        {
+            var portfolio = new EnginePortfolio(1600);
+            portfolio.Simulation.SimulationBehaviour = SimulationBehaviour.ZeroPass;
+
+            var first = Year(portfolio.Run(new EmptyTracker()), 1);
+
+            // The ranking the data got, not benefit per cost, decides who is funded first (an
+            // optimising pass would fund A4 alone: worst first, then A3 no longer fits).
+            var costs = new Dictionary<string, double> { { "A2", 2000 }, { "A3", 1500 }, { "A4", 500 } };
+            var expected = new List<string>();
+            var left = 1600.0;
+            foreach (var asset in costs.Keys.OrderBy(a => Ranking(portfolio, a)))
+            {
+                if (costs[asset] <= left) { expected.Add(asset); left -= costs[asset]; }
+            }
+            CollectionAssert.AreEquivalent(expected, first.Treatments.Select(t => t.UniqueAssetId));
+            Assert.AreEqual(left, first.Surplus, 1e-6);
+        }
+
+        private static int Ranking(EnginePortfolio portfolio, string asset)
+        {
+            var row = portfolio.Simulation.Data.LorlenoData.Tables[0].Select("[Unique Asset ID] = '" + asset + "'").Single();
+            return int.Parse(row["Degradation Ranking"].ToString());
         }
 
         [Test]

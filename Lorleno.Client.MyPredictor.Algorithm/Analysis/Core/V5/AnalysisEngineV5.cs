@@ -11,11 +11,12 @@ namespace Lorleno.Client.MyPredictor.Algorithm.Analysis.Core.V5
 {
     /// <summary>
     /// Runs one analysis year: the assets age and degrade along their profiles, forced treatments
-    /// are applied, then the treatments whose situations hold are ranked by benefit per cost and
-    /// funded within the year's budget as the simulation behaviour says:
-    /// Zero Pass funds none but the forced ones, Basic Pass takes each asset's best treatment in
-    /// rank order until one no longer fits, Standard Pass goes on past those that don't fit, and
-    /// Comprehensive Pass also falls back to an asset's other treatments.
+    /// are applied, then the treatments whose situations hold are funded within the year's budget
+    /// as the simulation behaviour says: Zero Pass (no optimisation) takes each asset's first
+    /// triggered treatment in the data's degradation ranking order; the optimising passes rank by
+    /// benefit per cost, Basic Pass taking each asset's best treatment until one no longer fits,
+    /// Standard Pass going on past those that don't fit, and Comprehensive Pass also falling back
+    /// to an asset's other treatments.
     /// </summary>
     public class AnalysisEngineV5
     {
@@ -90,8 +91,6 @@ namespace Lorleno.Client.MyPredictor.Algorithm.Analysis.Core.V5
                     }
                     continue;
                 }
-                if (_simulationBehaviour == SimulationBehaviour.ZeroPass)
-                    continue;
                 if (nextYear != null && nextYear.Forced.TryGetValue(asset.UniqueAssetId, out forced) && forced.IsSkippingPriorYear)
                     continue;
                 List<Guid?> excluded;
@@ -107,8 +106,10 @@ namespace Lorleno.Client.MyPredictor.Algorithm.Analysis.Core.V5
                 }
             }
 
-            var ranked = candidates.OrderByDescending(c => c.Ratio).ThenBy(c => c.Asset.DegradationRanking).ToList();
-            if (_simulationBehaviour != SimulationBehaviour.ComprehensivePass)
+            var ranked = _simulationBehaviour == SimulationBehaviour.ZeroPass
+                ? candidates.GroupBy(c => c.Asset).Select(g => g.First()).OrderBy(c => c.Asset.DegradationRanking).ToList()
+                : candidates.OrderByDescending(c => c.Ratio).ThenBy(c => c.Asset.DegradationRanking).ToList();
+            if (_simulationBehaviour != SimulationBehaviour.ComprehensivePass && _simulationBehaviour != SimulationBehaviour.ZeroPass)
                 ranked = ranked.GroupBy(c => c.Asset).Select(g => g.First()).OrderByDescending(c => c.Ratio).ThenBy(c => c.Asset.DegradationRanking).ToList();
             var treated = new HashSet<AssetState>(funded.Select(c => c.Asset));
             foreach (var candidate in ranked)
