@@ -1,12 +1,10 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Lorleno.Common.Attributes;
 using Lorleno.Common.Component;
 using Lorleno.Common.Component.MessageBox;
 using Lorleno.Common.Component.Sections;
 using Lorleno.Common.Component.Sections.Validation;
-using Lorleno.Common.Component.Validation;
 using Lorleno.Common.Extension;
 using Lorleno.Common.Helper;
 

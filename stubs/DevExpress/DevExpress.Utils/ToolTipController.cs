@@ -1,5 +1,6 @@
 // Stand-in for DevExpress.Utils.ToolTipController: shows tool tips for the controls it is set on, over a WinForms ToolTip.
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace DevExpress.Utils
@@ -28,6 +29,22 @@ namespace DevExpress.Utils
         public bool ShowBeak { get => _toolTip.IsBalloon; set => _toolTip.IsBalloon = value; }
         public DefaultBoolean CloseOnClick { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
+
+        /// <summary>Asks the handlers for the object under the point and shows its tool tip, or hides it.</summary>
+        public void ShowActiveObjectInfo(Control control, Point point)
+        {
+            var args = new ToolTipControllerGetActiveObjectInfoEventArgs(control, point);
+            GetActiveObjectInfo?.Invoke(this, args);
+            if (args.Info == null)
+            {
+                _toolTip.Hide(control);
+                return;
+            }
+            _toolTip.ToolTipTitle = args.Info.Title ?? string.Empty;
+            _toolTip.Show(args.Info.Text, control, point.X + 16, point.Y + 16, AutoPopDelay);
+        }
 
         public void SetToolTip(Control control, string text)
         {

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using Lorleno.Common.Component;
-using Lorleno.Common.Component.Validation;
 using Lorleno.Common.Extension;
 using Lorleno.Common.Component.Sections;
 

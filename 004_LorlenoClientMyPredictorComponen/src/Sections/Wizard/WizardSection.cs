@@ -7,7 +7,6 @@ using DevExpress.XtraWizard;
 using Lorleno.Common.Component;
 using Lorleno.Common.Component.MessageBox;
 using Lorleno.Common.Component.Sections;
-using Lorleno.Common.Component.Validation;
 
 namespace Lorleno.Client.MyPredictor.Component.Sections.Wizard
 {
