@@ -1,5 +1,4 @@
 using Cysalix.Controls;
-using Cysalix.Controls.AssetDataBinding;
 
 namespace Lorleno.Client.MyPredictor.Component.ServiceBindingGrid
 {

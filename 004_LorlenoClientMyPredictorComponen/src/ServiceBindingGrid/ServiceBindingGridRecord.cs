@@ -2,7 +2,6 @@ using Lorleno.Client.BusinessEntity.Interfaces;
 using Lorleno.Client.BusinessEntity.Interfaces.Data;
 using Lorleno.Client.BusinessEntity.Interfaces.Enums;
 using Lorleno.Client.BusinessEntity.Interfaces.Identities;
-using Lorleno.Client.BusinessEntity.Interfaces.MyPredictor.Data;
 using Lorleno.Client.BusinessEntity.Interfaces.Settings;
 using Lorleno.Client.MyPredictor.Component.ToolTip;
 using Lorleno.Common.Toolkit.Validation;

@@ -6,6 +6,8 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using System.Drawing;
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
@@ -56,6 +58,29 @@ namespace DevExpress.XtraGrid.Views.Grid
             var rows = GridControl.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
                 .Select(r => (IList<object>)columns.Select(c => r.Cells[c.Index].Value).ToList());
             ExportWriter.WriteTable(path, columns.Select(c => c.HeaderText).ToList(), rows, xls);
+        }
+
+        /// <summary>The cell of the grid control under a point, its column matched by field name.</summary>
+        public GridHitInfo CalcHitInfo(Point point)
+        {
+            var info = new GridHitInfo();
+            if (GridControl == null) return info;
+            var hit = GridControl.HitTest(point.X, point.Y);
+            if (hit.RowIndex < 0) return info;
+            info.RowHandle = hit.RowIndex;
+            if (hit.ColumnIndex >= 0)
+            {
+                var column = GridControl.Columns[hit.ColumnIndex];
+                info.Column = Columns[string.IsNullOrEmpty(column.DataPropertyName) ? column.Name : column.DataPropertyName];
+            }
+            return info;
+        }
+
+        /// <summary>The data object shown in a row.</summary>
+        public object GetRow(int rowHandle)
+        {
+            if (GridControl == null || rowHandle < 0 || rowHandle >= GridControl.Rows.Count) return null;
+            return GridControl.Rows[rowHandle].DataBoundItem;
         }
 
         public void RaisePopupMenuShowing(PopupMenuShowingEventArgs e)

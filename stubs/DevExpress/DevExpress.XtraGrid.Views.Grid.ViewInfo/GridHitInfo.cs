@@ -1,0 +1,13 @@
+// Stand-in for DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo: what lies under a point of a grid view.
+using DevExpress.XtraGrid.Columns;
+
+namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
+{
+    public class GridHitInfo
+    {
+        public GridColumn Column { get; set; }
+        public int RowHandle { get; set; } = -1;
+        public bool InRowCell => Column != null && RowHandle >= 0;
+        public bool InRow => RowHandle >= 0;
+    }
+}
