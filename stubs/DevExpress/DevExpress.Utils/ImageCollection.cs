@@ -2,6 +2,7 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
@@ -13,7 +14,7 @@ namespace DevExpress.Utils
 
         public ImageCollection(IContainer container)
         {
-            container.Add(this);
+            container?.Add(this);
         }
 
         public List<Image> Images { get; } = new List<Image>();
@@ -22,6 +23,13 @@ namespace DevExpress.Utils
         public void AddImage(Image image)
         {
             Images.Add(image);
+        }
+
+        internal ImageList ToImageList()
+        {
+            var list = new ImageList();
+            foreach (var image in Images) list.Images.Add(image);
+            return list;
         }
     }
 }
