@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Specialized;
 using System.Configuration;
 
 namespace Lorleno.Client.MyPredictor.Common.Settings
@@ -17,6 +19,64 @@ namespace Lorleno.Client.MyPredictor.Common.Settings
         public static Configurations Instance
         {
             get { return instance; }
+        }
+
+        /// <summary>
+        /// The skin applied to every form at start.
+        /// </summary>
+        [UserScopedSetting, DefaultSettingValue("Caramel")]
+        public string FormStyle
+        {
+            get { return (string)this["FormStyle"]; }
+            set { this["FormStyle"] = value; }
+        }
+
+        /// <summary>
+        /// Whether the start looks for a newer version (at most once every 30 days).
+        /// </summary>
+        [UserScopedSetting, DefaultSettingValue("True")]
+        public bool IsCheckUpdate
+        {
+            get { return (bool)this["IsCheckUpdate"]; }
+            set { this["IsCheckUpdate"] = value; }
+        }
+
+        [UserScopedSetting, DefaultSettingValue("2000-01-01")]
+        public DateTime LastUpdateDate
+        {
+            get { return (DateTime)this["LastUpdateDate"]; }
+            set { this["LastUpdateDate"] = value; }
+        }
+
+        /// <summary>
+        /// Paths of the recently opened portfolios, the latest first.
+        /// </summary>
+        [UserScopedSetting]
+        public StringCollection RecentFiles
+        {
+            get { return (StringCollection)this["RecentFiles"] ?? new StringCollection(); }
+            set { this["RecentFiles"] = value; }
+        }
+
+        [UserScopedSetting, DefaultSettingValue("False")]
+        public bool IsUsePredefinedPalette
+        {
+            get { return (bool)this["IsUsePredefinedPalette"]; }
+            set { this["IsUsePredefinedPalette"] = value; }
+        }
+
+        [UserScopedSetting, DefaultSettingValue("")]
+        public string DefaultPalette
+        {
+            get { return (string)this["DefaultPalette"]; }
+            set { this["DefaultPalette"] = value; }
+        }
+
+        [UserScopedSetting, DefaultSettingValue("False")]
+        public bool IsUseHatchStyle
+        {
+            get { return (bool)this["IsUseHatchStyle"]; }
+            set { this["IsUseHatchStyle"] = value; }
         }
     }
 }

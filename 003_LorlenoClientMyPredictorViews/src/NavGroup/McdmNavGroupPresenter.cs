@@ -1,6 +1,5 @@
 using Lorleno.Client.BusinessEntity;
 using Lorleno.Client.MyPredictor.Component.NavTreeList;
-using Lorleno.Client.MyPredictor.Views.McdmView.FormulaSetup;
 using Lorleno.Client.MyPredictor.Views.McdmView.McdmTreeList;
 using Lorleno.Common.Component.Sections;
 using Lorleno.Infrastructure.Interface;
@@ -23,10 +22,10 @@ namespace Lorleno.Client.MyPredictor.Views.NavGroup
             IMenuHelper menuHelper = new McdmMenuHelper(this.WorkItem, tree.Components, tree.BarManager);
             // This one presenter fills the tree and is registered below as the global
             // INavTreeListService, so other screens act on this same tree.
-            CustomizedTreeListPresenter McdmTreePresenter = new CustomizedTreeListPresenter(this.WorkItem, Common.MainContainer.Instance, imageIndexHelper, menuHelper);
+            CustomizedTreeListPresenter McdmTreePresenter = new CustomizedTreeListPresenter(this.WorkItem, Lorleno.Common.MainContainer.Instance, imageIndexHelper, menuHelper);
             ((BaseUserControl)this.View.McdmTreeList).LoadData(McdmTreePresenter);
             // Add global tree list service
-            Common.MainContainer.Instance.Services.Add<INavTreeListService>(McdmTreePresenter);
+            Lorleno.Common.MainContainer.Instance.Services.Add<INavTreeListService>(McdmTreePresenter);
 
         }
 

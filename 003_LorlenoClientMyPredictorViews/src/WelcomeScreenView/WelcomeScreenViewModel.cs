@@ -1,14 +1,11 @@
 using System;
 using System.IO;
 using System.Linq;
-using Lorleno.Client.ArcgisOnline.Services.Implementations.Operations;
 using Lorleno.Client.MyPredictor.Data;
 using Lorleno.Client.MyPredictor.Data.Manager;
-using Lorleno.Client.MyPredictor.Models.CumulativeCost;
 using Lorleno.Client.MyPredictor.Properties;
 using Lorleno.Client.MyPredictor.Services;
 using Lorleno.Client.MyPredictor.Views.Components.CreatePortfolio;
-using Lorleno.Client.MyPredictor.WebServices;
 using Lorleno.Common;
 using Lorleno.Common.CException;
 using Lorleno.Common.Component.DialogHelper;

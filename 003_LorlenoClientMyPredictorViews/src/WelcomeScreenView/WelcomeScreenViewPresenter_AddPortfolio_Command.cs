@@ -4,7 +4,6 @@ namespace Lorleno.Client.MyPredictor.Views.WelcomeScreenView
     using Lorleno.Client.MyPredictor.Interface.EventArguments;
     using Lorleno.Client.MyPredictor.Interface.Services;
     using Lorleno.Client.MyPredictor.Services;
-    using Lorleno.Client.MyPredictor.Data.Manager.ImplMyPredictorLocalDb;
     using Lorleno.Client.MyPredictor.Views.Components.CreatePortfolio;
     using Lorleno.Common;
     using Lorleno.Common.CException;

@@ -8,7 +8,6 @@ namespace Lorleno.Client.MyPredictor.Views.WelcomeScreenView
     using Lorleno.Client.MyPredictor.Interface.Services;
     using Lorleno.Client.MyPredictor.Services;
     using Lorleno.Client.MyPredictor.Data.Manager;
-    using Lorleno.Client.MyPredictor.Data.Manager.ImplMyPredictorLocalDb;
     using Lorleno.Common;
     using Lorleno.Common.CException;
     using Lorleno.Common.Component;
@@ -21,8 +20,8 @@ namespace Lorleno.Client.MyPredictor.Views.WelcomeScreenView
     using System.IO;
     using System.Linq;
     using System.Windows.Forms;
-    using WelcomeScreen;
     using ClientEventTopics = Lorleno.Client.MyPredictor.Interface.Constants.EventTopicNames;
+    using WorkspaceNames = Lorleno.Infrastructure.Interface.Constants.WorkspaceNames;
 
     /// <summary>
     /// This presenter use to handle loading a new MPP

@@ -8,11 +8,11 @@ namespace Lorleno.Client.MyPredictor.Views.WelcomeScreenView
     using Lorleno.Common;
     using Lorleno.Common.Component;
     using Microsoft.Practices.CompositeUI.EventBroker;
-    using EventArguments;
     using Lorleno.Infrastructure.Interface.Constants;
     using Lorleno.Client.Common.Settings;
     using Lorleno.Client.MyPredictor.Views.Update;
     using ClientEventTopics = Lorleno.Client.MyPredictor.Interface.Constants.EventTopicNames;
+    using WorkspaceNames = Lorleno.Infrastructure.Interface.Constants.WorkspaceNames;
 
     public partial class WelcomeScreenViewPresenter
     {

@@ -11,7 +11,7 @@ namespace Lorleno.Common.Component.MessageBox
     /// it; closing the window counts as Cancel, else No, else Close, else OK, where the box has
     /// such a button.
     /// </summary>
-    public class XtraMessageBoxHelper : BaseDialogHelper<XtraMessageBoxControl>
+    public class XtraMessageBoxHelper : BaseDialogHelper<XtraMessageBox>
     {
         public static readonly Image ErrorImage = SystemIcons.Error.ToBitmap();
         public static readonly Image InfoImage = SystemIcons.Information.ToBitmap();
@@ -43,7 +43,7 @@ namespace Lorleno.Common.Component.MessageBox
             }
 
             var closeType = _closeOrder.FirstOrDefault(t => _buttons.ContainsKey(t));
-            _control = new XtraMessageBoxControl();
+            _control = new XtraMessageBox();
             _control.SetImage(image);
             _form = new XtraDialogForm(title, new XtraMessageBoxFormater(), _buttons.Values.Cast<IButtonCommand>().ToArray(),
                                        closeType == MessageBoxButtonTypes.None ? null : _buttons[closeType]);

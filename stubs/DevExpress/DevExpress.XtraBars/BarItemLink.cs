@@ -32,5 +32,8 @@ namespace DevExpress.XtraBars
         {
             get { return Item.Caption; }
         }
+
+        /// <summary>Whether this link shows; a hidden link is left out when its owner draws its links.</summary>
+        public bool Visible { get; set; } = true;
     }
 }

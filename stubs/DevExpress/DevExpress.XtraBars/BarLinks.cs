@@ -12,7 +12,7 @@ namespace DevExpress.XtraBars
             foreach (BarItemLink link in links)
             {
                 link.StripItem = null;
-                if (!link.Item.IsShown) continue;
+                if (!link.Item.IsShown || !link.Visible) continue;
                 if (link.BeginGroup && result.Count > 0) result.Add(new ToolStripSeparator());
                 ToolStripItem stripItem = link.Item.CreateStripItem(link, inMenu);
                 link.StripItem = stripItem;

@@ -1,6 +1,5 @@
 using Lorleno.Client.MyPredictor.Common.Settings;
 using Lorleno.Common.Component.Services;
-using Lorleno.Common.Settings;
 
 namespace Lorleno.Client.MyPredictor.Services
 {

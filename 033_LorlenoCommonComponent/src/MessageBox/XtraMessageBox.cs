@@ -12,13 +12,13 @@ namespace Lorleno.Common.Component.MessageBox
     /// Body of a message box: the image, the message and, when there are any, the reasons as a
     /// tree.
     /// </summary>
-    public class XtraMessageBoxControl : XtraUserControl
+    public class XtraMessageBox : XtraUserControl
     {
         private readonly PictureBox _picture;
         private readonly Label _message;
         private readonly TreeView _reasons;
 
-        public XtraMessageBoxControl()
+        public XtraMessageBox()
         {
             _picture = new PictureBox { Dock = DockStyle.Left, Width = 48, SizeMode = PictureBoxSizeMode.CenterImage };
             _message = new Label { Dock = DockStyle.Top, AutoSize = false, Height = 60, Padding = new Padding(6) };
