@@ -78,5 +78,22 @@ namespace Lorleno.Client.MyPredictor.Common.Settings
             get { return (bool)this["IsUseHatchStyle"]; }
             set { this["IsUseHatchStyle"] = value; }
         }
+
+        [UserScopedSetting, DefaultSettingValue("False")]
+        public bool IsShowLogicTreeView
+        {
+            get { return (bool)this["IsShowLogicTreeView"]; }
+            set { this["IsShowLogicTreeView"] = value; }
+        }
+
+        /// <summary>
+        /// Whether report results are kept between openings of a report.
+        /// </summary>
+        [UserScopedSetting, DefaultSettingValue("True")]
+        public bool IsEnableReportCache
+        {
+            get { return (bool)this["IsEnableReportCache"]; }
+            set { this["IsEnableReportCache"] = value; }
+        }
     }
 }
