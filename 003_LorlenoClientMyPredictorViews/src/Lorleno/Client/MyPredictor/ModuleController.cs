@@ -29,6 +29,7 @@ using Lorleno.Client.Common.ReportIssue;
 using Lorleno.Client.MyPredictor.Common.Settings;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
 using Cysalix.Licence.UI.Controls;
+using Cysalix.Licence.UI.Controls.LoadLicenceControl;
 using Cysalix.Licence;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
