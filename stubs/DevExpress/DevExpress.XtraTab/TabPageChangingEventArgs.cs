@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.XtraTab.TabPageChangingEventArgs: the page being left and the page asked for; Cancel keeps the first.
+// Stand-in for DevExpress.XtraTab.TabPageChangingEventArgs: the tab being left and the tab being selected; Cancel keeps the current tab.
 using System.ComponentModel;
 
 namespace DevExpress.XtraTab
@@ -12,6 +12,7 @@ namespace DevExpress.XtraTab
         }
 
         public XtraTabPage PrevPage { get; }
+
         public XtraTabPage Page { get; }
     }
 }

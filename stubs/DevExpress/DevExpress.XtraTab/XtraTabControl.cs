@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.XtraTab.XtraTabControl: a TabControl of XtraTabPages that asks before a page change.
+// Stand-in for DevExpress.XtraTab.XtraTabControl: a TabControl of XtraTabPages.
 using System.ComponentModel;
 using System.Windows.Forms;
 
@@ -6,20 +6,13 @@ namespace DevExpress.XtraTab
 {
     public class XtraTabControl : TabControl, ISupportInitialize
     {
-        private XtraTabPage _current;
-
-        public XtraTabControl()
-        {
-            TabPages = new XtraTabPageCollection(this);
-        }
-
-        public event TabPageChangingEventHandler SelectedPageChanging;
-
         public XtraTabPage SelectedTabPage
         {
             get => SelectedTab as XtraTabPage;
             set => SelectedTab = value;
         }
+
+        public new XtraTabPageCollection TabPages => new XtraTabPageCollection(base.TabPages);
 
         public int SelectedTabPageIndex
         {
@@ -27,37 +20,22 @@ namespace DevExpress.XtraTab
             set => SelectedIndex = value;
         }
 
-        public new XtraTabPageCollection TabPages { get; }
-
-        public void BeginInit() { }
-        public void EndInit() { }
-
-        public void BeginUpdate()
-        {
-            SuspendLayout();
-        }
-
-        public void EndUpdate()
-        {
-            ResumeLayout();
-        }
+        /// <summary>
+        /// Raised before another tab is selected; cancelling it keeps the current tab.
+        /// </summary>
+        public event TabPageChangingEventHandler SelectedPageChanging;
 
         protected override void OnSelecting(TabControlCancelEventArgs e)
         {
-            var page = e.TabPage as XtraTabPage;
-            if (page != _current)
-            {
-                var args = new TabPageChangingEventArgs(_current, page);
-                SelectedPageChanging?.Invoke(this, args);
-                e.Cancel = args.Cancel;
-            }
+            var args = new TabPageChangingEventArgs(SelectedTabPage, e.TabPage as XtraTabPage);
+            SelectedPageChanging?.Invoke(this, args);
+            e.Cancel = args.Cancel;
             base.OnSelecting(e);
         }
 
-        protected override void OnSelected(TabControlEventArgs e)
-        {
-            _current = e.TabPage as XtraTabPage;
-            base.OnSelected(e);
-        }
+        public void BeginUpdate() { SuspendLayout(); }
+        public void EndUpdate() { ResumeLayout(); }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 }

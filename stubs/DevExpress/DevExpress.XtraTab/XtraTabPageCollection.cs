@@ -3,20 +3,32 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraTab
 {
-    public class XtraTabPageCollection : TabControl.TabPageCollection
+    public class XtraTabPageCollection
     {
-        public XtraTabPageCollection(XtraTabControl owner)
-            : base(owner)
+        private readonly TabControl.TabPageCollection _pages;
+
+        public XtraTabPageCollection(TabControl.TabPageCollection pages)
         {
+            _pages = pages;
         }
 
-        public new XtraTabPage this[int index] => (XtraTabPage)base[index];
+        public int Count => _pages.Count;
 
-        public new XtraTabPage Add(string text)
+        public XtraTabPage this[int index] => (XtraTabPage)_pages[index];
+
+        /// <summary>
+        /// Adds a new page with the caption and returns it.
+        /// </summary>
+        public XtraTabPage Add(string text)
         {
             var page = new XtraTabPage { Text = text };
-            Add(page);
+            _pages.Add(page);
             return page;
+        }
+
+        public void AddRange(XtraTabPage[] pages)
+        {
+            _pages.AddRange(pages);
         }
     }
 }
