@@ -1,11 +1,19 @@
 namespace Lorleno.Client.MyPredictor.Common.Settings
 {
     /// <summary>
-    /// Fixed texts of the portfolio files: their extension and the asset category given to
-    /// templates that had none.
+    /// Fixed texts: the product name, the extension of the portfolio files and the asset category
+    /// given to templates that had none.
     /// </summary>
     public static class Resources
     {
+        /// <summary>
+        /// The product name shown in titles and messages.
+        /// </summary>
+        public static string MyPredictorName
+        {
+            get { return "Cysalix Predictor"; }
+        }
+
         public static string PortfilioFileExtension
         {
             get { return ".ppf"; }
