@@ -95,5 +95,29 @@ namespace Lorleno.Client.MyPredictor.Common.Settings
             get { return (bool)this["IsEnableReportCache"]; }
             set { this["IsEnableReportCache"] = value; }
         }
+
+        [UserScopedSetting, DefaultSettingValue("Round")]
+        public OciBandingType OciBandingType
+        {
+            get { return (OciBandingType)this["OciBandingType"]; }
+            set { this["OciBandingType"] = value; }
+        }
+
+        /// <summary>
+        /// The number of analysis years a new strategy starts with.
+        /// </summary>
+        [UserScopedSetting, DefaultSettingValue("20")]
+        public int DefaultSimulationYear
+        {
+            get { return (int)this["DefaultSimulationYear"]; }
+            set { this["DefaultSimulationYear"] = value; }
+        }
+
+        [UserScopedSetting, DefaultSettingValue("False")]
+        public bool IsPredictionCheckSimulation
+        {
+            get { return (bool)this["IsPredictionCheckSimulation"]; }
+            set { this["IsPredictionCheckSimulation"] = value; }
+        }
     }
 }

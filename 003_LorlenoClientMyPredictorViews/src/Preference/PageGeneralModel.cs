@@ -1,6 +1,5 @@
 using System.ComponentModel.DataAnnotations;
 using Lorleno.Client.MyPredictor.Common.Settings;
-using Lorleno.Client.MyPredictor.Component.Helper;
 
 namespace Lorleno.Client.MyPredictor.Views.Preference
 {
