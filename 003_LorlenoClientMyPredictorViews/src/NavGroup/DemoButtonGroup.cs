@@ -1,0 +1,17 @@
+using Microsoft.Practices.CompositeUI.SmartParts;
+
+namespace Lorleno.Client.MyPredictor.Views.NavGroup
+{
+    /// <summary>
+    /// Buttons above the navigation tree outside Full mode: the how-to video and contacting Cysalix.
+    /// </summary>
+    [SmartPart]
+    public class DemoButtonGroup : NavButtonGroup
+    {
+        public DemoButtonGroup()
+            : base("Watch How-to Video", p => p.WatchVideoHandler(), "Contact Cysalix", p => p.ContactCysalixHandler())
+        {
+            Name = "DemoButtonGroup";
+        }
+    }
+}
