@@ -18,5 +18,13 @@ namespace Lorleno.Client.MyPredictor.Common.Settings
         {
             get { return instance; }
         }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("Round")]
+        public OciBandingType OciBandingType
+        {
+            get { return (OciBandingType)this["OciBandingType"]; }
+            set { this["OciBandingType"] = value; }
+        }
     }
 }

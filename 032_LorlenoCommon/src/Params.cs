@@ -174,5 +174,13 @@ namespace Lorleno.Common
         /// Service data given as an index from 0 to 1.
         /// </summary>
         Index = 5,
+
+        AC = 6,
+
+        Condition = 7,
+
+        ConditionEvaluated = 8,
+
+        RenewalReplacementReference = 9,
     }
 }

@@ -230,7 +230,7 @@ namespace Lorleno.Client.MyPredictor.Component.Sections
 
         protected virtual ValidateResult doValidation()
         {
-            return ValidateSectionData(this);
+            return BaseUserControl.ValidateSectionData(this);
         }
 
         #endregion

@@ -10,6 +10,7 @@ namespace Lorleno.Common.Component.Sections
     {
         None = 0,
         Isolate = 1,
-        Dirty = 2
+        Dirty = 2,
+        Changed = 4
     }
 }

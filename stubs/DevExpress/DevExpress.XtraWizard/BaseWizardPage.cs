@@ -13,5 +13,6 @@ namespace DevExpress.XtraWizard
 
         public bool AllowNext { get; set; } = true;
         public bool AllowBack { get; set; } = true;
+        public bool AllowCancel { get; set; } = true;
     }
 }

@@ -86,7 +86,8 @@ namespace DevExpress.XtraWizard
             _title.Text = page.Text;
             _description.Text = (page as WizardPage)?.DescriptionText ?? (page as WelcomeWizardPage)?.IntroductionText ?? (page as CompletionWizardPage)?.FinishText ?? string.Empty;
             var index = Pages.IndexOf(page);
-            _back.Enabled = index > 0;
+            _back.Enabled = index > 0 && page.AllowBack;
+            _cancel.Enabled = page.AllowCancel;
             _next.Text = index == Pages.Count - 1 ? "Finish" : "Next >";
         }
 
