@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.Utils.ImageCollection: a list of images a control indexes.
+// Stand-in for DevExpress.Utils.ImageCollection: a list of images that controls pick from by index.
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -8,26 +8,27 @@ namespace DevExpress.Utils
 {
     public class ImageCollection : Component
     {
-        private readonly List<Image> _images = new List<Image>();
-
         public ImageCollection()
         {
         }
 
         public ImageCollection(IContainer container)
         {
-            container?.Add(this);
+            container.Add(this);
         }
+
+        public List<Image> Images { get; } = new List<Image>();
+        public Size ImageSize { get; set; } = new Size(16, 16);
 
         public void AddImage(Image image)
         {
-            _images.Add(image);
+            Images.Add(image);
         }
 
         internal ImageList ToImageList()
         {
-            var list = new ImageList();
-            foreach (var image in _images) list.Images.Add(image);
+            var list = new ImageList { ImageSize = ImageSize };
+            foreach (var image in Images) list.Images.Add(image);
             return list;
         }
     }
