@@ -1,4 +1,3 @@
-using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using System.Windows.Forms;
 
@@ -13,6 +12,12 @@ namespace Lorleno.Client.MyPredictor.Report
         Simple,
         Analysis,
         Group,
-        Export
+        Export,
+        General,
+        Static,
+        PROJECTREPORT,
+        GROUPREPORT,
+        EXPORT,
+        OTHERS
     }
 }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
+using Lorleno.Client.MyPredictor.Report.Components;
 
 namespace Lorleno.Client.MyPredictor.Report
 {

@@ -1,7 +1,4 @@
-using Lorleno.Client.MyPredictor.Algorithm.Performance;
-using Lorleno.Client.MyPredictor.Algorithm.Report;
 using System.Windows.Forms;
-using DevExpress.XtraReports.UI;
 
 namespace Lorleno.Client.MyPredictor.Report.Components
 {

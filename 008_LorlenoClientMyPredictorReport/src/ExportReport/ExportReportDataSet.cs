@@ -10,7 +10,6 @@ using Lorleno.Client.BusinessEntity.Interfaces.Data;
 using Lorleno.Client.BusinessEntity.Interfaces.Identities;
 using Lorleno.Client.MyPredictor.Algorithm.Analysis.Result;
 using Lorleno.Common.ProgressTracker;
-using DevExpress.XtraReports.UI;
 
 #endregion
 

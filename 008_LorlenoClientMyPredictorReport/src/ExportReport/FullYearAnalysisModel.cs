@@ -24,7 +24,7 @@ namespace Lorleno.Client.MyPredictor.Report.ExportReport
     /// Builds one AssetRecord per asset in the simulation data, holding a year-0 snapshot plus one
     /// set of items per analysis year; the report binds to Records.
     /// </summary>
-    public class FullYearAnalysisModel : Components.BaseReportDs
+    public class FullYearAnalysisModel : BaseReportDs
     {
         /// <summary>
         /// When isCapWorkReport is true, yearly scores are taken from the before-treatment values

@@ -10,7 +10,6 @@ using Lorleno.Client.MyPredictor.Data.Entity;
 using Lorleno.Client.MyPredictor.Report.ComparisonReport.DataObjects;
 using Lorleno.Client.MyPredictor.Report.Components;
 using Lorleno.Client.MyPredictor.Report.Components.ProgressTracker;
-using Lorleno.Common.Calculation;
 using Lorleno.Common.Helper;
 using Lorleno.Common.ProgressTracker;
 

@@ -1,18 +1,13 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Lorleno.Client.MyPredictor.Algorithm.Analysis.BCR;
-using Lorleno.Client.MyPredictor.Algorithm.Analysis.MaintenancePlan;
 using Lorleno.Client.MyPredictor.Algorithm.Analysis.Result;
-using Lorleno.Client.MyPredictor.Algorithm.Analysis.Task;
 using Lorleno.Client.MyPredictor.Data;
-using Lorleno.Client.MyPredictor.Data.Model;
 using Lorleno.Client.MyPredictor.Report.AnalysisReport.DataObjects;
 using Lorleno.Client.MyPredictor.Report.AnalysisReport.SubReports;
 using Lorleno.Client.MyPredictor.Report.Components;
 using Lorleno.Common.ProgressTracker;
 using System.Linq;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
-using Lorleno.Client.MyPredictor.Algorithm.Analysis.Indicator;
 
 namespace Lorleno.Client.MyPredictor.Report.AnalysisReport.SubReports
 {

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraCharts;
-using DevExpress.XtraReports.UI;
-using Lorleno.Client.MyPredictor.Data.Entities;
 using Lorleno.Client.MyPredictor.Report.Components;
 using Lorleno.Client.MyPredictor.Report.ComparisonReport.DataObjects;
 using Lorleno.Common.ProgressTracker;
