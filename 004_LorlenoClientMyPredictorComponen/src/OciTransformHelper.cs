@@ -9,7 +9,7 @@ namespace Lorleno.Client.MyPredictor.Component
 		/// <summary>
 		/// Bands a condition value to a whole number using the configured banding type.
 		/// </summary>
-		public static int TransformOci(double ociValue)
+		public static int TransformOci(this double ociValue)
 		{
 			var bandingType = Configurations.Instance.OciBandingType;
 			long transformedOciValue = 0;

@@ -81,6 +81,15 @@ namespace Lorleno.Client.BusinessEntity.Interfaces
         //20150106 construct new service index
         public const string OSI = "OSI (Service Index)";
 
+        /// <summary>
+        /// The name a service index is shown under in reports and lists; the default index
+        /// "OSI" shows as OSI.
+        /// </summary>
+        public static string SiDisplayName(string serviceIndexName)
+        {
+            return serviceIndexName + " (Service Index)";
+        }
+
         public const double MIN_INFLATION_RATE = 0;
 
         public const int MIN_ANALYSIS_YEARS = 2;

@@ -145,7 +145,8 @@ namespace Lorleno.Common
         Ascending = 0,
         Descending = 1,
         Increasing = Ascending,
-        Decreasing = Descending
+        Decreasing = Descending,
+        Downward = Descending
     }
 
     /// <summary>

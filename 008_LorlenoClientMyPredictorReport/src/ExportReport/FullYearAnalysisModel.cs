@@ -128,11 +128,11 @@ namespace Lorleno.Client.MyPredictor.Report.ExportReport
 
                     // Calculate Service Value
                     string recordedVal = entity[serviceSetting.Mapping.LorlenoColumnName];
-                    // For Slots and Girfs the raw recorded score feeds the OCI; for Percentage and
-                    // Senarios the converted score from the degradation value is used instead, and
+                    // For Score and Customise the raw recorded score feeds the OCI; for Percent and
+                    // ServicePotential the converted score from the degradation value is used instead, and
                     // only when that value is not null.
-                    if (sim.Data.ServiceScalingMethod == ScalingMethod.Slots
-                        || sim.Data.ServiceScalingMethod == ScalingMethod.Girfs)
+                    if (sim.Data.ServiceScalingMethod == ScalingMethod.Score
+                        || sim.Data.ServiceScalingMethod == ScalingMethod.Customise)
                     {
                         double score = UtilAssetEntity.CastServiceScore(recordedVal);
                         ociMap.Add(new KeyValuePair<IServiceIdentity, int>(serviceSetting.Identity, (int)score));
@@ -152,8 +152,8 @@ namespace Lorleno.Client.MyPredictor.Report.ExportReport
                         sItem.Dm = degradationValue.DMPerctResult;
                         sItem.Score = score;
                         
-                        if (sim.Data.ServiceScalingMethod == ScalingMethod.Percentage
-                            || sim.Data.ServiceScalingMethod == ScalingMethod.Senarios)
+                        if (sim.Data.ServiceScalingMethod == ScalingMethod.Percent
+                            || sim.Data.ServiceScalingMethod == ScalingMethod.ServicePotential)
                         {
                             ociMap.Add(new KeyValuePair<IServiceIdentity, int>(serviceSetting.Identity, score));
                         }

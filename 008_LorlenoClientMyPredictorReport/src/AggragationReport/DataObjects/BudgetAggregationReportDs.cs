@@ -116,7 +116,7 @@ namespace Lorleno.Client.MyPredictor.Report.AggragationReport.DataObjects
                 var simulationName = nameGenerator.GetUniqueName(root.ShortDescription);
                 var index = IndexHelper.CreateIndex_TreatmentName_TreatmentIdentity(root.Template);
 
-                _selectionFilters.Add(new ReportSelectionFilter(simulationName));
+                _selectionFilters.Add(new SelectionFilter(simulationName));
 
                 foreach (IAnalysisYear year in result.Years)
                 {
@@ -131,7 +131,7 @@ namespace Lorleno.Client.MyPredictor.Report.AggragationReport.DataObjects
                         // The indexer throws if a treatment name is missing from the template's
                         // index.
                         var identity = index[treatment.TreatmentName];
-                        subCollection.Map[identity.Grouping].Value += treatment.Cost;
+                        subCollection.Map[(TreatmentGroupingType)identity.Grouping].Value += treatment.Cost;
                     }
 
                     foreach (var pair in subCollection.Map)

@@ -5,6 +5,8 @@ namespace Lorleno.Client.MyPredictor.Report.AnalysisReport.DataObjects
     using System.Globalization;
     using System.Linq;
 
+    using Lorleno.Client.BusinessEntity.Interfaces;
+
     using Lorleno.Client.BusinessEntity.Interfaces.Core;
     using Lorleno.Client.BusinessEntity.Interfaces.Identities;
     using Lorleno.Client.BusinessEntity.Interfaces.Template;
@@ -255,7 +257,7 @@ namespace Lorleno.Client.MyPredictor.Report.AnalysisReport.DataObjects
                     var assetBacklog = 0d;
 
                     // Any method other than Import or UserInput leaves the backlog at zero.
-                    if (userDefineRecord.AssetValueMethod == AssetValueInputMethod.Import)
+                    if (userDefineRecord.AssetValueMethod == AssetValueInputMethod.ImportValue)
                     {
                         assetBacklog = BacklogHelper.CalculateWithImportValue(userDefineRecord.WithInflation, _inflationRate, serviceRecord.Year, assetValue, userDefineRecord.BacklogThreashold, serviceItem.Score, serviceItem.Allocation);
                     }

@@ -595,34 +595,34 @@ namespace Lorleno.Client.MyPredictor.Report.AnalysisReport.DataObjects
                 // The available funding filter is kept only when rollover is on, which matches the
                 // records built for it.
                 if (SurplusRollover || totalRecord2.Key != AVAILABLE_FUNDING)
-                    _selectionFilters.Add(new ReportSelectionFilter(totalRecord2.Key));
+                    _selectionFilters.Add(new SelectionFilter(totalRecord2.Key));
             }
 
             foreach (TotalRecord totalRecord2 in _totalSumRecords.OrderBy(o => o.Hierarchy))
             {
                 if (SurplusRollover || totalRecord2.Key != AVAILABLE_FUNDING)
-                    _selectionSumFilters.Add(new ReportSelectionFilter(totalRecord2.Key));
+                    _selectionSumFilters.Add(new SelectionFilter(totalRecord2.Key));
             }
 
             foreach (var total in TotalGroupRecords.OrderBy(o => o.Hierarchy))
             {
                 if (SurplusRollover || total.Key != AVAILABLE_FUNDING)
-                    SelectionGroupFilters.Add(new ReportSelectionFilter(total.Key));
+                    SelectionGroupFilters.Add(new SelectionFilter(total.Key));
             }
 
             foreach (TotalRecord total in _environmentaltotalRecords.OrderBy(o => o.Hierarchy))
             {
-                _selectionEnvironmentFilters.Add(new ReportSelectionFilter(total.Key));
+                _selectionEnvironmentFilters.Add(new SelectionFilter(total.Key));
             }
 
             foreach (TotalRecord total in _environmentaltotalSumRecords.OrderBy(o => o.Hierarchy))
             {
-                _selectionEnvironmentSumFilters.Add(new ReportSelectionFilter(total.Key));
+                _selectionEnvironmentSumFilters.Add(new SelectionFilter(total.Key));
             }
 
             foreach (TotalRecord total in EnvironmentalTotalGroupRecords.OrderBy(o => o.Hierarchy))
             {
-                SelectionEnvironmentGroupFilters.Add(new ReportSelectionFilter(total.Key));
+                SelectionEnvironmentGroupFilters.Add(new SelectionFilter(total.Key));
             }
         }
 

@@ -373,9 +373,9 @@ namespace Lorleno.Client.MyPredictor.Report.AnalysisReport.DataObjects
             UniqueNameGenerator uniqueName = new UniqueNameGenerator();
 
             foreach (var I in serviceIdentities)
-                SelectionFilters.Add(new ReportSelectionFilter(uniqueName.GetUniqueName(I.ShortDescription)));
+                SelectionFilters.Add(new SelectionFilter(uniqueName.GetUniqueName(I.ShortDescription)));
             foreach (var I in sim.Template.OciComponents)
-                SelectionFilters.Add(new ReportSelectionFilter(uniqueName.GetUniqueName(Constants.SiDisplayName(I.ShortDescription))));
+                SelectionFilters.Add(new SelectionFilter(uniqueName.GetUniqueName(Constants.SiDisplayName(I.ShortDescription))));
 
             #region Selection Filter
 
@@ -384,10 +384,10 @@ namespace Lorleno.Client.MyPredictor.Report.AnalysisReport.DataObjects
             UniqueNameGenerator uniqueManaged1 = new UniqueNameGenerator();
             uniqueManaged1.GetUniqueName(MAINTENANCE_COST);
             foreach (var I in treatmentIdentities)
-                TreatmentSelectionFilters.Add(new ReportSelectionFilter(uniqueManaged1.GetUniqueName(I.ShortDescription)));
+                TreatmentSelectionFilters.Add(new SelectionFilter(uniqueManaged1.GetUniqueName(I.ShortDescription)));
 
-            TreatmentSelectionFilters.Add(new ReportSelectionFilter(MAINTENANCE_COST));
-            TreatmentSelectionFilters.Add(new ReportSelectionFilter(USER_COST));
+            TreatmentSelectionFilters.Add(new SelectionFilter(MAINTENANCE_COST));
+            TreatmentSelectionFilters.Add(new SelectionFilter(USER_COST));
             // After Reverse, User Cost comes first, then Maintenance Cost, then the treatments in
             // descending hierarchy.
             TreatmentSelectionFilters.Reverse();
@@ -397,10 +397,10 @@ namespace Lorleno.Client.MyPredictor.Report.AnalysisReport.DataObjects
             UniqueNameGenerator uniqueEnvironment = new UniqueNameGenerator();
 
             foreach (var I in environmentIdentities)
-                EnvironmentFiltersCost.Add(new ReportSelectionFilter(uniqueEnvironment.GetUniqueName(I.ShortDescription)));
+                EnvironmentFiltersCost.Add(new SelectionFilter(uniqueEnvironment.GetUniqueName(I.ShortDescription)));
 
             foreach (var I in environmentIdentities)
-                EnvironmentFiltersUsage.Add(new ReportSelectionFilter(uniqueEnvironment.GetUniqueName(I.ShortDescription + " (" + I.Unit + ")")));
+                EnvironmentFiltersUsage.Add(new SelectionFilter(uniqueEnvironment.GetUniqueName(I.ShortDescription + " (" + I.Unit + ")")));
 
             #endregion Selection Filter
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Lorleno.Client.BusinessEntity.Interfaces;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
 using Lorleno.Client.BusinessEntity.Interfaces.Identities;
 using Lorleno.Client.BusinessEntity.Interfaces.Template;
@@ -311,12 +312,12 @@ namespace Lorleno.Client.MyPredictor.Report.ComparisonReport.DataObjects
             result.Add(-1, item);
             for (var i = 0; i <= 5; i++)
             {
-                var allocation = BacklogFundingReportDs.GetAllocation(backlogAllocation, item: i);
+                var allocation = BacklogFundingReportDs.GetAllocation(backlogAllocation, score: i);
                 item = new ServiceItem(record, simulationName, i, allocation);
                 record.AddItem(item);
                 result.Add(i, item);
             }
-            var backlogAllow = BacklogFundingReportDs.GetAllocation(backlogAllocation, item: 6);
+            var backlogAllow = BacklogFundingReportDs.GetAllocation(backlogAllocation, score: 6);
             item = new ServiceItem(record, simulationName, 6, backlogAllow);
             record.AddItem(item);
             result.Add(6, item);

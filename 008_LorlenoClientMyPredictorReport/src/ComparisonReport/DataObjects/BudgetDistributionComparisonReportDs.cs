@@ -130,7 +130,7 @@ namespace Lorleno.Client.MyPredictor.Report.ComparisonReport.DataObjects
                     }
 
                     //for filtering
-                    targetRecord.SelectionFilters.Add(new ReportSelectionFilter(simulationName));
+                    targetRecord.SelectionFilters.Add(new SelectionFilter(simulationName));
 
                     //add treatment cost item for certain treatment, init with cost value equal 0 
                     UniqueNameGenerator itemNameGenerator = new UniqueNameGenerator();

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Lorleno.Client.BusinessEntity.Interfaces;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
 using Lorleno.Client.BusinessEntity.Interfaces.Identities;
 using Lorleno.Client.MyPredictor.Algorithm;
@@ -74,7 +75,7 @@ namespace Lorleno.Client.MyPredictor.Report.ComparisonReport.DataObjects
                 string simulationName = uniqueNameGenerator.GetUniqueName(simulation.ShortDescription);
 
                 int simulationNameOrder = groupRecords.IndexOf(groupRecord);
-                _selectionFilters.Add(new ReportSelectionFilter(simulationName));
+                _selectionFilters.Add(new SelectionFilter(simulationName));
 
                 LorlenoDataMap lorlenoDataMap = new LorlenoDataMap(simulation.GetLorlenoData());
                 Dictionary<int, Dictionary<string, List<IAnalysisAssetService>>> yearGroupedByUniqueIdMap = IndexHelper.CreateIndex_AssetId_YearCondition(years);

@@ -16,7 +16,7 @@ namespace Lorleno.Client.MyPredictor.Report.Components.InfoPanel
         {
             InitializeComponent();
 
-            labelControl_Title.ForeColor = Common.Component.UtilView.H3CaptionForeColor;
+            labelControl_Title.ForeColor = Lorleno.Common.Component.UtilView.H3CaptionForeColor;
 
             // Every line starts visible, and the three text lines start empty so the designer
             // placeholder text never shows.
