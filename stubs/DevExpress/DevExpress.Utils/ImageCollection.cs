@@ -2,6 +2,7 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
@@ -22,6 +23,13 @@ namespace DevExpress.Utils
         public void AddImage(Image image)
         {
             Images.Add(image);
+        }
+
+        internal ImageList ToImageList()
+        {
+            var list = new ImageList { ImageSize = ImageSize };
+            foreach (var image in Images) list.Images.Add(image);
+            return list;
         }
     }
 }
