@@ -664,7 +664,7 @@ namespace Lorleno.Common.Component
 			info.FormatString = ACTUAL_DISPLAY_MASK_N;
 		}
 
-		public static void FormatN2(FormatInfo info)
+		public static void FormatN2(this FormatInfo info)
 		{
 			info.Reset();
 			info.FormatType = FormatType.Numeric;
@@ -680,7 +680,7 @@ namespace Lorleno.Common.Component
             info.FormatString = "#,#.##;(#,#.##)";
         }
 
-        public static void FormatP(FormatInfo info, int precision = 2)
+        public static void FormatP(this FormatInfo info, int precision = 2)
         {
             info.Reset();
             info.FormatType = FormatType.Numeric;

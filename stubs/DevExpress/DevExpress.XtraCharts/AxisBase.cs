@@ -16,6 +16,7 @@ namespace DevExpress.XtraCharts
         public CustomAxisLabelCollection CustomLabels { get; } = new CustomAxisLabelCollection();
         public DefaultBoolean Visibility { get; set; }
         public bool Reverse { get; set; }
+        public AxisAlignment Alignment { get; set; }
         public NumericScaleOptions NumericScaleOptions { get; } = new NumericScaleOptions();
         public AxisTickmarks Tickmarks { get; } = new AxisTickmarks();
         public string VisibleInPanesSerializable { get; set; }

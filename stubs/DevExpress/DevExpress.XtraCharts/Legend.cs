@@ -7,5 +7,9 @@ namespace DevExpress.XtraCharts
     {
         public bool Visible { get; set; } = true;
         public DefaultBoolean Visibility { get; set; }
+        public LegendAlignmentHorizontal AlignmentHorizontal { get; set; }
+        public LegendAlignmentVertical AlignmentVertical { get; set; }
+        public LegendDirection Direction { get; set; }
+        public bool EquallySpacedItems { get; set; }
     }
 }

@@ -7,5 +7,6 @@ namespace DevExpress.XtraCharts
     {
         public bool Visible { get; set; } = true;
         public Color Color { get; set; }
+        public DevExpress.Utils.DefaultBoolean Visibility { get; set; }
     }
 }

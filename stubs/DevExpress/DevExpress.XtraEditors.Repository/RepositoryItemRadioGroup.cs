@@ -1,8 +1,14 @@
-// Stand-in for DevExpress.XtraEditors.Repository.RepositoryItemRadioGroup: the settings of a RadioGroup.
+// Stand-in for DevExpress.XtraEditors.Repository.RepositoryItemRadioGroup: the settings of a RadioGroup: its choices and how many columns they fill.
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors.Repository
 {
     public class RepositoryItemRadioGroup : RepositoryItem
     {
+        public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
+        public bool AllowFocused { get; set; } = true;
+        public int Columns { get; set; }
+        public HorzAlignment GlyphAlignment { get; set; }
     }
 }

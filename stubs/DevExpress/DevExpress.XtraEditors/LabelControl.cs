@@ -17,6 +17,19 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public IStyleController StyleController { get; set; }
 
+        private ToolTip _toolTip;
+
+        /// <summary>The text shown when the pointer rests on the label.</summary>
+        public string ToolTip
+        {
+            get => _toolTip?.GetToolTip(this) ?? string.Empty;
+            set
+            {
+                if (_toolTip == null) _toolTip = new ToolTip();
+                _toolTip.SetToolTip(this, value);
+            }
+        }
+
         public LabelAutoSizeMode AutoSizeMode
         {
             get => _autoSizeMode;

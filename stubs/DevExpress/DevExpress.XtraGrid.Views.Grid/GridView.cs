@@ -25,6 +25,33 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public event PopupMenuShowingEventHandler PopupMenuShowing;
+        public event BaseContainerValidateEditorEventHandler ValidatingEditor;
+
+        /// <summary>The column of the current cell of the grid control.</summary>
+        public GridColumn FocusedColumn
+        {
+            get
+            {
+                var cell = GridControl?.CurrentCell;
+                if (cell == null) return null;
+                var column = GridControl.Columns[cell.ColumnIndex];
+                return Columns[string.IsNullOrEmpty(column.DataPropertyName) ? column.Name : column.DataPropertyName];
+            }
+        }
+
+        public int FocusedRowHandle => GridControl?.CurrentCell?.RowIndex ?? -1;
+
+        /// <summary>The value of a column's field in a row.</summary>
+        public object GetRowCellValue(int rowHandle, GridColumn column)
+        {
+            var row = GetRow(rowHandle);
+            return row == null || column == null ? null : System.ComponentModel.TypeDescriptor.GetProperties(row)[column.FieldName]?.GetValue(row);
+        }
+
+        public void RaiseValidatingEditor(BaseContainerValidateEditorEventArgs e)
+        {
+            ValidatingEditor?.Invoke(this, e);
+        }
 
         public GridColumnCollection Columns { get; }
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();

@@ -5,5 +5,6 @@ namespace DevExpress.XtraGrid
     public class ControlNavigator
     {
         public NavigatorButtons Buttons { get; } = new NavigatorButtons();
+        public System.Windows.Forms.Padding Margin { get; set; }
     }
 }

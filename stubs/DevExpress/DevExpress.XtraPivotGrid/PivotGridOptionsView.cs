@@ -8,5 +8,11 @@ namespace DevExpress.XtraPivotGrid
         public bool ShowColumnHeaders { get; set; } = true;
         public bool ShowDataHeaders { get; set; } = true;
         public bool ShowRowHeaders { get; set; } = true;
+        public bool ShowRowTotals { get; set; } = true;
+        public bool ShowRowGrandTotals { get; set; } = true;
+        public bool ShowRowGrandTotalHeader { get; set; } = true;
+        public bool ShowColumnTotals { get; set; } = true;
+        public bool ShowColumnGrandTotals { get; set; } = true;
+        public bool ShowColumnGrandTotalHeader { get; set; } = true;
     }
 }

@@ -3,7 +3,7 @@ using System.IO;
 using System.Windows.Forms;
 using Lorleno.Common.Component.Profile;
 using Lorleno.Common.CustomProfiles;
-using DevExpress.Data.PivotGrid;
+using ProfileConstants = Lorleno.Common.Component.Profile.ProfileConstants;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPivotGrid;

@@ -72,7 +72,7 @@ namespace Lorleno.Client.MyPredictor.Report.ComparisonReport.SubReports
             // 0 selects the Backlog method and 1 selects the % of RV method, matching the radio
             // items.
             radioGroup_method.EditValue = 0;
-            rvThresholdServiceInputs1.SetDefaultValue(DataStore.Threshold, AssetValueInputMethod.UseAssetStockValue, DataStore.ServiceOptions, "OSI (Service Index)");
+            rvThresholdServiceInputs1.SetDefaultValue(DataStore.Threshold, AssetValueInputMethod.UserInput, DataStore.ServiceOptions, "OSI (Service Index)");
         }
 
         private void UserInputChanged(object sender, EventArgs eventArgs)
@@ -87,7 +87,7 @@ namespace Lorleno.Client.MyPredictor.Report.ComparisonReport.SubReports
                 }
 
                 var isPercentOfRv = rvThresholdServiceInputs1.AssetValueMethod ==
-                                    AssetValueInputMethod.PercentOfRemainingValue;
+                                    AssetValueInputMethod.ImportValue;
                 rvThresholdServiceInputs1.SetAssetValue(isPercentOfRv, 0);
 
                 var method = 0;
@@ -100,7 +100,7 @@ namespace Lorleno.Client.MyPredictor.Report.ComparisonReport.SubReports
 
                 // The asset value can be edited only when the stock value is the source.
                 rvThresholdServiceInputs1.ChangeAssetValueEditable(rvThresholdServiceInputs1.AssetValueMethod ==
-                                                                   AssetValueInputMethod.UseAssetStockValue);
+                                                                   AssetValueInputMethod.UserInput);
                 var record = new BenefitCostReportDs.UserDefineRecord
                 {
                     TotalRV = rvThresholdServiceInputs1.RVValue,
