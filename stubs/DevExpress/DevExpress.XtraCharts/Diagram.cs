@@ -2,7 +2,10 @@
 
 namespace DevExpress.XtraCharts
 {
-    public abstract class Diagram
+    public abstract class Diagram : System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
     }
 }

@@ -2,8 +2,11 @@
 
 namespace DevExpress.XtraCharts
 {
-    public class SeriesLabelBase
+    public class SeriesLabelBase : System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         public ResolveOverlappingMode ResolveOverlappingMode { get; set; }
         public string TextPattern { get; set; }
         public bool Visible { get; set; }

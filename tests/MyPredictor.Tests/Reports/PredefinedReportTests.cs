@@ -1,0 +1,135 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Lorleno.Client.MyPredictor.Algorithm.Analysis.Result;
+using Lorleno.Client.MyPredictor.Component;
+using Lorleno.Client.MyPredictor.Report;
+using Lorleno.Client.MyPredictor.Report.AnalysisReport.DataObjects;
+using Lorleno.Client.MyPredictor.Report.Components;
+using Lorleno.Client.MyPredictor.Report.Components.ProgressTracker;
+using MyPredictor.Tests.Engine;
+using NUnit.Framework;
+
+namespace MyPredictor.Tests.Reports
+{
+    /// <summary>
+    /// The reports of a simulation run as the program runs it (RunAnalysisTask), their data sets
+    /// built as the report viewer builds them (PredefinedReportRepository with a report tracker,
+    /// the records and the licence flag; ReportManager for the static reports).
+    /// </summary>
+    [TestFixture]
+    public class PredefinedReportTests
+    {
+        private EnginePortfolio _portfolio;
+        private IAnalysisResult _result;
+
+        [OneTimeSetUp]
+        public void RunSimulation()
+        {
+            _portfolio = new EnginePortfolio(10000);
+            _portfolio.Simulation.ShortDescription = "Renewal plan";
+            // A label per filter score, from N/A (-1) to end of life (6).
+            _portfolio.Surface.Labels = new[] { "N/A", "0", "1", "2", "3", "4", "5", "EoL" };
+            var task = new RunAnalysisTask(_portfolio.Simulation);
+            task.DoWork();
+            _result = task.Result;
+            Assert.IsNotNull(_result);
+        }
+
+        private object CreateData(ReportRepository repository, ReportType type)
+        {
+            var tracker = new ReportTracker(new BackgroundWorker { WorkerReportsProgress = true });
+            var records = new[] { new GroupRecord(_portfolio.Simulation, _result) };
+            return repository.CreateData(type, tracker, records.Cast<IGroupRecord>(), false);
+        }
+
+        private Dictionary<int, double> TreatmentCostByYear()
+        {
+            return _result.Years.ToDictionary(y => y.Year, y => y.Treatments.Sum(t => t.Cost));
+        }
+
+        [Test]
+        public void FundingReportYearlyTotalsAreTheTreatmentCostsAndBudgets()
+        {
+            var ds = (GeneralFundingReportDs)CreateData(new PredefinedReportRepository(), ReportType.FUNDING_DISTRIBUTION_ANALYSIS);
+
+            var costs = TreatmentCostByYear();
+            Assert.Greater(costs[1], 0);
+            foreach (var year in costs.Keys)
+            {
+                var records = ds.Records.Where(r => r.Year == year).ToList();
+                var result = _result.Years.Single(y => y.Year == year);
+                Assert.AreEqual(costs[year], records.Single(r => r.Key == "Reseal").Value, 1e-6, "year " + year);
+                Assert.AreEqual(costs[year] + result.Maintenance + result.UserCost + result.OperationalCost,
+                    records.Single(r => r.Key == GeneralFundingReportDs.TOTAL_COST).Value, 1e-6, "year " + year);
+                Assert.AreEqual(10000, records.Single(r => r.Key == GeneralFundingReportDs.BUDGET).Value, 1e-6, "year " + year);
+                Assert.AreEqual(result.Surplus, records.Single(r => r.Key == GeneralFundingReportDs.SURPLUS).Value, 1e-6, "year " + year);
+            }
+            Assert.AreEqual(_result.Years.Max(y => y.Year), ds.MaxYear);
+        }
+
+        [Test]
+        public void EveryPredefinedReportBuildsItsDataAndShowsIt()
+        {
+            var repository = new PredefinedReportRepository();
+            var types = new[]
+            {
+                ReportType.BUDGET_AGGRAGATION, ReportType.COMPARATIVE_ANALYSIS, ReportType.BUDGET_DISTRIBUTION_COMPARISON,
+                ReportType.NET_PRESENT_COMPARISON, ReportType.SERVICE_LEVEL_COMPARISON, ReportType.YEAR_COMPARISON,
+                ReportType.COMMUNITY_CONSULTATION, ReportType.BENEFIT_COST_COMPARISION, ReportType.RISK_COMPARISION,
+                ReportType.BACKLOG, ReportType.FUNDING_DISTRIBUTION_ANALYSIS, ReportType.FUNDING_PROFILE_ANALYSIS,
+                ReportType.SERVICE_LEVEL_ANALYSIS, ReportType.RISK_ANALYSIS, ReportType.WORKS_PROGRAM_EXPORT,
+                ReportType.SIMULATION_EXPORT, ReportType.BI_TEMPLATE_EXPORT, ReportType.CUSTOM_PIVOT_REPORT
+            };
+            var failures = new List<string>();
+            foreach (var type in types)
+            {
+                try
+                {
+                    var data = CreateData(repository, type);
+                    Assert.IsNotNull(data, type.Name);
+                    using (UserControl control = repository.CreateReport(type))
+                    {
+                        repository.LoadData(type, control, data);
+                    }
+                }
+                catch (System.Exception ex)
+                {
+                    failures.Add(type.Name + ": " + ex);
+                }
+            }
+            CollectionAssert.IsEmpty(failures);
+        }
+
+        [Test]
+        public void WorksPrioritisationRowsAreTheYearlyTreatmentCosts()
+        {
+            var ds = new ReportManager().GetReportDataSet(_portfolio.Simulation, _result, ReportType.WORKS_PRIORITISATION);
+
+            var rows = ds.Tables["Row"].Rows.Cast<DataRow>().ToList();
+            foreach (var cost in TreatmentCostByYear().Where(c => c.Value > 0))
+            {
+                var row = rows.Single(r => (int)r["result_year"] == cost.Key);
+                Assert.AreEqual("Reseal", row["treatment_name"]);
+                Assert.AreEqual(_portfolio.Reseal.Oid.ToString(), row["treatment_id"]);
+                Assert.AreEqual(cost.Value, (double)row["cost"], 1e-6);
+            }
+            // The pivoted table has one column per treatment, named by its identity.
+            Assert.IsTrue(ds.Tables["Column"].Columns.Contains(_portfolio.Reseal.Oid.ToString()));
+        }
+
+        [Test]
+        public void AnnuityPricingRenewalIsTheYearsTreatmentCost()
+        {
+            var ds = new ReportManager().GetReportDataSet(_portfolio.Simulation, _result, ReportType.ANNUITY_PRICING);
+
+            var costs = TreatmentCostByYear();
+            var rows = ds.Tables["Annuity"].Rows.Cast<DataRow>().ToList();
+            Assert.AreEqual(costs.Count, rows.Count);
+            foreach (var row in rows)
+                Assert.AreEqual(costs[(int)row["result_year"]], (double)row["renewal"], 1e-6);
+        }
+    }
+}
