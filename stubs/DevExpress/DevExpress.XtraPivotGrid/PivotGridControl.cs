@@ -6,6 +6,8 @@ using DevExpress.LookAndFeel;
 using DevExpress.XtraPrinting;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
+using System.IO;
+using DevExpress.Utils;
 
 namespace DevExpress.XtraPivotGrid
 {
@@ -21,6 +23,28 @@ namespace DevExpress.XtraPivotGrid
         public void RaisePopupMenuShowing(PopupMenuShowingEventArgs e)
         {
             PopupMenuShowing?.Invoke(this, e);
+        }
+
+        /// <summary>The stand-in's layout is which header areas show, one flag a line.</summary>
+        public void SaveLayoutToStream(Stream stream, OptionsLayoutBase options)
+        {
+            var writer = new StreamWriter(stream);
+            foreach (var flag in new[] { OptionsView.ShowFilterHeaders, OptionsView.ShowColumnHeaders, OptionsView.ShowDataHeaders, OptionsView.ShowRowHeaders })
+                writer.WriteLine(flag);
+            writer.Flush();
+        }
+
+        public void RestoreLayoutFromStream(Stream stream, OptionsLayoutBase options)
+        {
+            var reader = new StreamReader(stream);
+            var flags = new List<bool>();
+            string line;
+            while ((line = reader.ReadLine()) != null && bool.TryParse(line, out var flag)) flags.Add(flag);
+            if (flags.Count < 4) return;
+            OptionsView.ShowFilterHeaders = flags[0];
+            OptionsView.ShowColumnHeaders = flags[1];
+            OptionsView.ShowDataHeaders = flags[2];
+            OptionsView.ShowRowHeaders = flags[3];
         }
 
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();

@@ -2,8 +2,6 @@ using System.ComponentModel;
 using System.IO;
 using System.Windows.Forms;
 using Lorleno.Common.Component.Profile;
-using Lorleno.Common.CustomProfiles;
-using DevExpress.Data.PivotGrid;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPivotGrid;
