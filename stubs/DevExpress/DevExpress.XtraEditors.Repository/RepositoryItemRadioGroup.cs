@@ -1,8 +1,11 @@
-// Stand-in for DevExpress.XtraEditors.Repository.RepositoryItemRadioGroup: the settings of a RadioGroup.
+// Stand-in for DevExpress.XtraEditors.Repository.RepositoryItemRadioGroup: the settings of a RadioGroup: its choices.
+using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors.Repository
 {
     public class RepositoryItemRadioGroup : RepositoryItem
     {
+        public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
+        public bool AllowFocused { get; set; } = true;
     }
 }

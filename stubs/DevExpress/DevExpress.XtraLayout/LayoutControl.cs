@@ -23,6 +23,7 @@ namespace DevExpress.XtraLayout
         }
 
         public OptionsView OptionsView { get; } = new OptionsView();
+        public LayoutAppearanceCollection Appearance { get; } = new LayoutAppearanceCollection();
         public OptionsFocus OptionsFocus { get; } = new OptionsFocus();
         public bool AllowCustomizationMenu { get; set; } = true;
 

@@ -10,5 +10,13 @@ namespace DevExpress.XtraLayout
         public LayoutItemImageOptions ImageOptions { get; } = new LayoutItemImageOptions();
         public ContentAlignment ControlAlignment { get; set; }
         public bool TrimClientAreaToControl { get; set; }
+        public TextAlignModeItem TextAlignMode { get; set; }
+
+        /// <summary>The caption image (the same as ImageOptions.Image).</summary>
+        public Image Image
+        {
+            get => ImageOptions.Image;
+            set => ImageOptions.Image = value;
+        }
     }
 }

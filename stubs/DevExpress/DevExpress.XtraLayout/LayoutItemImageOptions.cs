@@ -6,5 +6,6 @@ namespace DevExpress.XtraLayout
     public class LayoutItemImageOptions
     {
         public ContentAlignment Alignment { get; set; }
+        public Image Image { get; set; }
     }
 }
