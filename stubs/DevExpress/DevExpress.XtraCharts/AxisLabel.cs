@@ -9,6 +9,7 @@ namespace DevExpress.XtraCharts
         public string TextPattern { get; set; }
         public bool Visible { get; set; } = true;
         public Font Font { get; set; }
+        public NumericOptions NumericOptions { get; } = new NumericOptions();
         public ResolveOverlappingOptions ResolveOverlappingOptions { get; } = new ResolveOverlappingOptions();
     }
 }

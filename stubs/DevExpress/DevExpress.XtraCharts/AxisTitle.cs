@@ -8,6 +8,13 @@ namespace DevExpress.XtraCharts
     {
         public string Text { get; set; }
         public DefaultBoolean Visibility { get; set; }
+
+        /// <summary>The older switch for Visibility.</summary>
+        public bool Visible
+        {
+            get => Visibility == DefaultBoolean.True;
+            set => Visibility = value ? DefaultBoolean.True : DefaultBoolean.False;
+        }
         public Font Font { get; set; }
         public bool Antialiasing { get; set; }
     }

@@ -7,5 +7,6 @@ namespace DevExpress.XtraCharts
         public ResolveOverlappingMode ResolveOverlappingMode { get; set; }
         public string TextPattern { get; set; }
         public bool Visible { get; set; }
+        public PointOptions PointOptions { get; set; } = new PointOptions();
     }
 }
