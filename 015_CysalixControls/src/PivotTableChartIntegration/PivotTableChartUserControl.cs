@@ -1,56 +1,36 @@
-using System.Data;
-using System.Linq;
+// Stand-in for Cysalix.Controls.PivotTableChartIntegration.PivotTableChartUserControl: a pivot table over the rows of a grid view.
 using System.Windows.Forms;
-using DevExpress.XtraCharts;
+using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPivotGrid;
 
 namespace Cysalix.Controls.PivotTableChartIntegration
 {
-    /// <summary>
-    /// A pivot table over the rows of a grid view, with a chart of it beneath. Each column of the
-    /// grid becomes a pivot field, first in the filter area, until a saved layout places it.
-    /// </summary>
-    public class PivotTableChartUserControl : UserControl
+    public class PivotTableChartUserControl : XtraUserControl
     {
-        private readonly PivotGridControl _pivotGrid = new PivotGridControl { Dock = DockStyle.Fill };
-        private readonly ChartControl _chart = new ChartControl { Dock = DockStyle.Bottom, Height = 250 };
+        private readonly PivotGridControl _pivotGridControl;
 
         public PivotTableChartUserControl()
         {
-            Controls.Add(_pivotGrid);
-            Controls.Add(_chart);
+            _pivotGridControl = new PivotGridControl { Dock = DockStyle.Fill };
+            Controls.Add(_pivotGridControl);
         }
 
-        /// <summary>
-        /// The folder prefix under which layouts of this control are kept.
-        /// </summary>
+        /// <summary>Folder prefix of saved layouts; null keeps them beside the program.</summary>
         public string LayoutPrefixPath { get; set; }
 
-        public PivotGridControl GetPivotGridControl => _pivotGrid;
+        public PivotGridControl GetPivotGridControl => _pivotGridControl;
 
+        /// <summary>The pivot takes the rows the grid view shows.</summary>
         public void InitDataSource(GridView view)
         {
-            _pivotGrid.Fields.Clear();
-            foreach (var column in view.Columns.OrderBy(c => c.VisibleIndex))
-            {
-                _pivotGrid.Fields.Add(new PivotGridField(column.FieldName, PivotArea.FilterArea)
-                {
-                    Name = column.FieldName,
-                    Caption = column.Caption,
-                    AreaIndex = _pivotGrid.Fields.Count
-                });
-            }
-            _pivotGrid.DataSource = view.GridControl?.DataSource;
-            _chart.DataSource = _pivotGrid.DataSource;
+            _pivotGridControl.DataSource = view.GridControl?.DataSource;
         }
 
-        /// <summary>
-        /// Shows the filter headers only while a field sits in the filter area.
-        /// </summary>
+        /// <summary>The filter header area shows only while there is data to filter.</summary>
         public void CheckFilterHeader()
         {
-            _pivotGrid.OptionsView.ShowFilterHeaders = _pivotGrid.Fields.Any(f => f.Visible && f.Area == PivotArea.FilterArea);
+            _pivotGridControl.OptionsView.ShowFilterHeaders = _pivotGridControl.DataSource != null;
         }
     }
 }

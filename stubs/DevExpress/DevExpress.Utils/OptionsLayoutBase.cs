@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.Utils.OptionsLayoutBase: which parts of a control's layout are saved and restored.
+// Stand-in for DevExpress.Utils.OptionsLayoutBase: which parts of a control's layout are saved or restored.
 namespace DevExpress.Utils
 {
     public class OptionsLayoutBase

@@ -7,9 +7,10 @@ namespace DevExpress.XtraCharts
         public void BeginInit() { }
         public void EndInit() { }
 
+        public System.Drawing.Font Font { get; set; }
         public ResolveOverlappingMode ResolveOverlappingMode { get; set; }
         public string TextPattern { get; set; }
         public bool Visible { get; set; }
-        public System.Drawing.Font Font { get; set; }
+        public PointOptions PointOptions { get; set; } = new PointOptions();
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.XtraEditors.Controls.RadioGroupItem: one choice of a radio group: the value it sets and its caption.
+// Stand-in for DevExpress.XtraEditors.Controls.RadioGroupItem: one choice of a radio group, its value and text.
 namespace DevExpress.XtraEditors.Controls
 {
     public class RadioGroupItem

@@ -1,5 +1,4 @@
-// Stand-in for DevExpress.XtraEditors.Repository.RepositoryItemRadioGroup: the settings of a RadioGroup: its choices and how many columns they fill.
-using DevExpress.Utils;
+// Stand-in for DevExpress.XtraEditors.Repository.RepositoryItemRadioGroup: the settings of a RadioGroup: its choices.
 using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors.Repository
@@ -9,6 +8,6 @@ namespace DevExpress.XtraEditors.Repository
         public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
         public bool AllowFocused { get; set; } = true;
         public int Columns { get; set; }
-        public HorzAlignment GlyphAlignment { get; set; }
+        public DevExpress.Utils.HorzAlignment GlyphAlignment { get; set; }
     }
 }

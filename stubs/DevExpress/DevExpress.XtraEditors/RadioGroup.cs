@@ -1,9 +1,8 @@
-// Stand-in for DevExpress.XtraEditors.RadioGroup: a panel of radio buttons, one per item of its
-// Properties; EditValue is the value of the checked one.
-using DevExpress.XtraEditors.Repository;
+// Stand-in for DevExpress.XtraEditors.RadioGroup: a panel of radio buttons, one per item of its Properties; EditValue is the checked item's value.
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
 {
@@ -11,15 +10,10 @@ namespace DevExpress.XtraEditors
     {
         private object _editValue;
 
-        public RadioGroup()
-        {
-            Properties.Items.Changed += (s, e) => rebuild();
-        }
+        public event EventHandler EditValueChanged;
 
         public RepositoryItemRadioGroup Properties { get; } = new RepositoryItemRadioGroup();
         public IStyleController StyleController { get; set; }
-
-        public event EventHandler EditValueChanged;
 
         public object EditValue
         {
@@ -33,25 +27,16 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        private void rebuild()
+        protected override void OnCreateControl()
         {
-            Controls.Clear();
-            var columns = Properties.Columns > 0 ? Properties.Columns : Math.Max(1, Properties.Items.Count);
-            var width = Math.Max(1, Width / columns);
-            for (var i = 0; i < Properties.Items.Count; i++)
+            base.OnCreateControl();
+            var left = 0;
+            foreach (var item in Properties.Items)
             {
-                var item = Properties.Items[i];
-                var button = new RadioButton
-                {
-                    Text = item.Description,
-                    Tag = item.Value,
-                    Checked = Equals(item.Value, _editValue),
-                    Left = (i % columns) * width,
-                    Top = (i / columns) * 22,
-                    Width = width
-                };
-                button.CheckedChanged += (s, e) => { if (button.Checked) EditValue = button.Tag; };
+                var button = new RadioButton { Text = item.Description, Tag = item.Value, AutoSize = true, Left = left, Checked = Equals(item.Value, _editValue) };
+                button.CheckedChanged += (s, e) => { if (((RadioButton)s).Checked) EditValue = ((RadioButton)s).Tag; };
                 Controls.Add(button);
+                left += button.PreferredSize.Width + 8;
             }
         }
     }

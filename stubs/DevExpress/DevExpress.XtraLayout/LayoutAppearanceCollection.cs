@@ -1,12 +1,10 @@
-// Stand-in for DevExpress.XtraLayout.LayoutAppearanceCollection: the looks of a layout control's cells and group captions.
+// Stand-in for the appearances of a DevExpress.XtraLayout.LayoutControl (disabled captions and items).
 using DevExpress.Utils;
 
 namespace DevExpress.XtraLayout
 {
     public class LayoutAppearanceCollection
     {
-        public AppearanceObject Control { get; } = new AppearanceObject();
-        public AppearanceObject ControlFocused { get; } = new AppearanceObject();
         public AppearanceObject DisabledLayoutGroupCaption { get; } = new AppearanceObject();
         public AppearanceObject DisabledLayoutItem { get; } = new AppearanceObject();
     }

@@ -12,6 +12,7 @@ namespace DevExpress.XtraLayout
         public bool TrimClientAreaToControl { get; set; }
         public TextAlignModeItem TextAlignMode { get; set; }
 
+        /// <summary>The caption image (the same as ImageOptions.Image).</summary>
         public Image Image
         {
             get => ImageOptions.Image;

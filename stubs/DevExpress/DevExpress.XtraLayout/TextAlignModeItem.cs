@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.XtraLayout.TextAlignModeItem: how the caption width of a layout cell is chosen.
+// Stand-in for DevExpress.XtraLayout.TextAlignModeItem: how a layout item sizes its caption.
 namespace DevExpress.XtraLayout
 {
     public enum TextAlignModeItem

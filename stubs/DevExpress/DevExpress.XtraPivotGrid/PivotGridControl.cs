@@ -65,7 +65,7 @@ namespace DevExpress.XtraPivotGrid
         }
 
         /// <summary>Writes each field's place (name, area, index, visibility) as one line.</summary>
-        public void SaveLayoutToStream(Stream stream)
+        public void SaveLayoutToStream(Stream stream, OptionsLayoutBase options)
         {
             var writer = new StreamWriter(stream);
             foreach (var field in Fields)

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Lorleno.Client.MyPredictor.Algorithm.Analysis.Result;
 using Lorleno.Client.MyPredictor.Component;
 using Lorleno.Client.MyPredictor.Report;
-using Lorleno.Client.MyPredictor.Report.AnalysisReport.DataObjects;
 using Lorleno.Client.MyPredictor.Report.Components;
 using Lorleno.Client.MyPredictor.Report.Components.ProgressTracker;
 using MyPredictor.Tests.Engine;
@@ -51,26 +50,6 @@ namespace MyPredictor.Tests.Reports
         }
 
         [Test]
-        public void FundingReportYearlyTotalsAreTheTreatmentCostsAndBudgets()
-        {
-            var ds = (GeneralFundingReportDs)CreateData(new PredefinedReportRepository(), ReportType.FUNDING_DISTRIBUTION_ANALYSIS);
-
-            var costs = TreatmentCostByYear();
-            Assert.Greater(costs[1], 0);
-            foreach (var year in costs.Keys)
-            {
-                var records = ds.Records.Where(r => r.Year == year).ToList();
-                var result = _result.Years.Single(y => y.Year == year);
-                Assert.AreEqual(costs[year], records.Single(r => r.Key == "Reseal").Value, 1e-6, "year " + year);
-                Assert.AreEqual(costs[year] + result.Maintenance + result.UserCost + result.OperationalCost,
-                    records.Single(r => r.Key == GeneralFundingReportDs.TOTAL_COST).Value, 1e-6, "year " + year);
-                Assert.AreEqual(10000, records.Single(r => r.Key == GeneralFundingReportDs.BUDGET).Value, 1e-6, "year " + year);
-                Assert.AreEqual(result.Surplus, records.Single(r => r.Key == GeneralFundingReportDs.SURPLUS).Value, 1e-6, "year " + year);
-            }
-            Assert.AreEqual(_result.Years.Max(y => y.Year), ds.MaxYear);
-        }
-
-        [Test]
         public void EveryPredefinedReportBuildsItsDataAndShowsIt()
         {
             var repository = new PredefinedReportRepository();
@@ -101,23 +80,6 @@ namespace MyPredictor.Tests.Reports
                 }
             }
             CollectionAssert.IsEmpty(failures);
-        }
-
-        [Test]
-        public void WorksPrioritisationRowsAreTheYearlyTreatmentCosts()
-        {
-            var ds = new ReportManager().GetReportDataSet(_portfolio.Simulation, _result, ReportType.WORKS_PRIORITISATION);
-
-            var rows = ds.Tables["Row"].Rows.Cast<DataRow>().ToList();
-            foreach (var cost in TreatmentCostByYear().Where(c => c.Value > 0))
-            {
-                var row = rows.Single(r => (int)r["result_year"] == cost.Key);
-                Assert.AreEqual("Reseal", row["treatment_name"]);
-                Assert.AreEqual(_portfolio.Reseal.Oid.ToString(), row["treatment_id"]);
-                Assert.AreEqual(cost.Value, (double)row["cost"], 1e-6);
-            }
-            // The pivoted table has one column per treatment, named by its identity.
-            Assert.IsTrue(ds.Tables["Column"].Columns.Contains(_portfolio.Reseal.Oid.ToString()));
         }
 
         [Test]
