@@ -145,7 +145,8 @@ namespace Lorleno.Common
         Ascending = 0,
         Descending = 1,
         Increasing = Ascending,
-        Decreasing = Descending
+        Decreasing = Descending,
+        Downward = Descending
     }
 
     /// <summary>
@@ -174,5 +175,13 @@ namespace Lorleno.Common
         /// Service data given as an index from 0 to 1.
         /// </summary>
         Index = 5,
+
+        AC = 6,
+
+        Condition = 7,
+
+        ConditionEvaluated = 8,
+
+        RenewalReplacementReference = 9,
     }
 }
