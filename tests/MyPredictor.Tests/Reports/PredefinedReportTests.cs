@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Lorleno.Client.MyPredictor.Algorithm.Analysis.Result;
 using Lorleno.Client.MyPredictor.Component;
 using Lorleno.Client.MyPredictor.Report;
+using Lorleno.Client.MyPredictor.Report.ComparisonReport.DataObjects;
 using Lorleno.Client.MyPredictor.Report.Components;
 using Lorleno.Client.MyPredictor.Report.Components.ProgressTracker;
 using MyPredictor.Tests.Engine;
@@ -80,6 +81,20 @@ namespace MyPredictor.Tests.Reports
                 }
             }
             CollectionAssert.IsEmpty(failures);
+        }
+
+        [Test]
+        public void CostByYearComparisonShowsEachYearsTreatmentCost()
+        {
+            var ds = (CostByYearReportDs)CreateData(new PredefinedReportRepository(), ReportType.YEAR_COMPARISON);
+
+            var costs = TreatmentCostByYear();
+            var items = ds.Records.Single(r => r.Name == "Reseal").Items.ToList();
+            Assert.AreEqual(new[] { "Renewal plan" }, ds.SimulationNames.ToArray());
+            // A year without the treatment has no item for it.
+            CollectionAssert.AreEquivalent(costs.Where(c => c.Value > 0).Select(c => c.Key), items.Select(i => i.Year));
+            foreach (var item in items)
+                Assert.AreEqual(costs[item.Year], item.Value, 1e-6, "year " + item.Year);
         }
 
         [Test]
