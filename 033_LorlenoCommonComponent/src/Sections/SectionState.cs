@@ -11,6 +11,7 @@ namespace Lorleno.Common.Component.Sections
         None = 0,
         Isolate = 1,
         Dirty = 2,
-        Changed = 4
+        Changed = 4,
+        Loading = 8
     }
 }

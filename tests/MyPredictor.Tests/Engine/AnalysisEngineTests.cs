@@ -2,6 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using Lorleno.Client.BusinessEntity.Predictor.Base.Identities;
+using Lorleno.Client.BusinessEntity.Predictor.Core;
+using Lorleno.Client.BusinessEntity.Predictor.Strategy;
 using Lorleno.Client.MyPredictor.Algorithm;
 using Lorleno.Client.MyPredictor.Algorithm.Analysis.ProgressTracker;
 using Lorleno.Client.MyPredictor.Algorithm.Analysis.Result;
@@ -32,10 +35,7 @@ namespace MyPredictor.Tests.Engine
         [Test]
         public void WithoutTreatmentEveryConditionWorsensOverTheYears()
         {
-            var portfolio = new EnginePortfolio(1000);
-            portfolio.Simulation.SimulationBehaviour = SimulationBehaviour.ZeroPass;
-
-            var result = portfolio.Run(new EmptyTracker());
+            var result = new EnginePortfolio(0).Run(new EmptyTracker());
 
             Assert.AreEqual(new[] { 1, 2, 3, 4, 5 }, result.Years.Select(y => y.Year).ToArray());
             Assert.IsFalse(result.Years.SelectMany(y => y.Treatments).Any());
@@ -96,6 +96,50 @@ namespace MyPredictor.Tests.Engine
             Assert.AreEqual(new[] { "A3" }, Year(withRollover, 2).Treatments.Select(t => t.UniqueAssetId).ToArray());
             Assert.AreEqual(0, Year(withRollover, 2).Surplus, 1e-6);
             Assert.IsFalse(Year(without, 2).Treatments.Any());
+        }
+
+        [Test]
+        public void BenefitVariesByTheStrategysTypeVariation()
+        {
+            var plain = Year(new EnginePortfolio(10000).Run(new EmptyTracker()), 1);
+            var varied = new EnginePortfolio(10000);
+            var strategy = (Strategy) varied.Simulation.Strategy;
+            var variation = new BenefitTypeVariation(strategy.UnitOfWork) { Parent = strategy, TypeIdentity = (TypeIdentity) varied.Surface };
+            variation.BenefitTypeVariationItems.Add(new BenefitTypeVariationItem(strategy.UnitOfWork) { Score = -1, Variation = 1.0 });
+
+            var first = Year(varied.Run(new EmptyTracker()), 1);
+
+            // +100 % for assets whose Surface is N/A (all of them).
+            var before = plain.Benefits.Single(b => b.UniqueAssetId == "A3").Benefit;
+            Assert.Greater(before, 0);
+            Assert.AreEqual(2 * before, first.Benefits.Single(b => b.UniqueAssetId == "A3").Benefit, 1e-9);
+        }
+
+        [Test]
+        public void ZeroPassFundsInTheDataRankingWithoutOptimising()
+        {
+            var portfolio = new EnginePortfolio(1600);
+            portfolio.Simulation.SimulationBehaviour = SimulationBehaviour.ZeroPass;
+
+            var first = Year(portfolio.Run(new EmptyTracker()), 1);
+
+            // The ranking the data got, not benefit per cost, decides who is funded first (an
+            // optimising pass would fund A4 alone: worst first, then A3 no longer fits).
+            var costs = new Dictionary<string, double> { { "A2", 2000 }, { "A3", 1500 }, { "A4", 500 } };
+            var expected = new List<string>();
+            var left = 1600.0;
+            foreach (var asset in costs.Keys.OrderBy(a => Ranking(portfolio, a)))
+            {
+                if (costs[asset] <= left) { expected.Add(asset); left -= costs[asset]; }
+            }
+            CollectionAssert.AreEquivalent(expected, first.Treatments.Select(t => t.UniqueAssetId));
+            Assert.AreEqual(left, first.Surplus, 1e-6);
+        }
+
+        private static int Ranking(EnginePortfolio portfolio, string asset)
+        {
+            var row = portfolio.Simulation.Data.LorlenoData.Tables[0].Select("[Unique Asset ID] = '" + asset + "'").Single();
+            return int.Parse(row["Degradation Ranking"].ToString());
         }
 
         [Test]

@@ -36,13 +36,12 @@ namespace MyPredictor.Tests.Storage
         }
 
         /// <summary>
-        /// The steps of WelcomeScreenViewModel.AddNew: the shipped empty database is written to the
-        /// path, cleared, given the schema, a portfolio and a version record.
+        /// The steps of WelcomeScreenViewModel.AddNew: the empty database of the resources is written
+        /// to the path, cleared, given the schema, a portfolio and a version record.
         /// </summary>
         private static void createPortfolioFile(string path, string name)
         {
-            var template = Path.Combine(TestContext.CurrentContext.TestDirectory, "LorlenoMypredictorDb.sdf");
-            File.WriteAllBytes(path, File.ReadAllBytes(template));
+            File.WriteAllBytes(path, Lorleno.Client.MyPredictor.Component.Properties.Resources.LorlenoMypredictorDb);
             using (var factory = new DataComponentFacade(path, Password))
             {
                 factory.ClearDatabase();
@@ -198,6 +197,42 @@ namespace MyPredictor.Tests.Storage
                 Assert.IsEmpty(dap.Load<IData>());
                 Assert.IsEmpty(dap.Load<IModel>());
                 Assert.IsEmpty(dap.Load<IStrategy>());
+            }
+        }
+
+        [Test]
+        public void RemovingADataComponentDeletesTheSimulationsBuiltOnIt()
+        {
+            createPortfolioFile(_file, "North district");
+            addTemplate(_file);
+
+            using (var factory = new DataComponentFacade(_file, Password))
+            using (var dap = factory.CreateDataAccessProcessor())
+            {
+                var template = dap.Load<ITemplate>().Single();
+                var data = template.Datas.Single();
+                template.AddSimulation(data, template.Models.Single(), template.Strategies.Single()).ShortDescription = "Run 1";
+                dap.Save();
+            }
+
+            using (var factory = new DataComponentFacade(_file, Password))
+            using (var dap = factory.CreateDataAccessProcessor())
+            {
+                var template = dap.Load<ITemplate>().Single();
+                var simulation = template.Simulations.Single();
+                Assert.AreEqual("Run 1", simulation.ShortDescription);
+                Assert.AreSame(template.Datas.Single(), simulation.Data);
+                Assert.AreSame(template.Strategies.Single(), simulation.Strategy);
+
+                template.RemoveData(template.Datas.Single());
+                dap.Save();
+            }
+
+            using (var factory = new DataComponentFacade(_file, Password))
+            using (var dap = factory.CreateDataAccessProcessor())
+            {
+                Assert.IsEmpty(dap.Load<ISimulation>());
+                Assert.IsEmpty(dap.Load<IModel>().Single().Simulations);
             }
         }
 
