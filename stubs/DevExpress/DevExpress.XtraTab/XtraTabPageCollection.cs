@@ -3,32 +3,20 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraTab
 {
-    public class XtraTabPageCollection
+    public class XtraTabPageCollection : TabControl.TabPageCollection
     {
-        private readonly TabControl.TabPageCollection _pages;
-
-        public XtraTabPageCollection(TabControl.TabPageCollection pages)
+        public XtraTabPageCollection(XtraTabControl owner)
+            : base(owner)
         {
-            _pages = pages;
         }
 
-        public int Count => _pages.Count;
+        public new XtraTabPage this[int index] => (XtraTabPage)base[index];
 
-        public XtraTabPage this[int index] => (XtraTabPage)_pages[index];
-
-        /// <summary>
-        /// Adds a new page with the caption and returns it.
-        /// </summary>
-        public XtraTabPage Add(string text)
+        public new XtraTabPage Add(string text)
         {
             var page = new XtraTabPage { Text = text };
-            _pages.Add(page);
+            Add(page);
             return page;
-        }
-
-        public void AddRange(XtraTabPage[] pages)
-        {
-            _pages.AddRange(pages);
         }
     }
 }
