@@ -35,6 +35,20 @@ namespace DevExpress.XtraGrid
         public bool UseEmbeddedNavigator { get; set; }
         public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
 
+        /// <summary>
+        /// An edited cell's value goes to the main view's ValidatingEditor; an invalid one keeps
+        /// the cell in edit and shows the error on its row.
+        /// </summary>
+        protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)
+        {
+            base.OnCellValidating(e);
+            if (e.Cancel || !IsCurrentCellDirty || !(MainView is Views.Grid.GridView view)) return;
+            var args = new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs(e.FormattedValue);
+            view.RaiseValidatingEditor(args);
+            e.Cancel = !args.Valid;
+            Rows[e.RowIndex].ErrorText = args.Valid ? string.Empty : args.ErrorText;
+        }
+
         public void BeginInit() { }
         public void EndInit() { }
         public void RefreshDataSource() { Refresh(); }
