@@ -1,4 +1,5 @@
 // Stand-in for Cysalix.Controls.PivotTableChartIntegration.PivotTableChartUserControl: a pivot table over the rows of a grid view.
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
@@ -21,9 +22,15 @@ namespace Cysalix.Controls.PivotTableChartIntegration
 
         public PivotGridControl GetPivotGridControl => _pivotGridControl;
 
-        /// <summary>The pivot takes the rows the grid view shows.</summary>
+        /// <summary>
+        /// The pivot takes the rows the grid view shows, each column a field in the filter area
+        /// until a saved layout places it.
+        /// </summary>
         public void InitDataSource(GridView view)
         {
+            _pivotGridControl.Fields.Clear();
+            foreach (var column in view.Columns.OrderBy(c => c.VisibleIndex))
+                _pivotGridControl.Fields.Add(new PivotGridField(column.FieldName, PivotArea.FilterArea) { Caption = column.Caption, AreaIndex = _pivotGridControl.Fields.Count });
             _pivotGridControl.DataSource = view.GridControl?.DataSource;
         }
 
