@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.XtraTab.XtraTabControl: a TabControl of XtraTabPages.
+// Stand-in for DevExpress.XtraTab.XtraTabControl: a TabControl of XtraTabPages that asks before a page change.
 using System.ComponentModel;
 using System.Windows.Forms;
 
@@ -6,13 +6,20 @@ namespace DevExpress.XtraTab
 {
     public class XtraTabControl : TabControl, ISupportInitialize
     {
+        private XtraTabPage _current;
+
+        public XtraTabControl()
+        {
+            TabPages = new XtraTabPageCollection(this);
+        }
+
+        public event TabPageChangingEventHandler SelectedPageChanging;
+
         public XtraTabPage SelectedTabPage
         {
             get => SelectedTab as XtraTabPage;
             set => SelectedTab = value;
         }
-
-        public new XtraTabPageCollection TabPages => new XtraTabPageCollection(base.TabPages);
 
         public int SelectedTabPageIndex
         {
@@ -20,22 +27,37 @@ namespace DevExpress.XtraTab
             set => SelectedIndex = value;
         }
 
-        /// <summary>
-        /// Raised before another tab is selected; cancelling it keeps the current tab.
-        /// </summary>
-        public event TabPageChangingEventHandler SelectedPageChanging;
+        public new XtraTabPageCollection TabPages { get; }
+
+        public void BeginInit() { }
+        public void EndInit() { }
+
+        public void BeginUpdate()
+        {
+            SuspendLayout();
+        }
+
+        public void EndUpdate()
+        {
+            ResumeLayout();
+        }
 
         protected override void OnSelecting(TabControlCancelEventArgs e)
         {
-            var args = new TabPageChangingEventArgs(SelectedTabPage, e.TabPage as XtraTabPage);
-            SelectedPageChanging?.Invoke(this, args);
-            e.Cancel = args.Cancel;
+            var page = e.TabPage as XtraTabPage;
+            if (page != _current)
+            {
+                var args = new TabPageChangingEventArgs(_current, page);
+                SelectedPageChanging?.Invoke(this, args);
+                e.Cancel = args.Cancel;
+            }
             base.OnSelecting(e);
         }
 
-        public void BeginUpdate() { SuspendLayout(); }
-        public void EndUpdate() { ResumeLayout(); }
-        public void BeginInit() { }
-        public void EndInit() { }
+        protected override void OnSelected(TabControlEventArgs e)
+        {
+            _current = e.TabPage as XtraTabPage;
+            base.OnSelected(e);
+        }
     }
 }
