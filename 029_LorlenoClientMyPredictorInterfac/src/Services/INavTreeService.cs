@@ -39,10 +39,9 @@ namespace Lorleno.Client.MyPredictor.Interface.Services {
     }
 
     /// <summary>
-    /// Standard is the only state, so SetNodeState and GetNodeState can take or give no other
-    /// value.
+    /// The state of a tree node: Normal when created, OnPersistant while its record is being saved.
     /// </summary>
-    public enum NodeState { Standard }
+    public enum NodeState { Standard, Normal, OnPersistant }
 
     /// <summary>
     /// Tree node data, nested through ChildNodes.

@@ -20,6 +20,16 @@ namespace DevExpress.Utils
         public List<Image> Images { get; } = new List<Image>();
         public Size ImageSize { get; set; } = new Size(16, 16);
 
+        /// <summary>Images the designer stored in the form's resources; they are put at the start of the list.</summary>
+        public ImageCollectionStreamer ImageStream
+        {
+            get => new ImageCollectionStreamer(Images);
+            set
+            {
+                if (value != null) Images.InsertRange(0, value.Images);
+            }
+        }
+
         public void AddImage(Image image)
         {
             Images.Add(image);

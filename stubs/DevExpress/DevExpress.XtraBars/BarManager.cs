@@ -30,6 +30,7 @@ namespace DevExpress.XtraBars
         public Bar StatusBar { get; set; }
         public int MaxItemId { get; set; }
         public object Images { get; set; }
+        public bool DockingEnabled { get; set; } = true;
 
         public void BeginInit()
         {

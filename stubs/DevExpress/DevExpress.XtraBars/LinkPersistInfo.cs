@@ -14,7 +14,16 @@ namespace DevExpress.XtraBars
             BeginGroup = beginGroup;
         }
 
+        public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, BarItemPaintStyle paintStyle)
+            : this(item, false)
+        {
+            UserDefine = userDefine;
+            PaintStyle = paintStyle;
+        }
+
         public BarItem Item { get; private set; }
+        public BarLinkUserDefines UserDefine { get; private set; }
+        public BarItemPaintStyle PaintStyle { get; private set; }
         public bool BeginGroup { get; set; }
     }
 }

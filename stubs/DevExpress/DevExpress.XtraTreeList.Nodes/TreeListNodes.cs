@@ -19,6 +19,19 @@ namespace DevExpress.XtraTreeList.Nodes
 
         public TreeListNode this[int index] => (TreeListNode)_nodes[index];
 
+        public TreeListNode FirstNode => Count > 0 ? this[0] : null;
+
+        public void Clear()
+        {
+            _nodes.Clear();
+        }
+
+        /// <summary>Takes the node out of the tree, from whichever parent holds it.</summary>
+        public void Remove(TreeListNode node)
+        {
+            node.Remove();
+        }
+
         internal void Add(TreeListNode node)
         {
             _nodes.Add(node);

@@ -1,5 +1,6 @@
 // Stand-in for DevExpress.XtraTreeList.TreeList: a TreeView whose nodes come from a flat bound list,
-// each item placed under the item whose KeyFieldName value equals its ParentFieldName value.
+// each item placed under the item whose KeyFieldName value equals its ParentFieldName value; in unbound mode
+// the caller appends nodes holding one value per column.
 using System;
 using System.Collections;
 using System.ComponentModel;
@@ -99,6 +100,24 @@ namespace DevExpress.XtraTreeList
             }
         }
 
+        public void BeginUnboundLoad()
+        {
+            BeginUpdate();
+        }
+
+        public void EndUnboundLoad()
+        {
+            EndUpdate();
+        }
+
+        /// <summary>Adds an unbound node holding one value per column, under parentNode or at the top.</summary>
+        public TreeListNode AppendNode(object[] nodeData, TreeListNode parentNode)
+        {
+            var node = new TreeListNode(this, nodeData);
+            (parentNode == null ? Nodes : parentNode.Nodes).Add(node);
+            return node;
+        }
+
         public TreeListHitInfo CalcHitInfo(Point point)
         {
             var test = HitTest(point);
@@ -130,9 +149,11 @@ namespace DevExpress.XtraTreeList
             return fieldValue(item, fieldName);
         }
 
+        internal TreeListColumn DisplayColumn => Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).FirstOrDefault() ?? Columns.FirstOrDefault();
+
         internal string NodeText(object item)
         {
-            var column = Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).FirstOrDefault() ?? Columns.FirstOrDefault();
+            var column = DisplayColumn;
             return Convert.ToString(column == null ? item : fieldValue(item, column.FieldName));
         }
 

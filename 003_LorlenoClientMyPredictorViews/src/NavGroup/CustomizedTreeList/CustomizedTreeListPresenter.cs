@@ -14,6 +14,7 @@ using Lorleno.Client.MyPredictor.Interface.Services;
 using Lorleno.Client.MyPredictor.Component.Sections.Root;
 using Lorleno.Client.MyPredictor.Component.ToolTip;
 using Lorleno.Infrastructure.Interface;
+using Constants = Lorleno.Client.MyPredictor.Interface.Constants;
 
 #endregion
 

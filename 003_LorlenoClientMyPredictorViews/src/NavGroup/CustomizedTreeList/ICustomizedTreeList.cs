@@ -87,6 +87,10 @@ namespace Lorleno.Client.MyPredictor.Views.NavGroup.CustomizedTreeList
         /// <summary>
         /// Unknown is 5, numerically between Strategy (4) and the group kinds (21 and up).
         /// </summary>
-        Unknown = 5
+        Unknown = 5,
+        /// <summary>
+        /// The invisible top of the tree, above the portfolio.
+        /// </summary>
+        Root = 6
     }
 }

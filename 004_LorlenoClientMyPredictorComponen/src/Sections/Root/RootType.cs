@@ -7,8 +7,10 @@ namespace Lorleno.Client.MyPredictor.Component.Sections.Root
     public enum RootType
     {
         Empty = 0,        
+        None = Empty,
         Portfolio = 6,
         Template = 1,
+        Project = Template,
         Model = 2,
         Strategy = 3,
         Data = 4,
