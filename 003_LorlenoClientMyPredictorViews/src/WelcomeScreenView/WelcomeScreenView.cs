@@ -9,6 +9,7 @@ using Lorleno.Client.MyPredictor.Common.Settings;
 using Lorleno.Client.MyPredictor.Component.UIControls;
 using Lorleno.Client.MyPredictor.Interface.Services;
 using Lorleno.Client.MyPredictor.Properties;
+using Resources = Lorleno.Client.MyPredictor.Properties.Resources;
 using Lorleno.Client.MyPredictor.Views.MainView;
 using Lorleno.Common.Component;
 using Lorleno.Infrastructure.Interface.Constants;
