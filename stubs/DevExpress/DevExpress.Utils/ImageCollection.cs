@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
-    public class ImageCollection : Component
+    public class ImageCollection : Component, ISupportInitialize
     {
         public ImageCollection()
         {
@@ -33,13 +33,21 @@ namespace DevExpress.Utils
         public void AddImage(Image image)
         {
             Images.Add(image);
+            _imageList?.Images.Add(image);
         }
 
+        public void BeginInit() { }
+        public void EndInit() { }
+
+        /// <summary>The image list a control shows; images added later are added to it too.</summary>
         internal ImageList ToImageList()
         {
-            var list = new ImageList();
-            foreach (var image in Images) list.Images.Add(image);
-            return list;
+            if (_imageList != null) return _imageList;
+            _imageList = new ImageList { ImageSize = ImageSize };
+            foreach (var image in Images) _imageList.Images.Add(image);
+            return _imageList;
         }
+
+        private ImageList _imageList;
     }
 }

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraBars
 {
-    public class PopupMenu : Component, IBarLinksOwner
+    public class PopupMenu : Component, IBarLinksOwner, ISupportInitialize
     {
         private readonly List<BarItemLink> itemLinks = new List<BarItemLink>();
         private readonly ContextMenuStrip strip = new ContextMenuStrip();
@@ -65,5 +65,8 @@ namespace DevExpress.XtraBars
                 AddItem(info.Item).BeginGroup = info.BeginGroup;
             }
         }
+
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 }
