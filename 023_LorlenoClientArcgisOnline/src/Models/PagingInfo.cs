@@ -14,7 +14,7 @@ namespace Lorleno.Client.ArcgisOnline.Models
         private readonly int _total;
         private readonly List<int> _ids;
 
-        public PagingInfo(int pageSize, int total, IEnumerable<int> ids)
+        public PagingInfo(int pageSize, int total, IEnumerable<int> ids = null)
         {
             _batchSize = pageSize > 0 ? pageSize : APIRequestConstants.FETCH_RECORD_DEFAULT_BATCH;
             _ids = ids == null ? null : ids.OrderBy(i => i).ToList();
@@ -43,6 +43,11 @@ namespace Lorleno.Client.ArcgisOnline.Models
         public int EndValue { get; private set; }
 
         public int BatchSize { get; private set; }
+
+        /// <summary>
+        /// Number of records over all pages.
+        /// </summary>
+        public int TotalRecord { get { return _total; } }
 
         public bool IsLastPage
         {

@@ -3,6 +3,7 @@ using System.Linq;
 using Lorleno.Client.ArcgisOnline.Contracts.Publish;
 using Lorleno.Client.ArcgisOnline.Contracts.Share;
 using Lorleno.Client.ArcgisOnline.Helpers;
+using Lorleno.Client.ArcgisOnline.Models;
 using Lorleno.Client.ArcgisOnline.Services;
 using Lorleno.Client.BusinessEntity.Interfaces.Data;
 using Lorleno.Client.BusinessEntity.Interfaces.Enums;
@@ -16,7 +17,6 @@ using Lorleno.Client.MyPredictor.Esri;
 using Lorleno.Client.MyPredictor.Report.Components;
 using Lorleno.Common;
 using Lorleno.Common.CException;
-using IAnalysisResult = Lorleno.Client.BusinessEntity.Interfaces.Analysis.IAnalysisResult;
 using ISimulation = Lorleno.Client.BusinessEntity.Interfaces.Core.ISimulation;
 
 namespace Lorleno.Client.MyPredictor.Views.TemplateSection.EsriPublishPage
