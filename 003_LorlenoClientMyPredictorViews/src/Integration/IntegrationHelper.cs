@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
-using Lorleno.Client.MyPredictor.Data.Facade;
 using Lorleno.Client.MyPredictor.Properties;
-using Lorleno.Client.MyPredictor.ProviderExtension;
-using Lorleno.Client.MyPredictor.Services.Context;
 using Lorleno.Common;
 using Lorleno.Common.Component.UIControls.SelectionForm;
 
