@@ -32,7 +32,7 @@ namespace Lorleno.Common.Component
             MainContainer.Instance.Services.Get<IMessageBoxTool>().Show(msg, reasons, extraButton);
         }
 
-        public static void Show(Image image, string title, string msg, IEnumerable<string> reasons)
+        public static void Show(Image image, string title, string msg, IEnumerable<string> reasons = null)
         {
             MainContainer.Instance.Services.Get<IMessageBoxTool>().Show(image, title, msg, reasons);
         }

@@ -153,7 +153,7 @@ namespace Lorleno.Client.MyPredictor.Views.MainView
 
     /// <summary>
     /// Puts a placeholder record into a view that is being left and marks it Dirty. View instances
-    /// are shared per type, so the next record is never laid over the old one. RootType.None has no
+    /// are shared per type, so the next record is never laid over the old one. RootType.Empty has no
     /// case and is left unchanged.
     /// </summary>
     private void clearView(IRoot root)
@@ -177,7 +177,7 @@ namespace Lorleno.Client.MyPredictor.Views.MainView
     {
       clearRootMap();
       _rootMap = new Dictionary<RootType, IRoot>();
-      _rootMap.Add(RootType.None, WorkItem.SmartParts.AddNew<EmptySection.EmptySection>());
+      _rootMap.Add(RootType.Empty, WorkItem.SmartParts.AddNew<EmptySection.EmptySection>());
       _rootMap.Add(RootType.Portfolio, WorkItem.SmartParts.AddNew<PortfolioSection.PortfolioSection>());
       _rootMap.Add(RootType.Template, WorkItem.SmartParts.AddNew<TemplateSection.TemplateSection>());
       _rootMap.Add(RootType.Data, WorkItem.SmartParts.AddNew<DataSection.DataSection>());
@@ -393,7 +393,7 @@ namespace Lorleno.Client.MyPredictor.Views.MainView
         if (IsSelectedNodeEmpty())
           return;
 
-        ViewReportEventArg arg = new ViewReportEventArg(selectednode.PortfolioInfo.Id, ViewReportEventArg.ViewType.MODEL_AGGREGATION, null, null);
+        ViewReportEventArg arg = new ViewReportEventArg(selectednode.PortfolioInfo.Id, ViewReportEventArg.ViewType.Aggregation, null, null);
 
         WorkItem.EventTopics[EventTopicNames.ViewReport].Fire(this, arg, WorkItem, PublicationScope.WorkItem);
       }
@@ -509,10 +509,10 @@ namespace Lorleno.Client.MyPredictor.Views.MainView
         // shown.
         switch (reportType)
         {
-          case ViewReportEventArg.ViewType.MODEL_AGGREGATION:
+          case ViewReportEventArg.ViewType.Aggregation:
             _reportHelper.LoadData(new GroupReportModelAggregation(ID));
             break;
-          case ViewReportEventArg.ViewType.MODEL_STANDARD:
+          case ViewReportEventArg.ViewType.Comparison:
             _reportHelper.LoadData(new GroupReportModelStandard(ID));
             break;
         }
@@ -1215,7 +1215,7 @@ namespace Lorleno.Client.MyPredictor.Views.MainView
         {
           IPortfolio parentPortfolio = (IPortfolio)getSectionData(RootType.Portfolio, GuidHelper.EmptyGuid, processor);
 
-          IAssetCategoryObject category = createTemplateResult.AssetCategory;
+          IAssetCategoryRecord category = createTemplateResult.AssetCategory;
 
           ITemplate newTemplate = parentPortfolio.AddTemplate(category.Id, category.Name);
           newTemplate.ShortDescription = createTemplateResult.TemplateName;
@@ -1494,7 +1494,7 @@ namespace Lorleno.Client.MyPredictor.Views.MainView
           object data = getSectionData(chain.RecordInfo.Type, chain.RecordInfo.Id, processor);
 
           // The empty view is skipped here because it has no tree node to look up.
-          if (_currentRoot.RootInfo.Type != RootType.None)
+          if (_currentRoot.RootInfo.Type != RootType.Empty)
           {
             RootInfo TemplateToRemove = _navTreeService.GetNodePathChain(_currentRoot.RootInfo.Id).TemplateInfo;
 
@@ -1759,7 +1759,7 @@ namespace Lorleno.Client.MyPredictor.Views.MainView
     /// </summary>
     private void setInfoPanelData(IRoot root)
     {
-      if (root.RootInfo.Type != RootType.None)
+      if (root.RootInfo.Type != RootType.Empty)
       {
         View.IsInfoPanelVisiable = true;
         View.ChangeInfoPanelData(); //Notify the view to refresh its control
@@ -1793,7 +1793,7 @@ namespace Lorleno.Client.MyPredictor.Views.MainView
         case RootType.Portfolio:
           View.EnableButtons(ControlButtonTypes.Save | ControlButtonTypes.Revert);
           break;
-        case RootType.None:
+        case RootType.Empty:
           View.EnableButtons(ControlButtonTypes.None);
           break;
         default:
@@ -1881,7 +1881,7 @@ namespace Lorleno.Client.MyPredictor.Views.MainView
 
       if (data == null) data = getSectionData(chain.RecordInfo.Type, chain.RecordInfo.Id, _dataProcessorMain);
 
-      // Only IBaseObject data replaces SectionDesc. For RootType.None, getSectionData returns
+      // Only IBaseObject data replaces SectionDesc. For RootType.Empty, getSectionData returns
       // null, so the empty view keeps the SectionDesc it already had.
       if (data is IBaseObject)
       {
@@ -1961,7 +1961,7 @@ namespace Lorleno.Client.MyPredictor.Views.MainView
       // Loads one section object by type through the given processor. Portfolio ignores oid and
       // takes the first portfolio, since a file holds one. Other types filter on Oid, using the
       // Guid's default hyphenated text. First() throws InvalidOperationException when nothing
-      // matches. RootType.None and any other type return null.
+      // matches. RootType.Empty and any other type return null.
       object result = null;
 
       switch (type)
@@ -1995,7 +1995,7 @@ namespace Lorleno.Client.MyPredictor.Views.MainView
     private void openEmptyView()
     {
       RootChainRecord chain = new RootChainRecord();
-      chain.RecordInfo = new RootInfo(GuidHelper.NewGuid, RootType.None);
+      chain.RecordInfo = new RootInfo(GuidHelper.NewGuid, RootType.Empty);
       chain.RecordDesc = new SectionDesc(string.Empty, string.Empty);
 
       doOpen(chain);

@@ -16,6 +16,7 @@ namespace DevExpress.XtraEditors
 
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public IStyleController StyleController { get; set; }
+        public ToolTipController ToolTipController { get; set; }
 
         private ToolTip _toolTip;
 

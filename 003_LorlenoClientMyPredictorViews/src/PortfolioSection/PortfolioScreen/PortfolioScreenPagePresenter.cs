@@ -17,7 +17,7 @@ namespace Lorleno.Client.MyPredictor.Views.PortfolioSection.PortfolioScreen
         public void ViewAggregationReport()
         {
             ViewReportEventArg eventArg = new ViewReportEventArg(DataStore.Portfolio.Oid,
-                                                                 ViewReportEventArg.ViewType.PORTFOLIO);
+                                                                 ViewReportEventArg.ViewType.Aggregation);
             // Global scope lets report views outside this work item receive the request.
             this.WorkItem.EventTopics[Interface.Constants.EventTopicNames.VIEW_REPORT].Fire(this, eventArg, this.WorkItem, 
                 Microsoft.Practices.CompositeUI.EventBroker.PublicationScope.Global);
