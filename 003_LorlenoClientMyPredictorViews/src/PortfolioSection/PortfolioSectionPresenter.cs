@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
-using Lorleno.Client.BusinessEntity.Toolkit.Toolkit;
 using Lorleno.Client.MyPredictor.Component.ProgressForm;
 using Lorleno.Client.MyPredictor.Component.Sections.Root;
 using Lorleno.Client.MyPredictor.Data.Manager;

@@ -31,6 +31,9 @@ namespace DevExpress.XtraEditors
             }
         }
 
+        /// <summary>The older name of BorderStyle.</summary>
+        public BorderStyles ButtonStyle { get => BorderStyle; set => BorderStyle = value; }
+
         public IStyleController StyleController { get; set; }
         public ImageLocation ImageLocation { get; set; }
 

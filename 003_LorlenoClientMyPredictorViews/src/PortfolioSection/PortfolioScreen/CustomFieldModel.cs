@@ -1,6 +1,5 @@
 using System.Linq;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
-using Lorleno.Common.Toolkit.Storage;
 using Lorleno.Common.Toolkit.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 

@@ -12,12 +12,10 @@ using Cysalix.Common;
 using Lorleno.Common.License;
 using Lorleno.Common.Component;
 using Lorleno.Client.MyPredictor.Common.Settings;
-using Cysalix.Controls.HelperLabel;
 using Cysalix.Controls.Validation.ErrorManager;
 using Cysalix.Controls.Validation.ErrorManager.ErrorProvider;
 using Lorleno.Infrastructure.Interface;
 using Lorleno.Infrastructure.Interface.Constants;
-using Lorleno.Client.MyPredictor.Component.ErrorProvider;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 

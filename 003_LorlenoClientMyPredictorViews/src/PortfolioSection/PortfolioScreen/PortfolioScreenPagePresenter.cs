@@ -52,7 +52,7 @@ namespace Lorleno.Client.MyPredictor.Views.PortfolioSection.PortfolioScreen
                 }
 
                 var eventArg = new LaunchStoryMapEventArg(url);
-                WorkItem.EventTopics[Constants.EventTopicNames.LAUNCH_ESRI_STORYMAP].Fire(this, eventArg, WorkItem,
+                WorkItem.EventTopics[Interface.Constants.EventTopicNames.LAUNCH_ESRI_STORYMAP].Fire(this, eventArg, WorkItem,
                     Microsoft.Practices.CompositeUI.EventBroker.PublicationScope.Global);
 
             }
