@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Lorleno.Client.BusinessEntity.Interfaces.Constants;
+using static Lorleno.Client.BusinessEntity.Interfaces.Constants;
 using Lorleno.Client.BusinessEntity.Interfaces.Template;
 using Lorleno.Client.MyPredictor.Algorithm.Analysis.Core;
 using Lorleno.Common;
