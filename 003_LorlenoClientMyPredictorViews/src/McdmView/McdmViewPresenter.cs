@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Lorleno.Client.BusinessEntity.Interfaces;
 using Lorleno.Client.BusinessEntity.Interfaces.Mcdm;
-using Lorleno.Client.MyPredictor.Component.ControlButton;
 using Lorleno.Client.MyPredictor.Component.NavTreeList;
 using Lorleno.Client.MyPredictor.Component.ProgressForm;
 using Lorleno.Client.MyPredictor.Component.Sections.Root;
@@ -16,13 +15,12 @@ using Lorleno.Client.MyPredictor.Interface.Constants;
 using Lorleno.Client.MyPredictor.Interface.EventArguments;
 using Lorleno.Client.MyPredictor.Views.Components;
 using Lorleno.Client.MyPredictor.Views.McdmGroupSection.McdmAggregationView;
-using Lorleno.Client.MyPredictor.Views.View;
 using Lorleno.Client.MyPredictor.Views.MainView.InfoPanel;
 using Lorleno.Client.MyPredictor.Views.MainView.InfoPanel.DataObjects;
 using Lorleno.Client.MyPredictor.Views.EmptySection;
 using Lorleno.Client.MyPredictor.Views.McdmSection.McdmAnalysisPage;
 using Lorleno.Client.MyPredictor.Views.McdmView.McdmTreeList;
-using Lorleno.Client.MyPredictor.Views.McdmView.McdmTreeList.McdmMenuHelper;
+using static Lorleno.Client.MyPredictor.Views.McdmView.McdmTreeList.McdmMenuHelper;
 using Lorleno.Common;
 using Lorleno.Common.Component;
 using Lorleno.Common.Component.DialogHelper;
@@ -85,7 +83,7 @@ namespace Lorleno.Client.MyPredictor.Views.McdmView
                 case RootType.MCDM:
                     root.LoadData(new MockMcdm());
                     break;
-                case RootType.MCDM_GROUP:
+                case RootType.MCDM_Group:
                     root.LoadData(new MockMcdmGroup());
                     break;
             }
@@ -102,9 +100,9 @@ namespace Lorleno.Client.MyPredictor.Views.McdmView
 
             //add to set
             _rootMap = new Dictionary<RootType, IRoot>();
-            _rootMap.Add(RootType.EMPTY, (IRoot)WorkItem.SmartParts.AddNew<EmptySection.EmptySection>());
+            _rootMap.Add(RootType.Empty, (IRoot)WorkItem.SmartParts.AddNew<EmptySection.EmptySection>());
             _rootMap.Add(RootType.MCDM, WorkItem.SmartParts.AddNew<Views.McdmSection.McdmSection>());
-            _rootMap.Add(RootType.MCDM_GROUP, WorkItem.SmartParts.AddNew<Views.McdmGroupSection.McdmGroupSection>());
+            _rootMap.Add(RootType.MCDM_Group, WorkItem.SmartParts.AddNew<Views.McdmGroupSection.McdmGroupSection>());
 
             //set state
             foreach (IRoot root in _rootMap.Values)
@@ -193,7 +191,7 @@ namespace Lorleno.Client.MyPredictor.Views.McdmView
             {
                 return;
             }
-            view(_rootNodeId, RootType.MCDM_GROUP);
+            view(_rootNodeId, RootType.MCDM_Group);
         }
 
         [EventSubscription(EventTopicNames.McdmViewAskClose)]
@@ -370,10 +368,10 @@ namespace Lorleno.Client.MyPredictor.Views.McdmView
             GlobalLogger.WriteInfo("myPredictor adding section.");
 
             Guid newOid;
-            RootType nilRootType = RootType.EMPTY;
+            RootType nilRootType = RootType.Empty;
             // Only an MCDM_GROUP parent is accepted; the new record is an MCDM model and is opened
             // as MCDM. Any other type throws CNoMatchException.
-            if (type == RootType.MCDM_GROUP)
+            if (type == RootType.MCDM_Group)
             {
                 nilRootType = RootType.MCDM;
                 //Check text
@@ -462,7 +460,7 @@ namespace Lorleno.Client.MyPredictor.Views.McdmView
 
             GlobalLogger.WriteInfo("myPredictor deleting section.");
             //Move to empty view
-            if (_currentRoot.RootInfo.Type != RootType.EMPTY && sourceId == _currentRoot.RootInfo.Id)
+            if (_currentRoot.RootInfo.Type != RootType.Empty && sourceId == _currentRoot.RootInfo.Id)
             {
                 openEmptyView();
             }
@@ -550,7 +548,7 @@ namespace Lorleno.Client.MyPredictor.Views.McdmView
 
         private void setInfoPanelData(IRoot root)
         {
-            if (root.RootInfo.Type != RootType.EMPTY)
+            if (root.RootInfo.Type != RootType.Empty)
             {
                 View.IsInfoPanelVisiable = true;
                 View.ChangeInfoPanelData();
@@ -570,7 +568,7 @@ namespace Lorleno.Client.MyPredictor.Views.McdmView
                     // they were.
                     View.EnableButtons(ControlButtonTypes.All);
                     break;
-                case RootType.MCDM_GROUP:
+                case RootType.MCDM_Group:
                     View.EnableButtons(ControlButtonTypes.None);
                     break;
             }
@@ -784,7 +782,7 @@ namespace Lorleno.Client.MyPredictor.Views.McdmView
                     // existing models.
                     data = processor.Load<IMcdmModel>(string.Format("Oid = '{0}'", oid)).First();
                     break;
-                case RootType.MCDM_GROUP:
+                case RootType.MCDM_Group:
                     // A group has no data object of its own; the section is loaded with null.
                     data = null;
                     break;
@@ -796,7 +794,7 @@ namespace Lorleno.Client.MyPredictor.Views.McdmView
 
         private void openEmptyView()
         {
-            doOpen(GuidHelper.EmptyGuid, RootType.EMPTY);
+            doOpen(GuidHelper.EmptyGuid, RootType.Empty);
             setViewAfterOpening(_currentRoot);
         }
 

@@ -10,12 +10,12 @@ namespace Lorleno.Client.MyPredictor.Views.McdmView.McdmTreeList
         /// Maps a tree node kind to its section kind. Any kind other than Root or Report throws
         /// CNoMatchException.
         /// </summary>
-        public static RootType GetRootType(NodeType type)
+        public static RootType GetRootType(this NodeType type)
         {
             switch (type)
             {
-                case NodeType.Root: return RootType.Mcdm_Root;
-                case NodeType.Report: return RootType.Mcdm_Report;
+                case NodeType.Root: return RootType.MCDM_Group;
+                case NodeType.Report: return RootType.MCDM;
             }
             throw new Lorleno.Common.CException.CNoMatchException("type");
         }
