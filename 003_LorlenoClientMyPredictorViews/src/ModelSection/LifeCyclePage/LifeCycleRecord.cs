@@ -1,13 +1,9 @@
 using System.ComponentModel;
 using System;
 using System.Linq;
-using Lorleno.Client.BusinessEntity.Interfaces.Common;
 using Lorleno.Client.BusinessEntity.Interfaces.Data;
 using Lorleno.Client.BusinessEntity.Interfaces.Identities;
-using Lorleno.Client.BusinessEntity.Interfaces.Identities.Service;
 using Lorleno.Client.BusinessEntity.Interfaces.Model;
-using Lorleno.Client.BusinessEntity.Interfaces.Performance;
-using Lorleno.Client.BusinessEntity.Interfaces.Recordset;
 using Lorleno.Client.BusinessEntity.Interfaces.Settings;
 using Lorleno.Client.BusinessEntity.Interfaces.Template;
 using Lorleno.Client.BusinessEntity.Toolkit;
