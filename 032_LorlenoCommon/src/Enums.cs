@@ -70,7 +70,11 @@ namespace Lorleno.Common
         /// <summary>
         /// A new model's default: its range triggers are kept as entered.
         /// </summary>
-        Any = 2
+        Any = 2,
+        /// <summary>
+        /// The name the criteria grid gives a trigger set that is not bound to its model's option.
+        /// </summary>
+        Custom = Any
     }
     /// <summary>
     /// Numbering is reversed from TriggerOption, where Score is 1 and NativeScale is 0, so the two
@@ -90,7 +94,11 @@ namespace Lorleno.Common
         /// <summary>
         /// A new effect's default.
         /// </summary>
-        OverallImpact = 3
+        OverallImpact = 3,
+        /// <summary>
+        /// The name the criteria grid gives the service-state effect (offset bounded by 6).
+        /// </summary>
+        Standard = Score
     }
     public enum SimulationMode
     {
@@ -120,6 +128,14 @@ namespace Lorleno.Common
         Enabled = Active,
         Good = Active,
         Disabled = Inactive,
-        Undefined = Inactive
+        Undefined = Inactive,
+        /// <summary>
+        /// The names the criteria grid and logic tree give the states (fully checked, partly checked, unchecked).
+        /// </summary>
+        TurnOn = Active,
+        FullInActive = Active,
+        ModerateInactive = Intermediate,
+        InActive = Inactive,
+        None = Inactive
     }
 }

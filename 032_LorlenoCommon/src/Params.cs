@@ -146,7 +146,15 @@ namespace Lorleno.Common
         Descending = 1,
         Increasing = Ascending,
         Decreasing = Descending,
-        Downward = Descending
+        Downward = Descending,
+        /// <summary>
+        /// The criteria grid's name for a trend that rises to MaxDM as the asset worsens.
+        /// </summary>
+        Worse = Ascending,
+        /// <summary>
+        /// The criteria grid's name for a trend whose native rating falls from one condition to the next.
+        /// </summary>
+        Negative = Descending
     }
 
     /// <summary>

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Lorleno.Client.BusinessEntity.Interfaces;
-using Lorleno.Client.BusinessEntity.Interfaces.Constants;
+using static Lorleno.Client.BusinessEntity.Interfaces.Constants;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
 using Lorleno.Client.BusinessEntity.Interfaces.Model;
 using Lorleno.Client.BusinessEntity.Interfaces.Template;

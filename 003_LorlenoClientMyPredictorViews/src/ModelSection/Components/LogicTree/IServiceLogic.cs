@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Lorleno.Client.BusinessEntity.Interfaces.Model.Trigger;
 
 namespace Lorleno.Client.MyPredictor.Views.ModelSection.Components.LogicTree
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using Lorleno.Client.MyPredictor.Views.ModelSection.Components.LogicTree.DataObjects;
 using Lorleno.Client.MyPredictor.Views.ModelSection.Components.ServiceCriteriaGrid;
 using Lorleno.Client.MyPredictor.Views.ModelSection.TreatmentCriteriaPage;
-using Lorleno.Client.BusinessEntity.Interfaces.Recordset;
 using Lorleno.Common;
 
 namespace Lorleno.Client.MyPredictor.Views.ModelSection.Components.LogicTree

@@ -3,7 +3,6 @@ using Lorleno.Common;
 using Lorleno.Client.BusinessEntity.Interfaces;
 using Lorleno.Client.BusinessEntity.Interfaces.Identities;
 using Lorleno.Client.BusinessEntity.Interfaces.Model;
-using Lorleno.Client.BusinessEntity.Interfaces.Model.Trigger;
 using Lorleno.Client.BusinessEntity.Interfaces.Template;
 using Lorleno.Client.MyPredictor.Component.ToolTip;
 

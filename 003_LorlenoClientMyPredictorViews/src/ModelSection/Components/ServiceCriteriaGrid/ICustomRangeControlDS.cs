@@ -1,6 +1,5 @@
 using Lorleno.Client.BusinessEntity.Interfaces;
 using Lorleno.Client.BusinessEntity.Interfaces.Model;
-using Lorleno.Client.BusinessEntity.Interfaces.Model.Trigger;
 using Lorleno.Client.BusinessEntity.Interfaces.Template;
 using Lorleno.Client.MyPredictor.Component.ToolTip;
 using Lorleno.Common;

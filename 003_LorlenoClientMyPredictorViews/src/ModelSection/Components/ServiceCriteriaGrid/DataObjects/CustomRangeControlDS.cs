@@ -17,6 +17,7 @@ using Lorleno.Common.Toolkit.Validation;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using ValidationExtensions = Lorleno.Common.Toolkit.Validation.ValidationExtensions;
+using DMScoreRange = Lorleno.Client.BusinessEntity.Interfaces.DMScoreRange;
 
 
 namespace Lorleno.Client.MyPredictor.Views.ModelSection.Components.ServiceCriteriaGrid.DataObjects
