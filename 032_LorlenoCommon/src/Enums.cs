@@ -35,6 +35,10 @@ namespace Lorleno.Common
     {
         [Description("Weighted Average")]
         WeightedAverage = 0,
+        /// <summary>
+        /// The service editor's name for it (the weights add up to one).
+        /// </summary>
+        WeightedSum = WeightedAverage,
 
         [Description("Worst Value")]
         WorstValue = 1,
@@ -98,7 +102,12 @@ namespace Lorleno.Common
         /// <summary>
         /// The name the criteria grid gives the service-state effect (offset bounded by 6).
         /// </summary>
-        Standard = Score
+        Standard = Score,
+        /// <summary>
+        /// The names the effect import and export give the native-scale effect ("ns" in the files).
+        /// </summary>
+        NS = NativeDefect,
+        ns = NativeDefect
     }
     public enum SimulationMode
     {

@@ -154,7 +154,8 @@ namespace Lorleno.Common
         /// <summary>
         /// The criteria grid's name for a trend whose native rating falls from one condition to the next.
         /// </summary>
-        Negative = Descending
+        Negative = Descending,
+        Positive = Ascending
     }
 
     /// <summary>

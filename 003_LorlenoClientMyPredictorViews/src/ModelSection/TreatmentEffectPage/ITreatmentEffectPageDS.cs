@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
 using Lorleno.Client.BusinessEntity.Interfaces.Identities;
 using Lorleno.Client.BusinessEntity.Interfaces.Template;
-using Lorleno.Client.MyPredictor.Component.DataSource;
 using Lorleno.Client.MyPredictor.Views.ModelSection.Components.ServiceCriteriaGrid;
 using Lorleno.Client.MyPredictor.Views.ModelSection.TreatmentEffectPage.DataObjects;
 

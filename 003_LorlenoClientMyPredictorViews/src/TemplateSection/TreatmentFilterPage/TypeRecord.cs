@@ -5,7 +5,6 @@ using Lorleno.Client.BusinessEntity.Interfaces.Enums;
 using Lorleno.Client.BusinessEntity.Interfaces.Identities;
 using Lorleno.Client.MyPredictor.Views.TemplateSection.TreatmentFilterPage.TreatmentFilterEditor;
 using Lorleno.Common.Toolkit.Validation;
-using Lorleno.Common.Component.WinFormHelpers;
 using System.Linq;
 
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;

@@ -1,5 +1,4 @@
 using Lorleno.Client.MyPredictor.Data;
-using Lorleno.Common.Component.CaptionBar;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
 

@@ -4,6 +4,7 @@ using Lorleno.Client.BusinessEntity.Interfaces.Core;
 using Lorleno.Client.BusinessEntity.Interfaces.Identities;
 using Lorleno.Client.BusinessEntity.Interfaces.Model;
 using Lorleno.Client.BusinessEntity.Interfaces.Template;
+using Lorleno.Client.BusinessEntity.Predictor.Core;
 using Lorleno.Client.BusinessEntity.Predictor.Template;
 using Lorleno.Client.MyPredictor.Views.TemplateSection.ServicePage;
 using Lorleno.Client.MyPredictor.Views.TemplateSection.TreatmentFilterPage;

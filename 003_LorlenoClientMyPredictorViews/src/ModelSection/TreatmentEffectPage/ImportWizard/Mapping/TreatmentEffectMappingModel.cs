@@ -13,7 +13,6 @@ using Lorleno.Client.BusinessEntity.Interfaces.Template;
 using Lorleno.Client.MyPredictor.Views.ModelSection.Components.ServiceCriteriaGrid;
 using Lorleno.Client.MyPredictor.Views.ModelSection.TreatmentCriteriaPage.ImportWizard;
 using Lorleno.Client.MyPredictor.Views.ModelSection.TreatmentEffectPage.DataObjects;
-using Lorleno.Client.MyPredictor.Views.TemplateSection.PredictionSection.TreatmentSection;
 using Lorleno.Common.CException;
 using Lorleno.Common.Degradation.Interface;
 using Lorleno.Common.Extension;
