@@ -8,11 +8,8 @@ using Microsoft.Practices.CompositeUI.SmartParts;
 
 using DevExpress.XtraBars;
 
-using Lorleno.Common.DevXtraController.Toolkit;
 using Lorleno.Common.Component;
 using Lorleno.Common;
-using Lorleno.Data;
-using Lorleno.Common.Component.Forms;
 using Lorleno.Common.Toolkit;
 using Cysalix.Common;
 using Lorleno.Common.Info;
@@ -22,10 +19,8 @@ using DevExpress.XtraEditors;
 using Lorleno.Client.MyPredictor.Data;
 using DevExpress.Xpo;
 using Lorleno.Client.MyPredictor.Esri;
-using Lorleno.Client.MyPredictor.Project;
 using Lorleno.Client.MyPredictor.Component.Sections;
 using Lorleno.Client.MyPredictor.Interface;
-using Lorleno.Client.MyPredictor.Data.OperationalModel;
 using Lorleno.Client.MyPredictor.Views.StrategySection.OperationalCostPage;
 
 
