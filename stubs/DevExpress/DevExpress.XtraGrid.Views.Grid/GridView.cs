@@ -26,6 +26,23 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public event PopupMenuShowingEventHandler PopupMenuShowing;
         public event BaseContainerValidateEditorEventHandler ValidatingEditor;
+        public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
+
+        /// <summary>Height of the column header row.</summary>
+        public int ColumnPanelRowHeight
+        {
+            get => GridControl?.ColumnHeadersHeight ?? 0;
+            set { if (GridControl != null) GridControl.ColumnHeadersHeight = value; }
+        }
+
+        /// <summary>Lets handlers change the text shown for a cell's value.</summary>
+        public string RaiseCustomColumnDisplayText(GridColumn column, object value, string displayText)
+        {
+            if (CustomColumnDisplayText == null) return displayText;
+            var args = new CustomColumnDisplayTextEventArgs(column, value, displayText);
+            CustomColumnDisplayText(this, args);
+            return args.DisplayText;
+        }
 
         /// <summary>The column of the current cell of the grid control.</summary>
         public GridColumn FocusedColumn

@@ -1,4 +1,5 @@
 // Stand-in for DevExpress.XtraGrid.GridControl: a DataGridView that shows the rows of its DataSource through its main GridView.
+using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -47,6 +48,17 @@ namespace DevExpress.XtraGrid
             view.RaiseValidatingEditor(args);
             e.Cancel = !args.Valid;
             Rows[e.RowIndex].ErrorText = args.Valid ? string.Empty : args.ErrorText;
+        }
+
+        /// <summary>The main view's CustomColumnDisplayText sets the text a cell shows.</summary>
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            base.OnCellFormatting(e);
+            if (e.RowIndex < 0 || !(MainView is Views.Grid.GridView view)) return;
+            var gridColumn = Columns[e.ColumnIndex];
+            var column = view.Columns[string.IsNullOrEmpty(gridColumn.DataPropertyName) ? gridColumn.Name : gridColumn.DataPropertyName];
+            var text = view.RaiseCustomColumnDisplayText(column, e.Value, Convert.ToString(e.Value));
+            if (text != Convert.ToString(e.Value)) { e.Value = text; e.FormattingApplied = true; }
         }
 
         public void BeginInit() { }

@@ -2,7 +2,6 @@ using Lorleno.Client.BusinessEntity.Interfaces.Core;
 using Lorleno.Client.BusinessEntity.Interfaces.Strategy;
 using Lorleno.Client.MyPredictor.Component.ScoreMatrix;
 using Lorleno.Common.Component.UIControls.ChartFilter;
-using Lorleno.Common.Component.UIControls.ChartFilter.SearchCondition;
 using Lorleno.Common.Toolkit.Validation;
 using System.Collections.Generic;
 using System.Linq;

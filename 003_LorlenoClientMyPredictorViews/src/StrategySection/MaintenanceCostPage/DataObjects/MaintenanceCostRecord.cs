@@ -1,4 +1,3 @@
-using Lorleno.Client.BusinessEntity.Data;
 using Lorleno.Client.MyPredictor.Component.ScoreMatrix;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 using Lorleno.Common.Toolkit.Validation;
@@ -6,7 +5,6 @@ using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Lorleno.Client.BusinessEntity.Interfaces.Strategy;
 using Lorleno.Client.BusinessEntity.Interfaces.Settings;
 using Lorleno.Client.MyPredictor.Component.ToolTip;
-using Lorleno.Client.MyPredictor.Component.ToolTip.ToolTipInfo;
 using Lorleno.Client.BusinessEntity.Interfaces;
 using Lorleno.Client.BusinessEntity.Interfaces.Identities;
 using System.Linq;

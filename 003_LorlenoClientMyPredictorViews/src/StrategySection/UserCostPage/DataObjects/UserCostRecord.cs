@@ -4,7 +4,6 @@ using Lorleno.Client.MyPredictor.Component.ToolTip;
 using Lorleno.Client.BusinessEntity.Interfaces.Settings;
 using Lorleno.Client.BusinessEntity.Interfaces.Identities;
 using System.ComponentModel;
-using Cysalix.Common.Toolkit;
 using Lorleno.Client.BusinessEntity.Interfaces;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;

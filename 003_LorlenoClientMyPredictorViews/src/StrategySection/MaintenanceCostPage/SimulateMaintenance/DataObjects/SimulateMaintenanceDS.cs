@@ -1,16 +1,11 @@
-using Lorleno.Client.BusinessEntity.Data;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
 using Lorleno.Common.Component.UIControls.ChartFilter;
-using Lorleno.Common.Component.UIControls.ChartFilter.SearchCondition;
 using Lorleno.Common.Toolkit.Validation;
 using Lorleno.Client.MyPredictor.Component.ScoreMatrix;
 using Lorleno.Client.MyPredictor.Component.ToolTip;
-using Lorleno.Client.MyPredictor.UserInterface.SimulateMaintenance;
 using Lorleno.Client.BusinessEntity.Interfaces.Settings;
 using Lorleno.Client.BusinessEntity.Interfaces.Strategy;
 using Lorleno.Client.BusinessEntity.Interfaces;
-using Lorleno.Client.BusinessEntity.Toolkit.ScoreMatrix;
-using Lorleno.Client.MyPredictor.Component.ToolTip.ToolTipInfo;
 using Lorleno.Client.BusinessEntity.Interfaces.Identities;
 using System.Collections.Generic;
 
