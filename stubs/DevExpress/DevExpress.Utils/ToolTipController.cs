@@ -8,6 +8,8 @@ namespace DevExpress.Utils
     public class ToolTipController : Component
     {
         private readonly ToolTip _toolTip = new ToolTip();
+        private Control _shownOn;
+        private string _shownText;
 
         public ToolTipController()
         {
@@ -37,6 +39,11 @@ namespace DevExpress.Utils
         {
             var args = new ToolTipControllerGetActiveObjectInfoEventArgs(control, point);
             GetActiveObjectInfo?.Invoke(this, args);
+            var shown = args.Info == null ? null : args.Info.Title + "\n" + args.Info.Text;
+            // The pointer moving over the same object keeps the tool tip as it is.
+            if (control == _shownOn && shown == _shownText) return;
+            _shownOn = control;
+            _shownText = shown;
             if (args.Info == null)
             {
                 _toolTip.Hide(control);
