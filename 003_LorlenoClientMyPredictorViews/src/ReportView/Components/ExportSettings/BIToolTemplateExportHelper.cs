@@ -48,7 +48,7 @@ namespace Lorleno.Client.MyPredictor.Views.ReportView.Components.ExportSettings
             // An unmapped type throws CNoMatchException instead of returning null.
             if (!_iconMap.ContainsKey(type))
             {
-                throw new CException.CNoMatchException(string.Format("Bi Tool Icon with type ({0})", type.ToString()));
+                throw new Lorleno.Common.CException.CNoMatchException(string.Format("Bi Tool Icon with type ({0})", type.ToString()));
             }
 
             return _iconMap[type];

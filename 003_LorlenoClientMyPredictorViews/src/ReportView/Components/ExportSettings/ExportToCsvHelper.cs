@@ -41,7 +41,7 @@ namespace Lorleno.Client.MyPredictor.Views.ReportView.Components.ExportSettings
 
 			try
 			{
-				ProgressForm.StaticProgressBarTool.Show("Exporting Report ...");
+				StaticProgressBarTool.Show("Exporting Report ...");
 				// With no columns or no rows nothing is written. The open step still runs if a
 				// file already exists at the chosen path.
 				if (filetype == FileExtensionCsv && columns.Count > 0 && rows.Count > 0)
@@ -57,7 +57,7 @@ namespace Lorleno.Client.MyPredictor.Views.ReportView.Components.ExportSettings
 			{
 				// The progress bar closes even when the export throws. The exception is logged and
 				// rethrown.
-				ProgressForm.StaticProgressBarTool.Close();	
+				StaticProgressBarTool.Close();	
 			}
 
 			try
