@@ -70,6 +70,7 @@ namespace Lorleno.Common.Component
             GridView_CellBgcolor_NoStyle = 1,
             GridView_CellBgcolor_FixedColumn = 2,
             ComboBox_Editable = 3,
+            DisableCopy = 4,
         }
 
         #region Color Style

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
-using Lorleno.Client.BusinessEntity.Predictor.Extension.Core;
 using Lorleno.Client.MyPredictor.Algorithm.Analysis;
 using Lorleno.Client.MyPredictor.Algorithm.Analysis.Core;
 using Lorleno.Client.MyPredictor.Algorithm.Analysis.Core.DegradationDistributionStrategy;

@@ -12,6 +12,7 @@ namespace Lorleno.Common.Component.Sections
         Isolate = 1,
         Dirty = 2,
         Changed = 4,
-        Loading = 8
+        Loading = 8,
+        FromAnotherInstance = 16
     }
 }

@@ -8,6 +8,8 @@ namespace DevExpress.Utils
         private SuperToolTipSetupArgs _args = new SuperToolTipSetupArgs();
 
         public DefaultBoolean AllowHtmlText { get; set; }
+        public bool FixedTooltipWidth { get; set; } = true;
+        public int MaxWidth { get; set; }
 
         public void Setup(SuperToolTipSetupArgs args)
         {

@@ -20,5 +20,8 @@ namespace DevExpress.Utils
         public string Text { get; }
         public string Title { get; }
         public ToolTipIconType IconType { get; }
+        public ToolTipLocation ToolTipLocation { get; set; }
+        public ToolTipType ToolTipType { get; set; }
+        public SuperToolTip SuperTip { get; set; }
     }
 }

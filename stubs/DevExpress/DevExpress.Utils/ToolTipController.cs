@@ -33,6 +33,7 @@ namespace DevExpress.Utils
         public AppearanceObject Appearance { get; } = new AppearanceObject();
 
         public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
+        public event HyperlinkClickEventHandler HyperlinkClick;
 
         /// <summary>Asks the handlers for the object under the point and shows its tool tip, or hides it.</summary>
         public void ShowActiveObjectInfo(Control control, Point point)
@@ -51,6 +52,25 @@ namespace DevExpress.Utils
             }
             _toolTip.ToolTipTitle = args.Info.Title ?? string.Empty;
             _toolTip.Show(args.Info.Text, control, point.X + 16, point.Y + 16, AutoPopDelay);
+        }
+
+        /// <summary>Shows an object's tool tip at the pointer, over the active window.</summary>
+        public void ShowHint(ToolTipControlInfo info)
+        {
+            var control = Form.ActiveForm;
+            if (control == null || info == null) return;
+            var point = control.PointToClient(Cursor.Position);
+            _shownOn = control;
+            _shownText = info.Title + "\n" + info.Text;
+            _toolTip.ToolTipTitle = info.Title ?? string.Empty;
+            _toolTip.Show(info.Text, control, point.X + 16, point.Y + 16, AutoPopDelay);
+        }
+
+        public void HideHint()
+        {
+            if (_shownOn != null) _toolTip.Hide(_shownOn);
+            _shownOn = null;
+            _shownText = null;
         }
 
         public void SetToolTip(Control control, string text)

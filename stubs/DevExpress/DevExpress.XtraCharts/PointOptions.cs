@@ -4,5 +4,6 @@ namespace DevExpress.XtraCharts
     public class PointOptions
     {
         public NumericOptions ValueNumericOptions { get; } = new NumericOptions();
+        public PointView PointView { get; set; }
     }
 }

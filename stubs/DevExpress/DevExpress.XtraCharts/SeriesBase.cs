@@ -25,6 +25,8 @@ namespace DevExpress.XtraCharts
         public object Tag { get; set; }
         public DataFilterCollection DataFilters { get; } = new DataFilterCollection();
         public string CrosshairLabelPattern { get; set; }
+        public PointOptions LegendPointOptions { get; set; } = new PointOptions();
+        public bool SynchronizePointOptions { get; set; } = true;
 
         public string ValueDataMembersSerializable
         {

@@ -1,5 +1,6 @@
 // Stand-in for DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit: the settings of a CheckEdit.
 using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors.Repository
 {
@@ -15,6 +16,14 @@ namespace DevExpress.XtraEditors.Repository
         {
             _owner = owner;
         }
+
+        public object ValueChecked { get; set; } = true;
+        public object ValueUnchecked { get; set; } = false;
+        public object ValueGrayed { get; set; }
+        public bool AllowFocused { get; set; } = true;
+        public CheckStyles CheckStyle { get; set; }
+        public System.Drawing.Image PictureChecked { get; set; }
+        public System.Drawing.Image PictureUnchecked { get; set; }
 
         public string Caption
         {

@@ -19,6 +19,8 @@ namespace DevExpress.XtraEditors.Repository
 
         public string NullText { get; set; }
         public bool ImmediatePopup { get; set; }
+        public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
+        public int DropDownRows { get => _owner?.MaxDropDownItems ?? 7; set { if (_owner != null) _owner.MaxDropDownItems = value; } }
 
         public TextEditStyles TextEditStyle
         {

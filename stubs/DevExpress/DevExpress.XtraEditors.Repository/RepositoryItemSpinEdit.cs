@@ -1,5 +1,6 @@
 // Stand-in for DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit: the settings of a SpinEdit: step, bounds and mask.
 using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors.Repository
 {
@@ -16,6 +17,8 @@ namespace DevExpress.XtraEditors.Repository
         {
             _owner = owner;
         }
+
+        public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
 
         public decimal Increment
         {

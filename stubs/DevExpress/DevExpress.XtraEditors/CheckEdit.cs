@@ -14,11 +14,12 @@ namespace DevExpress.XtraEditors
 
         public RepositoryItemCheckEdit Properties { get; }
         public IStyleController StyleController { get; set; }
+        public DevExpress.Utils.ToolTipController ToolTipController { get; set; }
 
         public object EditValue
         {
-            get => Checked;
-            set => Checked = value is bool b && b;
+            get => Checked ? Properties.ValueChecked : Properties.ValueUnchecked;
+            set => Checked = Equals(value, Properties.ValueChecked);
         }
 
         public void BeginInit() { }

@@ -13,6 +13,7 @@ namespace DevExpress.XtraEditors
         }
 
         public RepositoryItemSpinEdit Properties { get; }
+        public IStyleController StyleController { get; set; }
 
         public object EditValue
         {

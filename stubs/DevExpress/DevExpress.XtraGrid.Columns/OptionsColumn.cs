@@ -9,5 +9,8 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowFocus { get; set; } = true;
         public bool AllowSort { get; set; } = true;
         public bool AllowMove { get; set; } = true;
+        public bool FixedWidth { get; set; }
+        public bool AllowSize { get; set; } = true;
+        public bool ShowCaption { get; set; } = true;
     }
 }

@@ -9,5 +9,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public int RowHandle { get; set; } = -1;
         public bool InRowCell => Column != null && RowHandle >= 0;
         public bool InRow => RowHandle >= 0;
+        public bool InColumnPanel { get; set; }
     }
 }

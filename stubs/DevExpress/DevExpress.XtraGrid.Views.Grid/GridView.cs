@@ -28,6 +28,16 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event BaseContainerValidateEditorEventHandler ValidatingEditor;
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
 
+        /// <summary>The columns the rows are sorted by (the grid control shows its source's order).</summary>
+        public GridColumnSortInfoCollection SortInfo { get; } = new GridColumnSortInfoCollection();
+        public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
+
+        /// <summary>Ends the edit of the current cell, posting its value to the row.</summary>
+        public void CloseEditor()
+        {
+            GridControl?.EndEdit();
+        }
+
         /// <summary>Height of the column header row.</summary>
         public int ColumnPanelRowHeight
         {

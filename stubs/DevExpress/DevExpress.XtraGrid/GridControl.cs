@@ -34,6 +34,8 @@ namespace DevExpress.XtraGrid
 
         public List<BaseView> ViewCollection { get; } = new List<BaseView>();
         public bool UseEmbeddedNavigator { get; set; }
+        public List<DevExpress.XtraEditors.Repository.RepositoryItem> RepositoryItems { get; } = new List<DevExpress.XtraEditors.Repository.RepositoryItem>();
+        public DevExpress.Utils.ToolTipController ToolTipController { get; set; }
         public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
 
         /// <summary>

@@ -1,10 +1,7 @@
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
 using Lorleno.Common.Component.UIControls.GridViewHelper;
-using Lorleno.Common.Toolkit.DataAccess;
-using Lorleno.Common.Toolkit.IO;
 using Lorleno.Common.Toolkit.Validation;
 using System;
-using Lorleno.Client.MyPredictor.Litemisation.LorlenoData;
 using Lorleno.Client.MyPredictor.Component.ToolTip;
 using Lorleno.Common.Toolkit;
 using Lorleno.Client.MyPredictor.Algorithm.Analysis.Result;

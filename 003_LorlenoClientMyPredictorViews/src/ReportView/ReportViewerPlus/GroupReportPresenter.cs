@@ -21,7 +21,6 @@ using Lorleno.Client.MyPredictor.Views.ReportView.Components.PricingForm;
 using Lorleno.Common;
 using Lorleno.Common.CException;
 using Lorleno.Common.Extension;
-using Lorleno.Common.GlobalSetting;
 using DevExpress.XtraReports.UI;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using System;
@@ -193,7 +192,7 @@ namespace Lorleno.Client.MyPredictor.Views.ReportView.ReportViewerPlus
             var toBeAnalysised = new List<GroupRecord>();
             try
             {
-                if (simulationMode != SimulationMode.Normal)
+                if (simulationMode != SimulationMode.Full)
                     reportName += " - SAMPLE RUN";
                 
                 foreach (var item in records)
@@ -221,7 +220,7 @@ namespace Lorleno.Client.MyPredictor.Views.ReportView.ReportViewerPlus
                     if (!runSimulations(toBeAnalysised))
                         return null;
 
-                    if (IsEnableReportCache && simulationMode == SimulationMode.Normal)
+                    if (IsEnableReportCache && simulationMode == SimulationMode.Full)
                     {
                         // ToDictionary throws if the selection holds the same SimulationOid twice.
                         var dic = records.ToDictionary(o => o.SimulationOid);
@@ -385,7 +384,7 @@ namespace Lorleno.Client.MyPredictor.Views.ReportView.ReportViewerPlus
 
             var biToolTemplateExportHelper = new BIToolTemplateExportHelper();
             biToolTemplateExportHelper.Show();
-            if (biToolTemplateExportHelper.IsOk() && biToolTemplateExportHelper.Result == Report.Components.BIToolTemplateExportType.BIToolTemplateData)
+            if (biToolTemplateExportHelper.IsOk() && biToolTemplateExportHelper.Result == BIToolTemplate.PowerBI)
             {
                 var view = new ExportFilterSettings(ds);
                 view.LoadData(new ExportSettingsModel());
@@ -410,7 +409,7 @@ namespace Lorleno.Client.MyPredictor.Views.ReportView.ReportViewerPlus
 
         #region message handler
 
-        [EventSubscription(Constants.EventTopicNames.MPP_VIEW_SAVED)]
+        [EventSubscription(Interface.Constants.EventTopicNames.MPP_VIEW_SAVED)]
         public void UpdateViewer(object sender, EventArgs e)
         {
             // Saves raised by another instance are ignored. Otherwise the records are rebuilt,
@@ -422,7 +421,7 @@ namespace Lorleno.Client.MyPredictor.Views.ReportView.ReportViewerPlus
             _processor.ClearCache();
         }
 
-        [EventSubscription(Constants.EventTopicNames.PREFERENCE_CHANGED)]
+        [EventSubscription(Interface.Constants.EventTopicNames.PREFERENCE_CHANGED)]
         public void OnPreferenceChanged(object sender, EventArgs e)
         {
             // Switching the cache off drops every cached result. Switching it on keeps what is

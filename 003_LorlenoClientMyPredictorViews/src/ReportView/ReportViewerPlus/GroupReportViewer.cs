@@ -10,7 +10,6 @@ using System.Windows.Forms;
 
 namespace Lorleno.Client.MyPredictor.Views.ReportView.ReportViewerPlus
 {
-    using Common.Constant.Report;
 
     using DevExpress.Utils;
     using DevExpress.XtraEditors.Controls;
@@ -93,7 +92,7 @@ namespace Lorleno.Client.MyPredictor.Views.ReportView.ReportViewerPlus
             bandedGridView1.OptionsView.ShowFilterPanelMode = DevExpress.XtraGrid.Views.Base.ShowFilterPanelMode.ShowAlways;
             bandedGridView1.OptionsBehavior.AutoExpandAllGroups = true;
 
-            Lorleno.Common.Component.UIControls.GridViewHelper.ApplyMultiSelectStyle(bandedGridView1);
+            UtilView.SetGridViewNoneSelectionStyle(bandedGridView1);
 
             int dpi = DpiHelper.GetLazyDpi(this);
             DpiHelper.SetLayoutControlItemDpi(layoutControlItem_ViewReport, dpi, true, false);
@@ -380,7 +379,7 @@ namespace Lorleno.Client.MyPredictor.Views.ReportView.ReportViewerPlus
         /// </summary>
         private void setViewerType(ViewerType type)
         {
-            if (type == ViewerType.GroupAnalysis)
+            if (type == ViewerType.Aggregation)
             {
                 imageComboBoxEdit_ReportType.Properties.Items.Clear();
                 imageComboBoxEdit_ReportType.Properties.Items.Add(new ImageComboBoxItem(Report.ReportType.BUDGET_AGGRAGATION, 2));
@@ -439,7 +438,7 @@ namespace Lorleno.Client.MyPredictor.Views.ReportView.ReportViewerPlus
 
         private void RunReport()
         {
-            DialogHelper.CopyButtonCommand buttonCopyCommand = null;
+            Lorleno.Common.Component.DialogHelper.CopyButtonCommand buttonCopyCommand = null;
             try
             {
                 IEnumerable<GroupRecordDisplay> selectedGroupRecords = null;
@@ -507,7 +506,7 @@ namespace Lorleno.Client.MyPredictor.Views.ReportView.ReportViewerPlus
                 // Only a failure with more than one message gets a copy button.
                 if (msgList.Count > 1)
                 {
-                    buttonCopyCommand = new DialogHelper.CopyButtonCommand
+                    buttonCopyCommand = new Lorleno.Common.Component.DialogHelper.CopyButtonCommand
                     {
                         CopyText = msgList
                     };

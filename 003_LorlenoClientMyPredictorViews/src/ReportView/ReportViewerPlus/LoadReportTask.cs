@@ -51,7 +51,7 @@ namespace Lorleno.Client.MyPredictor.Views.ReportView.ReportViewerPlus
             // IGroupRecord cast is lazy, so it runs on the worker thread.
             e.Result = _repository.CreateData(_reportType, new object[] { tracker, _records.Cast<IGroupRecord>(), _hasEnvParamLicense });
             // Finish is only reported after CreateData returns; an exception skips it.
-            tracker.UpdateState(ReportTracker.State.Finish);
+            tracker.UpdateState(ReportTracker.State.Finished);
         }
     }
 }

@@ -5,16 +5,6 @@ using Lorleno.Common.Toolkit.Validation;
 
 namespace Lorleno.Client.MyPredictor.Views.ReportView.Components.ComparativeAnalysis {
 	/// <summary>
-	/// What a child asks of its parent: how much more it may take, the total its range is measured
-	/// against, and a notice after its budget changes.
-	/// </summary>
-	public interface IParentCallbackService {
-		decimal GetMaxRemaining();
-		decimal GetTotalBudget();
-		void ChildBudgetChanged();
-	}
-
-	/// <summary>
 	/// Handler for the root. MaxValue means "no limit", and GetPossibleBudget and GetPossibleRange
 	/// test for exactly that value.
 	/// </summary>

@@ -1,11 +1,8 @@
 using Lorleno.Client.MyPredictor.Report;
 using System.Windows.Forms;
 using Lorleno.Common.ProgressTracker;
-using Lorleno.Client.BusinessEntity.Interface;
 using System.Collections.Generic;
 using Lorleno.Client.MyPredictor.Report.Components;
-using Lorleno.Client.BusinessEntity.Facade;
-using Lorleno.Client.BusinessEntity.Data;
 using Microsoft.Practices.CompositeUI;
 using Lorleno.Common;
 

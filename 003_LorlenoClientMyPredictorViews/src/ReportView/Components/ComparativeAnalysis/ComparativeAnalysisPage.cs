@@ -7,7 +7,6 @@ using Cysalix.Controls;
 using System.Windows.Forms;
 using Lorleno.Common.Info;
 using Lorleno.Common.Component.Sections;
-using Lorleno.Common.Component.DataBinding;
 using System.ComponentModel;
 using DevExpress.XtraEditors;
 using System.Globalization;
@@ -34,7 +33,7 @@ namespace Lorleno.Client.MyPredictor.Views.ReportView.Components.ComparativeAnal
         public ComparativeAnalysisPage()
         {
             InitializeComponent();
-            UtilView.SetLayoutControlGrp_ActiveTabAppearance(layoutControlGroup3, layoutControlGroup5);
+            UtilView.SetLayoutControlGrp_ActiveTabAppearance(new[] { layoutControlGroup3, layoutControlGroup5 });
 
 
             // Only the slider and budget columns stay editable. Name, year and percentage are

@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 using Lorleno.Client.BusinessEntity.Interfaces.Strategy;
 using Lorleno.Client.MyPredictor.Algorithm.Analysis.Result;
-using Lorleno.Client.MyPredictor.Component.SectionsCore;
 using Lorleno.Common.CException;
 using Lorleno.Common.Toolkit.Validation;
-using Lorleno.Common.Toolkit.Validation.Validators;
 
 namespace Lorleno.Client.MyPredictor.Views.ReportView.Components.ComparativeAnalysis {
 	/// <summary>

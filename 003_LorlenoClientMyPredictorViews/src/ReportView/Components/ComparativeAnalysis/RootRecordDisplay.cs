@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using Lorleno.Common.Toolkit.Validation.Validators;
 
 namespace Lorleno.Client.MyPredictor.Views.ReportView.Components.ComparativeAnalysis {
 	/// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using Lorleno.Common.Toolkit.Validation.Validators;
 
 namespace Lorleno.Client.MyPredictor.Views.ReportView.Components.ComparativeAnalysis {
 	public class SimulationRecordDisplay : BaseRecordDisplay {

@@ -1,0 +1,9 @@
+// Stand-in for DevExpress.XtraGrid.Views.BandedGrid.GridBandCollection: the bands of a banded grid view.
+using System.Collections.Generic;
+
+namespace DevExpress.XtraGrid.Views.BandedGrid
+{
+    public class GridBandCollection : List<GridBand>
+    {
+    }
+}
