@@ -1,12 +1,15 @@
 using System;
 using System.ComponentModel;
 using System.Linq;
+using System.Reflection;
+using DevExpress.Xpo;
 using ArcgisServer;
 using Lorleno.Client.ArcgisOnline;
 using Lorleno.Client.ArcgisOnline.Contracts.Share;
 using Lorleno.Client.ArcgisOnline.Helpers;
 using Lorleno.Client.ArcgisOnline.Services;
 using Lorleno.Client.BusinessEntity.Interfaces.Enums;
+using Lorleno.Client.BusinessEntity.Predictor.EsriIntegration;
 using Lorleno.Client.MyPredictor.Algorithm.Analysis.ProgressTracker;
 using Lorleno.Client.MyPredictor.Views.TemplateSection.EsriPublishPage;
 using Lorleno.Common.ProgressTracker;
@@ -77,6 +80,15 @@ namespace MyPredictor.Tests.Esri
             {
                 server.Stop();
             }
+        }
+
+        [Test]
+        public void PublishSettingsKeepTheSimulationInTheColumnTheMigrationCreates()
+        {
+            // _0265_AddEsriService creates EsriPublishConfig with the column [Simulation].
+            var field = typeof(EsriPublishConfig).GetField("simulation", BindingFlags.NonPublic | BindingFlags.Instance);
+
+            Assert.AreEqual("Simulation", field.GetCustomAttribute<PersistentAttribute>().MapTo);
         }
     }
 }

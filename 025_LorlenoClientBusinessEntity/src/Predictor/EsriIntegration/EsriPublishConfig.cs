@@ -20,7 +20,7 @@ namespace Lorleno.Client.BusinessEntity.Predictor.EsriIntegration
 		[Persistent("Parent"), Association(typeof(Core.Template))]
 		Core.Template parent;
 
-		[Persistent("Core.Simulation"), Association(typeof(Core.Simulation))]
+		[Persistent("Simulation"), Association(typeof(Core.Simulation))]
 		Core.Simulation simulation;
 
 		[Persistent("EsriLayer")]
