@@ -119,14 +119,14 @@ namespace DevExpress.XtraCharts
             }
         }
 
-        private static IEnumerable<object> rowsOf(object source)
+        internal static IEnumerable<object> rowsOf(object source)
         {
             if (source is DataTable table) return table.DefaultView.Cast<object>();
             if (source is IListSource listSource) return listSource.GetList().Cast<object>();
             return source is IEnumerable items ? items.Cast<object>() : Enumerable.Empty<object>();
         }
 
-        private static object valueOf(object row, string member)
+        internal static object valueOf(object row, string member)
         {
             if (string.IsNullOrEmpty(member)) return null;
             if (row is DataRowView view) return view.Row.Table.Columns.Contains(member) ? view[member] : null;

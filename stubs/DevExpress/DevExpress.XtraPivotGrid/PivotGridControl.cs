@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.XtraPivotGrid.PivotGridControl: a pivot table; the stand-in holds its fields and options and draws as an empty panel.
+// Stand-in for DevExpress.XtraPivotGrid.PivotGridControl: a pivot table; the stand-in holds its fields and options and draws as an empty panel; its XLS export writes the pivoted cells.
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraPrinting;
+using DevExpress.XtraCharts;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 
@@ -49,9 +50,66 @@ namespace DevExpress.XtraPivotGrid
             using (var image = ExportWriter.Snapshot(this)) ExportWriter.WriteImagePdf(path, image);
         }
 
+        /// <summary>
+        /// Writes the pivot as laid out: a column per row field, then one per column-field value and
+        /// data field; a row per row-field value; each cell the sum of its data field over the source
+        /// rows that fall in it (empty where none do).
+        /// </summary>
         public void ExportToXls(string path, XlsExportOptionsEx options)
         {
-            ExportWriter.WriteTable(path, new[] { Text ?? string.Empty }, new IList<object>[0], true, options?.SheetName ?? "Sheet1");
+            var rows = ChartControl.rowsOf(DataSource).ToList();
+            List<PivotGridField> rowFields = fieldsIn(PivotArea.RowArea), columnFields = fieldsIn(PivotArea.ColumnArea), dataFields = fieldsIn(PivotArea.DataArea);
+            var columnKeys = keysOf(rows, columnFields);
+            var headers = rowFields.Select(captionOf).ToList();
+            foreach (var key in columnKeys)
+                foreach (var data in dataFields)
+                    headers.Add(string.Join(" | ", key.Select(v => v?.ToString()).Concat(dataFields.Count > 1 || key.Length == 0 ? new[] { captionOf(data) } : new string[0])));
+            var lines = keysOf(rows, rowFields).Select(rowKey =>
+            {
+                var line = new List<object>(rowKey);
+                var inRow = rows.Where(r => matches(r, rowFields, rowKey)).ToList();
+                foreach (var key in columnKeys)
+                {
+                    var inCell = inRow.Where(r => matches(r, columnFields, key)).ToList();
+                    foreach (var data in dataFields)
+                        line.Add(inCell.Count == 0 ? null : (object)inCell.Select(r => ChartControl.valueOf(r, data.FieldName)).Sum(v => v == null || v is System.DBNull ? 0d : System.Convert.ToDouble(v)));
+                }
+                return (IList<object>)line;
+            });
+            ExportWriter.WriteTable(path, headers, lines, true, options?.SheetName ?? "Sheet1");
+        }
+
+        private List<PivotGridField> fieldsIn(PivotArea area)
+        {
+            return Fields.Where(f => f.Visible && f.Area == area).OrderBy(f => f.AreaIndex).ToList();
+        }
+
+        private static string captionOf(PivotGridField field)
+        {
+            return string.IsNullOrEmpty(field.Caption) ? field.FieldName : field.Caption;
+        }
+
+        /// <summary>The distinct values the fields take over the rows, in ascending order.</summary>
+        private static List<object[]> keysOf(List<object> rows, List<PivotGridField> fields)
+        {
+            return rows.Select(r => fields.Select(f => ChartControl.valueOf(r, f.FieldName)).ToArray())
+                .GroupBy(k => string.Join("\u0001", k)).Select(g => g.First())
+                .OrderBy(k => k, Comparer<object[]>.Create(compare)).ToList();
+        }
+
+        private static bool matches(object row, List<PivotGridField> fields, object[] key)
+        {
+            return fields.Select((f, i) => Equals(ChartControl.valueOf(row, f.FieldName), key[i])).All(equal => equal);
+        }
+
+        private static int compare(object[] a, object[] b)
+        {
+            for (var i = 0; i < a.Length; i++)
+            {
+                var c = a[i] is System.IComparable x && a[i].GetType() == b[i]?.GetType() ? x.CompareTo(b[i]) : string.Compare(a[i]?.ToString(), b[i]?.ToString());
+                if (c != 0) return c;
+            }
+            return 0;
         }
 
         public void ExportToImage(string path)

@@ -89,7 +89,7 @@ namespace MyPredictor.Tests.Common
             Assert.IsFalse(opened);
         }
 
-        private static System.Collections.Generic.IEnumerable<Control> allControls(Control root)
+        internal static System.Collections.Generic.IEnumerable<Control> allControls(Control root)
         {
             foreach (Control c in root.Controls)
             {
