@@ -1,6 +1,6 @@
 // Stand-in for the cloud (PC) API server, which can't be had here. It answers on 127.0.0.1 the calls
-// the client makes (profile, portfolios, workspaces, simulations, tasks, file check) from the users
-// and portfolios it is given, with snake_case JSON, and keeps what is created in memory.
+// the client makes (profile, portfolios, workspaces, simulations, tasks, file upload and check) from the
+// users and portfolios it is given, with snake_case JSON, and keeps what is created and received in memory.
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
@@ -20,6 +20,7 @@ namespace LocalServers
         private readonly Dictionary<Guid, JObject> _workspaces = new Dictionary<Guid, JObject>();
         private readonly Dictionary<Guid, JObject> _simulations = new Dictionary<Guid, JObject>();
         private readonly Dictionary<Guid, JObject> _tasks = new Dictionary<Guid, JObject>();
+        private readonly Dictionary<Guid, JObject> _files = new Dictionary<Guid, JObject>();
 
         public CloudApiServer(string baseUrl = DefaultBaseUrl) : base(baseUrl)
         {
@@ -108,20 +109,40 @@ namespace LocalServers
                 else if (seg.Length == 3 && seg[2] == "tasks" && method == "POST")
                 {
                     var id = Guid.NewGuid();
-                    _tasks[id] = new JObject { ["state"] = "queued", ["state_label"] = "Queued", ["time_remaining"] = 0, ["can_retry"] = false };
+                    _tasks[id] = new JObject { ["ds_id"] = body["ds_id"], ["ss_id"] = body["ss_id"] };
                     result = new JObject { ["id"] = id, ["ds_id"] = body["ds_id"], ["ss_id"] = body["ss_id"] };
                 }
             }
             else if (method == "GET" && seg.Length == 3 && seg[0] == "tasks" && seg[2] == "status"
                 && _tasks.TryGetValue(Guid.Parse(seg[1]), out var task))
-                result = task;
+                result = status(task);
+            else if (method == "POST" && path == "files/upload")
+            {
+                var id = (Guid)body["Id"];
+                _files[id] = body;
+                result = new JObject { ["id"] = id };
+            }
             else if (method == "POST" && path == "files/fileExist")
-                result = new JObject { ["id"] = body["FileId"], ["status"] = "new" };
+                result = new JObject { ["id"] = body["FileId"], ["status"] = _files.ContainsKey((Guid)body["FileId"]) ? "uploaded" : "new" };
 
             if (result == null)
                 reply(context, 404, error(404, $"No resource at '{path}'."));
             else
                 reply(context, 200, result);
+        }
+
+        /// <summary>
+        /// A task waits for its data snapshot and simulation settings files; once both are received
+        /// there is nothing the stand-in runs, so it is completed.
+        /// </summary>
+        private JObject status(JObject task)
+        {
+            var waiting = !_files.ContainsKey((Guid)task["ds_id"]) || !_files.ContainsKey((Guid)task["ss_id"]);
+            return new JObject
+            {
+                ["state"] = waiting ? "initiated" : "completed", ["state_label"] = waiting ? "Initiated" : "Completed",
+                ["time_remaining"] = 0, ["can_retry"] = false
+            };
         }
 
         private static bool isMember(JObject portfolio, string userId)
