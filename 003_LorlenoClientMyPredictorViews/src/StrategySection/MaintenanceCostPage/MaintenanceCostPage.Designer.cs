@@ -4,11 +4,13 @@ namespace Lorleno.Client.MyPredictor.Views.StrategySection.MaintenanceCostPage
     {
         private System.ComponentModel.IContainer components = null;
         private DevExpress.XtraCharts.ChartControl chartControl_Cost;
+        private DevExpress.XtraEditors.SimpleButton simpleButtonSimulate;
 
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
             this.chartControl_Cost = new DevExpress.XtraCharts.ChartControl();
+            this.simpleButtonSimulate = new DevExpress.XtraEditors.SimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.chartControl_Cost)).BeginInit();
             this.SuspendLayout();
             // 
@@ -20,9 +22,17 @@ namespace Lorleno.Client.MyPredictor.Views.StrategySection.MaintenanceCostPage
             this.chartControl_Cost.Dock = System.Windows.Forms.DockStyle.Fill;
             this.chartControl_Cost.Name = "chartControl_Cost";
             // 
+            // simpleButtonSimulate
+            // 
+            this.simpleButtonSimulate.Dock = System.Windows.Forms.DockStyle.Top;
+            this.simpleButtonSimulate.Name = "simpleButtonSimulate";
+            this.simpleButtonSimulate.Text = "Simulate Maintenance";
+            this.simpleButtonSimulate.Click += new System.EventHandler(this.simpleButtonSimulate_Click);
+            // 
             // MaintenanceCostPage
             // 
             this.Controls.Add(this.chartControl_Cost);
+            this.Controls.Add(this.simpleButtonSimulate);
             this.Name = "MaintenanceCostPage";
             this.Size = new System.Drawing.Size(700, 500);
             ((System.ComponentModel.ISupportInitialize)(this.chartControl_Cost)).EndInit();

@@ -57,6 +57,11 @@ namespace Lorleno.Client.MyPredictor.Views.StrategySection.MaintenanceCostPage
             refreshChart();
         }
 
+        private void simpleButtonSimulate_Click(object sender, EventArgs e)
+        {
+            _presenter.SimulateMaintenance();
+        }
+
         private void refreshChart()
         {
             if (_presenter == null || _presenter.DataStore == null)

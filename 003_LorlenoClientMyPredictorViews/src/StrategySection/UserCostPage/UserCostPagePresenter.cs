@@ -5,7 +5,6 @@ using Lorleno.Client.MyPredictor.Component.Sections;
 using Lorleno.Client.MyPredictor.Component.ScoreMatrix;
 using Lorleno.Common;
 using Lorleno.Common.Component.Sections;
-using Lorleno.Common.Component.MessageHandler;
 using Lorleno.Client.MyPredictor.Views.StrategySection.UserCostPage.SimulateUser;
 using Lorleno.Client.MyPredictor.Views.StrategySection.UserCostPage.SimulateUser.DataObjects;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
