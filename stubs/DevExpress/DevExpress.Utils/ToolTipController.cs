@@ -31,6 +31,8 @@ namespace DevExpress.Utils
         public bool ShowBeak { get => _toolTip.IsBalloon; set => _toolTip.IsBalloon = value; }
         public DefaultBoolean CloseOnClick { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+        /// <summary>Whether tool tip texts hold HTML tags (shown without the tags).</summary>
+        public bool AllowHtmlText { get; set; }
 
         public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
 
@@ -50,7 +52,8 @@ namespace DevExpress.Utils
                 return;
             }
             _toolTip.ToolTipTitle = args.Info.Title ?? string.Empty;
-            _toolTip.Show(args.Info.Text, control, point.X + 16, point.Y + 16, AutoPopDelay);
+            var text = AllowHtmlText ? System.Text.RegularExpressions.Regex.Replace(args.Info.Text ?? string.Empty, "<[^>]+>", string.Empty) : args.Info.Text;
+            _toolTip.Show(text, control, point.X + 16, point.Y + 16, AutoPopDelay);
         }
 
         public void SetToolTip(Control control, string text)

@@ -12,6 +12,15 @@ namespace DevExpress.XtraLayout
         public bool TrimClientAreaToControl { get; set; }
         public TextAlignModeItem TextAlignMode { get; set; }
 
+        private bool _contentVisible = true;
+
+        /// <summary>Whether the cell's control shows.</summary>
+        public bool ContentVisible
+        {
+            get => _contentVisible;
+            set { _contentVisible = value; if (Control != null) Control.Visible = value; }
+        }
+
         /// <summary>The caption image (the same as ImageOptions.Image).</summary>
         public Image Image
         {

@@ -1,11 +1,7 @@
 using Lorleno.Client.BusinessEntity.Interfaces;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
-using Lorleno.Client.BusinessEntity.Interfaces.Optimisation;
 using Lorleno.Client.MyPredictor.Interface.Services;
-using Lorleno.Client.MyPredictor.Interface.Services.DataExchange;
-using Lorleno.Client.MyPredictor.Report.Services;
 using Lorleno.Client.MyPredictor.Views.SimulationSection.SimulationSettingPage.DataObjects;
-using Lorleno.Client.BusinessEntity.Interfaces.Repositories;
 using Lorleno.Client.MyPredictor.Component.Sections;
 using Lorleno.Client.MyPredictor.Component.Services;
 
