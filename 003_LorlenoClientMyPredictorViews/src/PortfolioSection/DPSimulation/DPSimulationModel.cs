@@ -33,7 +33,7 @@ namespace Lorleno.Client.MyPredictor.Views.PortfolioSection.DPSimulation
             SelectedDegProfile = degProfiles.FirstOrDefault(
                 d => d.Oid.ToString() == GenericDefaultDegradation.Oid
                 );
-            DegradationStrategy = DegradationStrategyOption.Mode_11_12_13;
+            DegradationStrategy = DegradationStrategyOption.DegradationDistribution;
             UsefulLife = 100;
         }
 

@@ -840,7 +840,7 @@ namespace Lorleno.Client.MyPredictor
                 // enabled.
                 if (selectednode != null)
                 {
-                    if (selectednode.RecordInfo.Type != Lorleno.Client.MyPredictor.Component.Sections.Root.RootType.POLICY)
+                    if (selectednode.RecordInfo.Type != Lorleno.Client.MyPredictor.Component.Sections.Root.RootType.Portfolio)
                     {
                         if (_productMode == ProductMode.Full)
                         {
@@ -869,7 +869,7 @@ namespace Lorleno.Client.MyPredictor
                         WorkItem.Commands[CommandNames.VIEW_ARGREPORT].Status = CommandStatus.Enabled;
                         
                     }
-                    else if (selectednode != null && selectednode.RecordInfo.Type == Lorleno.Client.MyPredictor.Component.Sections.Root.RootType.POLICY)
+                    else if (selectednode != null && selectednode.RecordInfo.Type == Lorleno.Client.MyPredictor.Component.Sections.Root.RootType.Portfolio)
                     {
                         if (_productMode == ProductMode.Full)
                                 {
@@ -898,7 +898,7 @@ namespace Lorleno.Client.MyPredictor
                                     WorkItem.Commands[CommandNames.INTEGRATION_COMMAND].Status = CommandStatus.Enabled;
                                 }
 
-                        // Policy nodes also enable Service Planning regardless of product mode.
+                        // The portfolio node also enables Service Planning regardless of product mode.
                         agreportBarButton.Enabled = true;
                         WorkItem.Commands[CommandNames.VIEW_ARGREPORT].Status = CommandStatus.Enabled;                        
                     }

@@ -20,8 +20,8 @@ namespace Lorleno.Client.MyPredictor.Services
 
                 // With an improving trend the range runs from first to last measure, otherwise
                 // from last to first. Measures are truncated to int, so 2.7 becomes 2.
-                var start = (degradationProfile.DmTrend == Lorleno.Common.DeteriorationTrend.Improving) ? (int)firstValue : (int)lastValue;
-                var end = (degradationProfile.DmTrend == Lorleno.Common.DeteriorationTrend.Improving) ? (int)lastValue : (int)firstValue;
+                var start = (degradationProfile.DmTrend == Lorleno.Common.DeteriorationTrend.Ascending) ? (int)firstValue : (int)lastValue;
+                var end = (degradationProfile.DmTrend == Lorleno.Common.DeteriorationTrend.Ascending) ? (int)lastValue : (int)firstValue;
 
                 if (nsMin == start && nsMax == end)
                 {
@@ -39,7 +39,7 @@ namespace Lorleno.Client.MyPredictor.Services
                 var firstValue = values.First();
                 var lastValue = values.Last();
 
-                var start = (degradationProfile.DmTrend == Lorleno.Common.DeteriorationTrend.Improving) ? (int)firstValue : (int)lastValue;
+                var start = (degradationProfile.DmTrend == Lorleno.Common.DeteriorationTrend.Ascending) ? (int)firstValue : (int)lastValue;
 
                 // "None" means a zero-width range sitting at the start state.
                 if (nsMin == nsMax && nsMax == start)
