@@ -31,7 +31,7 @@ namespace Lorleno.Client.MyPredictor.Views.SimulationSection.DataSection.AddData
 
             ISection l_iSection0 = null;
 
-            l_iSection0 = WorkItem.SmartParts.AddNew<DataSourcingPage>();
+            l_iSection0 = WorkItem.SmartParts.AddNew<DataSourcingPage.DataSourcingPage>();
             l_iSection0.SectionDesc =
                 new SectionDesc("Step 1 - Choose Data Source", "Select a provider and import the source file. To add all possible treatments as exclude rules, set treatment name to *, ie. (Year = 1, Unique Asset Id = asset1, Treatment = *). Enable 'Overwrite' option to update existing records of the same rule type.");
 
@@ -40,7 +40,7 @@ namespace Lorleno.Client.MyPredictor.Views.SimulationSection.DataSection.AddData
 
         public override void LoadSectionData(ISection section)
         {
-            if (section is DataSourcingPage)
+            if (section is DataSourcingPage.DataSourcingPage)
             {
                 DataSourcingPageModel o = null;
                 // Closing in finally keeps the progress bar from staying open if loading the

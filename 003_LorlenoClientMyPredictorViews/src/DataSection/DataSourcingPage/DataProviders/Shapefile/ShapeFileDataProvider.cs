@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using Lorleno.Client.BusinessEntity.Interfaces.DataImportSettings;
 using Lorleno.Client.BusinessEntity.Interfaces.EsriIntegration;
 using Lorleno.Client.BusinessEntity.Predictor.Core;
-using Lorleno.Client.MyPredictor.Views.ProjectManagement;
-using Lorleno.Client.MyPredictor.Views.ProjectManagement.WizardForm;
 
 namespace Lorleno.Client.MyPredictor.Views.DataSection.DataSourcingPage.DataProviders.Shapefile
 {

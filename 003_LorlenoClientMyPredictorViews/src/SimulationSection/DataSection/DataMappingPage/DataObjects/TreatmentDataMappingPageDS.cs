@@ -407,7 +407,7 @@ namespace Lorleno.Client.MyPredictor.Views.SimulationSection.DataSection.DataMap
                 if (!dataMapping.ContainsKey(Properties.UNIQUE_ASSET_ID_COLUMN) || string.IsNullOrEmpty(dataMapping[Properties.UNIQUE_ASSET_ID_COLUMN]))
                 { return string.Empty; }
                 return dataMapping[Properties.UNIQUE_ASSET_ID_COLUMN] == null ||string.IsNullOrEmpty(dataMapping[Properties.UNIQUE_ASSET_ID_COLUMN])? 
-                    string.Empty : _dataset.Tables[0].Columns[dataMapping[Properties.UNIQUE_ASSET_ID_COLUMN]].GetDataMappingString();
+                    string.Empty : Mapping.GetDataMappingString(_dataset.Tables[0].Columns[dataMapping[Properties.UNIQUE_ASSET_ID_COLUMN]]);
             }
             set
             {
@@ -425,7 +425,7 @@ namespace Lorleno.Client.MyPredictor.Views.SimulationSection.DataSection.DataMap
                 if (!dataMapping.ContainsKey(Properties.YEAR_COLUMN) || string.IsNullOrEmpty(dataMapping[Properties.YEAR_COLUMN]))
                 { return string.Empty; }
                 return dataMapping[Properties.YEAR_COLUMN] == null ||string.IsNullOrEmpty(dataMapping[Properties.YEAR_COLUMN])? 
-                    string.Empty : _dataset.Tables[0].Columns[dataMapping[Properties.YEAR_COLUMN]].GetDataMappingString();
+                    string.Empty : Mapping.GetDataMappingString(_dataset.Tables[0].Columns[dataMapping[Properties.YEAR_COLUMN]]);
             }
             set
             {
@@ -443,7 +443,7 @@ namespace Lorleno.Client.MyPredictor.Views.SimulationSection.DataSection.DataMap
                 if (!dataMapping.ContainsKey(Properties.TREATMENT_COLUMN) || string.IsNullOrEmpty(dataMapping[Properties.TREATMENT_COLUMN]))
                 { return string.Empty; }
                 return dataMapping[Properties.TREATMENT_COLUMN] == null ||string.IsNullOrEmpty(dataMapping[Properties.TREATMENT_COLUMN])? 
-                    string.Empty : _dataset.Tables[0].Columns[dataMapping[Properties.TREATMENT_COLUMN]].GetDataMappingString();
+                    string.Empty : Mapping.GetDataMappingString(_dataset.Tables[0].Columns[dataMapping[Properties.TREATMENT_COLUMN]]);
             }
             set
             {
@@ -461,7 +461,7 @@ namespace Lorleno.Client.MyPredictor.Views.SimulationSection.DataSection.DataMap
                 if (!dataMapping.ContainsKey(Properties.COST_COLUMN) || string.IsNullOrEmpty(dataMapping[Properties.COST_COLUMN]))
                 { return string.Empty; }
                 return dataMapping[Properties.COST_COLUMN] == null ||string.IsNullOrEmpty(dataMapping[Properties.COST_COLUMN])? 
-                    string.Empty : _dataset.Tables[0].Columns[dataMapping[Properties.COST_COLUMN]].GetDataMappingString();
+                    string.Empty : Mapping.GetDataMappingString(_dataset.Tables[0].Columns[dataMapping[Properties.COST_COLUMN]]);
             }
             set
             {
@@ -478,7 +478,7 @@ namespace Lorleno.Client.MyPredictor.Views.SimulationSection.DataSection.DataMap
                 if (!dataMapping.ContainsKey(Properties.SKIP_COLUMN) || string.IsNullOrEmpty(dataMapping[Properties.SKIP_COLUMN]))
                 { return string.Empty; }
                 return dataMapping[Properties.SKIP_COLUMN] == null ||string.IsNullOrEmpty(dataMapping[Properties.SKIP_COLUMN])? 
-                    string.Empty : _dataset.Tables[0].Columns[dataMapping[Properties.SKIP_COLUMN]].GetDataMappingString();
+                    string.Empty : Mapping.GetDataMappingString(_dataset.Tables[0].Columns[dataMapping[Properties.SKIP_COLUMN]]);
             }
             set
             {
@@ -511,7 +511,7 @@ namespace Lorleno.Client.MyPredictor.Views.SimulationSection.DataSection.DataMap
             {
                 foreach (DataColumn item in table.Columns)
                 {
-                    l_list.Add(item.GetDataMappingString());
+                    l_list.Add(Mapping.GetDataMappingString(item));
                 }
             }
 
