@@ -1,13 +1,14 @@
 namespace Lorleno.Client.BusinessEntity.Interfaces.Identities {
     /// <summary>
-    /// Disposal is pinned to 5, so no member has the value 4. Other follows it as 6. Stored values
-    /// depend on these numbers, so don't reorder the members.
+    /// NON_PERMITTABLE (the grouping of a new or pasted treatment) is 4, Disposal is pinned to 5 and
+    /// Other follows it as 6. Stored values depend on these numbers, so don't reorder the members.
     /// </summary>
     public enum TreatmentGroupingType {
         New,
         Expansion,
         Upgrade,
         Renewal,
+        NON_PERMITTABLE,
         Disposal = 5,
         Other
     }

@@ -9,5 +9,6 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowFocus { get; set; } = true;
         public bool AllowSort { get; set; } = true;
         public bool AllowMove { get; set; } = true;
+        public bool FixedWidth { get; set; }
     }
 }

@@ -7,12 +7,10 @@ using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 
 using Lorleno.Client.BusinessEntity.Interfaces;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
-using Lorleno.Client.MyPredictor.EnumInfo;
 using Lorleno.Client.MyPredictor.Properties;
 using Lorleno.Common;
 using Lorleno.Common.Degradation;
 using Lorleno.Common.Helper;
-using Lorleno.Common.ObjectModeling;
 using Lorleno.Common.Toolkit.Validation;
 
 namespace Lorleno.Client.MyPredictor.Views.TemplateSection.OciPage {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Lorleno.Client.MyPredictor.Common;
 using Lorleno.Client.MyPredictor.Component.Sections;
-using Lorleno.Client.MyPredictor.Component.SectionUtilities;
 using Lorleno.Client.MyPredictor.Component.UIControls.LineRecordEditor;
 using Lorleno.Client.MyPredictor.Views.TemplateSection.ServicePage.ServiceEditor;
 using Lorleno.Common.Component.DialogHelper;

@@ -301,7 +301,7 @@ namespace Lorleno.Client.MyPredictor.Views.TemplateSection.TreatmentFilterPage
             this.layoutControl1.BeginInit();
             this.layoutControl1.SuspendLayout();
             this.gridControl_Type.BeginInit();
-            this.typeBindingSource.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.typeBindingSource)).BeginInit();
             this.gridView_Type.BeginInit();
             this.layoutControlGroup1.BeginInit();
             this.layoutControlGroup3.BeginInit();
@@ -599,7 +599,7 @@ namespace Lorleno.Client.MyPredictor.Views.TemplateSection.TreatmentFilterPage
             this.layoutControl1.EndInit();
             this.layoutControl1.ResumeLayout(false);
             this.gridControl_Type.EndInit();
-            this.typeBindingSource.EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.typeBindingSource)).EndInit();
             this.gridView_Type.EndInit();
             this.layoutControlGroup1.EndInit();
             this.layoutControlGroup3.EndInit();
