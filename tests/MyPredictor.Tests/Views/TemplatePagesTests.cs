@@ -1,0 +1,214 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Lorleno.Client.MyPredictor.Views.TemplateSection.OciPage;
+using Lorleno.Client.MyPredictor.Views.TemplateSection.ParametersPage;
+using Lorleno.Client.MyPredictor.Views.TemplateSection.ServicePage;
+using Lorleno.Client.MyPredictor.Views.TemplateSection.TreatmentFilterPage;
+using Lorleno.Client.MyPredictor.Views.TemplateSection.TreatmentPage;
+using Lorleno.Common.Component.DialogHelper;
+using MyPredictor.Tests.Engine;
+using NUnit.Framework;
+using Timer = System.Windows.Forms.Timer;
+
+namespace MyPredictor.Tests.Views
+{
+    /// <summary>
+    /// The Template section's pages add, edit and remove the template's items through their
+    /// presenters, the editor dialogs answered the way a user would (needs a display: xvfb-run).
+    /// </summary>
+    [TestFixture]
+    public class TemplatePagesTests
+    {
+        private EnginePortfolio _portfolio;
+
+        [SetUp]
+        public void SetUp()
+        {
+            _portfolio = new EnginePortfolio(1000);
+        }
+
+        /// <summary>Types into the editor's text boxes of the open dialog (by name), then presses the button.</summary>
+        private static void answer(string button, params (string editor, string text)[] entries)
+        {
+            answer(button, null, entries);
+        }
+
+        private static void answer(string button, Action<Form> also, params (string editor, string text)[] entries)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<XtraDialogForm>().FirstOrDefault(f => f.Visible);
+                if (form == null) return;
+                timer.Stop();
+                timer.Dispose();
+                foreach (var entry in entries)
+                {
+                    var editor = all(form).First(c => c.Name == entry.editor);
+                    editor.Text = entry.text;
+                    // As when the user leaves the field.
+                    foreach (Binding binding in editor.DataBindings) binding.WriteValue();
+                }
+                also?.Invoke(form);
+                all(form).OfType<Button>().First(b => b.Text == button).PerformClick();
+            };
+            timer.Start();
+        }
+
+        /// <summary>What the errors window lists after a refused OK, then the dialog is cancelled.</summary>
+        private static List<string> refuseAndCancel(params (string editor, string text)[] entries)
+        {
+            var errors = new List<string>();
+            answer("OK", entries);
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var window = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Errors" && f.Visible);
+                if (window == null) return;
+                timer.Stop();
+                timer.Dispose();
+                errors.AddRange(all(window).OfType<ListBox>().Single().Items.Cast<object>().Select(i => i.ToString()));
+                window.Close();
+                var dialog = Application.OpenForms.OfType<XtraDialogForm>().First(f => f.Visible);
+                all(dialog).OfType<Button>().First(b => b.Text == "Cancel").PerformClick();
+            };
+            timer.Start();
+            return errors;
+        }
+
+        private static IEnumerable<Control> all(Control root)
+        {
+            foreach (Control c in root.Controls)
+            {
+                yield return c;
+                foreach (var d in all(c)) yield return d;
+            }
+        }
+
+        [Test]
+        public void TreatmentPageAddsEditsAndRemovesTreatmentsAndTakesPastedVariations()
+        {
+            var presenter = new TreatmentPagePresenter { SectionData = new TreatmentPageModel(_portfolio.Template) };
+
+            answer("OK", ("textEdit_Name", "Rebuild"), ("memoEdit_Desc", "Full rebuild"));
+            presenter.AddTreatment();
+            var added = presenter.DataStore.TreatmentRecords.Single(r => r.Name == "Rebuild");
+            Assert.AreEqual("Full rebuild", added.Root.LongDescription);
+            Assert.IsTrue(_portfolio.Template.TreatmentIdentities.Contains(added.Root));
+
+            answer("OK", ("textEdit_Name", "Reconstruct"));
+            presenter.EditTreatment(added);
+            Assert.AreEqual("Reconstruct", added.Root.ShortDescription);
+
+            var errors = refuseAndCancel(("textEdit_Name", " "));
+            presenter.EditTreatment(added);
+            Assert.AreEqual(new[] { "Treatment Name - Can not be empty" }, errors);
+            Assert.AreEqual("Reconstruct", added.Root.ShortDescription);
+
+            presenter.RemoveTreatment(added);
+            Assert.IsFalse(_portfolio.Template.TreatmentIdentities.Contains(added.Root));
+            Assert.IsFalse(presenter.DataStore.TreatmentRecords.Contains(added));
+
+            presenter.PasteAddVariation(new List<string> { "Urban", "Rural" });
+            CollectionAssert.IsSupersetOf(presenter.DataStore.VariationRecords.Select(v => v.Name), new[] { "Urban", "Rural" });
+            CollectionAssert.IsSupersetOf(_portfolio.Template.UnitCostVariations.Select(v => v.UniqueName), new[] { "Urban", "Rural" });
+        }
+
+        [Test]
+        public void ServicePageAddsEditsAndRemovesServiceCriteria()
+        {
+            var presenter = new ServicePagePresenter { SectionData = new ServicePageModel(_portfolio.Template) };
+
+            answer("OK", ("textEdit_Name", "Comfort"));
+            presenter.AddService();
+            var added = presenter.DataStore.ServiceRecords.Single(r => r.Name == "Comfort");
+            Assert.IsTrue(_portfolio.Template.ServiceIdentities.Contains(added.Root));
+
+            answer("OK", ("textEdit_Name", "Ride"), ("memoEdit_Desc", "Ride quality"));
+            presenter.EditService(added);
+            Assert.AreEqual("Ride", added.Root.ShortDescription);
+            Assert.AreEqual("Ride quality", added.Root.LongDescription);
+
+            var errors = refuseAndCancel(("textEdit_Name", "OSI"));
+            presenter.EditService(added);
+            Assert.AreEqual(new[] { "Service Name - OSI is a reserved name." }, errors);
+
+            presenter.RemoveService(added);
+            Assert.IsFalse(_portfolio.Template.ServiceIdentities.Contains(added.Root));
+        }
+
+        [Test]
+        public void TreatmentFilterPageAddsEditsAndRemovesFilters()
+        {
+            var presenter = new TreatmentFilterPagePresenter { SectionData = new TreatmentFilterPageModel(_portfolio.Template) };
+
+            answer("OK", ("textEdit_Name", "Traffic"));
+            presenter.AddType();
+            var added = presenter.DataStore.TypeRecords.Single(r => r.Name == "Traffic");
+
+            answer("OK", ("textEdit_Name", "Traffic Volume"));
+            presenter.EditType(added);
+            Assert.AreEqual("Traffic Volume", added.Root.ShortDescription);
+
+            var errors = refuseAndCancel(("textEdit_Name", ""));
+            presenter.EditType(added);
+            CollectionAssert.IsNotEmpty(errors);
+            Assert.AreEqual("Traffic Volume", added.Root.ShortDescription);
+
+            presenter.RemoveType(added);
+            Assert.IsFalse(_portfolio.Template.TypeIdentities.Contains(added.Root));
+        }
+
+        [Test]
+        public void ServiceIndexPageAddsEditsAndRemovesComponentsMadeOfTickedServices()
+        {
+            var presenter = new OciPagePresenter { SectionData = new OciPageModel(_portfolio.Template) };
+            answer("OK", form => ociModel(form).GetUncheckedRecords().Single(r => r.Name == "Condition").IsChecked = true, ("textEdit_Name", "Network"));
+            Assert.IsTrue(presenter.AddOci());
+            var added = presenter.DataStore.OciRecords.Single(r => r.Name == "Network");
+            Assert.AreEqual(new[] { "Condition" }, added.Root.OciServiceRecords.Select(r => r.Identity.ShortDescription));
+
+            answer("OK", form => ociModel(form).GetUncheckedRecords().Single(r => r.Name == "Safety").IsChecked = true);
+            Assert.IsTrue(presenter.EditOci(added));
+            CollectionAssert.AreEquivalent(new[] { "Condition", "Safety" }, added.Root.OciServiceRecords.Select(r => r.Identity.ShortDescription));
+
+            var errors = refuseAndCancel(("textEdit_Name", ""));
+            Assert.IsFalse(presenter.EditOci(added));
+            StringAssert.EndsWith("Can not be empty", errors.Single());
+
+            presenter.RemoveOci(added);
+            Assert.IsFalse(_portfolio.Template.OciComponents.Contains(added.Root));
+        }
+
+        private static Lorleno.Client.MyPredictor.Views.TemplateSection.OciPage.OciEditor.OciEditorModel ociModel(Form form)
+        {
+            return (Lorleno.Client.MyPredictor.Views.TemplateSection.OciPage.OciEditor.OciEditorModel)
+                all(form).OfType<Lorleno.Client.MyPredictor.Views.TemplateSection.OciPage.OciEditor.OciEditor>().Single().SectionData;
+        }
+
+        [Test]
+        public void EnvironmentalParameterPageAddsEditsAndRemovesParameters()
+        {
+            var presenter = new ParameterPagePresenter { SectionData = new ParameterPageModel(_portfolio.Template) };
+
+            answer("OK", ("textEdit_Name", "Rainfall"), ("textEdit_Group", "Climate"), ("textEdit_Unit", "mm"));
+            presenter.AddParameter();
+            var added = presenter.DataStore.ParameterRecords.Single();
+            Assert.AreEqual(new[] { "Rainfall", "Climate", "mm" }, new[] { added.Root.ShortDescription, added.Root.Group, added.Root.Unit });
+
+            answer("OK", ("textEdit_Unit", "cm"));
+            presenter.EditParameter(added);
+            Assert.AreEqual("cm", added.Root.Unit);
+
+            var errors = refuseAndCancel(("textEdit_Group", ""));
+            presenter.EditParameter(added);
+            Assert.AreEqual(new[] { "Group - Can not be empty" }, errors);
+            Assert.AreEqual("Climate", added.Root.Group);
+
+            presenter.RemoveParameter(added);
+            CollectionAssert.IsEmpty(_portfolio.Template.ParameterIdentities);
+        }
+    }
+}
