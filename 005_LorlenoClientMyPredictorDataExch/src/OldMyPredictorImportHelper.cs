@@ -1,3 +1,4 @@
+using Lorleno.Client.BusinessEntity.Interfaces;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
 using Lorleno.Client.BusinessEntity.Interfaces.Data;
 using Lorleno.Client.BusinessEntity.Interfaces.Identities;
@@ -19,6 +20,8 @@ using System.Linq;
 
 namespace Lorleno.Client.MyPredictor.DataExchange
 {
+    using Data = global::MyPredictor.DataStorage.DataSet.Data;
+
     public class OldMyPredictorImportHelper
     {
         public OldMyPredictorImportHelper(string filePath)
@@ -538,7 +541,7 @@ namespace Lorleno.Client.MyPredictor.DataExchange
             }
             model.LongDescription = mppModel_m1_model.IsdescriptionNull() ? string.Empty : mppModel_m1_model.description;
 
-            foreach (var mppTreatmentSituation in mppModel.m2_treatment_situation)
+            foreach (Model.m2_treatment_situationRow mppTreatmentSituation in mppModel.m2_treatment_situation)
             {
                 var mppTreatment = mppModel.t6_treatment.FindBytreatment_id(mppTreatmentSituation.treatment_id);
                 var lorlenoSituation = model.TreatmentSettings.First(o => o.Identity.Hierarchy == mppTreatment.treatment_hierarchy).AddTreatmentSituation();
@@ -558,7 +561,7 @@ namespace Lorleno.Client.MyPredictor.DataExchange
                             var lorlenoTrigger = lorlenoServiceTrigger.Triggers.Where(o => o.Hierarchy == mppSituationCondition.score).DefaultIfEmpty(null).First();
                             if (lorlenoTrigger != null)
                             {
-                                lorlenoTrigger.Active = TriggerState.Checked;
+                                lorlenoTrigger.Active = TriggerState.Active;
                             }
                         }
                     }
@@ -568,20 +571,20 @@ namespace Lorleno.Client.MyPredictor.DataExchange
                 {
                     // A trigger group with nothing checked is treated as applying to every score,
                     // so all its triggers are switched on.
-                    if (!lorlenoServiceTrigger.Triggers.Any(o => o.Active == TriggerState.Checked))
+                    if (!lorlenoServiceTrigger.Triggers.Any(o => o.Active == TriggerState.Active))
                     {
                         foreach (var trigger in lorlenoServiceTrigger.Triggers)
                         {
-                            trigger.Active = TriggerState.Checked;
+                            trigger.Active = TriggerState.Active;
                         }
                     }
 
                     // Whenever score 5 is active, hierarchy 6 is activated too; this runs after
                     // the all-checked fill so a filled group also gets 6. Both First calls throw
                     // if the group lacks hierarchy 5 or 6.
-                    if (lorlenoServiceTrigger.Triggers.First(o => o.Hierarchy == 5).Active == TriggerState.Checked)
+                    if (lorlenoServiceTrigger.Triggers.First(o => o.Hierarchy == 5).Active == TriggerState.Active)
                     {
-                        lorlenoServiceTrigger.Triggers.First(o => o.Hierarchy == 6).Active = TriggerState.Checked;
+                        lorlenoServiceTrigger.Triggers.First(o => o.Hierarchy == 6).Active = TriggerState.Active;
                     }
                 }
             }
@@ -596,20 +599,20 @@ namespace Lorleno.Client.MyPredictor.DataExchange
 
                 if (lorlenoTrigger != null)
                 {
-                    lorlenoTrigger.Active = TriggerState.Checked;
+                    lorlenoTrigger.Active = TriggerState.Active;
                 }
 
                 // Mirrors the trigger rule above: an active score 5 effect also activates
                 // hierarchy 6. It is rechecked after every source effect row.
-                if (lorlenoEffect.Triggers.First(o => o.Hierarchy == 5).Active == TriggerState.Checked)
+                if (lorlenoEffect.Triggers.First(o => o.Hierarchy == 5).Active == TriggerState.Active)
                 {
-                    lorlenoEffect.Triggers.First(o => o.Hierarchy == 6).Active = TriggerState.Checked;
+                    lorlenoEffect.Triggers.First(o => o.Hierarchy == 6).Active = TriggerState.Active;
                 }
             }
 
             // Each life cycle row still requires its condition and a service at the same
             // hierarchy; First throws if none exists, which aborts the model section.
-            foreach (var mppCycle in mppModel.m3_life_cycle_paths)
+            foreach (Model.m3_life_cycle_pathsRow mppCycle in mppModel.m3_life_cycle_paths)
             {
                 var mppCondition = mppModel.t3_condition_criteria.FindBycondition_id(mppCycle.condition_id);
                 var lorlenoService = model.ServiceSettings.First(o => o.Identity.Hierarchy == mppCondition.condition_hierarchy);

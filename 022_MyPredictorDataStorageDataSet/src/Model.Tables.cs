@@ -10,6 +10,11 @@ namespace MyPredictor.DataStorage.DataSet {
             Tables.Add(new m2_treatment_situationDataTable());
             Tables.Add(new m3_life_cycle_pathsDataTable());
             Tables.Add(new m4_usage_factorDataTable());
+            Tables.Add(new m1_modelDataTable());
+            Tables.Add(new t6_treatmentDataTable());
+            Tables.Add(new t3_condition_criteriaDataTable());
+            Tables.Add(new m2_situation_conditionDataTable());
+            Tables.Add(new m2_treatment_effectsDataTable());
         }
 
         public m2_treatment_situationDataTable m2_treatment_situation {
@@ -195,6 +200,9 @@ namespace MyPredictor.DataStorage.DataSet {
                     this["situation_name"] = value;
                 }
             }
+            public bool Issituation_nameNull() {
+                return IsNull("situation_name");
+            }
         }
 
         public class m3_life_cycle_pathsRow : System.Data.DataRow {
@@ -266,6 +274,16 @@ namespace MyPredictor.DataStorage.DataSet {
         // The parent treatment row of a treatment situation; its first column is the treatment_id.
         public class t6_treatmentRow : System.Data.DataRow {
             internal t6_treatmentRow(System.Data.DataRowBuilder rb) : base(rb) {
+            }
+            public decimal treatment_id {
+                get {
+                    return (decimal)this["treatment_id"];
+                }
+            }
+            public decimal treatment_hierarchy {
+                get {
+                    return (decimal)this["treatment_hierarchy"];
+                }
             }
         }
 
