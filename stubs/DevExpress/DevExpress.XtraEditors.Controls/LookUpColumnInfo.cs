@@ -9,6 +9,16 @@ namespace DevExpress.XtraEditors.Controls
             Caption = caption;
         }
 
+        public LookUpColumnInfo(string fieldName, string caption, int width, DevExpress.Utils.FormatType formatType, string formatString, bool visible, DevExpress.Utils.HorzAlignment alignment)
+            : this(fieldName, caption)
+        {
+            Width = width;
+            Visible = visible;
+        }
+
+        public int Width { get; set; }
+        public bool Visible { get; set; } = true;
+
         public string FieldName { get; set; }
         public string Caption { get; set; }
     }

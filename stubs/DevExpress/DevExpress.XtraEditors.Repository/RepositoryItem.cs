@@ -10,6 +10,8 @@ namespace DevExpress.XtraEditors.Repository
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public BorderStyles BorderStyle { get; set; }
         public bool ReadOnly { get; set; }
+        public string Name { get; set; }
+        public bool AutoHeight { get; set; } = true;
 
         public void BeginInit() { }
         public void EndInit() { }

@@ -10,15 +10,19 @@ namespace DevExpress.XtraEditors.Repository
 
         public RepositoryItemComboBox()
         {
+            Items = new ComboBoxItemCollection(null);
         }
 
         public RepositoryItemComboBox(ComboBox owner)
         {
             _owner = owner;
+            Items = new ComboBoxItemCollection(owner);
         }
 
         public string NullText { get; set; }
         public bool ImmediatePopup { get; set; }
+        public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
+        public int DropDownRows { get => _owner?.MaxDropDownItems ?? 7; set { if (_owner != null) _owner.MaxDropDownItems = value; } }
 
         public TextEditStyles TextEditStyle
         {
@@ -26,6 +30,6 @@ namespace DevExpress.XtraEditors.Repository
             set { if (_owner != null) _owner.DropDownStyle = value == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList; }
         }
 
-        public ComboBox.ObjectCollection Items => _owner?.Items;
+        public ComboBoxItemCollection Items { get; }
     }
 }

@@ -27,6 +27,38 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event PopupMenuShowingEventHandler PopupMenuShowing;
         public event BaseContainerValidateEditorEventHandler ValidatingEditor;
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
+        /// <summary>Raised before a cell's editor opens; Cancel keeps the cell read-only.</summary>
+        public event System.ComponentModel.CancelEventHandler ShowingEditor;
+        public event MouseEventHandler MouseDown;
+
+        public int GroupCount { get; set; }
+        public string GroupFormat { get; set; }
+
+        /// <summary>The columns the rows are sorted by (the grid control shows its source's order).</summary>
+        public GridColumnSortInfoCollection SortInfo { get; } = new GridColumnSortInfoCollection();
+
+        /// <summary>The data object of the focused row, or null when no row is focused.</summary>
+        public object GetFocusedRow()
+        {
+            return GetRow(FocusedRowHandle);
+        }
+
+        /// <summary>The value of a field in a row.</summary>
+        public object GetRowCellValue(int rowHandle, string fieldName)
+        {
+            var row = GetRow(rowHandle);
+            return row == null ? null : System.ComponentModel.TypeDescriptor.GetProperties(row)[fieldName]?.GetValue(row);
+        }
+
+        public void RaiseShowingEditor(System.ComponentModel.CancelEventArgs e)
+        {
+            ShowingEditor?.Invoke(this, e);
+        }
+
+        public void RaiseMouseDown(MouseEventArgs e)
+        {
+            MouseDown?.Invoke(this, e);
+        }
 
         /// <summary>Height of the column header row.</summary>
         public int ColumnPanelRowHeight

@@ -34,6 +34,8 @@ namespace DevExpress.XtraGrid
 
         public List<BaseView> ViewCollection { get; } = new List<BaseView>();
         public bool UseEmbeddedNavigator { get; set; }
+        public List<DevExpress.XtraEditors.Repository.RepositoryItem> RepositoryItems { get; } = new List<DevExpress.XtraEditors.Repository.RepositoryItem>();
+        public DevExpress.Utils.ToolTipController ToolTipController { get; set; }
         public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
 
         /// <summary>
@@ -48,6 +50,23 @@ namespace DevExpress.XtraGrid
             view.RaiseValidatingEditor(args);
             e.Cancel = !args.Valid;
             Rows[e.RowIndex].ErrorText = args.Valid ? string.Empty : args.ErrorText;
+        }
+
+        /// <summary>The main view's ShowingEditor may cancel the edit of a cell.</summary>
+        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+        {
+            base.OnCellBeginEdit(e);
+            if (e.Cancel || !(MainView is Views.Grid.GridView view)) return;
+            var args = new CancelEventArgs();
+            view.RaiseShowingEditor(args);
+            e.Cancel = args.Cancel;
+        }
+
+        /// <summary>Mouse presses go to the main view's MouseDown too.</summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            (MainView as Views.Grid.GridView)?.RaiseMouseDown(e);
         }
 
         /// <summary>The main view's CustomColumnDisplayText sets the text a cell shows.</summary>

@@ -10,6 +10,7 @@ using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.ObjectBuilder;
 using System.Windows.Forms;
 using Lorleno.Client.MyPredictor.Component.Sections;
+using Lorleno.Common.Component.Sections;
 using Lorleno.Client.MyPredictor.Properties;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -147,7 +148,7 @@ namespace Lorleno.Client.MyPredictor.Views.DataSection.DataMappingPage
 
             var invalidMapppedRecords = new List<InvalidMappedRecord>();
 
-            if (!_presenter.DataStore.ExtraValidation(out invalidMapppedRecords))
+            if (!_presenter.DataStore.ExtraValidation(ref invalidMapppedRecords))
             {
                 // The window opens only when there are records to list.
                 if (invalidMapppedRecords != null && invalidMapppedRecords.Any())

@@ -13,10 +13,8 @@ using Lorleno.Common.Component.MessageBox;
 using Lorleno.Common.Component.DialogHelper;
 using Lorleno.Common.Extension;
 using Lorleno.Client.MyPredictor.Component.ProgressForm;
-using Lorleno.Client.MyPredictor.Views.DataSection.Components.Strategy.Treatment;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.ObjectBuilder;
-using Lorleno.Client.BusinessEntity.Project.Treatment;
 using Lorleno.Infrastructure.Interface;
 
 namespace Lorleno.Client.MyPredictor.Views.DataSection.DataScalingPage
@@ -61,9 +59,9 @@ namespace Lorleno.Client.MyPredictor.Views.DataSection.DataScalingPage
             
             base.addLayoutControl(layoutControl1);
 
-            // The treatment filter grid always uses TreatmentFilter. The service grid's method
+            // The treatment filter grid always uses AC (its model's method). The service grid's method
             // comes from the lookup in lookUpEditScalingMethod_EditValueChanged.
-            serviceBindingGridtfilter.UpdateGrid(ScalingMethod.TreatmentFilter);
+            serviceBindingGridtfilter.UpdateGrid(ScalingMethod.AC);
 
             //init look up edit scaling method.
             Dictionary<ScalingMethod, string> dataSource = EnumExtension.SortByDeclarationOrder<ScalingMethod>();
@@ -291,14 +289,14 @@ namespace Lorleno.Client.MyPredictor.Views.DataSection.DataScalingPage
             _presenter.DataStore.ServiceScalingMethod = method;
             serviceBindingGrid.UpdateGrid(method);
 
-            // Percentage and NativeMeasures need no manual scaling, so an explanation label is
+            // Percent and DeteriorationMeasure (native scale) need no manual scaling, so an explanation label is
             // shown. Every other method hides it.
-            if(method == ScalingMethod.Percentage)
+            if(method == ScalingMethod.Percent)
             { 
                 this.layoutControlItemMethodInfo.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                 this.labelControl1.Text = "Scaling is not required as the scaled results will automatically be correlated from the configured percentage values in your corresponding selected Degradation Profile.";
             }  
-            else if (method == ScalingMethod.NativeMeasures)
+            else if (method == ScalingMethod.DeteriorationMeasure)
             { 
                 this.layoutControlItemMethodInfo.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                 this.labelControl1.Text = "Scaling is not required as the scaled results will automatically be correlated from the raw data, using the native measure scaling values in your corresponding selected Degradation Profile.";
