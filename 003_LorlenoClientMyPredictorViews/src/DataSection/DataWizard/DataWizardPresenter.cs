@@ -50,7 +50,7 @@ namespace Lorleno.Client.MyPredictor.Views.DataSection.DataWizard
             section.SectionDesc = new SectionDesc("Step 3 - Scaling", "Setup the scalings for each data mapping. Please use ISBLANK to scale Services/Treatment Filters empty value.");
             View.AddPageToView(section);
 
-            this.View.SetupFinishPage("Complete importing data", "Please click Finish to keep all the changes, or click Cancel.");
+            this.View.SetupFinishPage("Complete importing data", "Please click Finish to keep all the changes, or click Cancel.", null, true, true);
         }
 
         /// <summary>

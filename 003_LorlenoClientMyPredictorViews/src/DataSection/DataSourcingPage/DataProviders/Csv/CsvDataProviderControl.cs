@@ -48,9 +48,13 @@ namespace Lorleno.Client.MyPredictor.Views.DataSection.DataSourcingPage.DataProv
             var table = new DataTable(Path.GetFileNameWithoutExtension(txtFilePath.Text));
             using (var reader = new StreamReader(txtFilePath.Text))
             using (var csv = new CsvReader(reader, CultureInfo.InvariantCulture))
-            using (var dataReader = new CsvDataReader(csv))
             {
-                table.Load(dataReader);
+                csv.Read();
+                csv.ReadHeader();
+                foreach (var name in csv.HeaderRecord)
+                    table.Columns.Add(name);
+                while (csv.Read())
+                    table.Rows.Add(csv.Parser.Record);
             }
             var dataSet = new DataSet();
             dataSet.Tables.Add(table);

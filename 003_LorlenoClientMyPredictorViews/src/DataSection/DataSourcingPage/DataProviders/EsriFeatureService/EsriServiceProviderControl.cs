@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using DevExpress.XtraEditors;
 using Lorleno.Client.ArcgisOnline;
+using Lorleno.Client.ArcgisOnline.Contracts.Share;
 using Lorleno.Client.ArcgisOnline.Helpers;
 using Lorleno.Client.ArcgisOnline.Services;
 using Lorleno.Client.BusinessEntity.Interfaces.EsriIntegration;
@@ -67,18 +69,19 @@ namespace Lorleno.Client.MyPredictor.Views.DataSection.DataSourcingPage.DataProv
             }
             var data = provider.GetFeatureData(service.ServiceUrl, service.IncludedLayers.First(l => l.Oid == layer.Oid).LayerId, token);
 
+            // Columns are the layer's fields, and any attribute a feature has beyond them.
             var table = new DataTable(layer.LayerName);
-            if (data != null)
+            var features = data == null || data.features == null ? new List<FeatureContract>() : data.features;
+            var columns = (data == null || data.fields == null ? Enumerable.Empty<string>() : data.fields.Select(f => f.name))
+                .Concat(features.SelectMany(f => f.attributes.Keys));
+            foreach (var column in columns.Distinct())
+                table.Columns.Add(column, typeof(string));
+            foreach (var feature in features)
             {
-                foreach (var field in data.fields)
-                    table.Columns.Add(field.name, typeof(string));
-                foreach (var feature in data.features)
-                {
-                    var row = table.NewRow();
-                    foreach (var attribute in feature.attributes.Where(a => table.Columns.Contains(a.Key)))
-                        row[attribute.Key] = attribute.Value == null ? (object)DBNull.Value : Convert.ToString(attribute.Value, System.Globalization.CultureInfo.InvariantCulture);
-                    table.Rows.Add(row);
-                }
+                var row = table.NewRow();
+                foreach (var attribute in feature.attributes)
+                    row[attribute.Key] = attribute.Value == null ? (object)DBNull.Value : Convert.ToString(attribute.Value, CultureInfo.InvariantCulture);
+                table.Rows.Add(row);
             }
             var dataSet = new DataSet();
             dataSet.Tables.Add(table);

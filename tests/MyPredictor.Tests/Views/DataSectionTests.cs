@@ -1,0 +1,123 @@
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using DevExpress.Xpo;
+using DevExpress.Xpo.DB;
+using Lorleno.Client.BusinessEntity.Interfaces.Core;
+using Lorleno.Client.BusinessEntity.Interfaces.DataImportSettings;
+using Lorleno.Client.BusinessEntity.Predictor.Core;
+using Lorleno.Client.MyPredictor.Views.DataSection.DataDescriptionPage;
+using Lorleno.Client.MyPredictor.Views.DataSection.DataMappingPage.DataObjects;
+using Lorleno.Client.MyPredictor.Views.DataSection.DataScalingPage;
+using Lorleno.Client.MyPredictor.Views.DataSection.DataSourcingPage;
+using Lorleno.Client.MyPredictor.Views.DataSection.DataSourcingPage.DataProviders;
+using Lorleno.Client.MyPredictor.Views.DataSection.DataSourcingPage.DataProviders.Csv;
+using Lorleno.Client.MyPredictor.Views.DataSection.DsSettingPage;
+using Lorleno.Common;
+using MyPredictor.Tests.Engine;
+using NUnit.Framework;
+using KeyValuePair = Lorleno.Client.BusinessEntity.Interfaces.DataImportSettings.KeyValuePair;
+
+namespace MyPredictor.Tests.Views
+{
+    /// <summary>
+    /// The Add Data wizard and the re-import wizard, page by page with the models their presenters
+    /// give each page over one data set.
+    /// </summary>
+    [TestFixture]
+    public class DataSectionTests
+    {
+        private string _folder;
+
+        [SetUp]
+        public void SetUp()
+        {
+            _folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(_folder);
+        }
+
+        [TearDown]
+        public void TearDown()
+        {
+            Directory.Delete(_folder, true);
+        }
+
+        private DataSet ReadCsv(string content, out IDataImportSettings settings)
+        {
+            var path = Path.Combine(_folder, "survey.csv");
+            File.WriteAllText(path, content);
+            var provider = new CsvDataProvider();
+            provider.Init();
+            provider.DataImportSettings = new DataImportSettings
+            {
+                LastProvider = DataProviderType.Csv.Oid,
+                LastProviderDataImportSettings = new List<KeyValuePair> { new KeyValuePair("CsvFilePath", path) }
+            };
+            Assert.That(provider.Validate(), Is.True);
+            settings = provider.DataImportSettings;
+            return provider.Result;
+        }
+
+        [Test]
+        public void AddDataWizard_ReportsTheUnmappedUniqueAssetId_ThenMapsAndScalesTheCsvRows()
+        {
+            var session = new UnitOfWork(new SimpleDataLayer(new InMemoryDataStore()));
+            var template = new Portfolio(session).AddTemplate("Roads", "Roads");
+            template.AddServiceIdentity().ShortDescription = "Condition";
+            var data = template.AddData();
+
+            // Step 1 - General Settings
+            new DataDescriptionPageModel(data) { Name = "Survey 2025" };
+            // Step 2 - Choose Data Source
+            IDataImportSettings settings;
+            var source = ReadCsv("Id,Name,Length,Condition\nA1,First,100,90\nA2,Second,200,45\nA3,Third,150,20\n", out settings);
+            var sourcing = new DataSourcingPageModel(data);
+            sourcing.SetSourceData(source, settings);
+            Assert.That(sourcing.IsValidTag, Is.True);
+
+            // Step 3 - Mapping: the Unique Asset ID left out is reported and the page stays invalid.
+            var mapping = new DataMappingPageDS(data);
+            mapping.NetworkMeasureColumn = "Length";
+            mapping.AssetNameColumn = "Name";
+            mapping.Services.Single().Condition.Mapping = "Condition";
+            Assert.That(mapping[DataMappingPageDS.Properties.UNIQUE_ASSET_ID_COLUMN], Is.Not.Empty);
+            Assert.That(mapping.IsValid, Is.False);
+
+            mapping.UniqueAssetIDColumn = "Id";
+            var feedbacks = new List<InvalidMappedRecord>();
+            Assert.That(mapping.ExtraValidation(ref feedbacks), Is.True, string.Join("; ", feedbacks.Select(f => f.Message)));
+            Assert.That(mapping.IsValid, Is.True, mapping.Error);
+
+            // Step 4 - Scaling
+            var scaling = new DataScalingPageModel(data) { ServiceScalingMethod = ScalingMethod.Percent };
+            Assert.That(scaling.IsValid, Is.True, scaling.Error);
+
+            Assert.That(data.ShortDescription, Is.EqualTo("Survey 2025"));
+            Assert.That(data.DataImportSettings.LastProvider, Is.EqualTo(DataProviderType.Csv.Oid));
+            Assert.That(data.RecordCount, Is.EqualTo(3));
+            Assert.That(data.DataSource.Tables[0].Rows.Cast<DataRow>().Select(r => r["Id"]), Is.EqualTo(new[] { "A1", "A2", "A3" }));
+            Assert.That(data.ServiceScalingMethod, Is.EqualTo(ScalingMethod.Percent));
+        }
+
+        [Test]
+        public void ReImport_ReplacesTheDataSetsRows_AndKeepsItsMapping()
+        {
+            var portfolio = new EnginePortfolio(1000);
+            var data = portfolio.Simulation.Data;
+            var setting = new DsSettingPageModel(data);
+
+            IDataImportSettings settings;
+            var source = ReadCsv("Id,Name,Length,Condition,Safety\nB1,New,10,80,80\nB2,Newer,20,60,60\n", out settings);
+            source.Tables[0].TableName = "Assets";
+            new DataSourcingPageModel(setting.Root).SetSourceData(source, settings);
+            var mapping = new DataMappingPageDS(setting.Root);
+            var feedbacks = new List<InvalidMappedRecord>();
+
+            Assert.That(mapping.ExtraValidation(ref feedbacks), Is.True, string.Join("; ", feedbacks.Select(f => f.Message)));
+            Assert.That(mapping.UniqueAssetIDColumn, Is.EqualTo("Id"));
+            Assert.That(setting.RecordCount, Is.EqualTo(2));
+            Assert.That(data.DataSource.Tables[0].Rows.Cast<DataRow>().Select(r => r["Id"]), Is.EqualTo(new[] { "B1", "B2" }));
+        }
+    }
+}
