@@ -12,5 +12,10 @@ namespace DevExpress.XtraGrid.Columns
             Add(info);
             return info;
         }
+
+        public void AddRange(GridColumnSortInfo[] sortInfos)
+        {
+            foreach (var info in sortInfos) Add(info);
+        }
     }
 }

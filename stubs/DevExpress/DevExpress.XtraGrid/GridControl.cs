@@ -52,6 +52,23 @@ namespace DevExpress.XtraGrid
             Rows[e.RowIndex].ErrorText = args.Valid ? string.Empty : args.ErrorText;
         }
 
+        /// <summary>The main view's ShowingEditor may cancel the edit of a cell.</summary>
+        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+        {
+            base.OnCellBeginEdit(e);
+            if (e.Cancel || !(MainView is Views.Grid.GridView view)) return;
+            var args = new CancelEventArgs();
+            view.RaiseShowingEditor(args);
+            e.Cancel = args.Cancel;
+        }
+
+        /// <summary>Mouse presses go to the main view's MouseDown too.</summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            (MainView as Views.Grid.GridView)?.RaiseMouseDown(e);
+        }
+
         /// <summary>The main view's CustomColumnDisplayText sets the text a cell shows.</summary>
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
         {
