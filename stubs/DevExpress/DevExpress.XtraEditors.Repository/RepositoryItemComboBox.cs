@@ -10,11 +10,13 @@ namespace DevExpress.XtraEditors.Repository
 
         public RepositoryItemComboBox()
         {
+            Items = new ComboBoxItemCollection(null);
         }
 
         public RepositoryItemComboBox(ComboBox owner)
         {
             _owner = owner;
+            Items = new ComboBoxItemCollection(owner);
         }
 
         public string NullText { get; set; }
@@ -28,6 +30,6 @@ namespace DevExpress.XtraEditors.Repository
             set { if (_owner != null) _owner.DropDownStyle = value == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList; }
         }
 
-        public ComboBox.ObjectCollection Items => _owner?.Items;
+        public ComboBoxItemCollection Items { get; }
     }
 }

@@ -13,9 +13,9 @@ namespace DevExpress.XtraGrid.Columns
             return info;
         }
 
-        public void AddRange(GridColumnSortInfo[] infos)
+        public void AddRange(GridColumnSortInfo[] sortInfos)
         {
-            foreach (var info in infos) Add(info);
+            foreach (var info in sortInfos) Add(info);
         }
     }
 }

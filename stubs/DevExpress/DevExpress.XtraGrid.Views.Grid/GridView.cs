@@ -27,9 +27,80 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event PopupMenuShowingEventHandler PopupMenuShowing;
         public event BaseContainerValidateEditorEventHandler ValidatingEditor;
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
+        public event CellValueChangedEventHandler CellValueChanged;
+        public event RowCellCustomDrawEventHandler CustomDrawCell;
+        public event System.EventHandler DoubleClick;
+        public event RowCellClickEventHandler RowCellClick;
+
+        public void RaiseRowCellClick(RowCellClickEventArgs e)
+        {
+            RowCellClick?.Invoke(this, e);
+        }
+
+        /// <summary>Raised before a cell's editor opens; Cancel keeps the cell read-only.</summary>
+        public event System.ComponentModel.CancelEventHandler ShowingEditor;
+        public event MouseEventHandler MouseDown;
+
+        public int GroupCount { get; set; }
+        public string GroupFormat { get; set; }
 
         /// <summary>The columns the rows are sorted by (the grid control shows its source's order).</summary>
         public GridColumnSortInfoCollection SortInfo { get; } = new GridColumnSortInfoCollection();
+
+        /// <summary>The data object of the focused row, or null when no row is focused.</summary>
+        public object GetFocusedRow()
+        {
+            return GetRow(FocusedRowHandle);
+        }
+
+        /// <summary>Sets a field of the focused row's object and tells CellValueChanged.</summary>
+        public void SetFocusedRowCellValue(GridColumn column, object value)
+        {
+            SetRowCellValue(FocusedRowHandle, column, value);
+        }
+
+        public void SetRowCellValue(int rowHandle, GridColumn column, object value)
+        {
+            var row = GetRow(rowHandle);
+            var property = row == null || column == null ? null : System.ComponentModel.TypeDescriptor.GetProperties(row)[column.FieldName];
+            if (property == null) return;
+            property.SetValue(row, value);
+            GridControl.InvalidateRow(rowHandle);
+            RaiseCellValueChanged(new CellValueChangedEventArgs(rowHandle, column, value));
+        }
+
+        public void RaiseCellValueChanged(CellValueChangedEventArgs e)
+        {
+            CellValueChanged?.Invoke(this, e);
+        }
+
+        public void RaiseCustomDrawCell(RowCellCustomDrawEventArgs e)
+        {
+            CustomDrawCell?.Invoke(this, e);
+        }
+
+        public void RaiseDoubleClick(System.EventArgs e)
+        {
+            DoubleClick?.Invoke(this, e);
+        }
+
+        /// <summary>The value of a field in a row.</summary>
+        public object GetRowCellValue(int rowHandle, string fieldName)
+        {
+            var row = GetRow(rowHandle);
+            return row == null ? null : System.ComponentModel.TypeDescriptor.GetProperties(row)[fieldName]?.GetValue(row);
+        }
+
+        public void RaiseShowingEditor(System.ComponentModel.CancelEventArgs e)
+        {
+            ShowingEditor?.Invoke(this, e);
+        }
+
+        public void RaiseMouseDown(MouseEventArgs e)
+        {
+            MouseDown?.Invoke(this, e);
+        }
+
         public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
 
         /// <summary>Ends the edit of the current cell, posting its value to the row.</summary>
