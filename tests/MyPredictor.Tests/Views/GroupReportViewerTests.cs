@@ -138,7 +138,8 @@ namespace MyPredictor.Tests.Views
             Assert.That(_messages.Shown, Is.EqualTo(new[] { "Please select at least one valid simulation." }));
         }
 
-        private class SessionLayer : IXpoDataLayerFactory
+        /// <summary>The data layer of a portfolio made in memory, for the data facade to read.</summary>
+        internal class SessionLayer : IXpoDataLayerFactory
         {
             private readonly IDataLayer _layer;
 

@@ -1,5 +1,4 @@
 using System.Drawing;
-using Lorleno.Client.MyPredictor.Component.UIControls.ExtendedPopupEditor;
 using Lorleno.Client.MyPredictor.Views.McdmSection.McdmAnalysisPage.View;
 using Lorleno.Common.Component.DialogHelper;
 

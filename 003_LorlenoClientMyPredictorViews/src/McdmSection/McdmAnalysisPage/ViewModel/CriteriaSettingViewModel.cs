@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using Lorleno.Client.BusinessEntity.Interfaces.Mcdm;
-using Lorleno.Client.MyPredictor.Views.McdmSection.McdmAnalysisPage.Mediator;
 using Lorleno.Client.MyPredictor.Views.McdmSection.McdmAnalysisPage.Toolkit;
 using Lorleno.Common.Toolkit.Validation;
 
@@ -52,8 +51,8 @@ namespace Lorleno.Client.MyPredictor.Views.McdmSection.McdmAnalysisPage.ViewMode
         public void AddCriteria(CriteriaEditViewModel record)
         {
             var criteria = _model.AddCriteria();
-            criteria.ShortDescription = record.Name;
-            criteria.LongDescription = record.Description;
+            criteria.ShortDescription = record.ShortDescription;
+            criteria.LongDescription = record.LongDescription;
         }
         public void RemoveCriteria(Guid oid)
         {
