@@ -9,7 +9,6 @@ using Lorleno.Client.MyPredictor.Component.Sections;
 using Lorleno.Client.MyPredictor.Component.UIControls.SimpleRecordEditor;
 using Lorleno.Client.MyPredictor.Data.Manager;
 using Lorleno.Client.MyPredictor.Interface.Constants;
-using Lorleno.Client.MyPredictor.Views.McdmSection.Interface;
 using Lorleno.Client.MyPredictor.Views.McdmSection.McdmAnalysisPage.Toolkit;
 using Lorleno.Client.MyPredictor.Views.McdmSection.McdmAnalysisPage.View;
 using Lorleno.Client.MyPredictor.Views.McdmSection.McdmAnalysisPage.ViewModel;

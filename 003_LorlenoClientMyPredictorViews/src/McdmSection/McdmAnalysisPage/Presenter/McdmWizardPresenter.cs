@@ -40,8 +40,8 @@ namespace Lorleno.Client.MyPredictor.Views.McdmSection.McdmAnalysisPage.Presente
             section.SectionDesc = new SectionDesc("Step 3 - Setup Criteria Weightings", string.Empty);
             View.AddPageToView(section);
 
-            // The finish page shows both the buttons and the progress indicator.
-            View.SetupFinishPage("Complete importing data", "Please click Finish to keep all the changes, or click Cancel.", null, showButtons: true, showProgress: true);
+            // The finish page allows going back and cancelling.
+            View.SetupFinishPage("Complete importing data", "Please click Finish to keep all the changes, or click Cancel.", null, true, true);
         }
 
         #endregion Overrides of BasePresenter<IView>
