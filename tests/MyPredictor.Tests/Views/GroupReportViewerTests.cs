@@ -154,11 +154,11 @@ namespace MyPredictor.Tests.Views
             }
         }
 
-        private class Messages : IMessageBoxTool
+        internal class Messages : IMessageBoxTool
         {
             public readonly List<string> Shown = new List<string>();
             public void Show(string msg) { Shown.Add(msg); }
-            public void Show(string msg, Exception ex) { Shown.Add(msg); }
+            public void Show(string msg, Exception ex) { Shown.Add(msg + " " + ex); }
             public void Show(string msg, IEnumerable<string> reasons) { Shown.Add(msg); }
             public void Show(Image type, string title, string msg, IEnumerable<string> reasons) { Shown.Add(msg); }
             public void Show(string msg, IEnumerable<string> reasons, IButtonCommand command) { Shown.Add(msg); }

@@ -1,4 +1,17 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
+using Lorleno.Client.MyPredictor.Component.NavTreeList;
+using Lorleno.Client.MyPredictor.Views.McdmSection;
+using Lorleno.Client.MyPredictor.Views.McdmView;
+using Lorleno.Client.MyPredictor.Views.McdmView.McdmTreeList;
+using Lorleno.Client.MyPredictor.Views.NavGroup;
+using Lorleno.Infrastructure.Interface;
+using Microsoft.Practices.CompositeUI.EventBroker;
+using Lorleno.Client.MyPredictor.Views.McdmSection.McdmAnalysisPage.View;
+using Lorleno.Common.Component.DialogHelper;
+using Timer = System.Windows.Forms.Timer;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
 using Lorleno.Client.BusinessEntity.Interfaces.Mcdm;
@@ -78,6 +91,124 @@ namespace MyPredictor.Tests.Views
             foreach (var project in projects)
                 project.UpdateWeightedScore();
             Assert.That(projects.Select(p => p.WeightedScore), Is.All.EqualTo(12));
+        }
+
+        [Test]
+        public void AnalysisPage_AddsAProjectThroughItsEditor_AndNumbersProjectsByTheChosenFields()
+        {
+            var model = AddAnalysis("North", "A2", "A1");
+            model.Projects.Single(p => p.UniqueAssetId == "A1").Year = 3;
+            _session.CommitChanges();
+            var section = new WorkItem().SmartParts.AddNew<McdmSection>();
+            section.LoadData(model);
+            var page = (McdmAnalysisPageControl)section.SelectedSection;
+            var presenter = (McdmAnalysisPagePresenter)typeof(McdmAnalysisPageControl)
+                .GetField("_presenter", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(page);
+            Assert.That(presenter.DataStore.Model, Is.SameAs(model));
+
+            Answer(form =>
+            {
+                all(form).First(c => c.Name == "textEdit_UniqueAssetId").Text = "A3";
+                all(form).First(c => c.Name == "textEdit_AssetName").Text = "Third";
+                ((DevExpress.XtraEditors.SpinEdit)all(form).First(c => c.Name == "spinEdit_Year")).Value = 3;
+                ((ComboBox)all(form).First(c => c.Name == "comboBoxEdit_Treatment")).SelectedIndex = 0;
+            });
+            presenter.AddProject();
+            var added = model.Projects.Single(p => p.UniqueAssetId == "A3");
+            Assert.That(new object[] { added.AssetName, added.Year, added.Treatment.ShortDescription }, Is.EqualTo(new object[] { "Third", 3, "Reseal" }));
+
+            // Project ID Setup: grouped by year, named "P" and a number.
+            Answer(form =>
+            {
+                var available = (ListBox)all(form).First(c => c.Name == "listBox_Available");
+                available.SelectedIndex = available.Items.Cast<object>().ToList().FindIndex(i => available.GetItemText(i) == "Year");
+                all(form).OfType<Button>().First(b => b.Text == ">").PerformClick();
+                all(form).First(c => c.Name == "textEdit_Template").Text = "P";
+            });
+            presenter.SetupProject();
+            Assert.That(model.Projects.OrderBy(p => p.UniqueAssetId).Select(p => p.ProjectName), Is.EqualTo(new[] { "P2", "P1", "P2" }));
+            Assert.That(model.ProjectSetupString, Is.EqualTo(new[] { "Year" }));
+            section.Dispose();
+        }
+
+        [Test]
+        public void Navigation_AddsDuplicatesSavesAndDeletesAnalyses()
+        {
+            AddAnalysis("North", "A1");
+            _session.CommitChanges();
+            var messages = new GroupReportViewerTests.Messages();
+            MainContainer.Instance.Services.Add<Lorleno.Common.Component.Services.IMessageBoxTool>(messages, true);
+            var work = new WorkItem();
+            work.SmartParts.AddNew<McdmNavGroup>();
+            var view = work.SmartParts.AddNew<McdmView>();
+            // The view shows in the main window, which loads the sections it opens.
+            var window = new Form();
+            window.Controls.Add(view);
+            window.Show();
+            work.EventTopics[Lorleno.Client.MyPredictor.Interface.Constants.EventTopicNames.MCDM_VIEW_INIT].Fire(this, EventArgs.Empty, work, PublicationScope.WorkItem);
+            var presenter = (McdmViewPresenter)typeof(McdmView).GetField("_presenter", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(view);
+            var rootNode = (Guid)typeof(McdmViewPresenter).GetField("_rootNodeId", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(presenter);
+            var helper = new McdmImageIndexHelper();
+
+            // "Add" on the group node: the new analysis is named in the line editor and opened.
+            Answer(form => all(form).OfType<TextBox>().First().Text = "South");
+            presenter.AskAddNodeHandler(this, new EventArgs<IMcdmNodeInfo>(new McdmNodeViewModel(Guid.Empty, rootNode, NodeType.Root, helper, "MCDM Group", "")));
+            Assert.That(messages.Shown, Is.Empty);
+            Assert.That(names(), Is.EquivalentTo(new[] { "North", "South" }));
+            var south = loadAll().Single(m => m.ShortDescription == "South");
+
+            // "Duplicate" on the new analysis keeps "Copy of South".
+            Answer(form => { });
+            presenter.AskDuplicateHandler(this, new EventArgs<IMcdmNodeInfo>(new McdmNodeViewModel(rootNode, south.Oid, NodeType.Report, helper, "South", "")));
+            Assert.That(names(), Is.EquivalentTo(new[] { "North", "South", "Copy of South" }), string.Join(";", messages.Shown));
+
+            // An edit of the open analysis is written by Save.
+            var open = (McdmSection)typeof(McdmViewPresenter).GetField("_currentRoot", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(presenter);
+            ((McdmAnalysisPageViewModel)((McdmAnalysisPageControl)open.SelectedSection).SectionData).Model.LongDescription = "Edited";
+            presenter.Save();
+            Assert.That(loadAll().Single(m => m.ShortDescription == "Copy of South").LongDescription, Is.EqualTo("Edited"));
+
+            // "Delete" after the confirmation removes it.
+            Answer(form => { });
+            presenter.AskRemoveNodeHandler(this, new EventArgs<IMcdmNodeInfo>(new McdmNodeViewModel(rootNode, south.Oid, NodeType.Report, helper, "South", "")));
+            Assert.That(names(), Is.EquivalentTo(new[] { "North", "Copy of South" }));
+            window.Close();
+        }
+
+        private static List<IMcdmModel> loadAll()
+        {
+            using (var processor = MainContainer.Instance.Services.Get<IDataComponentFacade>().CreateDataAccessProcessor())
+                return processor.Load<IMcdmModel>().ToList();
+        }
+
+        private static IEnumerable<string> names()
+        {
+            return loadAll().Select(m => m.ShortDescription).ToList();
+        }
+
+        /// <summary>Fills the next dialog that opens as a user would, then presses OK.</summary>
+        private static void Answer(Action<Form> fill)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<XtraDialogForm>().FirstOrDefault(f => f.Visible);
+                if (form == null) return;
+                timer.Stop();
+                timer.Dispose();
+                fill(form);
+                all(form).OfType<Button>().First(b => b.Text == "OK").PerformClick();
+            };
+            timer.Start();
+        }
+
+        private static IEnumerable<Control> all(Control root)
+        {
+            foreach (Control c in root.Controls)
+            {
+                yield return c;
+                foreach (var d in all(c)) yield return d;
+            }
         }
 
         private class WizardState : IWizardState
