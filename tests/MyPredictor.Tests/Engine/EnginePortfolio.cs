@@ -58,12 +58,7 @@ namespace MyPredictor.Tests.Engine
             var data = Template.AddData();
             data.ServiceScalingMethod = ScalingMethod.Percent;
             data.DataSource = source;
-            Map(data.GetMapping("Unique Asset ID"), "Id");
-            Map(data.GetMapping("Asset ID"), "Id");
-            Map(data.GetMapping("Asset Name"), "Name");
-            Map(data.GetMapping("Network Measure"), "Length");
-            foreach (var service in data.ServiceSettings)
-                Map(service.Mapping, service.Identity.ShortDescription);
+            MapColumns(data);
             data.RecordCount = table.Rows.Count;
 
             var model = Template.AddModel();
@@ -84,7 +79,21 @@ namespace MyPredictor.Tests.Engine
             Simulation.SimulationBehaviour = SimulationBehaviour.QuickPass;
         }
 
-        private static void Map(Lorleno.Client.BusinessEntity.Interfaces.Data.IMapping mapping, string column)
+        /// <summary>
+        /// Maps the data's asset columns and each service to the column of the table "Assets" that
+        /// bears its name: Id, Name, Length.
+        /// </summary>
+        internal static void MapColumns(Lorleno.Client.BusinessEntity.Interfaces.Core.IData data)
+        {
+            Map(data.GetMapping("Unique Asset ID"), "Id");
+            Map(data.GetMapping("Asset ID"), "Id");
+            Map(data.GetMapping("Asset Name"), "Name");
+            Map(data.GetMapping("Network Measure"), "Length");
+            foreach (var service in data.ServiceSettings)
+                Map(service.Mapping, service.Identity.ShortDescription);
+        }
+
+        internal static void Map(Lorleno.Client.BusinessEntity.Interfaces.Data.IMapping mapping, string column)
         {
             mapping.DataMappingTableName = "Assets";
             mapping.DataMappingColumnName = column;
