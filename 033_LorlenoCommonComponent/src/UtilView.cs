@@ -70,6 +70,8 @@ namespace Lorleno.Common.Component
             GridView_CellBgcolor_NoStyle = 1,
             GridView_CellBgcolor_FixedColumn = 2,
             ComboBox_Editable = 3,
+            CaptionAreaFullCoverage = 4,
+            SameHeight = 5,
         }
 
         #region Color Style

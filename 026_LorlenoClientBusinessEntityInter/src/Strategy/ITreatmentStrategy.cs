@@ -35,6 +35,7 @@ namespace Lorleno.Client.BusinessEntity.Interfaces.Strategy {
         IEnumerable<ITreatmentVariation> TreatmentHierarchies { get; }
 
         IEnumerable<ITreatmentCostVariation> TreatmentCostVariationList { get; }
+        IEnumerable<IBenefitTreatmentYearVariation> BenefitYearVariationList { get; }
         /// <summary>
         /// Copies the variations given onto this treatment.
         /// </summary>

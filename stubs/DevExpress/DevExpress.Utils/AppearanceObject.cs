@@ -22,6 +22,12 @@ namespace DevExpress.Utils
         public Color LinkColor { get => _linkColor; set { _linkColor = value; onChanged(); } }
         public Color BorderColor { get => _borderColor; set { _borderColor = value; onChanged(); } }
 
+        /// <summary>Draws text in the bounds with this appearance's font (the default font when none is set).</summary>
+        public void DrawString(Drawing.GraphicsCache cache, string text, Rectangle bounds, Brush brush)
+        {
+            cache.Graphics.DrawString(text, _font ?? System.Windows.Forms.Control.DefaultFont, brush, bounds);
+        }
+
         /// <summary>Sets on the control each setting that has been given.</summary>
         public void ApplyTo(System.Windows.Forms.Control control)
         {

@@ -10,6 +10,9 @@ namespace DevExpress.XtraEditors.Repository
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public BorderStyles BorderStyle { get; set; }
         public bool ReadOnly { get; set; }
+        public string Name { get; set; }
+        public bool AutoHeight { get; set; } = true;
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
 
         public void BeginInit() { }
         public void EndInit() { }

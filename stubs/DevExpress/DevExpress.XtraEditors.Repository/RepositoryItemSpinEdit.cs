@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraEditors.Repository
 {
-    public class RepositoryItemSpinEdit : RepositoryItemTextEdit
+    public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
     {
         private readonly NumericUpDown _owner;
         private decimal _increment = 1, _min, _max = 100;
@@ -16,6 +16,8 @@ namespace DevExpress.XtraEditors.Repository
         {
             _owner = owner;
         }
+
+        public bool IsFloatValue { get; set; } = true;
 
         public decimal Increment
         {

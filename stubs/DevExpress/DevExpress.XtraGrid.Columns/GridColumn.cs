@@ -15,6 +15,8 @@ namespace DevExpress.XtraGrid.Columns
         public int Width { get; set; }
         public object Tag { get; set; }
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
+        public OptionsColumnEditForm OptionsEditForm { get; } = new OptionsColumnEditForm();
+        public DevExpress.Data.UnboundColumnType UnboundType { get; set; }
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();

@@ -7,7 +7,12 @@ namespace DevExpress.XtraGrid.Columns
         public bool ReadOnly { get; set; }
         public bool AllowEdit { get; set; } = true;
         public bool AllowFocus { get; set; } = true;
-        public bool AllowSort { get; set; } = true;
+        public DevExpress.Utils.DefaultBoolean AllowSort { get; set; }
+        public DevExpress.Utils.DefaultBoolean Printable { get; set; }
+        public bool ShowCaption { get; set; } = true;
+        public bool ShowInCustomizationForm { get; set; } = true;
+        public bool TabStop { get; set; } = true;
         public bool AllowMove { get; set; } = true;
+        public bool FixedWidth { get; set; }
     }
 }

@@ -7,6 +7,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool EnableAppearanceOddRow { get; set; }
         public bool EnableAppearanceEvenRow { get; set; }
         public bool ShowGroupPanel { get; set; } = true;
+        public bool ShowDetailButtons { get; set; } = true;
+        public DevExpress.Utils.DefaultBoolean ShowHorizontalLines { get; set; }
+        public DevExpress.Utils.DefaultBoolean ShowVerticalLines { get; set; }
         public bool ShowIndicator { get; set; } = true;
         public bool ColumnAutoWidth { get; set; } = true;
     }

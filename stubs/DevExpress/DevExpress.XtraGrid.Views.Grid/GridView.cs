@@ -27,6 +27,55 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event PopupMenuShowingEventHandler PopupMenuShowing;
         public event BaseContainerValidateEditorEventHandler ValidatingEditor;
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
+        public event CellValueChangedEventHandler CellValueChanged;
+        public event RowCellCustomDrawEventHandler CustomDrawCell;
+        public event System.EventHandler DoubleClick;
+        public event RowCellClickEventHandler RowCellClick;
+
+        public void RaiseRowCellClick(RowCellClickEventArgs e)
+        {
+            RowCellClick?.Invoke(this, e);
+        }
+
+        /// <summary>The columns the rows are sorted by (the grid control shows its source's order).</summary>
+        public GridColumnSortInfoCollection SortInfo { get; } = new GridColumnSortInfoCollection();
+
+        /// <summary>The data object of the focused row, or null when no row is focused.</summary>
+        public object GetFocusedRow()
+        {
+            return GetRow(FocusedRowHandle);
+        }
+
+        /// <summary>Sets a field of the focused row's object and tells CellValueChanged.</summary>
+        public void SetFocusedRowCellValue(GridColumn column, object value)
+        {
+            SetRowCellValue(FocusedRowHandle, column, value);
+        }
+
+        public void SetRowCellValue(int rowHandle, GridColumn column, object value)
+        {
+            var row = GetRow(rowHandle);
+            var property = row == null || column == null ? null : System.ComponentModel.TypeDescriptor.GetProperties(row)[column.FieldName];
+            if (property == null) return;
+            property.SetValue(row, value);
+            GridControl.InvalidateRow(rowHandle);
+            RaiseCellValueChanged(new CellValueChangedEventArgs(rowHandle, column, value));
+        }
+
+        public void RaiseCellValueChanged(CellValueChangedEventArgs e)
+        {
+            CellValueChanged?.Invoke(this, e);
+        }
+
+        public void RaiseCustomDrawCell(RowCellCustomDrawEventArgs e)
+        {
+            CustomDrawCell?.Invoke(this, e);
+        }
+
+        public void RaiseDoubleClick(System.EventArgs e)
+        {
+            DoubleClick?.Invoke(this, e);
+        }
 
         /// <summary>Height of the column header row.</summary>
         public int ColumnPanelRowHeight
@@ -130,6 +179,40 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void RaisePopupMenuShowing(PopupMenuShowingEventArgs e)
         {
             PopupMenuShowing?.Invoke(this, e);
+        }
+
+        public event RowCellStyleEventHandler RowCellStyle;
+        public event FocusedRowChangedEventHandler FocusedRowChanged;
+
+        public void RaiseRowCellStyle(RowCellStyleEventArgs e)
+        {
+            RowCellStyle?.Invoke(this, e);
+        }
+
+        public void RaiseFocusedRowChanged(FocusedRowChangedEventArgs e)
+        {
+            FocusedRowChanged?.Invoke(this, e);
+        }
+
+        /// <summary>The handles of the rows selected in the grid control, in row order.</summary>
+        public int[] GetSelectedRows()
+        {
+            if (GridControl == null) return new int[0];
+            return GridControl.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index)
+                .Concat(GridControl.SelectedCells.Cast<DataGridViewCell>().Select(c => c.RowIndex))
+                .Where(i => i >= 0).Distinct().OrderBy(i => i).ToArray();
+        }
+
+        public void SelectRow(int rowHandle)
+        {
+            if (GridControl != null && rowHandle >= 0 && rowHandle < GridControl.Rows.Count)
+                GridControl.Rows[rowHandle].Selected = true;
+        }
+
+        /// <summary>Shows the current values of the rows' objects again.</summary>
+        public void RefreshData()
+        {
+            GridControl?.Refresh();
         }
     }
 }

@@ -34,6 +34,8 @@ namespace DevExpress.XtraGrid
 
         public List<BaseView> ViewCollection { get; } = new List<BaseView>();
         public bool UseEmbeddedNavigator { get; set; }
+        public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
+        public DevExpress.Utils.ToolTipController ToolTipController { get; set; }
         public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
 
         /// <summary>
@@ -59,6 +61,60 @@ namespace DevExpress.XtraGrid
             var column = view.Columns[string.IsNullOrEmpty(gridColumn.DataPropertyName) ? gridColumn.Name : gridColumn.DataPropertyName];
             var text = view.RaiseCustomColumnDisplayText(column, e.Value, Convert.ToString(e.Value));
             if (text != Convert.ToString(e.Value)) { e.Value = text; e.FormattingApplied = true; }
+            var appearance = new DevExpress.Utils.AppearanceObject { BackColor = e.CellStyle.BackColor, ForeColor = e.CellStyle.ForeColor };
+            view.RaiseRowCellStyle(new Views.Grid.RowCellStyleEventArgs(e.RowIndex, column, Rows[e.RowIndex].Cells[e.ColumnIndex].Value, appearance));
+            e.CellStyle.BackColor = appearance.BackColor;
+            e.CellStyle.ForeColor = appearance.ForeColor;
+        }
+
+        private int _focusedRow = -1;
+
+        /// <summary>A move to another row goes to the main view's FocusedRowChanged.</summary>
+        protected override void OnCurrentCellChanged(EventArgs e)
+        {
+            base.OnCurrentCellChanged(e);
+            var row = CurrentCell?.RowIndex ?? -1;
+            if (row == _focusedRow) return;
+            var previous = _focusedRow;
+            _focusedRow = row;
+            (MainView as Views.Grid.GridView)?.RaiseFocusedRowChanged(new FocusedRowChangedEventArgs(previous, row));
+        }
+
+        /// <summary>An edited cell's new value goes to the main view's CellValueChanged.</summary>
+        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+        {
+            base.OnCellValueChanged(e);
+            if (e.RowIndex < 0 || e.ColumnIndex < 0 || !(MainView is Views.Grid.GridView view)) return;
+            var gridColumn = Columns[e.ColumnIndex];
+            var column = view.Columns[string.IsNullOrEmpty(gridColumn.DataPropertyName) ? gridColumn.Name : gridColumn.DataPropertyName];
+            view.RaiseCellValueChanged(new CellValueChangedEventArgs(e.RowIndex, column, Rows[e.RowIndex].Cells[e.ColumnIndex].Value));
+        }
+
+        /// <summary>The main view's CustomDrawCell may paint a cell itself.</summary>
+        protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
+        {
+            base.OnCellPainting(e);
+            if (e.RowIndex < 0 || e.ColumnIndex < 0 || !(MainView is Views.Grid.GridView view)) return;
+            var gridColumn = Columns[e.ColumnIndex];
+            var column = view.Columns[string.IsNullOrEmpty(gridColumn.DataPropertyName) ? gridColumn.Name : gridColumn.DataPropertyName];
+            var args = new RowCellCustomDrawEventArgs(new DevExpress.Utils.Drawing.GraphicsCache(e.Graphics), e.CellBounds, column?.AppearanceCell ?? new DevExpress.Utils.AppearanceObject(), e.RowIndex, column, e.Value, Convert.ToString(e.FormattedValue));
+            e.PaintBackground(e.CellBounds, true);
+            view.RaiseCustomDrawCell(args);
+            if (args.Handled) e.Handled = true;
+        }
+
+        protected override void OnCellMouseClick(DataGridViewCellMouseEventArgs e)
+        {
+            base.OnCellMouseClick(e);
+            if (e.RowIndex < 0 || e.ColumnIndex < 0 || !(MainView is Views.Grid.GridView view)) return;
+            var gridColumn = Columns[e.ColumnIndex];
+            view.RaiseRowCellClick(new Views.Grid.RowCellClickEventArgs(e, e.RowIndex, view.Columns[string.IsNullOrEmpty(gridColumn.DataPropertyName) ? gridColumn.Name : gridColumn.DataPropertyName]));
+        }
+
+        protected override void OnMouseDoubleClick(MouseEventArgs e)
+        {
+            base.OnMouseDoubleClick(e);
+            (MainView as Views.Grid.GridView)?.RaiseDoubleClick(e);
         }
 
         public void BeginInit() { }

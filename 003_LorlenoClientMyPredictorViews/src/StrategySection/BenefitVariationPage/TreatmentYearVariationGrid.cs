@@ -12,7 +12,6 @@ using Lorleno.Common.Component.Sections;
 using Lorleno.Common.Component.UIControls;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Container;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;

@@ -195,6 +195,17 @@ namespace Lorleno.Client.BusinessEntity.Predictor.Strategy
 			set { SetPropertyValue("SustainabilityCost", ref sustainabilityCost, value); }
 		}
 
+		[Association("BenefitTreatmentYearVariations"), Aggregated]
+		public XPCollection<BenefitTreatmentYearVariation> BenefitTreatmentYearVariations
+		{
+			get { return GetCollection<BenefitTreatmentYearVariation>("BenefitTreatmentYearVariations"); }
+		}
+
+		public IEnumerable<IBenefitTreatmentYearVariation> BenefitYearVariationList
+		{
+			get { return BenefitTreatmentYearVariations; }
+		}
+
 		[Association("TreatmentCostVariations", typeof (TreatmentCostVariation)), Aggregated]
 		public XPCollection<TreatmentCostVariation> TreatmentCostVariations
 		{

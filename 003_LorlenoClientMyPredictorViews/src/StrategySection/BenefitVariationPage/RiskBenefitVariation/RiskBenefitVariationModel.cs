@@ -4,16 +4,10 @@ using System.Linq;
 using Lorleno.Client.BusinessEntity;
 using Lorleno.Client.BusinessEntity.Interfaces;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
-using Lorleno.Client.BusinessEntity.Interfaces.Section;
 using Lorleno.Client.BusinessEntity.Interfaces.Strategy;
 using Lorleno.Client.MyPredictor.Properties;
-using Lorleno.Common.Component.Logic.DataObjects;
-using Lorleno.Common.Component.ShowQuestionHelper;
-using Lorleno.Common.Component.UI;
-using Lorleno.Common.Component.UI.Controls.Grid;
 using Lorleno.Common.Toolkit.Validation;
 using Lorleno.Client.MyPredictor.Component;
-using Lorleno.Client.MyPredictor.Views.SimulationSection.SimulationModellingPage;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 

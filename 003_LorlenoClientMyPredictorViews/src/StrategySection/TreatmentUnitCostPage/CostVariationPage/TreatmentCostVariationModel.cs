@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Lorleno.Client.MyPredictor.Views.TemplateSection.CostPage;
 using Lorleno.Client.MyPredictor.Views.TemplateSection.ServicePage;
 
 namespace Lorleno.Client.MyPredictor.Views.StrategySection.TreatmentUnitCostPage.CostVariationPage

@@ -1,0 +1,9 @@
+// Stand-in for DevExpress.XtraEditors.GroupControl: a GroupBox whose Text is its caption.
+using System.Windows.Forms;
+
+namespace DevExpress.XtraEditors
+{
+    public class GroupControl : GroupBox
+    {
+    }
+}
