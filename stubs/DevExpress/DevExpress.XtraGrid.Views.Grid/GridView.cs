@@ -204,5 +204,39 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             PopupMenuShowing?.Invoke(this, e);
         }
+
+        public event RowCellStyleEventHandler RowCellStyle;
+        public event FocusedRowChangedEventHandler FocusedRowChanged;
+
+        public void RaiseRowCellStyle(RowCellStyleEventArgs e)
+        {
+            RowCellStyle?.Invoke(this, e);
+        }
+
+        public void RaiseFocusedRowChanged(FocusedRowChangedEventArgs e)
+        {
+            FocusedRowChanged?.Invoke(this, e);
+        }
+
+        /// <summary>The handles of the rows selected in the grid control, in row order.</summary>
+        public int[] GetSelectedRows()
+        {
+            if (GridControl == null) return new int[0];
+            return GridControl.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index)
+                .Concat(GridControl.SelectedCells.Cast<DataGridViewCell>().Select(c => c.RowIndex))
+                .Where(i => i >= 0).Distinct().OrderBy(i => i).ToArray();
+        }
+
+        public void SelectRow(int rowHandle)
+        {
+            if (GridControl != null && rowHandle >= 0 && rowHandle < GridControl.Rows.Count)
+                GridControl.Rows[rowHandle].Selected = true;
+        }
+
+        /// <summary>Shows the current values of the rows' objects again.</summary>
+        public void RefreshData()
+        {
+            GridControl?.Refresh();
+        }
     }
 }
