@@ -13,9 +13,12 @@ namespace DevExpress.Utils
 
         public ToolTipController()
         {
+            _toolTip.Popup += onPopup;
+            _toolTip.Draw += onDraw;
         }
 
         public ToolTipController(IContainer container)
+            : this()
         {
             container?.Add(this);
         }
@@ -35,6 +38,10 @@ namespace DevExpress.Utils
         public bool AllowHtmlText { get; set; }
 
         public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
+        public event ToolTipControllerCalcSizeEventHandler CalcSize;
+        public event ToolTipControllerCustomDrawEventHandler CustomDraw;
+
+        private string _shownInfoText;
 
         /// <summary>Asks the handlers for the object under the point and shows its tool tip, or hides it.</summary>
         public void ShowActiveObjectInfo(Control control, Point point)
@@ -51,9 +58,31 @@ namespace DevExpress.Utils
                 _toolTip.Hide(control);
                 return;
             }
+            _shownInfoText = args.Info.Text;
+            _toolTip.OwnerDraw = CustomDraw != null;
             _toolTip.ToolTipTitle = args.Info.Title ?? string.Empty;
             var text = AllowHtmlText ? System.Text.RegularExpressions.Regex.Replace(args.Info.Text ?? string.Empty, "<[^>]+>", string.Empty) : args.Info.Text;
             _toolTip.Show(text, control, point.X + 16, point.Y + 16, AutoPopDelay);
+        }
+
+        /// <summary>Lets CalcSize handlers size the tool tip about to show.</summary>
+        private void onPopup(object sender, PopupEventArgs e)
+        {
+            if (CalcSize == null) return;
+            var args = new ToolTipControllerCalcSizeEventArgs(_shownOn, e.ToolTipSize);
+            CalcSize(this, args);
+            e.ToolTipSize = args.Size;
+        }
+
+        /// <summary>Lets CustomDraw handlers paint the tool tip; unhandled, it is drawn as usual.</summary>
+        private void onDraw(object sender, DrawToolTipEventArgs e)
+        {
+            var args = new ToolTipControllerCustomDrawEventArgs(new Drawing.GraphicsCache(e.Graphics), new ToolTipControllerShowEventArgs(_shownOn, _shownInfoText));
+            CustomDraw?.Invoke(this, args);
+            if (args.Handled) return;
+            e.DrawBackground();
+            e.DrawBorder();
+            e.DrawText();
         }
 
         public void SetToolTip(Control control, string text)

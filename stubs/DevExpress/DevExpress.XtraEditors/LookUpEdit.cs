@@ -12,7 +12,7 @@ namespace DevExpress.XtraEditors
 
         public LookUpEdit()
         {
-            Properties = new RepositoryItemLookUpEdit(this);
+            Properties = CreateProperties();
             DropDownStyle = ComboBoxStyle.DropDownList;
             SelectedValueChanged += (s, e) =>
             {
@@ -26,6 +26,8 @@ namespace DevExpress.XtraEditors
         public event EventHandler EditValueChanged;
 
         public RepositoryItemLookUpEdit Properties { get; }
+
+        protected virtual RepositoryItemLookUpEdit CreateProperties() => new RepositoryItemLookUpEdit(this);
         public IStyleController StyleController { get; set; }
         public ToolTipController ToolTipController { get; set; }
 
@@ -36,7 +38,10 @@ namespace DevExpress.XtraEditors
             set
             {
                 _editValue = value;
-                if (DataSource != null && value != null) SelectedValue = value;
+                if (DataSource == null || value == null) return;
+                // With no value member the items themselves are the values.
+                if (string.IsNullOrEmpty(ValueMember)) SelectedItem = value;
+                else SelectedValue = value;
             }
         }
 

@@ -9,5 +9,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowGroupPanel { get; set; } = true;
         public bool ShowIndicator { get; set; } = true;
         public bool ColumnAutoWidth { get; set; } = true;
+        public bool ShowColumnHeaders { get; set; } = true;
+        public DevExpress.Utils.DefaultBoolean ShowHorizontalLines { get; set; }
     }
 }

@@ -56,6 +56,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
+        public DrawFocusRectStyle FocusRectStyle { get; set; }
+
+        /// <summary>The data object of the focused row, or null.</summary>
+        public object GetFocusedRow() => GetRow(FocusedRowHandle);
+
         public int FocusedRowHandle => GridControl?.CurrentCell?.RowIndex ?? -1;
 
         /// <summary>The value of a column's field in a row.</summary>

@@ -9,18 +9,13 @@ namespace Lorleno.Client.MyPredictor.Views.Components.CreateSimulation
 	using System.Windows.Forms;
 
 	using Lorleno.Client.MyPredictor.Component;
-	using Lorleno.Client.MyPredictor.Component.Chart;
-	using Lorleno.Client.MyPredictor.Component.InvestmentOptimisation;
-	using Lorleno.Client.MyPredictor.Component.Logging;
 	using Lorleno.Client.MyPredictor.Component.Properties;
 	using Lorleno.Client.MyPredictor.Component.Sections;
-	using Lorleno.Client.MyPredictor.Component.Toast;
 	using Lorleno.Client.MyPredictor.Component.ToolTip;
 	using Lorleno.Client.MyPredictor.Interface;
 	using Lorleno.Client.MyPredictor.Views.Components.CreateSimulation.DataObjects;
 	using Lorleno.Common;
 	using Lorleno.Common.Component;
-	using Lorleno.Common.Component.Event;
 	using Lorleno.Common.Component.UIControls;
 	using Lorleno.Common.Degradation;
 
@@ -40,7 +35,6 @@ namespace Lorleno.Client.MyPredictor.Views.Components.CreateSimulation
 	using Microsoft.Practices.CompositeUI.SmartParts;
 	using Microsoft.Practices.ObjectBuilder;
 	using Cysalix.Controls.Validation.ErrorManager.ErrorProvider;
-	using Cysalix.Controls.Component;
 
 	/// <summary>
 	/// The create simulation.

@@ -6,21 +6,8 @@ using System.Windows.Forms;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 
 using Lorleno.Client.Common;
-using Lorleno.Client.Common.CommonComponents.Components;
-using Lorleno.Client.Common.Factories;
-using Lorleno.Client.Common.Components.Forms;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
-using Lorleno.Client.Common.Services.Core.CoreUOW;
-using Lorleno.Client.Common.Services.CommonUOW;
 using Lorleno.Client.BusinessEntity.Interfaces;
-using Lorleno.Client.ArcgisOnline.Controls;
-using Lorleno.Client.MyPredictor.Controls.Helpers;
-using Lorleno.Client.MyPredictor.Controls.Constant;
-using Lorleno.Client.MyPredictor.Controls.Forms;
-using Lorleno.Client.MyPredictor.Presenters;
-using Lorleno.Client.MyPredictor.Views.frmConfigurator;
-using Lorleno.Client.MyPredictor.Services.Portfolio;
-using Lorleno.Client.MyPredictor.Services.Template;
 using Lorleno.Common.Component.DialogHelper;
 
 

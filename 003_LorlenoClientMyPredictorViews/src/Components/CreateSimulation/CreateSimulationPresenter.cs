@@ -1,6 +1,4 @@
 using Lorleno.Client.Common;
-using Lorleno.Client.Common.Components.Forms;
-using Lorleno.Client.Common.Factories;
 
 namespace Lorleno.Client.MyPredictor.Views.Components.CreateSimulation
 {

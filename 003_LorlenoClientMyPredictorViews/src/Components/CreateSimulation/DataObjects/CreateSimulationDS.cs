@@ -5,9 +5,6 @@ using System.Linq;
 using Lorleno.Client.MyPredictor.Common.Settings;
 using Lorleno.Common.Toolkit.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
-using GlobalFont = Lorleno.Common.Settings.GlobalFont;
-using GlobalCode = Lorleno.Client.MyPredictor.Common.Settings.GlobalCode;
-using GlobalColor = Lorleno.Common.Settings.GlobalColor;
 
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
 using Lorleno.Client.BusinessEntity.Interfaces.Identities;

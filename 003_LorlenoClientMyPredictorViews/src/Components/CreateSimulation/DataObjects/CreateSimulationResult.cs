@@ -1,4 +1,3 @@
-using Lorleno.Client.BusinessEntity.Toolkit.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 using System;
 using Lorleno.Common.Toolkit.Validation;

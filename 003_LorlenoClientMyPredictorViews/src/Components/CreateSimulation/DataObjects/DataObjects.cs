@@ -8,9 +8,6 @@ using Lorleno.Client.BusinessEntity.Interfaces.Template;
 using Lorleno.Common.Component;
 using Lorleno.Common.Toolkit.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
-using GlobalCode = Lorleno.Client.MyPredictor.Common.Settings.GlobalCode;
-using GlobalColor = Lorleno.Common.Settings.GlobalColor;
-using GlobalFont = Lorleno.Client.MyPredictor.Common.Settings.GlobalFont;
 
 namespace Lorleno.Client.MyPredictor.Views.Components.CreateSimulation.DataObjects
 {

@@ -1,0 +1,18 @@
+// Stand-in for DevExpress.Utils.ToolTipControllerShowEventArgs: the control a tool tip is shown for and its text.
+using System;
+using System.Windows.Forms;
+
+namespace DevExpress.Utils
+{
+    public class ToolTipControllerShowEventArgs : EventArgs
+    {
+        public ToolTipControllerShowEventArgs(Control selectedControl, string toolTip)
+        {
+            SelectedControl = selectedControl;
+            ToolTip = toolTip;
+        }
+
+        public Control SelectedControl { get; }
+        public string ToolTip { get; }
+    }
+}
