@@ -12,5 +12,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DevExpress.Utils.DefaultBoolean ShowVerticalLines { get; set; }
         public bool ShowIndicator { get; set; } = true;
         public bool ColumnAutoWidth { get; set; } = true;
+        public bool ShowColumnHeaders { get; set; } = true;
+        public DevExpress.Utils.DefaultBoolean ShowHorizontalLines { get; set; }
     }
 }
