@@ -72,6 +72,7 @@ namespace Lorleno.Common.Component
             ComboBox_Editable = 3,
             CaptionAreaFullCoverage = 4,
             SameHeight = 5,
+            DisableCopy = 6,
         }
 
         #region Color Style

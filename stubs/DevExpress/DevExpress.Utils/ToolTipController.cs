@@ -40,6 +40,7 @@ namespace DevExpress.Utils
         public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
         public event ToolTipControllerCalcSizeEventHandler CalcSize;
         public event ToolTipControllerCustomDrawEventHandler CustomDraw;
+        public event HyperlinkClickEventHandler HyperlinkClick;
 
         private string _shownInfoText;
 
@@ -83,6 +84,25 @@ namespace DevExpress.Utils
             e.DrawBackground();
             e.DrawBorder();
             e.DrawText();
+        }
+
+        /// <summary>Shows an object's tool tip at the pointer, over the active window.</summary>
+        public void ShowHint(ToolTipControlInfo info)
+        {
+            var control = Form.ActiveForm;
+            if (control == null || info == null) return;
+            var point = control.PointToClient(Cursor.Position);
+            _shownOn = control;
+            _shownText = info.Title + "\n" + info.Text;
+            _toolTip.ToolTipTitle = info.Title ?? string.Empty;
+            _toolTip.Show(info.Text, control, point.X + 16, point.Y + 16, AutoPopDelay);
+        }
+
+        public void HideHint()
+        {
+            if (_shownOn != null) _toolTip.Hide(_shownOn);
+            _shownOn = null;
+            _shownText = null;
         }
 
         public void SetToolTip(Control control, string text)

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.Utils.ToolTipControllerShowEventArgs: the control a tool tip is shown for and its text.
+// Stand-in for DevExpress.Utils.ToolTipControllerShowEventArgs: the control a tool tip is shown for, its text and title.
 using System;
 using System.Windows.Forms;
 
@@ -6,6 +6,10 @@ namespace DevExpress.Utils
 {
     public class ToolTipControllerShowEventArgs : EventArgs
     {
+        public ToolTipControllerShowEventArgs()
+        {
+        }
+
         public ToolTipControllerShowEventArgs(Control selectedControl, string toolTip)
         {
             SelectedControl = selectedControl;
@@ -13,6 +17,7 @@ namespace DevExpress.Utils
         }
 
         public Control SelectedControl { get; }
-        public string ToolTip { get; }
+        public string ToolTip { get; set; }
+        public string Title { get; set; }
     }
 }

@@ -1,5 +1,6 @@
 // Stand-in for DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit: the settings of a SpinEdit: step, bounds and mask.
 using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors.Repository
 {
@@ -18,6 +19,7 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         public bool IsFloatValue { get; set; } = true;
+        public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
 
         public decimal Increment
         {

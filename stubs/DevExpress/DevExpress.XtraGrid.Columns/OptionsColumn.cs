@@ -14,5 +14,6 @@ namespace DevExpress.XtraGrid.Columns
         public bool TabStop { get; set; } = true;
         public bool AllowMove { get; set; } = true;
         public bool FixedWidth { get; set; }
+        public bool AllowSize { get; set; } = true;
     }
 }
