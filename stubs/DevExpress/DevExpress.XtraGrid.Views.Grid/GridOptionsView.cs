@@ -13,6 +13,5 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowIndicator { get; set; } = true;
         public bool ColumnAutoWidth { get; set; } = true;
         public bool ShowColumnHeaders { get; set; } = true;
-        public DevExpress.Utils.DefaultBoolean ShowHorizontalLines { get; set; }
     }
 }

@@ -101,8 +101,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             MouseDown?.Invoke(this, e);
         }
 
-        /// <summary>The columns the rows are sorted by (the grid control shows its source's order).</summary>
-        public GridColumnSortInfoCollection SortInfo { get; } = new GridColumnSortInfoCollection();
         public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
 
         /// <summary>Ends the edit of the current cell, posting its value to the row.</summary>
@@ -140,9 +138,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public DrawFocusRectStyle FocusRectStyle { get; set; }
-
-        /// <summary>The data object of the focused row, or null.</summary>
-        public object GetFocusedRow() => GetRow(FocusedRowHandle);
 
         public int FocusedRowHandle => GridControl?.CurrentCell?.RowIndex ?? -1;
 
