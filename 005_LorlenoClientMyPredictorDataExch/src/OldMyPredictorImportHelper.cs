@@ -304,7 +304,7 @@ namespace Lorleno.Client.MyPredictor.DataExchange
             // Create Unique Asset ID mapping
             mapping = data.GetMapping("Unique Asset ID");
             mapping.DataMappingColumnName = createDataMappingString(mppTemplate_t1_template.unique_asset_id);
-            mapping.DataMappingTableName = data.TableName;
+            mapping.DataMappingTableName = dataTable.TableName;
             columnName = createUniqueColumnName(mapping);
             DataColumn uniqueIdColumn = dataTable.Columns.Add(columnName, columnType);
             // Null default leaves cells empty when a source row has no value for this column.
@@ -314,7 +314,7 @@ namespace Lorleno.Client.MyPredictor.DataExchange
             // Create Network Measure mapping
             mapping = data.GetMapping("Network Measure");
             mapping.DataMappingColumnName = createDataMappingString(mppTemplate_t1_template.network_measure);
-            mapping.DataMappingTableName = data.TableName;
+            mapping.DataMappingTableName = dataTable.TableName;
             columnName = createUniqueColumnName(mapping);
             DataColumn networkMeasureColumn = dataTable.Columns.Add(columnName, columnType);
             networkMeasureColumn.DefaultValue = null;
@@ -323,7 +323,7 @@ namespace Lorleno.Client.MyPredictor.DataExchange
             // Create Degradatoin Ranking mapping
             mapping = data.GetMapping("Degradation Ranking");
             mapping.DataMappingColumnName = createDataMappingString(mppTemplate_t1_template.degradation_ranking);
-            mapping.DataMappingTableName = data.TableName;
+            mapping.DataMappingTableName = dataTable.TableName;
             columnName = createUniqueColumnName(mapping);
             DataColumn degaradationRankingColumn = dataTable.Columns.Add(columnName, columnType);
             degaradationRankingColumn.DefaultValue = null;
@@ -334,7 +334,7 @@ namespace Lorleno.Client.MyPredictor.DataExchange
             {
                 mapping = data.GetMapping("Asset ID");
                 mapping.DataMappingColumnName = createDataMappingString(mppTemplate_t1_template.asset_number);
-                mapping.DataMappingTableName = data.TableName;
+                mapping.DataMappingTableName = dataTable.TableName;
                 columnName = createUniqueColumnName(mapping);
                 DataColumn assetNumberColumn = dataTable.Columns.Add(columnName, columnType);
                 assetNumberColumn.DefaultValue = null;
@@ -348,7 +348,7 @@ namespace Lorleno.Client.MyPredictor.DataExchange
                 mapping.DataMappingColumnName = createDataMappingString(mppTemplate_t1_template.asset_name);
                 // The same unique-name rule is applied to every mapping, so two mappings that
                 // resolve to the same column name still get separate columns.
-                mapping.DataMappingTableName = data.TableName;
+                mapping.DataMappingTableName = dataTable.TableName;
                 columnName = createUniqueColumnName(mapping);
                 DataColumn assetNameColumn = dataTable.Columns.Add(columnName, columnType);
                 assetNameColumn.DefaultValue = null;
@@ -365,7 +365,7 @@ namespace Lorleno.Client.MyPredictor.DataExchange
                     lorlenoExtraMapping.DisplayName = mppExtraMapping.Iscolumn_nameNull() ? string.Empty : mppExtraMapping.column_name;
 
                     lorlenoExtraMapping.DataMappingColumnName = createDataMappingString(mppExtraMapping.mapping);
-                    lorlenoExtraMapping.DataMappingTableName = data.TableName;
+                    lorlenoExtraMapping.DataMappingTableName = dataTable.TableName;
 
                     columnName = createUniqueColumnName(lorlenoExtraMapping);
                     DataColumn extraColumn = dataTable.Columns.Add(columnName, columnType);
@@ -384,7 +384,7 @@ namespace Lorleno.Client.MyPredictor.DataExchange
                     // are created from the template identities added in loadTemplate_General.
                     IMapping lorlenoServiceCriteriaMapping = data.ServiceSettings.First(o => o.Identity.Hierarchy == mppConditionCriteria.condition_hierarchy).Mapping;
                     lorlenoServiceCriteriaMapping.DataMappingColumnName = createDataMappingString(mppConditionCriteria.mapping);
-                    lorlenoServiceCriteriaMapping.DataMappingTableName = data.TableName;
+                    lorlenoServiceCriteriaMapping.DataMappingTableName = dataTable.TableName;
 
                     columnName = createUniqueColumnName(lorlenoServiceCriteriaMapping);
                     DataColumn serviceColumn = dataTable.Columns.Add(columnName, columnType);
