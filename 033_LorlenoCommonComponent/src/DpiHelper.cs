@@ -11,11 +11,13 @@ namespace Lorleno.Common.Component
         /// </summary>
         static int _dpi = -1;
         /// <summary>
-        /// Always reads the control's horizontal DPI again and overwrites the cache.
+        /// Always reads the control's horizontal DPI again and overwrites the cache. A control whose
+        /// window is not made yet is read through the screen, so that reading its DPI does not make
+        /// its window (under Mono that loads the control before its presenter is set).
         /// </summary>
         public static int GetDpi(Control control)
         {
-            using (var g = control.CreateGraphics())
+            using (var g = control.IsHandleCreated ? control.CreateGraphics() : Graphics.FromHwnd(System.IntPtr.Zero))
             {
                 _dpi = (int)g.DpiX;
                 return _dpi;
