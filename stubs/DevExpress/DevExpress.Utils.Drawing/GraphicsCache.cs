@@ -11,6 +11,7 @@ namespace DevExpress.Utils.Drawing
         }
 
         public Graphics Graphics { get; }
+        public Paint.XPaint Paint { get; } = new Paint.XPaint();
 
         public void DrawString(string text, Font font, Brush brush, Rectangle bounds, StringFormat format)
         {

@@ -37,6 +37,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             RowCellClick?.Invoke(this, e);
         }
 
+        /// <summary>Raised before a cell's editor opens; Cancel keeps the cell read-only.</summary>
+        public event System.ComponentModel.CancelEventHandler ShowingEditor;
+        public event MouseEventHandler MouseDown;
+
+        public int GroupCount { get; set; }
+        public string GroupFormat { get; set; }
+
         /// <summary>The columns the rows are sorted by (the grid control shows its source's order).</summary>
         public GridColumnSortInfoCollection SortInfo { get; } = new GridColumnSortInfoCollection();
 
@@ -77,6 +84,33 @@ namespace DevExpress.XtraGrid.Views.Grid
             DoubleClick?.Invoke(this, e);
         }
 
+        /// <summary>The value of a field in a row.</summary>
+        public object GetRowCellValue(int rowHandle, string fieldName)
+        {
+            var row = GetRow(rowHandle);
+            return row == null ? null : System.ComponentModel.TypeDescriptor.GetProperties(row)[fieldName]?.GetValue(row);
+        }
+
+        public void RaiseShowingEditor(System.ComponentModel.CancelEventArgs e)
+        {
+            ShowingEditor?.Invoke(this, e);
+        }
+
+        public void RaiseMouseDown(MouseEventArgs e)
+        {
+            MouseDown?.Invoke(this, e);
+        }
+
+        /// <summary>The columns the rows are sorted by (the grid control shows its source's order).</summary>
+        public GridColumnSortInfoCollection SortInfo { get; } = new GridColumnSortInfoCollection();
+        public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
+
+        /// <summary>Ends the edit of the current cell, posting its value to the row.</summary>
+        public void CloseEditor()
+        {
+            GridControl?.EndEdit();
+        }
+
         /// <summary>Height of the column header row.</summary>
         public int ColumnPanelRowHeight
         {
@@ -104,6 +138,11 @@ namespace DevExpress.XtraGrid.Views.Grid
                 return Columns[string.IsNullOrEmpty(column.DataPropertyName) ? column.Name : column.DataPropertyName];
             }
         }
+
+        public DrawFocusRectStyle FocusRectStyle { get; set; }
+
+        /// <summary>The data object of the focused row, or null.</summary>
+        public object GetFocusedRow() => GetRow(FocusedRowHandle);
 
         public int FocusedRowHandle => GridControl?.CurrentCell?.RowIndex ?? -1;
 
@@ -179,6 +218,40 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void RaisePopupMenuShowing(PopupMenuShowingEventArgs e)
         {
             PopupMenuShowing?.Invoke(this, e);
+        }
+
+        public event RowCellStyleEventHandler RowCellStyle;
+        public event FocusedRowChangedEventHandler FocusedRowChanged;
+
+        public void RaiseRowCellStyle(RowCellStyleEventArgs e)
+        {
+            RowCellStyle?.Invoke(this, e);
+        }
+
+        public void RaiseFocusedRowChanged(FocusedRowChangedEventArgs e)
+        {
+            FocusedRowChanged?.Invoke(this, e);
+        }
+
+        /// <summary>The handles of the rows selected in the grid control, in row order.</summary>
+        public int[] GetSelectedRows()
+        {
+            if (GridControl == null) return new int[0];
+            return GridControl.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index)
+                .Concat(GridControl.SelectedCells.Cast<DataGridViewCell>().Select(c => c.RowIndex))
+                .Where(i => i >= 0).Distinct().OrderBy(i => i).ToArray();
+        }
+
+        public void SelectRow(int rowHandle)
+        {
+            if (GridControl != null && rowHandle >= 0 && rowHandle < GridControl.Rows.Count)
+                GridControl.Rows[rowHandle].Selected = true;
+        }
+
+        /// <summary>Shows the current values of the rows' objects again.</summary>
+        public void RefreshData()
+        {
+            GridControl?.Refresh();
         }
     }
 }

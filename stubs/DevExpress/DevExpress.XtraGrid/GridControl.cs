@@ -52,6 +52,23 @@ namespace DevExpress.XtraGrid
             Rows[e.RowIndex].ErrorText = args.Valid ? string.Empty : args.ErrorText;
         }
 
+        /// <summary>The main view's ShowingEditor may cancel the edit of a cell.</summary>
+        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+        {
+            base.OnCellBeginEdit(e);
+            if (e.Cancel || !(MainView is Views.Grid.GridView view)) return;
+            var args = new CancelEventArgs();
+            view.RaiseShowingEditor(args);
+            e.Cancel = args.Cancel;
+        }
+
+        /// <summary>Mouse presses go to the main view's MouseDown too.</summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            (MainView as Views.Grid.GridView)?.RaiseMouseDown(e);
+        }
+
         /// <summary>The main view's CustomColumnDisplayText sets the text a cell shows.</summary>
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
         {
@@ -61,6 +78,23 @@ namespace DevExpress.XtraGrid
             var column = view.Columns[string.IsNullOrEmpty(gridColumn.DataPropertyName) ? gridColumn.Name : gridColumn.DataPropertyName];
             var text = view.RaiseCustomColumnDisplayText(column, e.Value, Convert.ToString(e.Value));
             if (text != Convert.ToString(e.Value)) { e.Value = text; e.FormattingApplied = true; }
+            var appearance = new DevExpress.Utils.AppearanceObject { BackColor = e.CellStyle.BackColor, ForeColor = e.CellStyle.ForeColor };
+            view.RaiseRowCellStyle(new Views.Grid.RowCellStyleEventArgs(e.RowIndex, column, Rows[e.RowIndex].Cells[e.ColumnIndex].Value, appearance));
+            e.CellStyle.BackColor = appearance.BackColor;
+            e.CellStyle.ForeColor = appearance.ForeColor;
+        }
+
+        private int _focusedRow = -1;
+
+        /// <summary>A move to another row goes to the main view's FocusedRowChanged.</summary>
+        protected override void OnCurrentCellChanged(EventArgs e)
+        {
+            base.OnCurrentCellChanged(e);
+            var row = CurrentCell?.RowIndex ?? -1;
+            if (row == _focusedRow) return;
+            var previous = _focusedRow;
+            _focusedRow = row;
+            (MainView as Views.Grid.GridView)?.RaiseFocusedRowChanged(new FocusedRowChangedEventArgs(previous, row));
         }
 
         /// <summary>An edited cell's new value goes to the main view's CellValueChanged.</summary>
