@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Lorleno.Client.MyPredictor.Component.Sections;
 using Lorleno.Client.MyPredictor.Views.StrategySection.TreatmentUnitCostPage.CostVariationWizard;
-using Lorleno.Common.BaseComponents;
 using Lorleno.Common.DataStructure;
 using Lorleno.Common.Extension;
 namespace Lorleno.Client.MyPredictor.Views.StrategySection.TreatmentUnitCostPage

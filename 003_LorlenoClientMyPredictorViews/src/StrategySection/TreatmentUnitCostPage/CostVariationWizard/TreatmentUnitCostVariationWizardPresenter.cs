@@ -4,7 +4,6 @@ using System.Linq;
 using Lorleno.Client.MyPredictor.Component.Services;
 using Lorleno.Client.MyPredictor.Views.DataSection.DataSourcingPage;
 using Lorleno.Client.MyPredictor.Views.DataSection.DataSourcingPage.DataProviders;
-using Lorleno.Client.MyPredictor.Views.DataSection.DataSourcingWizard;
 using Lorleno.Client.MyPredictor.Component.Sections.Wizard;
 using Lorleno.Common.Component.Sections;
 using Lorleno.Common.Component.Services;
