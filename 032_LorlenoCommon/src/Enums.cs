@@ -20,10 +20,6 @@ namespace Lorleno.Common
         StandardPass = 1,
         [Description("Comprehensive Pass")]
         ComprehensivePass = 2,
-        /// <summary>
-        /// A new simulation's default: no optimisation pass.
-        /// </summary>
-        NoOptimisation = ZeroPass,
         [Description("Unbounded")]
         Unbounded = 4
     }

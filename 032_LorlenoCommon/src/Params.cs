@@ -59,18 +59,6 @@ namespace Lorleno.Common
         Normal9SigmaDegradationDistribution = 4,
         [Description("Discrete Uniform Based")]
         DiscreteUniformDistribution = 5,
-        /// <summary>
-        /// A new service model's default: it follows the simulation's option.
-        /// </summary>
-        ConstantPower = SimulationOption,
-        /// <summary>
-        /// A new simulation's default.
-        /// </summary>
-        CurrentAndNew = DegradationDistribution,
-        /// <summary>
-        /// The option the migration gives simulations made before there was one.
-        /// </summary>
-        Default = DegradationDistribution,
         [Description("Do Nothing")]
         DoNothing = 6,
         [Description("Unknown")]
@@ -97,10 +85,6 @@ namespace Lorleno.Common
         StandardPass = 1,
         [Description("Comprehensive Pass")]
         ComprehensivePass = 2,
-        /// <summary>
-        /// A new simulation's default.
-        /// </summary>
-        Budget = QuickPass,
         // Above is from low speed and low rate to high speed and high rate.
         // Do not insert between items.
         [Description("Unbounded")]
@@ -118,14 +102,6 @@ namespace Lorleno.Common
         ServiceScore = 1,
         [Description("Service Potential_Cumulative")]
         AreaUnderCurve = 2,
-        /// <summary>
-        /// A new simulation's default.
-        /// </summary>
-        Minimum = ServicePotential,
-        /// <summary>
-        /// The option the migration gives simulations made before there was one.
-        /// </summary>
-        Default = ServicePotential,
     }
 
     public enum ReportSumType

@@ -1,5 +1,4 @@
 using Lorleno.Client.BusinessEntity.Interfaces;
-using Lorleno.Client.BusinessEntity.Interfaces.Asset;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
 using Lorleno.Client.BusinessEntity.Interfaces.Strategy;
 using Lorleno.Client.MyPredictor.Component;
@@ -9,10 +8,8 @@ using Lorleno.Client.MyPredictor.Views.SimulationSection.OptimisationPresetPage;
 using Lorleno.Client.MyPredictor.Views.SimulationSection.OptimisationPresetPage.DataObjects;
 using Lorleno.Client.MyPredictor.Views.SimulationSection.SimulationSettingPage;
 using Lorleno.Client.MyPredictor.Views.SimulationSection.SimulationSettingPage.DataObjects;
-using Lorleno.Client.MyPredictor.Views.SimulationSection.TechniqueRulePage;
 using Lorleno.Client.MyPredictor.Views.SimulationSection.TreatmentRulePage;
 using Lorleno.Client.MyPredictor.Views.SimulationSection.TreatmentRulePage.DataObjects;
-using Lorleno.Common.Component.Logic.DataObjects;
 using Lorleno.Common.Component.Sections;
 
 namespace Lorleno.Client.MyPredictor.Views.SimulationSection

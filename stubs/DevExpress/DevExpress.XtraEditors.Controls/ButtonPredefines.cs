@@ -12,6 +12,7 @@ namespace DevExpress.XtraEditors.Controls
         Down,
         Ellipsis,
         Combo,
+        DropDown,
         SpinUp,
         SpinDown,
         Plus,

@@ -26,6 +26,7 @@ namespace DevExpress.XtraEditors.Repository
             set { if (_owner != null) _owner.DropDownStyle = value == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList; }
         }
 
-        public ComboBox.ObjectCollection Items => _owner?.Items;
+        public ComboBoxItemCollection Items => _owner == null ? null : new ComboBoxItemCollection(_owner);
+        public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
     }
 }

@@ -26,6 +26,8 @@ namespace DevExpress.XtraEditors.Repository
         public TextEditStyles TextEditStyle { get; set; }
         public bool ShowHeader { get; set; } = true;
         public bool PopupSizeable { get; set; }
+        public bool ShowFooter { get; set; } = true;
+        public BestFitMode BestFitMode { get; set; }
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         public List<LookUpColumnInfo> Columns { get; } = new List<LookUpColumnInfo>();
 

@@ -12,6 +12,7 @@ namespace DevExpress.XtraEditors
         }
 
         public RepositoryItemComboBox Properties { get; }
+        public IStyleController StyleController { get; set; }
 
         public object EditValue
         {

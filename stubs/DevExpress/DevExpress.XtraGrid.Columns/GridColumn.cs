@@ -20,5 +20,8 @@ namespace DevExpress.XtraGrid.Columns
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public RepositoryItem ColumnEdit { get; set; }
         public GridView View { get; internal set; }
+        public DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
+        /// <summary>The column's place among the grouping columns; -1 when it does not group.</summary>
+        public int GroupIndex { get; set; } = -1;
     }
 }

@@ -12,5 +12,10 @@ namespace DevExpress.XtraGrid.Columns
             Add(info);
             return info;
         }
+
+        public void AddRange(GridColumnSortInfo[] infos)
+        {
+            foreach (var info in infos) Add(info);
+        }
     }
 }

@@ -7,5 +7,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool Editable { get; set; } = true;
         public bool ReadOnly { get; set; }
         public bool AutoPopulateColumns { get; set; } = true;
+        public bool AutoExpandAllGroups { get; set; }
     }
 }

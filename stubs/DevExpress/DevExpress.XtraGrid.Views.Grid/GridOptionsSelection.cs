@@ -7,5 +7,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool EnableAppearanceFocusedCell { get; set; } = true;
         public bool EnableAppearanceFocusedRow { get; set; } = true;
         public bool MultiSelect { get; set; }
+        public GridMultiSelectMode MultiSelectMode { get; set; }
     }
 }

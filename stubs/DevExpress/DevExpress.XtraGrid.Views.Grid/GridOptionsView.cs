@@ -10,6 +10,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowIndicator { get; set; } = true;
         public bool ColumnAutoWidth { get; set; } = true;
         public bool ShowColumnHeaders { get; set; } = true;
+        public bool ShowChildrenInGroupPanel { get; set; }
         public DevExpress.Utils.DefaultBoolean ShowHorizontalLines { get; set; }
     }
 }

@@ -107,8 +107,35 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public DrawFocusRectStyle FocusRectStyle { get; set; }
 
-        /// <summary>The data object of the focused row, or null.</summary>
-        public object GetFocusedRow() => GetRow(FocusedRowHandle);
+        /// <summary>The handles of the selected rows.</summary>
+        public int[] GetSelectedRows()
+        {
+            if (GridControl == null) return new int[0];
+            return GridControl.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).OrderBy(i => i).ToArray();
+        }
+
+        public void ClearSelection() => GridControl?.ClearSelection();
+        public void BeginUpdate() => GridControl?.SuspendLayout();
+        public void EndUpdate() => GridControl?.ResumeLayout();
+
+        /// <summary>The value of a field in a row.</summary>
+        public object GetRowCellValue(int rowHandle, string fieldName) => GetRowCellValue(rowHandle, Columns[fieldName]);
+
+        /// <summary>Shows the data source's values again.</summary>
+        public void RefreshData() => GridControl?.Refresh();
+
+        /// <summary>Focuses the grid; whether it has a current row.</summary>
+        public bool Focus()
+        {
+            GridControl?.Focus();
+            return FocusedRowHandle >= 0;
+        }
+
+        /// <summary>The text of the cell being edited (in a TextEdit), or null when no cell is in edit.</summary>
+        public DevExpress.XtraEditors.TextEdit ActiveEditor => GridControl?.EditingControl is DataGridViewTextBoxEditingControl edit ? new DevExpress.XtraEditors.TextEdit { Text = edit.Text } : null;
+
+        /// <summary>The value of the current cell.</summary>
+        public object FocusedValue => GridControl?.CurrentCell?.Value;
 
         public int FocusedRowHandle => GridControl?.CurrentCell?.RowIndex ?? -1;
 

@@ -34,6 +34,8 @@ namespace DevExpress.XtraGrid
 
         public List<BaseView> ViewCollection { get; } = new List<BaseView>();
         public bool UseEmbeddedNavigator { get; set; }
+        /// <summary>The root of the detail levels (this stand-in shows the top level only).</summary>
+        public GridLevelNode LevelTree { get; } = new GridLevelNode();
         public DevExpress.Utils.ToolTipController ToolTipController { get; set; }
         public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
         public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();

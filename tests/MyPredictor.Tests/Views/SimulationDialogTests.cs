@@ -1,7 +1,15 @@
 using System.Linq;
 using System.Threading;
+using Lorleno.Client.MyPredictor.Algorithm.Analysis.Result;
+using Lorleno.Client.MyPredictor.Component.Services;
+using Lorleno.Client.MyPredictor.Services;
 using Lorleno.Client.MyPredictor.Views.Components.CreateSimulation;
 using Lorleno.Client.MyPredictor.Views.Components.CreateSimulation.DataObjects;
+using Lorleno.Client.MyPredictor.Views.SimulationSection;
+using Lorleno.Client.MyPredictor.Views.SimulationSection.SimulationSettingPage.DataObjects;
+using Lorleno.Client.MyPredictor.Views.SimulationSection.TreatmentRulePage;
+using Lorleno.Client.MyPredictor.Views.SimulationSection.TreatmentRulePage.DataObjects;
+using Lorleno.Common.ProgressTracker;
 using Microsoft.Practices.CompositeUI;
 using MyPredictor.Tests.Engine;
 using NUnit.Framework;
@@ -47,6 +55,40 @@ namespace MyPredictor.Tests.Views
 
             Assert.AreEqual(new[] { "Second" }, template.Simulations.Where(s => s != _portfolio.Simulation).Select(s => s.ShortDescription).ToArray());
             dialog.Close();
+        }
+    
+        [Test]
+        public void EditSimulation_SetupPageRenamesTheSimulation_AndRefusesAnEmptyName()
+        {
+            _workItem.Services.AddNew<LicenseReader, ILicenseReader>();
+            var dialog = _workItem.SmartParts.AddNew<EditSimulation>();
+            dialog.LoadData(_portfolio.Simulation);
+
+            // The first page, loaded with the dialog, is the Simulation Setup page.
+            var setup = (SimulationSettingPageDs)((Lorleno.Client.MyPredictor.Component.Sections.BaseSection)dialog.SelectedSection).SectionData;
+            setup.SimulationName = "";
+            Assert.IsFalse(setup.IsValid);
+            setup.SimulationName = "Renamed";
+            Assert.IsTrue(setup.IsValid);
+            Assert.AreEqual("Renamed", _portfolio.Simulation.ShortDescription);
+            dialog.Close();
+        }
+
+        [Test]
+        public void ForceAndExclusionRules_ReachTheEnginesRun()
+        {
+            var portfolio = new EnginePortfolio(10000);
+            // A1 is in good condition and never triggered; A4 is the worst and always triggered.
+            new TreatmentForceRulePageDS(portfolio.Simulation).AddRule(1, "A1", "Reseal", RuleType.Force, 0, false);
+            var exclusions = new TreatmentExcludeRulePageDS(portfolio.Simulation);
+            exclusions.AddRule(1, "A4", "Reseal", RuleType.Exclude, 0, false);
+            Assert.AreEqual(new[] { "A4" }, exclusions.RuleRecords.Select(r => r.AssetId).ToArray());
+
+            var first = portfolio.Run(new EmptyTracker()).Years.Single(y => y.Year == 1);
+
+            var treated = first.Treatments.Select(t => t.UniqueAssetId).ToList();
+            Assert.Contains("A1", treated);
+            Assert.IsFalse(treated.Contains("A4"));
         }
     }
 }

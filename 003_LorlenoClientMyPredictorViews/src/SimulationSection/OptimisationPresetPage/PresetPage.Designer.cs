@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Lorleno.Client.MyPredictor.Views.WebMapView.WebMapForm;
 using DevExpress.XtraBars;
 using DevExpress.XtraNavBar;
 using Lorleno.Client.MyPredictor.Views.SimulationSection.SimulationSettingPage;

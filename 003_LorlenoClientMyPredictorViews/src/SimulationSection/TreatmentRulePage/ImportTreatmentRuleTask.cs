@@ -1,5 +1,4 @@
 using Lorleno.Common.Component;
-using Lorleno.Common.Component.Logic.ImportData.Demand;
 using Lorleno.Common.Component.ProgressForm;
 using Lorleno.Common.CException;
 using Lorleno.Common.ProgressTracker;

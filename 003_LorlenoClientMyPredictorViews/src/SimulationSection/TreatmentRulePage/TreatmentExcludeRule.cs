@@ -1,17 +1,8 @@
 using System.Windows.Forms;
 using Lorleno.Client.BusinessEntity.Interfaces;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
-using Lorleno.Client.BusinessEntity.Interfaces.Government;
-using Lorleno.Client.MyPredictor.BusinessEntity.Core;
 using Lorleno.Client.MyPredictor.Component;
 using Lorleno.Common.CException;
-using Lorleno.Common.Component.Logic.DataObjects;
-using Lorleno.Common.Component.Logic.ImportData.Demand;
-using Lorleno.Common.Component.MessageBox.DetailView.DataExport.DataExportWizard.DataExportFormatControl;
-using Lorleno.Common.Component.ShowMessage;
-using Lorleno.Common.Component.ShowQuestionHelper;
-using Lorleno.Common.Export.Interfaces;
-using Lorleno.Client.MyPredictor.BusinessEntity.Enumeration;
 using Lorleno.Client.MyPredictor.Views.SimulationSection.SimulationSettingPage;
 
 namespace Lorleno.Client.MyPredictor.Views.SimulationSection.TreatmentRulePage

@@ -1,7 +1,5 @@
 using Lorleno.Client.BusinessEntity.Interfaces;
 using Lorleno.Common.CException;
-using Lorleno.Common.Component.ShowMessage;
-using Lorleno.Client.MyPredictor.BusinessEntity.Enumeration;
 
 namespace Lorleno.Client.MyPredictor.Views.SimulationSection.TreatmentRulePage
 {

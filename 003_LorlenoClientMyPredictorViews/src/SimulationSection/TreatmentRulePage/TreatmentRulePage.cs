@@ -9,13 +9,13 @@ using Lorleno.Client.BusinessEntity.Interfaces;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
 using Lorleno.Client.BusinessEntity.Interfaces.Enums;
 using Lorleno.Client.MyPredictor.Common;
-using Lorleno.Client.MyPredictor.ProjectExport;
 using Lorleno.Client.MyPredictor.Component.ProgressForm;
 using Lorleno.Client.MyPredictor.Component.Sections;
 using Lorleno.Client.MyPredictor.Views.SimulationSection.Components.DataSearcher;
 using Lorleno.Client.MyPredictor.Views.SimulationSection.TreatmentRulePage.DataObjects;
 using Lorleno.Common.Component.MessageBox;
 using Cysalix.Common.Util;
+using Lorleno.Common.Extension;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.ObjectBuilder;
 using DevExpress.XtraEditors.Repository;
@@ -256,8 +256,8 @@ namespace Lorleno.Client.MyPredictor.Views.SimulationSection.TreatmentRulePage
 
             // Counts are matched against the type descriptions. A record matching neither
             // description is left out of the message but is still removed below.
-            int invalidForceRuleCount = invalidRecords.Count(x => x.Type == TreatmentRuleType.MustDo.GetDescription());
-            int invalidExclusionRuleCount = invalidRecords.Count(x => x.Type == TreatmentRuleType.NeverDo.GetDescription());
+            int invalidForceRuleCount = invalidRecords.Count(x => x.Type == TreatmentRuleType.Force.GetDescription());
+            int invalidExclusionRuleCount = invalidRecords.Count(x => x.Type == TreatmentRuleType.Exclusion.GetDescription());
             var invalidRules = new List<string>();
             if (invalidForceRuleCount > 0)
             {

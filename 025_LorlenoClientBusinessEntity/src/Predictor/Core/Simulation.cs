@@ -186,10 +186,10 @@ namespace Lorleno.Client.BusinessEntity.Predictor.Core
             createAnalysisYears();
 
             // defaults
-            SimulationBehaviour = SimulationBehaviour.NoOptimisation;
-            OptimisationBehaviour = OptimisationBehaviour.Budget;
-            BenefitStrategyOption = BenefitStrategyOption.Minimum;
-            DegradationStrategyOption = DegradationStrategyOption.CurrentAndNew;
+            SimulationBehaviour = SimulationBehaviour.ZeroPass;
+            OptimisationBehaviour = OptimisationBehaviour.QuickPass;
+            BenefitStrategyOption = BenefitStrategyOption.ServicePotential;
+            DegradationStrategyOption = DegradationStrategyOption.DegradationDistribution;
 
             requiredInit();
         }

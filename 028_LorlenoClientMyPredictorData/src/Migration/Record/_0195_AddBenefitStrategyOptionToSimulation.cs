@@ -35,7 +35,7 @@ namespace Lorleno.Client.MyPredictor.Data.Migration.Record
 
             // The enum is stored as its integer value written as text, because the column is
             // ntext.
-            Database.ExecuteNonQuery(string.Format(@" Update Simulation set [BenefitStrategyOption]='{0}'", (int)Lorleno.Common.BenefitStrategyOption.Default));
+            Database.ExecuteNonQuery(string.Format(@" Update Simulation set [BenefitStrategyOption]='{0}'", (int)Lorleno.Common.BenefitStrategyOption.ServicePotential));
             Database.Update("Version", new[] { "CurrentVersion" }, new[] { VersionID.ToString(CultureInfo.InvariantCulture) });
         }
         #endregion

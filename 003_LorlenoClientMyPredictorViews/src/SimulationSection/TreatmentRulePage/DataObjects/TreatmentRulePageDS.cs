@@ -101,7 +101,7 @@ namespace Lorleno.Client.MyPredictor.Views.SimulationSection.TreatmentRulePage.D
             var year = _simulation.AnalysisYears.Single(obj => obj.Year == rule.Year);
             switch (rule.Root.RuleType)
             {
-                case TreatmentRuleType.Exclude:
+                case TreatmentRuleType.Exclusion:
                     year.RemoveExclusionRule(rule.Root);
                     break;
                 case TreatmentRuleType.Force:
@@ -138,7 +138,7 @@ namespace Lorleno.Client.MyPredictor.Views.SimulationSection.TreatmentRulePage.D
                     var originalRules = rulesByYear.Value.Select(r => r.Root);
                     switch (ruleType)
                     {
-                        case TreatmentRuleType.Exclude:
+                        case TreatmentRuleType.Exclusion:
                             year.RemoveExclusionRules(originalRules);
                             break;
                         case TreatmentRuleType.Force:
