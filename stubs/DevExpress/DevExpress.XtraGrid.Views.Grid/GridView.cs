@@ -139,6 +139,23 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public DrawFocusRectStyle FocusRectStyle { get; set; }
 
+        public void ClearSelection() => GridControl?.ClearSelection();
+        public void BeginUpdate() => GridControl?.SuspendLayout();
+        public void EndUpdate() => GridControl?.ResumeLayout();
+
+        /// <summary>Focuses the grid; whether it has a current row.</summary>
+        public bool Focus()
+        {
+            GridControl?.Focus();
+            return FocusedRowHandle >= 0;
+        }
+
+        /// <summary>The text of the cell being edited (in a TextEdit), or null when no cell is in edit.</summary>
+        public DevExpress.XtraEditors.TextEdit ActiveEditor => GridControl?.EditingControl is DataGridViewTextBoxEditingControl edit ? new DevExpress.XtraEditors.TextEdit { Text = edit.Text } : null;
+
+        /// <summary>The value of the current cell.</summary>
+        public object FocusedValue => GridControl?.CurrentCell?.Value;
+
         public int FocusedRowHandle => GridControl?.CurrentCell?.RowIndex ?? -1;
 
         /// <summary>The value of a column's field in a row.</summary>
