@@ -1,3 +1,4 @@
+using Lorleno.Client.BusinessEntity.Interfaces;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
 using Lorleno.Client.BusinessEntity.Interfaces.Data;
 using Lorleno.Client.BusinessEntity.Interfaces.Identities;
@@ -19,6 +20,8 @@ using System.Linq;
 
 namespace Lorleno.Client.MyPredictor.DataExchange
 {
+    using Data = global::MyPredictor.DataStorage.DataSet.Data;
+
     public class OldMyPredictorImportHelper
     {
         public OldMyPredictorImportHelper(string filePath)
@@ -301,7 +304,7 @@ namespace Lorleno.Client.MyPredictor.DataExchange
             // Create Unique Asset ID mapping
             mapping = data.GetMapping("Unique Asset ID");
             mapping.DataMappingColumnName = createDataMappingString(mppTemplate_t1_template.unique_asset_id);
-            mapping.DataMappingTableName = data.TableName;
+            mapping.DataMappingTableName = dataTable.TableName;
             columnName = createUniqueColumnName(mapping);
             DataColumn uniqueIdColumn = dataTable.Columns.Add(columnName, columnType);
             // Null default leaves cells empty when a source row has no value for this column.
@@ -311,7 +314,7 @@ namespace Lorleno.Client.MyPredictor.DataExchange
             // Create Network Measure mapping
             mapping = data.GetMapping("Network Measure");
             mapping.DataMappingColumnName = createDataMappingString(mppTemplate_t1_template.network_measure);
-            mapping.DataMappingTableName = data.TableName;
+            mapping.DataMappingTableName = dataTable.TableName;
             columnName = createUniqueColumnName(mapping);
             DataColumn networkMeasureColumn = dataTable.Columns.Add(columnName, columnType);
             networkMeasureColumn.DefaultValue = null;
@@ -320,7 +323,7 @@ namespace Lorleno.Client.MyPredictor.DataExchange
             // Create Degradatoin Ranking mapping
             mapping = data.GetMapping("Degradation Ranking");
             mapping.DataMappingColumnName = createDataMappingString(mppTemplate_t1_template.degradation_ranking);
-            mapping.DataMappingTableName = data.TableName;
+            mapping.DataMappingTableName = dataTable.TableName;
             columnName = createUniqueColumnName(mapping);
             DataColumn degaradationRankingColumn = dataTable.Columns.Add(columnName, columnType);
             degaradationRankingColumn.DefaultValue = null;
@@ -331,7 +334,7 @@ namespace Lorleno.Client.MyPredictor.DataExchange
             {
                 mapping = data.GetMapping("Asset ID");
                 mapping.DataMappingColumnName = createDataMappingString(mppTemplate_t1_template.asset_number);
-                mapping.DataMappingTableName = data.TableName;
+                mapping.DataMappingTableName = dataTable.TableName;
                 columnName = createUniqueColumnName(mapping);
                 DataColumn assetNumberColumn = dataTable.Columns.Add(columnName, columnType);
                 assetNumberColumn.DefaultValue = null;
@@ -345,7 +348,7 @@ namespace Lorleno.Client.MyPredictor.DataExchange
                 mapping.DataMappingColumnName = createDataMappingString(mppTemplate_t1_template.asset_name);
                 // The same unique-name rule is applied to every mapping, so two mappings that
                 // resolve to the same column name still get separate columns.
-                mapping.DataMappingTableName = data.TableName;
+                mapping.DataMappingTableName = dataTable.TableName;
                 columnName = createUniqueColumnName(mapping);
                 DataColumn assetNameColumn = dataTable.Columns.Add(columnName, columnType);
                 assetNameColumn.DefaultValue = null;
@@ -362,7 +365,7 @@ namespace Lorleno.Client.MyPredictor.DataExchange
                     lorlenoExtraMapping.DisplayName = mppExtraMapping.Iscolumn_nameNull() ? string.Empty : mppExtraMapping.column_name;
 
                     lorlenoExtraMapping.DataMappingColumnName = createDataMappingString(mppExtraMapping.mapping);
-                    lorlenoExtraMapping.DataMappingTableName = data.TableName;
+                    lorlenoExtraMapping.DataMappingTableName = dataTable.TableName;
 
                     columnName = createUniqueColumnName(lorlenoExtraMapping);
                     DataColumn extraColumn = dataTable.Columns.Add(columnName, columnType);
@@ -381,7 +384,7 @@ namespace Lorleno.Client.MyPredictor.DataExchange
                     // are created from the template identities added in loadTemplate_General.
                     IMapping lorlenoServiceCriteriaMapping = data.ServiceSettings.First(o => o.Identity.Hierarchy == mppConditionCriteria.condition_hierarchy).Mapping;
                     lorlenoServiceCriteriaMapping.DataMappingColumnName = createDataMappingString(mppConditionCriteria.mapping);
-                    lorlenoServiceCriteriaMapping.DataMappingTableName = data.TableName;
+                    lorlenoServiceCriteriaMapping.DataMappingTableName = dataTable.TableName;
 
                     columnName = createUniqueColumnName(lorlenoServiceCriteriaMapping);
                     DataColumn serviceColumn = dataTable.Columns.Add(columnName, columnType);
@@ -538,7 +541,7 @@ namespace Lorleno.Client.MyPredictor.DataExchange
             }
             model.LongDescription = mppModel_m1_model.IsdescriptionNull() ? string.Empty : mppModel_m1_model.description;
 
-            foreach (var mppTreatmentSituation in mppModel.m2_treatment_situation)
+            foreach (Model.m2_treatment_situationRow mppTreatmentSituation in mppModel.m2_treatment_situation)
             {
                 var mppTreatment = mppModel.t6_treatment.FindBytreatment_id(mppTreatmentSituation.treatment_id);
                 var lorlenoSituation = model.TreatmentSettings.First(o => o.Identity.Hierarchy == mppTreatment.treatment_hierarchy).AddTreatmentSituation();
@@ -558,7 +561,7 @@ namespace Lorleno.Client.MyPredictor.DataExchange
                             var lorlenoTrigger = lorlenoServiceTrigger.Triggers.Where(o => o.Hierarchy == mppSituationCondition.score).DefaultIfEmpty(null).First();
                             if (lorlenoTrigger != null)
                             {
-                                lorlenoTrigger.Active = TriggerState.Checked;
+                                lorlenoTrigger.Active = TriggerState.Active;
                             }
                         }
                     }
@@ -568,20 +571,20 @@ namespace Lorleno.Client.MyPredictor.DataExchange
                 {
                     // A trigger group with nothing checked is treated as applying to every score,
                     // so all its triggers are switched on.
-                    if (!lorlenoServiceTrigger.Triggers.Any(o => o.Active == TriggerState.Checked))
+                    if (!lorlenoServiceTrigger.Triggers.Any(o => o.Active == TriggerState.Active))
                     {
                         foreach (var trigger in lorlenoServiceTrigger.Triggers)
                         {
-                            trigger.Active = TriggerState.Checked;
+                            trigger.Active = TriggerState.Active;
                         }
                     }
 
                     // Whenever score 5 is active, hierarchy 6 is activated too; this runs after
                     // the all-checked fill so a filled group also gets 6. Both First calls throw
                     // if the group lacks hierarchy 5 or 6.
-                    if (lorlenoServiceTrigger.Triggers.First(o => o.Hierarchy == 5).Active == TriggerState.Checked)
+                    if (lorlenoServiceTrigger.Triggers.First(o => o.Hierarchy == 5).Active == TriggerState.Active)
                     {
-                        lorlenoServiceTrigger.Triggers.First(o => o.Hierarchy == 6).Active = TriggerState.Checked;
+                        lorlenoServiceTrigger.Triggers.First(o => o.Hierarchy == 6).Active = TriggerState.Active;
                     }
                 }
             }
@@ -596,20 +599,20 @@ namespace Lorleno.Client.MyPredictor.DataExchange
 
                 if (lorlenoTrigger != null)
                 {
-                    lorlenoTrigger.Active = TriggerState.Checked;
+                    lorlenoTrigger.Active = TriggerState.Active;
                 }
 
                 // Mirrors the trigger rule above: an active score 5 effect also activates
                 // hierarchy 6. It is rechecked after every source effect row.
-                if (lorlenoEffect.Triggers.First(o => o.Hierarchy == 5).Active == TriggerState.Checked)
+                if (lorlenoEffect.Triggers.First(o => o.Hierarchy == 5).Active == TriggerState.Active)
                 {
-                    lorlenoEffect.Triggers.First(o => o.Hierarchy == 6).Active = TriggerState.Checked;
+                    lorlenoEffect.Triggers.First(o => o.Hierarchy == 6).Active = TriggerState.Active;
                 }
             }
 
             // Each life cycle row still requires its condition and a service at the same
             // hierarchy; First throws if none exists, which aborts the model section.
-            foreach (var mppCycle in mppModel.m3_life_cycle_paths)
+            foreach (Model.m3_life_cycle_pathsRow mppCycle in mppModel.m3_life_cycle_paths)
             {
                 var mppCondition = mppModel.t3_condition_criteria.FindBycondition_id(mppCycle.condition_id);
                 var lorlenoService = model.ServiceSettings.First(o => o.Identity.Hierarchy == mppCondition.condition_hierarchy);

@@ -1,9 +1,10 @@
 // Stand-in for DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit: the settings of a SpinEdit: step, bounds and mask.
 using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors.Repository
 {
-    public class RepositoryItemSpinEdit : RepositoryItemTextEdit
+    public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
     {
         private readonly NumericUpDown _owner;
         private decimal _increment = 1, _min, _max = 100;
@@ -16,6 +17,9 @@ namespace DevExpress.XtraEditors.Repository
         {
             _owner = owner;
         }
+
+        public bool IsFloatValue { get; set; } = true;
+        public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
 
         public decimal Increment
         {

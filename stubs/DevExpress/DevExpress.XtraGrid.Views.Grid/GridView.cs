@@ -27,6 +27,87 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event PopupMenuShowingEventHandler PopupMenuShowing;
         public event BaseContainerValidateEditorEventHandler ValidatingEditor;
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
+        public event CellValueChangedEventHandler CellValueChanged;
+        public event RowCellCustomDrawEventHandler CustomDrawCell;
+        public event System.EventHandler DoubleClick;
+        public event RowCellClickEventHandler RowCellClick;
+
+        public void RaiseRowCellClick(RowCellClickEventArgs e)
+        {
+            RowCellClick?.Invoke(this, e);
+        }
+
+        /// <summary>Raised before a cell's editor opens; Cancel keeps the cell read-only.</summary>
+        public event System.ComponentModel.CancelEventHandler ShowingEditor;
+        public event MouseEventHandler MouseDown;
+
+        public int GroupCount { get; set; }
+        public string GroupFormat { get; set; }
+
+        /// <summary>The columns the rows are sorted by (the grid control shows its source's order).</summary>
+        public GridColumnSortInfoCollection SortInfo { get; } = new GridColumnSortInfoCollection();
+
+        /// <summary>The data object of the focused row, or null when no row is focused.</summary>
+        public object GetFocusedRow()
+        {
+            return GetRow(FocusedRowHandle);
+        }
+
+        /// <summary>Sets a field of the focused row's object and tells CellValueChanged.</summary>
+        public void SetFocusedRowCellValue(GridColumn column, object value)
+        {
+            SetRowCellValue(FocusedRowHandle, column, value);
+        }
+
+        public void SetRowCellValue(int rowHandle, GridColumn column, object value)
+        {
+            var row = GetRow(rowHandle);
+            var property = row == null || column == null ? null : System.ComponentModel.TypeDescriptor.GetProperties(row)[column.FieldName];
+            if (property == null) return;
+            property.SetValue(row, value);
+            GridControl.InvalidateRow(rowHandle);
+            RaiseCellValueChanged(new CellValueChangedEventArgs(rowHandle, column, value));
+        }
+
+        public void RaiseCellValueChanged(CellValueChangedEventArgs e)
+        {
+            CellValueChanged?.Invoke(this, e);
+        }
+
+        public void RaiseCustomDrawCell(RowCellCustomDrawEventArgs e)
+        {
+            CustomDrawCell?.Invoke(this, e);
+        }
+
+        public void RaiseDoubleClick(System.EventArgs e)
+        {
+            DoubleClick?.Invoke(this, e);
+        }
+
+        /// <summary>The value of a field in a row.</summary>
+        public object GetRowCellValue(int rowHandle, string fieldName)
+        {
+            var row = GetRow(rowHandle);
+            return row == null ? null : System.ComponentModel.TypeDescriptor.GetProperties(row)[fieldName]?.GetValue(row);
+        }
+
+        public void RaiseShowingEditor(System.ComponentModel.CancelEventArgs e)
+        {
+            ShowingEditor?.Invoke(this, e);
+        }
+
+        public void RaiseMouseDown(MouseEventArgs e)
+        {
+            MouseDown?.Invoke(this, e);
+        }
+
+        public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
+
+        /// <summary>Ends the edit of the current cell, posting its value to the row.</summary>
+        public void CloseEditor()
+        {
+            GridControl?.EndEdit();
+        }
 
         /// <summary>Height of the column header row.</summary>
         public int ColumnPanelRowHeight
@@ -55,6 +136,25 @@ namespace DevExpress.XtraGrid.Views.Grid
                 return Columns[string.IsNullOrEmpty(column.DataPropertyName) ? column.Name : column.DataPropertyName];
             }
         }
+
+        public DrawFocusRectStyle FocusRectStyle { get; set; }
+
+        public void ClearSelection() => GridControl?.ClearSelection();
+        public void BeginUpdate() => GridControl?.SuspendLayout();
+        public void EndUpdate() => GridControl?.ResumeLayout();
+
+        /// <summary>Focuses the grid; whether it has a current row.</summary>
+        public bool Focus()
+        {
+            GridControl?.Focus();
+            return FocusedRowHandle >= 0;
+        }
+
+        /// <summary>The text of the cell being edited (in a TextEdit), or null when no cell is in edit.</summary>
+        public DevExpress.XtraEditors.TextEdit ActiveEditor => GridControl?.EditingControl is DataGridViewTextBoxEditingControl edit ? new DevExpress.XtraEditors.TextEdit { Text = edit.Text } : null;
+
+        /// <summary>The value of the current cell.</summary>
+        public object FocusedValue => GridControl?.CurrentCell?.Value;
 
         public int FocusedRowHandle => GridControl?.CurrentCell?.RowIndex ?? -1;
 
@@ -130,6 +230,40 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void RaisePopupMenuShowing(PopupMenuShowingEventArgs e)
         {
             PopupMenuShowing?.Invoke(this, e);
+        }
+
+        public event RowCellStyleEventHandler RowCellStyle;
+        public event FocusedRowChangedEventHandler FocusedRowChanged;
+
+        public void RaiseRowCellStyle(RowCellStyleEventArgs e)
+        {
+            RowCellStyle?.Invoke(this, e);
+        }
+
+        public void RaiseFocusedRowChanged(FocusedRowChangedEventArgs e)
+        {
+            FocusedRowChanged?.Invoke(this, e);
+        }
+
+        /// <summary>The handles of the rows selected in the grid control, in row order.</summary>
+        public int[] GetSelectedRows()
+        {
+            if (GridControl == null) return new int[0];
+            return GridControl.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index)
+                .Concat(GridControl.SelectedCells.Cast<DataGridViewCell>().Select(c => c.RowIndex))
+                .Where(i => i >= 0).Distinct().OrderBy(i => i).ToArray();
+        }
+
+        public void SelectRow(int rowHandle)
+        {
+            if (GridControl != null && rowHandle >= 0 && rowHandle < GridControl.Rows.Count)
+                GridControl.Rows[rowHandle].Selected = true;
+        }
+
+        /// <summary>Shows the current values of the rows' objects again.</summary>
+        public void RefreshData()
+        {
+            GridControl?.Refresh();
         }
     }
 }
