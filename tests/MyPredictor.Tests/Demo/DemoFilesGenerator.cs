@@ -63,6 +63,7 @@ namespace MyPredictor.Tests.Demo
             using (var dap = dcf.CreateDataAccessProcessor())
             {
                 var portfolio = dap.Load<IPortfolio>().Single();
+                // The demo names no owner: the demo check accepts it by its templates and data.
                 portfolio.PortfolioOwner = null;
                 // The built-in profiles that the program's migrations give a portfolio (generic, A, B, C).
                 foreach (var pattern in Constants.DefaultDegradationPatterns.Take(4))

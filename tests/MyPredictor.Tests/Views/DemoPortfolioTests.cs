@@ -54,7 +54,7 @@ namespace MyPredictor.Tests.Views
             Lorleno.Common.Component.Profile.ProfileConstants.PredictorDirectory = _folder;
 
             _module = new WorkItem();
-            _module.Services.AddNew<ProductModeLocatorService>().Init(ProductMode.DEMO);
+            _module.Services.AddNew<ProductModeLocatorService>().Init(ProductMode.Demo);
             _module.Services.Add<ILicenseReader>(new NoLicence());
             _module.Workspaces.Add(new DeckWorkspace(), WorkspaceNames.LayoutWorkspace);
             _presenter = _module.Items.AddNew<WelcomeScreenViewPresenter>();
