@@ -36,24 +36,44 @@ namespace DevExpress.XtraEditors.Repository
             {
                 _dataSource = value;
                 if (_owner == null) return;
-                _owner.DataSource = null;
-                if (value == null) return;
-                _owner.DisplayMember = _displayMember ?? string.Empty;
-                _owner.ValueMember = _valueMember ?? string.Empty;
-                _owner.DataSource = value;
+                changeList(() => fill(value));
             }
+        }
+
+        /// <summary>A change of the list leaves a look-up edit's value as it is.</summary>
+        private void changeList(System.Action change)
+        {
+            var lookUp = _owner as LookUpEdit;
+            if (lookUp != null) lookUp.ChangeList(change);
+            else change();
+        }
+
+        private void fill(object value)
+        {
+            _owner.DataSource = null;
+            if (value == null) return;
+            _owner.DisplayMember = _displayMember ?? string.Empty;
+            _owner.ValueMember = _valueMember ?? string.Empty;
+            // A list box takes lists only; any other sequence (e.g. a dictionary) is shown as a list of its items.
+            if (!(value is System.Collections.IList) && !(value is System.ComponentModel.IListSource) && value is System.Collections.IEnumerable items)
+            {
+                var list = new System.Collections.ArrayList();
+                foreach (var item in items) list.Add(item);
+                value = list;
+            }
+            _owner.DataSource = value;
         }
 
         public string ValueMember
         {
             get => _valueMember;
-            set { _valueMember = value; if (_owner != null && _dataSource != null) _owner.ValueMember = value; }
+            set { _valueMember = value; if (_owner != null && _dataSource != null) changeList(() => _owner.ValueMember = value); }
         }
 
         public string DisplayMember
         {
             get => _displayMember;
-            set { _displayMember = value; if (_owner != null && _dataSource != null) _owner.DisplayMember = value; }
+            set { _displayMember = value; if (_owner != null && _dataSource != null) changeList(() => _owner.DisplayMember = value); }
         }
 
         public void BeginUpdate() => _owner?.BeginUpdate();

@@ -9,6 +9,7 @@ namespace DevExpress.XtraEditors
     public class LookUpEdit : ComboBox
     {
         private object _editValue;
+        private bool _listChanging;
 
         public LookUpEdit()
         {
@@ -16,7 +17,8 @@ namespace DevExpress.XtraEditors
             DropDownStyle = ComboBoxStyle.DropDownList;
             SelectedValueChanged += (s, e) =>
             {
-                if (SelectedIndex < 0) return;
+                // Filling or re-keying the list keeps the edit value as it is.
+                if (SelectedIndex < 0 || _listChanging || Equals(SelectedValue, _editValue)) return;
                 _editValue = SelectedValue;
                 EditValueChanged?.Invoke(this, EventArgs.Empty);
             };
@@ -40,12 +42,29 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        /// <summary>Selects the kept value again once the list is filled.</summary>
-        protected override void OnDataSourceChanged(EventArgs e)
+        /// <summary>
+        /// Fills or re-keys the list (data source, members) without touching the edit value, then
+        /// shows the kept value again.
+        /// </summary>
+        internal void ChangeList(Action change)
         {
-            var value = _editValue;
-            base.OnDataSourceChanged(e);
-            EditValue = value;
+            _listChanging = true;
+            try { change(); }
+            finally { _listChanging = false; }
+            reselect();
+        }
+
+        /// <summary>Shows the kept value in the list again, or nothing while there is none.</summary>
+        private void reselect()
+        {
+            if (DataSource == null) return;
+            _listChanging = true;
+            try
+            {
+                if (_editValue != null) SelectedValue = _editValue;
+                else SelectedIndex = -1;
+            }
+            finally { _listChanging = false; }
         }
     }
 }

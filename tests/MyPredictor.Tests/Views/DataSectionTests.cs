@@ -2,11 +2,15 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
 using Lorleno.Client.BusinessEntity.Interfaces.DataImportSettings;
 using Lorleno.Client.BusinessEntity.Predictor.Core;
+using Lorleno.Client.MyPredictor.Component.Services;
+using Lorleno.Client.MyPredictor.Services;
+using Lorleno.Client.MyPredictor.Views.DataSection.AddDataWizard;
 using Lorleno.Client.MyPredictor.Views.DataSection.DataDescriptionPage;
 using Lorleno.Client.MyPredictor.Views.DataSection.DataMappingPage.DataObjects;
 using Lorleno.Client.MyPredictor.Views.DataSection.DataScalingPage;
@@ -15,6 +19,7 @@ using Lorleno.Client.MyPredictor.Views.DataSection.DataSourcingPage.DataProvider
 using Lorleno.Client.MyPredictor.Views.DataSection.DataSourcingPage.DataProviders.Csv;
 using Lorleno.Client.MyPredictor.Views.DataSection.DsSettingPage;
 using Lorleno.Common;
+using Microsoft.Practices.CompositeUI;
 using MyPredictor.Tests.Engine;
 using NUnit.Framework;
 using KeyValuePair = Lorleno.Client.BusinessEntity.Interfaces.DataImportSettings.KeyValuePair;
@@ -98,6 +103,27 @@ namespace MyPredictor.Tests.Views
             Assert.That(data.RecordCount, Is.EqualTo(3));
             Assert.That(data.DataSource.Tables[0].Rows.Cast<DataRow>().Select(r => r["Id"]), Is.EqualTo(new[] { "A1", "A2", "A3" }));
             Assert.That(data.ServiceScalingMethod, Is.EqualTo(ScalingMethod.Percent));
+        }
+
+        [Test, Apartment(ApartmentState.STA)]
+        public void AddDataWizard_BuildsItsFourStepsInOrder()
+        {
+            var workItem = new WorkItem();
+            workItem.Services.AddNew<LicenseReader, ILicenseReader>();
+            var data = new Portfolio(new UnitOfWork(new SimpleDataLayer(new InMemoryDataStore()))).AddTemplate("Roads", "Roads").AddData();
+
+            var wizard = workItem.SmartParts.AddNew<AddDataWizard>();
+            try
+            {
+                wizard.LoadData(new AddDataWizardModel(data));
+
+                Assert.That(wizard.ChildSections.Select(s => s.SectionDesc.Name),
+                    Is.EqualTo(new[] { "Step 1 - General Settings", "Step 2 - Choose Data Source", "Step 3 - Mapping", "Step 4 - Scaling" }));
+            }
+            finally
+            {
+                wizard.Close();
+            }
         }
 
         [Test]
