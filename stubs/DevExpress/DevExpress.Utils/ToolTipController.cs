@@ -13,9 +13,12 @@ namespace DevExpress.Utils
 
         public ToolTipController()
         {
+            _toolTip.Popup += onPopup;
+            _toolTip.Draw += onDraw;
         }
 
         public ToolTipController(IContainer container)
+            : this()
         {
             container?.Add(this);
         }
@@ -35,6 +38,11 @@ namespace DevExpress.Utils
         public bool AllowHtmlText { get; set; }
 
         public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
+        public event ToolTipControllerCalcSizeEventHandler CalcSize;
+        public event ToolTipControllerCustomDrawEventHandler CustomDraw;
+        public event HyperlinkClickEventHandler HyperlinkClick;
+
+        private string _shownInfoText;
 
         /// <summary>Asks the handlers for the object under the point and shows its tool tip, or hides it.</summary>
         public void ShowActiveObjectInfo(Control control, Point point)
@@ -51,9 +59,50 @@ namespace DevExpress.Utils
                 _toolTip.Hide(control);
                 return;
             }
+            _shownInfoText = args.Info.Text;
+            _toolTip.OwnerDraw = CustomDraw != null;
             _toolTip.ToolTipTitle = args.Info.Title ?? string.Empty;
             var text = AllowHtmlText ? System.Text.RegularExpressions.Regex.Replace(args.Info.Text ?? string.Empty, "<[^>]+>", string.Empty) : args.Info.Text;
             _toolTip.Show(text, control, point.X + 16, point.Y + 16, AutoPopDelay);
+        }
+
+        /// <summary>Lets CalcSize handlers size the tool tip about to show.</summary>
+        private void onPopup(object sender, PopupEventArgs e)
+        {
+            if (CalcSize == null) return;
+            var args = new ToolTipControllerCalcSizeEventArgs(_shownOn, e.ToolTipSize);
+            CalcSize(this, args);
+            e.ToolTipSize = args.Size;
+        }
+
+        /// <summary>Lets CustomDraw handlers paint the tool tip; unhandled, it is drawn as usual.</summary>
+        private void onDraw(object sender, DrawToolTipEventArgs e)
+        {
+            var args = new ToolTipControllerCustomDrawEventArgs(new Drawing.GraphicsCache(e.Graphics), new ToolTipControllerShowEventArgs(_shownOn, _shownInfoText));
+            CustomDraw?.Invoke(this, args);
+            if (args.Handled) return;
+            e.DrawBackground();
+            e.DrawBorder();
+            e.DrawText();
+        }
+
+        /// <summary>Shows an object's tool tip at the pointer, over the active window.</summary>
+        public void ShowHint(ToolTipControlInfo info)
+        {
+            var control = Form.ActiveForm;
+            if (control == null || info == null) return;
+            var point = control.PointToClient(Cursor.Position);
+            _shownOn = control;
+            _shownText = info.Title + "\n" + info.Text;
+            _toolTip.ToolTipTitle = info.Title ?? string.Empty;
+            _toolTip.Show(info.Text, control, point.X + 16, point.Y + 16, AutoPopDelay);
+        }
+
+        public void HideHint()
+        {
+            if (_shownOn != null) _toolTip.Hide(_shownOn);
+            _shownOn = null;
+            _shownText = null;
         }
 
         public void SetToolTip(Control control, string text)

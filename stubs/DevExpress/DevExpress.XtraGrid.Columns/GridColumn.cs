@@ -16,10 +16,15 @@ namespace DevExpress.XtraGrid.Columns
         public int MinWidth { get; set; }
         public object Tag { get; set; }
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
+        public OptionsColumnEditForm OptionsEditForm { get; } = new OptionsColumnEditForm();
+        public DevExpress.Data.UnboundColumnType UnboundType { get; set; }
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public RepositoryItem ColumnEdit { get; set; }
         public GridView View { get; internal set; }
+        public DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
+        /// <summary>The column's place among the grouping columns; -1 when it does not group.</summary>
+        public int GroupIndex { get; set; } = -1;
     }
 }
