@@ -59,18 +59,6 @@ namespace Lorleno.Common
         Normal9SigmaDegradationDistribution = 4,
         [Description("Discrete Uniform Based")]
         DiscreteUniformDistribution = 5,
-        /// <summary>
-        /// A new service model's default: it follows the simulation's option.
-        /// </summary>
-        ConstantPower = SimulationOption,
-        /// <summary>
-        /// A new simulation's default.
-        /// </summary>
-        CurrentAndNew = DegradationDistribution,
-        /// <summary>
-        /// The option the migration gives simulations made before there was one.
-        /// </summary>
-        Default = DegradationDistribution,
         [Description("Do Nothing")]
         DoNothing = 6,
         [Description("Unknown")]

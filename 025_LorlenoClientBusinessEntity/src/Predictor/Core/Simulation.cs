@@ -189,7 +189,7 @@ namespace Lorleno.Client.BusinessEntity.Predictor.Core
             SimulationBehaviour = SimulationBehaviour.NoOptimisation;
             OptimisationBehaviour = OptimisationBehaviour.Budget;
             BenefitStrategyOption = BenefitStrategyOption.Minimum;
-            DegradationStrategyOption = DegradationStrategyOption.CurrentAndNew;
+            DegradationStrategyOption = DegradationStrategyOption.DegradationDistribution;
 
             requiredInit();
         }

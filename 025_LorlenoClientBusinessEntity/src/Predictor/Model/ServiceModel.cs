@@ -82,7 +82,7 @@ namespace Lorleno.Client.BusinessEntity.Predictor.Model
             requiredInit();
             AssignDegradationProfile( GenericDefaultDegradation.Name);
             UL = 10;
-            DegradationStrategy = DegradationStrategyOption.ConstantPower;
+            DegradationStrategy = DegradationStrategyOption.SimulationOption;
         }
 
         protected ServiceModel(UnitOfWork session)

@@ -30,9 +30,9 @@ namespace Lorleno.Client.MyPredictor.Data.Migration.Record
                     ALTER TABLE [Simulation] ADD COLUMN  [DegradationStrategyOption] ntext NULL;
             ");
 
-            // Existing simulations get the integer value of DegradationStrategyOption.Default
+            // Existing simulations get the integer value of DegradationStrategyOption.DegradationDistribution
             // written as text.
-            Database.ExecuteNonQuery(string.Format(@" Update Simulation set [DegradationStrategyOption]='{0}'", (int)Lorleno.Common.DegradationStrategyOption.Default));
+            Database.ExecuteNonQuery(string.Format(@" Update Simulation set [DegradationStrategyOption]='{0}'", (int)Lorleno.Common.DegradationStrategyOption.DegradationDistribution));
             Database.Update("Version", new[] { "CurrentVersion" }, new[] { VersionID.ToString(CultureInfo.InvariantCulture) });
         }
         #endregion
