@@ -638,14 +638,14 @@ namespace Lorleno.Common.Component
             col.DisplayFormat.FormatString = "N" + precision;
         }
 
-        public static void FormatD(RepositoryItemTextEdit col)
+        public static void FormatD(this RepositoryItemTextEdit col)
 		{
 			col.Mask.MaskType = MaskType.Numeric;
 			col.Mask.EditMask = ACTUAL_DISPLAY_MASK_D;
 			col.Mask.UseMaskAsDisplayFormat = true;
 		}
 
-		public static void FormatP(RepositoryItemTextEdit col, int precision = 2)
+		public static void FormatP(this RepositoryItemTextEdit col, int precision = 2)
 		{
 			col.Mask.MaskType = MaskType.Numeric;
 			col.Mask.EditMask = "P" + precision;

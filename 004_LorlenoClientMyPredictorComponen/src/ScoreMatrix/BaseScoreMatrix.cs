@@ -29,11 +29,18 @@ namespace Lorleno.Client.MyPredictor.Component.ScoreMatrix
             get { return _presenter; }
         }
 
+        /// <summary>
+        /// The model given to LoadData; null before it or for another object.
+        /// </summary>
+        protected IScoreMatrixModel DataStore
+        {
+            get { return SectionData as IScoreMatrixModel; }
+        }
+
         protected override void doLoadData()
         {
             base.doLoadData();
-            var model = SectionData as IScoreMatrixModel;
-            markBindingSource.DataSource = model == null ? null : model.Records;
+            markBindingSource.DataSource = DataStore == null ? null : DataStore.Records;
         }
 
         public IScoreMatrixRecord GetCurrentRecord()

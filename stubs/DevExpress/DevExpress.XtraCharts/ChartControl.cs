@@ -24,6 +24,8 @@ namespace DevExpress.XtraCharts
         }
 
         public event CustomDrawSeriesEventHandler CustomDrawSeries;
+        /// <summary>Sets the label drawn beside each point of a series.</summary>
+        public event CustomDrawSeriesPointEventHandler CustomDrawSeriesPoint;
         public event CustomDrawCrosshairEventHandler CustomDrawCrosshair;
         public event CustomDrawAxisLabelEventHandler CustomDrawAxisLabel;
         public event BoundDataChangedEventHandler BoundDataChanged;
@@ -179,6 +181,14 @@ namespace DevExpress.XtraCharts
                 {
                     if (drawn.Length > 1) g.DrawLines(pen, drawn);
                     else g.DrawEllipse(pen, drawn[0].X - 2, drawn[0].Y - 2, 4, 4);
+                }
+                if (CustomDrawSeriesPoint == null) continue;
+                for (var i = 0; i < points.Count; i++)
+                {
+                    var args = new CustomDrawSeriesPointEventArgs(series, points[i]);
+                    CustomDrawSeriesPoint(this, args);
+                    if (!string.IsNullOrEmpty(args.LabelText))
+                        TextRenderer.DrawText(g, args.LabelText, Font, Point.Round(drawn[i]), ForeColor);
                 }
             }
         }

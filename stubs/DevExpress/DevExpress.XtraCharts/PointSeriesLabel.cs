@@ -5,5 +5,6 @@ namespace DevExpress.XtraCharts
     public class PointSeriesLabel : SeriesLabelBase
     {
         public int Angle { get; set; }
+        public System.Drawing.StringAlignment TextAlignment { get; set; }
     }
 }

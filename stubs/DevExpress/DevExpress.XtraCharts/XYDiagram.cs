@@ -12,5 +12,6 @@ namespace DevExpress.XtraCharts
         public bool EnableAxisXScrolling { get; set; }
         public bool EnableAxisYScrolling { get; set; }
         public bool Rotated { get; set; }
+        public int LabelsResolveOverlappingMinIndent { get; set; } = -1;
     }
 }

@@ -184,6 +184,19 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event RowCellStyleEventHandler RowCellStyle;
         public event FocusedRowChangedEventHandler FocusedRowChanged;
 
+        public event RowIndicatorCustomDrawEventHandler CustomDrawRowIndicator;
+
+        protected internal virtual void RaiseCustomDrawRowIndicator(RowIndicatorCustomDrawEventArgs e)
+        {
+            CustomDrawRowIndicator?.Invoke(this, e);
+        }
+
+        /// <summary>True for the handle of a row that shows a data object.</summary>
+        public bool IsDataRow(int rowHandle)
+        {
+            return GetRow(rowHandle) != null;
+        }
+
         public void RaiseRowCellStyle(RowCellStyleEventArgs e)
         {
             RowCellStyle?.Invoke(this, e);

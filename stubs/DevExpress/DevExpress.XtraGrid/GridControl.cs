@@ -67,6 +67,16 @@ namespace DevExpress.XtraGrid
             e.CellStyle.ForeColor = appearance.ForeColor;
         }
 
+        /// <summary>The main view's row indicator drawing, in the row header when it shows.</summary>
+        protected override void OnRowPostPaint(DataGridViewRowPostPaintEventArgs e)
+        {
+            base.OnRowPostPaint(e);
+            if (!RowHeadersVisible || !(MainView is Views.Grid.GridView view)) return;
+            var bounds = new System.Drawing.Rectangle(e.RowBounds.Left, e.RowBounds.Top, RowHeadersWidth, e.RowBounds.Height);
+            view.RaiseCustomDrawRowIndicator(new Views.Grid.RowIndicatorCustomDrawEventArgs(e.RowIndex,
+                new DevExpress.XtraGrid.Drawing.IndicatorObjectInfoArgs(e.Graphics, bounds, true), new DevExpress.Utils.Drawing.ObjectPainter()));
+        }
+
         private int _focusedRow = -1;
 
         /// <summary>A move to another row goes to the main view's FocusedRowChanged.</summary>
@@ -109,6 +119,8 @@ namespace DevExpress.XtraGrid
             if (e.RowIndex < 0 || e.ColumnIndex < 0 || !(MainView is Views.Grid.GridView view)) return;
             var gridColumn = Columns[e.ColumnIndex];
             view.RaiseRowCellClick(new Views.Grid.RowCellClickEventArgs(e, e.RowIndex, view.Columns[string.IsNullOrEmpty(gridColumn.DataPropertyName) ? gridColumn.Name : gridColumn.DataPropertyName]));
+            if (view.Columns[string.IsNullOrEmpty(gridColumn.DataPropertyName) ? gridColumn.Name : gridColumn.DataPropertyName]?.ColumnEdit is DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit buttonEdit && buttonEdit.Buttons.Count > 0)
+                buttonEdit.PerformClick(buttonEdit.Buttons[0]);
         }
 
         protected override void OnMouseDoubleClick(MouseEventArgs e)

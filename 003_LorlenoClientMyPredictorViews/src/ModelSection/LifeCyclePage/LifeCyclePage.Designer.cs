@@ -553,7 +553,7 @@ namespace Lorleno.Client.MyPredictor.Views.ModelSection.LifeCyclePage
         private DevExpress.XtraLayout.SplitterItem splitterItem1;
         private DevExpress.XtraEditors.CheckEdit checkEdit_EoF;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem_ShowEof;
-        private Common.Component.UIControls.ChartFilter.ChartFilter chartFilter;
+        private Lorleno.Common.Component.UIControls.ChartFilter.ChartFilter chartFilter;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem5;
         private DevExpress.XtraGrid.GridControl gridControl_Variation;
         private Lorleno.Client.MyPredictor.Views.ModelSection.Components.CustomViews.BaseGridView gridView_Variations;
@@ -564,9 +564,9 @@ namespace Lorleno.Client.MyPredictor.Views.ModelSection.LifeCyclePage
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem3;
         private DevExpress.XtraLayout.SplitterItem splitterItem2;
         private System.Windows.Forms.BindingSource bindingSource_variation;
-        private Common.Component.UIControls.NavigatorPanel navigatorPanel_Variation;
+        private Lorleno.Common.Component.UIControls.NavigatorPanel navigatorPanel_Variation;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem4;
-        private Common.Component.UIControls.NavigatorPanel navigatorPanel_Chart;
+        private Lorleno.Common.Component.UIControls.NavigatorPanel navigatorPanel_Chart;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem6;
 
         private DevExpress.XtraGrid.GridControl gridControl_ProfileSetting;

@@ -2,9 +2,7 @@ using Lorleno.Client.BusinessEntity.Interfaces;
 using Lorleno.Client.BusinessEntity.Interfaces.Template;
 using Lorleno.Client.MyPredictor.Component.Sections;
 using Lorleno.Client.MyPredictor.Component.ToolTip;
-using Lorleno.Client.MyPredictor.Component.UIComponents;
 using Lorleno.Client.MyPredictor.Views.ModelSection.Components.CustomViews;
-using Lorleno.Client.MyPredictor.Views.ModelSection.LifeCyclePage.Forms;
 using Lorleno.Client.MyPredictor.Views.StrategySection.TreatmentUnitCostPage;
 using Lorleno.Common;
 using Lorleno.Common.Component;
@@ -12,7 +10,6 @@ using Lorleno.Common.Component.UIControls;
 using Lorleno.Common.Degradation;
 using Lorleno.Common.Degradation.Calculator;
 using Lorleno.Common.Degradation.Implementation;
-using Lorleno.Common.Degradation.Utils;
 using Lorleno.Common.Extension;
 using DevExpress.XtraBars.Alerter;
 using DevExpress.XtraEditors;
@@ -27,7 +24,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Lorleno.Client.MyPredictor.Component.Sections.ControlView;
 
 namespace Lorleno.Client.MyPredictor.Views.ModelSection.LifeCyclePage
 {
