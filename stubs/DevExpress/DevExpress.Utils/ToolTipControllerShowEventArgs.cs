@@ -1,10 +1,22 @@
-// Stand-in for DevExpress.Utils.ToolTipControllerShowEventArgs: the text of a tool tip about to be shown.
+// Stand-in for DevExpress.Utils.ToolTipControllerShowEventArgs: the control a tool tip is shown for, its text and title.
 using System;
+using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
     public class ToolTipControllerShowEventArgs : EventArgs
     {
+        public ToolTipControllerShowEventArgs()
+        {
+        }
+
+        public ToolTipControllerShowEventArgs(Control selectedControl, string toolTip)
+        {
+            SelectedControl = selectedControl;
+            ToolTip = toolTip;
+        }
+
+        public Control SelectedControl { get; }
         public string ToolTip { get; set; }
         public string Title { get; set; }
     }

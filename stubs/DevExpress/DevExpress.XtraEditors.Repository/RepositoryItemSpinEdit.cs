@@ -4,7 +4,7 @@ using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors.Repository
 {
-    public class RepositoryItemSpinEdit : RepositoryItemTextEdit
+    public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
     {
         private readonly NumericUpDown _owner;
         private decimal _increment = 1, _min, _max = 100;
@@ -18,6 +18,7 @@ namespace DevExpress.XtraEditors.Repository
             _owner = owner;
         }
 
+        public bool IsFloatValue { get; set; } = true;
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
 
         public decimal Increment

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs: the row handles before and after the focus moved.
+// Stand-in for DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs: the row handles focused before and after a move.
 using System;
 
 namespace DevExpress.XtraGrid.Views.Base

@@ -137,6 +137,25 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
+        public DrawFocusRectStyle FocusRectStyle { get; set; }
+
+        public void ClearSelection() => GridControl?.ClearSelection();
+        public void BeginUpdate() => GridControl?.SuspendLayout();
+        public void EndUpdate() => GridControl?.ResumeLayout();
+
+        /// <summary>Focuses the grid; whether it has a current row.</summary>
+        public bool Focus()
+        {
+            GridControl?.Focus();
+            return FocusedRowHandle >= 0;
+        }
+
+        /// <summary>The text of the cell being edited (in a TextEdit), or null when no cell is in edit.</summary>
+        public DevExpress.XtraEditors.TextEdit ActiveEditor => GridControl?.EditingControl is DataGridViewTextBoxEditingControl edit ? new DevExpress.XtraEditors.TextEdit { Text = edit.Text } : null;
+
+        /// <summary>The value of the current cell.</summary>
+        public object FocusedValue => GridControl?.CurrentCell?.Value;
+
         public int FocusedRowHandle => GridControl?.CurrentCell?.RowIndex ?? -1;
 
         /// <summary>The value of a column's field in a row.</summary>
@@ -211,6 +230,53 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void RaisePopupMenuShowing(PopupMenuShowingEventArgs e)
         {
             PopupMenuShowing?.Invoke(this, e);
+        }
+
+        public event RowCellStyleEventHandler RowCellStyle;
+        public event FocusedRowChangedEventHandler FocusedRowChanged;
+
+        public event RowIndicatorCustomDrawEventHandler CustomDrawRowIndicator;
+
+        protected internal virtual void RaiseCustomDrawRowIndicator(RowIndicatorCustomDrawEventArgs e)
+        {
+            CustomDrawRowIndicator?.Invoke(this, e);
+        }
+
+        /// <summary>True for the handle of a row that shows a data object.</summary>
+        public bool IsDataRow(int rowHandle)
+        {
+            return GetRow(rowHandle) != null;
+        }
+
+        public void RaiseRowCellStyle(RowCellStyleEventArgs e)
+        {
+            RowCellStyle?.Invoke(this, e);
+        }
+
+        public void RaiseFocusedRowChanged(FocusedRowChangedEventArgs e)
+        {
+            FocusedRowChanged?.Invoke(this, e);
+        }
+
+        /// <summary>The handles of the rows selected in the grid control, in row order.</summary>
+        public int[] GetSelectedRows()
+        {
+            if (GridControl == null) return new int[0];
+            return GridControl.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index)
+                .Concat(GridControl.SelectedCells.Cast<DataGridViewCell>().Select(c => c.RowIndex))
+                .Where(i => i >= 0).Distinct().OrderBy(i => i).ToArray();
+        }
+
+        public void SelectRow(int rowHandle)
+        {
+            if (GridControl != null && rowHandle >= 0 && rowHandle < GridControl.Rows.Count)
+                GridControl.Rows[rowHandle].Selected = true;
+        }
+
+        /// <summary>Shows the current values of the rows' objects again.</summary>
+        public void RefreshData()
+        {
+            GridControl?.Refresh();
         }
     }
 }

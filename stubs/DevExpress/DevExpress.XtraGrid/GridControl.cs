@@ -34,6 +34,8 @@ namespace DevExpress.XtraGrid
 
         public List<BaseView> ViewCollection { get; } = new List<BaseView>();
         public bool UseEmbeddedNavigator { get; set; }
+        /// <summary>The root of the detail levels (this stand-in shows the top level only).</summary>
+        public GridLevelNode LevelTree { get; } = new GridLevelNode();
         public DevExpress.Utils.ToolTipController ToolTipController { get; set; }
         public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
         public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
@@ -78,6 +80,33 @@ namespace DevExpress.XtraGrid
             var column = view.Columns[string.IsNullOrEmpty(gridColumn.DataPropertyName) ? gridColumn.Name : gridColumn.DataPropertyName];
             var text = view.RaiseCustomColumnDisplayText(column, e.Value, Convert.ToString(e.Value));
             if (text != Convert.ToString(e.Value)) { e.Value = text; e.FormattingApplied = true; }
+            var appearance = new DevExpress.Utils.AppearanceObject { BackColor = e.CellStyle.BackColor, ForeColor = e.CellStyle.ForeColor };
+            view.RaiseRowCellStyle(new Views.Grid.RowCellStyleEventArgs(e.RowIndex, column, Rows[e.RowIndex].Cells[e.ColumnIndex].Value, appearance));
+            e.CellStyle.BackColor = appearance.BackColor;
+            e.CellStyle.ForeColor = appearance.ForeColor;
+        }
+
+        /// <summary>The main view's row indicator drawing, in the row header when it shows.</summary>
+        protected override void OnRowPostPaint(DataGridViewRowPostPaintEventArgs e)
+        {
+            base.OnRowPostPaint(e);
+            if (!RowHeadersVisible || !(MainView is Views.Grid.GridView view)) return;
+            var bounds = new System.Drawing.Rectangle(e.RowBounds.Left, e.RowBounds.Top, RowHeadersWidth, e.RowBounds.Height);
+            view.RaiseCustomDrawRowIndicator(new Views.Grid.RowIndicatorCustomDrawEventArgs(e.RowIndex,
+                new DevExpress.XtraGrid.Drawing.IndicatorObjectInfoArgs(e.Graphics, bounds, true), new DevExpress.Utils.Drawing.ObjectPainter()));
+        }
+
+        private int _focusedRow = -1;
+
+        /// <summary>A move to another row goes to the main view's FocusedRowChanged.</summary>
+        protected override void OnCurrentCellChanged(EventArgs e)
+        {
+            base.OnCurrentCellChanged(e);
+            var row = CurrentCell?.RowIndex ?? -1;
+            if (row == _focusedRow) return;
+            var previous = _focusedRow;
+            _focusedRow = row;
+            (MainView as Views.Grid.GridView)?.RaiseFocusedRowChanged(new FocusedRowChangedEventArgs(previous, row));
         }
 
         /// <summary>An edited cell's new value goes to the main view's CellValueChanged.</summary>
@@ -109,6 +138,8 @@ namespace DevExpress.XtraGrid
             if (e.RowIndex < 0 || e.ColumnIndex < 0 || !(MainView is Views.Grid.GridView view)) return;
             var gridColumn = Columns[e.ColumnIndex];
             view.RaiseRowCellClick(new Views.Grid.RowCellClickEventArgs(e, e.RowIndex, view.Columns[string.IsNullOrEmpty(gridColumn.DataPropertyName) ? gridColumn.Name : gridColumn.DataPropertyName]));
+            if (view.Columns[string.IsNullOrEmpty(gridColumn.DataPropertyName) ? gridColumn.Name : gridColumn.DataPropertyName]?.ColumnEdit is DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit buttonEdit && buttonEdit.Buttons.Count > 0)
+                buttonEdit.PerformClick(buttonEdit.Buttons[0]);
         }
 
         protected override void OnMouseDoubleClick(MouseEventArgs e)
