@@ -8,7 +8,7 @@ namespace Lorleno.Client.MyPredictor.Report.ExportReport
     /// </summary>
     public class ExportColumns : List<ExportColumn>
     {
-        public ExportColumn Add(string name, Type type, bool isStatic)
+        public ExportColumn Add(string name, Type type, bool isStatic = false)
         {
             var column = new ExportColumn(Count, name, type, isStatic);
             Add(column);

@@ -20,5 +20,8 @@ namespace DevExpress.Utils
         public string Text { get; }
         public string Title { get; }
         public ToolTipIconType IconType { get; }
+        /// <summary>With SuperTip, the super tool tip's text is shown instead of Text.</summary>
+        public ToolTipType ToolTipType { get; set; }
+        public SuperToolTip SuperTip { get; set; }
     }
 }

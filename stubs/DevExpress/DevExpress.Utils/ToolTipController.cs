@@ -35,13 +35,20 @@ namespace DevExpress.Utils
         public bool AllowHtmlText { get; set; }
 
         public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
+        /// <summary>A link in a tool tip clicked (the plain tool tip this stands on shows links as text).</summary>
+        public event HyperlinkClickEventHandler HyperlinkClick;
+
+        private static string infoText(ToolTipControlInfo info)
+        {
+            return info.ToolTipType == ToolTipType.SuperTip && info.SuperTip != null ? info.SuperTip.ToString() : info.Text;
+        }
 
         /// <summary>Asks the handlers for the object under the point and shows its tool tip, or hides it.</summary>
         public void ShowActiveObjectInfo(Control control, Point point)
         {
             var args = new ToolTipControllerGetActiveObjectInfoEventArgs(control, point);
             GetActiveObjectInfo?.Invoke(this, args);
-            var shown = args.Info == null ? null : args.Info.Title + "\n" + args.Info.Text;
+            var shown = args.Info == null ? null : args.Info.Title + "\n" + infoText(args.Info);
             // The pointer moving over the same object keeps the tool tip as it is.
             if (control == _shownOn && shown == _shownText) return;
             _shownOn = control;
@@ -52,7 +59,7 @@ namespace DevExpress.Utils
                 return;
             }
             _toolTip.ToolTipTitle = args.Info.Title ?? string.Empty;
-            var text = AllowHtmlText ? System.Text.RegularExpressions.Regex.Replace(args.Info.Text ?? string.Empty, "<[^>]+>", string.Empty) : args.Info.Text;
+            var text = AllowHtmlText ? System.Text.RegularExpressions.Regex.Replace(infoText(args.Info) ?? string.Empty, "<[^>]+>", string.Empty) : infoText(args.Info);
             _toolTip.Show(text, control, point.X + 16, point.Y + 16, AutoPopDelay);
         }
 

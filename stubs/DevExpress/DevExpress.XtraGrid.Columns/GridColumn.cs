@@ -20,5 +20,8 @@ namespace DevExpress.XtraGrid.Columns
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public RepositoryItem ColumnEdit { get; set; }
         public GridView View { get; internal set; }
+        /// <summary>An image shown in the column header, and where it sits.</summary>
+        public System.Drawing.Image Image { get; set; }
+        public System.Drawing.StringAlignment ImageAlignment { get; set; }
     }
 }

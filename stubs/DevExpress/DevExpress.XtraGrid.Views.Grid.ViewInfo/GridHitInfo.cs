@@ -9,5 +9,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public int RowHandle { get; set; } = -1;
         public bool InRowCell => Column != null && RowHandle >= 0;
         public bool InRow => RowHandle >= 0;
+        /// <summary>On a column header.</summary>
+        public bool InColumn => Column != null && RowHandle < 0;
     }
 }

@@ -31,6 +31,22 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event RowCellCustomDrawEventHandler CustomDrawCell;
         public event System.EventHandler DoubleClick;
         public event RowCellClickEventHandler RowCellClick;
+        public event FocusedRowChangedEventHandler FocusedRowChanged;
+
+        public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
+        public bool ActiveFilterEnabled { get; set; } = true;
+
+        /// <summary>Height of the data rows (the grid control's row template).</summary>
+        public int RowHeight
+        {
+            get => GridControl?.RowTemplate.Height ?? 0;
+            set { if (GridControl != null && value > 0) GridControl.RowTemplate.Height = value; }
+        }
+
+        public void RaiseFocusedRowChanged(FocusedRowChangedEventArgs e)
+        {
+            FocusedRowChanged?.Invoke(this, e);
+        }
 
         public void RaiseRowCellClick(RowCellClickEventArgs e)
         {
@@ -159,7 +175,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             var info = new GridHitInfo();
             if (GridControl == null) return info;
             var hit = GridControl.HitTest(point.X, point.Y);
-            if (hit.RowIndex < 0) return info;
+            if (hit.RowIndex < 0 && hit.Type != DataGridViewHitTestType.ColumnHeader) return info;
             info.RowHandle = hit.RowIndex;
             if (hit.ColumnIndex >= 0)
             {

@@ -91,7 +91,20 @@ namespace DevExpress.XtraGrid
             base.OnCellMouseClick(e);
             if (e.RowIndex < 0 || e.ColumnIndex < 0 || !(MainView is Views.Grid.GridView view)) return;
             var gridColumn = Columns[e.ColumnIndex];
-            view.RaiseRowCellClick(new Views.Grid.RowCellClickEventArgs(e, e.RowIndex, view.Columns[string.IsNullOrEmpty(gridColumn.DataPropertyName) ? gridColumn.Name : gridColumn.DataPropertyName]));
+            view.RaiseRowCellClick(new Views.Grid.RowCellClickEventArgs(e, e.RowIndex, view.Columns[string.IsNullOrEmpty(gridColumn.DataPropertyName) ? gridColumn.Name : gridColumn.DataPropertyName], Rows[e.RowIndex].Cells[e.ColumnIndex].Value));
+        }
+
+        private int _focusedRow = -1;
+
+        /// <summary>The current row moving tells the main view's FocusedRowChanged.</summary>
+        protected override void OnCurrentCellChanged(EventArgs e)
+        {
+            base.OnCurrentCellChanged(e);
+            var row = CurrentCell?.RowIndex ?? -1;
+            if (row == _focusedRow) return;
+            var previous = _focusedRow;
+            _focusedRow = row;
+            (MainView as Views.Grid.GridView)?.RaiseFocusedRowChanged(new FocusedRowChangedEventArgs(previous, row));
         }
 
         protected override void OnMouseDoubleClick(MouseEventArgs e)

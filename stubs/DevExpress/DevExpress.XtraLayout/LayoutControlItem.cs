@@ -10,6 +10,7 @@ namespace DevExpress.XtraLayout
         public LayoutItemImageOptions ImageOptions { get; } = new LayoutItemImageOptions();
         public ContentAlignment ControlAlignment { get; set; }
         public bool TrimClientAreaToControl { get; set; }
+        public bool FillControlToClientArea { get; set; } = true;
         public TextAlignModeItem TextAlignMode { get; set; }
 
         private bool _contentVisible = true;

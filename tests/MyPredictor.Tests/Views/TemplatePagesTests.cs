@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using Lorleno.Client.MyPredictor.Views.ReportView.Components.ExportSettings;
+using Lorleno.Client.MyPredictor.Views.TemplateSection.DegradationProfilePage;
 using Lorleno.Client.MyPredictor.Views.TemplateSection.OciPage;
 using Lorleno.Client.MyPredictor.Views.TemplateSection.ParametersPage;
 using Lorleno.Client.MyPredictor.Views.TemplateSection.ServicePage;
@@ -209,6 +211,30 @@ namespace MyPredictor.Tests.Views
 
             presenter.RemoveParameter(added);
             CollectionAssert.IsEmpty(_portfolio.Template.ParameterIdentities);
+        }
+    
+        [Test]
+        public void DegradationProfilePageExportsAllProfilesAndRemovesOne()
+        {
+            var presenter = new DegradationProfilePagePresenter { SectionData = new DegradationProfilePageModel(_portfolio.Template) };
+            var profiles = presenter.DataStore.DegradationProfileRecords.ToList();
+            CollectionAssert.IsNotEmpty(profiles);
+
+            // Export all: the rows the page's task builds, written as the save dialog's helper writes them.
+            var data = new ExportDegProfileData(presenter.DataStore.DegradationProfileRecords);
+            var task = new ExportDegProfileTask(data);
+            task.DoWork();
+            var path = System.IO.Path.GetTempFileName();
+            new ExportToCsvHelper().ExportToCsv(data.Columns, task.Result, path);
+            var lines = System.IO.File.ReadAllLines(path);
+            System.IO.File.Delete(path);
+            Assert.AreEqual(1 + profiles.Sum(r => r.PercentageRecords.Count()), lines.Length);
+            Assert.IsTrue(profiles.All(p => lines.Any(l => l.StartsWith(p.Name + ","))));
+
+            var removed = profiles.Last();
+            presenter.RemoveDegradationProfile(removed);
+            Assert.AreEqual(profiles.Count - 1, presenter.DataStore.DegradationProfileRecords.Count());
+            Assert.IsFalse(_portfolio.Template.DegradationProfiles.Contains(removed.Root));
         }
     }
 }

@@ -662,7 +662,7 @@ namespace Lorleno.Client.MyPredictor.Views.TemplateSection.DegradationProfilePag
             this.chartFilter.SeriesName = "Series";
             this.chartFilter.Size = new System.Drawing.Size(176, 26);
             this.chartFilter.TabIndex = 10;
-            this.chartFilter.Type = Lorleno.Common.Component.UIControls.ChartFilter.ChartFilter.FilterType.ReadoptionItem;
+            this.chartFilter.Type = Lorleno.Common.Component.UIControls.ChartFilter.ChartFilter.FilterType.Series;
             // 
             // checkEdit_EoF
             // 

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Linq;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
 using Lorleno.Client.BusinessEntity.Interfaces.Template;
-using Lorleno.Client.BusinessEntity.Predictor.Template.DegradationProfile;
+using static Lorleno.Client.BusinessEntity.Predictor.Template.DegradationProfile;
 using Lorleno.Client.MyPredictor.DataExchange;
 using Lorleno.Client.MyPredictor.Views.TemplateSection.DegradationProfilePage.DegradationProfileEditor;
 using Lorleno.Common.Component.UIControls.ChartFilter;

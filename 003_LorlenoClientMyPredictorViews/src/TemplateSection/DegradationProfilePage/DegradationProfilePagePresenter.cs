@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
 using Lorleno.Client.BusinessEntity.Interfaces.Template;
-using Lorleno.Client.MyPredictor.Common.Forms.TimeZone;
 using Lorleno.Client.MyPredictor.Component.Sections;
 using Lorleno.Client.MyPredictor.Component.UIControls.LineRecordEditor;
 using Lorleno.Client.MyPredictor.Data.Manager;

@@ -1,4 +1,4 @@
-using Lorleno.Client.BusinessEntity.Predictor.Template.DegradationProfile;
+using static Lorleno.Client.BusinessEntity.Predictor.Template.DegradationProfile;
 
 namespace Lorleno.Client.MyPredictor.Views.TemplateSection.DegradationProfilePage
 {

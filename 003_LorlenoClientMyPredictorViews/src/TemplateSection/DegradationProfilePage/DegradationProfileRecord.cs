@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using Lorleno.Client.BusinessEntity.Interfaces.Template;
-using Lorleno.Client.BusinessEntity.Predictor.Template.DegradationProfile;
+using static Lorleno.Client.BusinessEntity.Predictor.Template.DegradationProfile;
 using Lorleno.Client.MyPredictor.Views.TemplateSection.DegradationProfilePage.DegradationProfileEditor;
 using Lorleno.Common.Degradation.Calculator;
 using Lorleno.Common.Toolkit.Validation;

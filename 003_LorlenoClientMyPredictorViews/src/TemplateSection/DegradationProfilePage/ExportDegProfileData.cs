@@ -41,7 +41,7 @@ namespace Lorleno.Client.MyPredictor.Views.TemplateSection.DegradationProfilePag
                 return new ExportRows(0);
             }
 
-            tracker.UpdateState(ExportTracker.State.LoadingData);
+            tracker.UpdateState(ExportTracker.State.GenerateData);
             int records = _records.Count();
             // Capacity is the total number of percentage rows across all profiles.
             var result = new ExportRows(_records.Sum(r => r.PercentageRecords.Count()));
@@ -71,7 +71,7 @@ namespace Lorleno.Client.MyPredictor.Views.TemplateSection.DegradationProfilePag
                 passes++;
             }
 
-            tracker.UpdateState(ExportTracker.State.Formatting);
+            tracker.UpdateState(ExportTracker.State.Finished);
             return result;
         }
 

@@ -1,6 +1,5 @@
 using System.Drawing;
 using Lorleno.Common.Component.DialogHelper;
-using Lorleno.Common.Data.Model.PredictorParameter;
 
 namespace Lorleno.Client.MyPredictor.Views.TemplateSection.DegradationProfilePage.DegradationProfileEditor
 {

@@ -1,7 +1,7 @@
 #region Using
 
 
-using Lorleno.Client.BusinessEntity.Predictor.Template.DegradationProfile;
+using static Lorleno.Client.BusinessEntity.Predictor.Template.DegradationProfile;
 using Lorleno.Common.Toolkit.Validation;
 
 using Microsoft.Practices.EnterpriseLibrary.Validation;
