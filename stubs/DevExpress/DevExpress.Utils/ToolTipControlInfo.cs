@@ -21,6 +21,7 @@ namespace DevExpress.Utils
         public string Title { get; }
         public ToolTipIconType IconType { get; }
         public ToolTipLocation ToolTipLocation { get; set; }
+        /// <summary>With SuperTip, the super tool tip's text is shown instead of Text.</summary>
         public ToolTipType ToolTipType { get; set; }
         public SuperToolTip SuperTip { get; set; }
     }

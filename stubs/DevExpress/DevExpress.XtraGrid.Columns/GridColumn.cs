@@ -26,5 +26,8 @@ namespace DevExpress.XtraGrid.Columns
         public DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
         /// <summary>The column's place among the grouping columns; -1 when it does not group.</summary>
         public int GroupIndex { get; set; } = -1;
+        /// <summary>An image shown in the column header, and where it sits.</summary>
+        public System.Drawing.Image Image { get; set; }
+        public System.Drawing.StringAlignment ImageAlignment { get; set; }
     }
 }
