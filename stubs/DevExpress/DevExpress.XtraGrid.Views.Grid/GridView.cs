@@ -31,9 +31,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event RowCellCustomDrawEventHandler CustomDrawCell;
         public event System.EventHandler DoubleClick;
         public event RowCellClickEventHandler RowCellClick;
-        public event FocusedRowChangedEventHandler FocusedRowChanged;
 
-        public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
         public bool ActiveFilterEnabled { get; set; } = true;
 
         /// <summary>Height of the data rows (the grid control's row template).</summary>
@@ -41,11 +39,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             get => GridControl?.RowTemplate.Height ?? 0;
             set { if (GridControl != null && value > 0) GridControl.RowTemplate.Height = value; }
-        }
-
-        public void RaiseFocusedRowChanged(FocusedRowChangedEventArgs e)
-        {
-            FocusedRowChanged?.Invoke(this, e);
         }
 
         public void RaiseRowCellClick(RowCellClickEventArgs e)
