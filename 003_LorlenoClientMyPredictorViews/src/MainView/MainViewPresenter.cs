@@ -334,7 +334,7 @@ namespace Lorleno.Client.MyPredictor.Views.MainView
                                                                             MessageBoxButtonTypes.YesNo);
             messageBoxQuery.LoadData("The profile selected already exists in the directory.\nDo you want to override it?");
             messageBoxQuery.Show();
-            if (messageBoxQuery.GetReturnType() == MessageBoxButtonTypes.Cancel)
+            if (messageBoxQuery.GetReturnType() != MessageBoxButtonTypes.Yes)
               return;
 
             System.IO.File.Delete(newFilePath);
@@ -617,7 +617,7 @@ namespace Lorleno.Client.MyPredictor.Views.MainView
         messageBox.LoadData("This will discard all the changes you've made to this section. Continue ?");
         messageBox.Show();
 
-        if (messageBox.GetReturnType() == MessageBoxButtonTypes.Cancel) return;
+        if (messageBox.GetReturnType() != MessageBoxButtonTypes.Yes) return;
       }
 
       revert(_currentRoot);
@@ -1480,7 +1480,7 @@ namespace Lorleno.Client.MyPredictor.Views.MainView
       messageBox.LoadData("This will permanently remove this record. Continue ?");
       messageBox.Show();
 
-      if (messageBox.GetReturnType() == MessageBoxButtonTypes.Cancel)
+      if (messageBox.GetReturnType() != MessageBoxButtonTypes.Yes)
         return;
 
       GlobalLogger.WriteInfo(string.Format("myPredictor deleting section : {0} - {1}", chain.RecordInfo.Type, chain.RecordDesc == null ? "?" : chain.RecordDesc.Name));
