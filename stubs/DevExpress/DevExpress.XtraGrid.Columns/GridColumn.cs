@@ -13,6 +13,7 @@ namespace DevExpress.XtraGrid.Columns
         public bool Visible { get; set; } = true;
         public int VisibleIndex { get; set; }
         public int Width { get; set; }
+        public int MinWidth { get; set; }
         public object Tag { get; set; }
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
@@ -21,6 +22,7 @@ namespace DevExpress.XtraGrid.Columns
         public RepositoryItem ColumnEdit { get; set; }
         public GridView View { get; internal set; }
         public DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
+        public DevExpress.Data.UnboundColumnType UnboundType { get; set; }
         /// <summary>The column's place among the grouping columns; -1 when it does not group.</summary>
         public int GroupIndex { get; set; } = -1;
     }

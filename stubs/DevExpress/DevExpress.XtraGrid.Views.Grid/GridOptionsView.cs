@@ -12,5 +12,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowColumnHeaders { get; set; } = true;
         public bool ShowChildrenInGroupPanel { get; set; }
         public DevExpress.Utils.DefaultBoolean ShowHorizontalLines { get; set; }
+        public DevExpress.Utils.DefaultBoolean ShowVerticalLines { get; set; }
     }
 }

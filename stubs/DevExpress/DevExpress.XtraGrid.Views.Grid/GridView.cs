@@ -27,6 +27,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event PopupMenuShowingEventHandler PopupMenuShowing;
         public event BaseContainerValidateEditorEventHandler ValidatingEditor;
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
+        /// <summary>Raised for the values of unbound columns (this stand-in shows bound fields only).</summary>
+        public event CustomColumnDataEventHandler CustomUnboundColumnData;
         public event CellValueChangedEventHandler CellValueChanged;
         public event RowCellCustomDrawEventHandler CustomDrawCell;
         public event System.EventHandler DoubleClick;
@@ -113,6 +115,14 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (GridControl == null) return new int[0];
             return GridControl.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).OrderBy(i => i).ToArray();
         }
+
+        public int SelectedRowsCount => GridControl?.SelectedRows.Count ?? 0;
+
+        /// <summary>The table row shown in a row, when the grid shows a DataTable.</summary>
+        public System.Data.DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as System.Data.DataRowView)?.Row;
+
+        public void BeginSort() => BeginUpdate();
+        public void EndSort() => EndUpdate();
 
         public void ClearSelection() => GridControl?.ClearSelection();
         public void BeginUpdate() => GridControl?.SuspendLayout();

@@ -1,10 +1,13 @@
 using System.Linq;
-using System.Threading;
 using Lorleno.Client.MyPredictor.Algorithm.Analysis.Result;
 using Lorleno.Client.MyPredictor.Component.Services;
 using Lorleno.Client.MyPredictor.Services;
+using Lorleno.Client.MyPredictor.Algorithm.Optimization;
 using Lorleno.Client.MyPredictor.Views.Components.CreateSimulation;
 using Lorleno.Client.MyPredictor.Views.Components.CreateSimulation.DataObjects;
+using Lorleno.Client.MyPredictor.Views.OptimizationView.OptimizationForm;
+using Lorleno.Client.MyPredictor.Views.OptimizationView.OptimizationForm.DataObjects;
+using Lorleno.Client.MyPredictor.Views.OptimizationView.OptimizationResultForm;
 using Lorleno.Client.MyPredictor.Views.SimulationSection;
 using Lorleno.Client.MyPredictor.Views.SimulationSection.SimulationSettingPage.DataObjects;
 using Lorleno.Client.MyPredictor.Views.SimulationSection.TreatmentRulePage;
@@ -20,7 +23,7 @@ namespace MyPredictor.Tests.Views
     /// The simulation dialogs the template's simulation list opens (SimulationViewerPresenter), on the
     /// small engine portfolio: each dialog is added to a WorkItem and loaded as the viewer does.
     /// </summary>
-    [TestFixture, Apartment(ApartmentState.STA)]
+    [TestFixture]
     public class SimulationDialogTests
     {
         private EnginePortfolio _portfolio;
@@ -89,6 +92,32 @@ namespace MyPredictor.Tests.Views
             var treated = first.Treatments.Select(t => t.UniqueAssetId).ToList();
             Assert.Contains("A1", treated);
             Assert.IsFalse(treated.Contains("A4"));
+        }
+    
+        [Test]
+        public void Optimisation_ReturnsTheYearlyBudgets_AndSavingThemAsTheBudgetChangesTheStrategy()
+        {
+            var portfolio = new EnginePortfolio(0);
+            var wizard = _workItem.Items.AddNew<WizardOptimizationFormPresenter>();
+            var data = new OptimizationFormDS(portfolio.Simulation);
+            wizard.SectionData = data;
+            // The wizard's pages: a maximum budget per year and an average Condition of 2 wanted in year 1.
+            var condition = portfolio.Template.ServiceIdentities.First();
+            var desired = portfolio.Simulation.AnalysisYears.Select(y => new DesiredService(y.Year, 0, null) { MaximumBudget = 10000 }).ToList();
+            desired.First(d => d.Year == 1).AddServicePara(new DesiredService.ServicePara(1, condition) { AvgScore = 2 });
+            data.AddDesiredServices(desired);
+
+            wizard.RunOptimization(condition.ShortDescription);
+            var resultForm = _workItem.SmartParts.AddNew<OptimizationResultForm>();
+            wizard.ShowResult(resultForm, data.DesiredServices, new System.Data.DataTable());
+
+            var result = (IOptimizationResultFormDS)resultForm.SectionData;
+            var firstYear = result.ResultBudget.Single(b => b.Year == 1).Budget;
+            Assert.AreEqual(2000, firstYear, 0.05);
+            // As OptimizationResultFormPresenter.SaveBudget saves the result in the simulation.
+            OptimizationEngine.SaveOptimizedBudget(portfolio.Simulation, result.OptimizationResults);
+            Assert.AreEqual(firstYear, portfolio.Simulation.Strategy.Budgets.Single(b => b.Year == 1).BudgetValue, 0.05);
+            resultForm.Close();
         }
     }
 }

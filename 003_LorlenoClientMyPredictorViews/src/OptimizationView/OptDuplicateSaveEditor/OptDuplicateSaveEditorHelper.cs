@@ -1,5 +1,4 @@
 using System.Drawing;
-using Lorleno.Client.MyPredictor.Interface.Model;
 using Lorleno.Common.Component.DialogHelper;
 
 namespace Lorleno.Client.MyPredictor.Views.OptimizationView.OptDuplicateSaveEditor

@@ -1,9 +1,6 @@
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 using Lorleno.Common.Toolkit.Validation;
 using Lorleno.Client.BusinessEntity.Interfaces;
-using Lorleno.Common.Toolkit.Utils.Linq;
-using Lorleno.Client.BusinessEntity.Toolkit.Core;
-using Lorleno.Client.BusinessEntity.Toolkit.Utils;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
 
 namespace Lorleno.Client.MyPredictor.Views.OptimizationView.OptDuplicateSaveEditor

@@ -1,7 +1,6 @@
 using Lorleno.Client.BusinessEntity.Interfaces;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
 using Lorleno.Client.MyPredictor.Algorithm.Optimization;
-using Lorleno.Client.MyPredictor.Component.PartCommand;
 using Lorleno.Client.MyPredictor.Component.ProgressForm;
 using Lorleno.Client.MyPredictor.Component.Sections;
 using Lorleno.Client.MyPredictor.Component.UIControls.LineRecordEditor;
@@ -126,7 +125,7 @@ namespace Lorleno.Client.MyPredictor.Views.OptimizationView.OptimizationResultFo
                     // skipped.
                     if (NavTreeService != null)
                     {
-                        var nodeInfo = new NodeInfo(cloneStrategy.Oid, Lorleno.Client.MyPredictor.Component.Sections.Root.RootType.SCENARIO_STRATEGY, cloneStrategy.ShortDescription, cloneStrategy.LongDescription);
+                        var nodeInfo = new NodeInfo(cloneStrategy.Oid, Lorleno.Client.MyPredictor.Component.Sections.Root.RootType.Strategy, cloneStrategy.ShortDescription, cloneStrategy.LongDescription);
                         NavTreeService.AddNode(template.Oid, nodeInfo);
                     }
 
@@ -168,8 +167,8 @@ namespace Lorleno.Client.MyPredictor.Views.OptimizationView.OptimizationResultFo
                     presetservice.Service = simulation.Template.ServiceIdentities.Where(x => x.ShortDescription == presetserviceRow["colServices"].ToString()).FirstOrDefault();
                 presetservice.Year = presetserviceRow["colYears"].ToString();
                 presetservice.ServiceName = presetserviceRow["colServices"].ToString();
-                // Any score other than "Average" is stored as Specific.
-                presetservice.ValueType = presetserviceRow["colScore"].ToString() == "Average" ? Lorleno.Client.BusinessEntity.Interfaces.Core.ValueType.Average : Lorleno.Client.BusinessEntity.Interfaces.Core.ValueType.Specific;
+                // Any score other than "Average" is stored as Threshold.
+                presetservice.ValueType = presetserviceRow["colScore"].ToString() == "Average" ? Lorleno.Client.BusinessEntity.Interfaces.Core.ValueType.Average : Lorleno.Client.BusinessEntity.Interfaces.Core.ValueType.Threshold;
                 presetservice.Value = Convert.ToDouble(presetserviceRow["colScoreVal"]);
             }
 
