@@ -24,7 +24,6 @@ namespace DevExpress.XtraGrid.Columns
         public RepositoryItem ColumnEdit { get; set; }
         public GridView View { get; internal set; }
         public DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
-        public DevExpress.Data.UnboundColumnType UnboundType { get; set; }
         /// <summary>The column's place among the grouping columns; -1 when it does not group.</summary>
         public int GroupIndex { get; set; } = -1;
         /// <summary>An image shown in the column header, and where it sits.</summary>

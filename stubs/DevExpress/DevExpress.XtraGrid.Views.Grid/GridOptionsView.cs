@@ -14,6 +14,5 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ColumnAutoWidth { get; set; } = true;
         public bool ShowColumnHeaders { get; set; } = true;
         public bool ShowChildrenInGroupPanel { get; set; }
-        public DevExpress.Utils.DefaultBoolean ShowVerticalLines { get; set; }
     }
 }
