@@ -9,14 +9,16 @@ namespace DevExpress.XtraEditors
     public class LookUpEdit : ComboBox
     {
         private object _editValue;
+        private bool _listChanging;
 
         public LookUpEdit()
         {
-            Properties = new RepositoryItemLookUpEdit(this);
+            Properties = CreateProperties();
             DropDownStyle = ComboBoxStyle.DropDownList;
             SelectedValueChanged += (s, e) =>
             {
-                if (SelectedIndex < 0) return;
+                // Filling or re-keying the list keeps the edit value as it is.
+                if (SelectedIndex < 0 || _listChanging || Equals(SelectedValue, _editValue)) return;
                 _editValue = SelectedValue;
                 EditValueChanged?.Invoke(this, EventArgs.Empty);
             };
@@ -26,6 +28,8 @@ namespace DevExpress.XtraEditors
         public event EventHandler EditValueChanged;
 
         public RepositoryItemLookUpEdit Properties { get; }
+
+        protected virtual RepositoryItemLookUpEdit CreateProperties() => new RepositoryItemLookUpEdit(this);
         public IStyleController StyleController { get; set; }
         public ToolTipController ToolTipController { get; set; }
 
@@ -36,16 +40,36 @@ namespace DevExpress.XtraEditors
             set
             {
                 _editValue = value;
-                if (DataSource != null && value != null) SelectedValue = value;
+                if (DataSource == null || value == null) return;
+                // With no value member the items themselves are the values.
+                if (string.IsNullOrEmpty(ValueMember)) SelectedItem = value;
+                else SelectedValue = value;
             }
         }
 
-        /// <summary>Selects the kept value again once the list is filled.</summary>
-        protected override void OnDataSourceChanged(EventArgs e)
+        /// <summary>
+        /// Fills or re-keys the list (data source, members) without touching the edit value, then
+        /// shows the kept value again.
+        /// </summary>
+        internal void ChangeList(Action change)
         {
-            var value = _editValue;
-            base.OnDataSourceChanged(e);
-            EditValue = value;
+            _listChanging = true;
+            try { change(); }
+            finally { _listChanging = false; }
+            reselect();
+        }
+
+        /// <summary>Shows the kept value in the list again, or nothing while there is none.</summary>
+        private void reselect()
+        {
+            if (DataSource == null) return;
+            _listChanging = true;
+            try
+            {
+                if (_editValue != null) SelectedValue = _editValue;
+                else SelectedIndex = -1;
+            }
+            finally { _listChanging = false; }
         }
     }
 }

@@ -37,6 +37,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             RowCellClick?.Invoke(this, e);
         }
 
+        /// <summary>Raised before a cell's editor opens; Cancel keeps the cell read-only.</summary>
+        public event System.ComponentModel.CancelEventHandler ShowingEditor;
+        public event MouseEventHandler MouseDown;
+
+        public int GroupCount { get; set; }
+        public string GroupFormat { get; set; }
+
         /// <summary>The columns the rows are sorted by (the grid control shows its source's order).</summary>
         public GridColumnSortInfoCollection SortInfo { get; } = new GridColumnSortInfoCollection();
 
@@ -77,6 +84,31 @@ namespace DevExpress.XtraGrid.Views.Grid
             DoubleClick?.Invoke(this, e);
         }
 
+        /// <summary>The value of a field in a row.</summary>
+        public object GetRowCellValue(int rowHandle, string fieldName)
+        {
+            var row = GetRow(rowHandle);
+            return row == null ? null : System.ComponentModel.TypeDescriptor.GetProperties(row)[fieldName]?.GetValue(row);
+        }
+
+        public void RaiseShowingEditor(System.ComponentModel.CancelEventArgs e)
+        {
+            ShowingEditor?.Invoke(this, e);
+        }
+
+        public void RaiseMouseDown(MouseEventArgs e)
+        {
+            MouseDown?.Invoke(this, e);
+        }
+
+        public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
+
+        /// <summary>Ends the edit of the current cell, posting its value to the row.</summary>
+        public void CloseEditor()
+        {
+            GridControl?.EndEdit();
+        }
+
         /// <summary>Height of the column header row.</summary>
         public int ColumnPanelRowHeight
         {
@@ -104,6 +136,25 @@ namespace DevExpress.XtraGrid.Views.Grid
                 return Columns[string.IsNullOrEmpty(column.DataPropertyName) ? column.Name : column.DataPropertyName];
             }
         }
+
+        public DrawFocusRectStyle FocusRectStyle { get; set; }
+
+        public void ClearSelection() => GridControl?.ClearSelection();
+        public void BeginUpdate() => GridControl?.SuspendLayout();
+        public void EndUpdate() => GridControl?.ResumeLayout();
+
+        /// <summary>Focuses the grid; whether it has a current row.</summary>
+        public bool Focus()
+        {
+            GridControl?.Focus();
+            return FocusedRowHandle >= 0;
+        }
+
+        /// <summary>The text of the cell being edited (in a TextEdit), or null when no cell is in edit.</summary>
+        public DevExpress.XtraEditors.TextEdit ActiveEditor => GridControl?.EditingControl is DataGridViewTextBoxEditingControl edit ? new DevExpress.XtraEditors.TextEdit { Text = edit.Text } : null;
+
+        /// <summary>The value of the current cell.</summary>
+        public object FocusedValue => GridControl?.CurrentCell?.Value;
 
         public int FocusedRowHandle => GridControl?.CurrentCell?.RowIndex ?? -1;
 

@@ -34,6 +34,8 @@ namespace DevExpress.XtraGrid
 
         public List<BaseView> ViewCollection { get; } = new List<BaseView>();
         public bool UseEmbeddedNavigator { get; set; }
+        /// <summary>The root of the detail levels (this stand-in shows the top level only).</summary>
+        public GridLevelNode LevelTree { get; } = new GridLevelNode();
         public DevExpress.Utils.ToolTipController ToolTipController { get; set; }
         public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
         public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
@@ -50,6 +52,23 @@ namespace DevExpress.XtraGrid
             view.RaiseValidatingEditor(args);
             e.Cancel = !args.Valid;
             Rows[e.RowIndex].ErrorText = args.Valid ? string.Empty : args.ErrorText;
+        }
+
+        /// <summary>The main view's ShowingEditor may cancel the edit of a cell.</summary>
+        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+        {
+            base.OnCellBeginEdit(e);
+            if (e.Cancel || !(MainView is Views.Grid.GridView view)) return;
+            var args = new CancelEventArgs();
+            view.RaiseShowingEditor(args);
+            e.Cancel = args.Cancel;
+        }
+
+        /// <summary>Mouse presses go to the main view's MouseDown too.</summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            (MainView as Views.Grid.GridView)?.RaiseMouseDown(e);
         }
 
         /// <summary>The main view's CustomColumnDisplayText sets the text a cell shows.</summary>

@@ -186,9 +186,9 @@ namespace Lorleno.Client.BusinessEntity.Predictor.Core
             createAnalysisYears();
 
             // defaults
-            SimulationBehaviour = SimulationBehaviour.NoOptimisation;
-            OptimisationBehaviour = OptimisationBehaviour.Budget;
-            BenefitStrategyOption = BenefitStrategyOption.Minimum;
+            SimulationBehaviour = SimulationBehaviour.ZeroPass;
+            OptimisationBehaviour = OptimisationBehaviour.QuickPass;
+            BenefitStrategyOption = BenefitStrategyOption.ServicePotential;
             DegradationStrategyOption = DegradationStrategyOption.DegradationDistribution;
 
             requiredInit();
