@@ -1,20 +1,15 @@
-using System.Linq;
-using Lorleno.Client.MyPredictor.Views.StrategySection.MaintenanceCostPage.SimulateMaintenance;
-using Lorleno.Common.Component.Sections;
-
 namespace Lorleno.Client.MyPredictor.Views.StrategySection.UserCostPage.SimulateUser
 {
     /// <summary>
-    /// The yearly user cost of the network of the chosen data set, rated by the chosen model
-    /// and costed with the strategy's user cost per condition state, one row per service.
+    /// The yearly user cost of the network of the chosen data set, rated by the chosen model and
+    /// costed with the strategy's user cost per condition state, one row per service.
     /// </summary>
-    public partial class SimulateUser : BaseUserControl
+    public class SimulateUser : SimulateCost
     {
         public SimulateUser()
+            : base(s => s.UserCosts, "Total user cost")
         {
-            InitializeComponent();
-            comboBoxEditData.SelectedIndexChanged += (s, e) => Simulate();
-            comboBoxEditModel.SelectedIndexChanged += (s, e) => Simulate();
+            Name = "SimulateUser";
         }
 
         public ISimulateUserDS DataStore
@@ -24,22 +19,7 @@ namespace Lorleno.Client.MyPredictor.Views.StrategySection.UserCostPage.Simulate
 
         protected override void doLoadData()
         {
-            comboBoxEditData.Properties.Items.AddRange(DataStore.DataRecords.Cast<object>().ToArray());
-            comboBoxEditModel.Properties.Items.AddRange(DataStore.ModelRecords.Cast<object>().ToArray());
-            if (comboBoxEditData.Properties.Items.Count > 0)
-                comboBoxEditData.SelectedIndex = 0;
-            if (comboBoxEditModel.Properties.Items.Count > 0)
-                comboBoxEditModel.SelectedIndex = 0;
-        }
-
-        private void Simulate()
-        {
-            var data = comboBoxEditData.SelectedItem as ISourceRecord;
-            var model = comboBoxEditModel.SelectedItem as IModelSourceRecord;
-            var records = SimulatedCostRecord.Simulate(DataStore.Strategy, model == null ? null : model.Root,
-                data == null ? null : data.Root, s => s.UserCosts);
-            gridControlCost.DataSource = records;
-            labelControlTotal.Text = string.Format("Total user cost: {0:N2}", records.Sum(r => r.Total));
+            LoadSources(DataStore.Strategy, DataStore.DataRecords, r => ((ISourceRecord)r).Root, DataStore.ModelRecords);
         }
     }
 }

@@ -1,6 +1,6 @@
-namespace Lorleno.Client.MyPredictor.Views.StrategySection.UserCostPage.SimulateUser
+namespace Lorleno.Client.MyPredictor.Views.StrategySection
 {
-    partial class SimulateUser
+    partial class SimulateCost
     {
         /// <summary>
         /// Required designer variable.
@@ -95,7 +95,7 @@ namespace Lorleno.Client.MyPredictor.Views.StrategySection.UserCostPage.Simulate
             this.labelControlTotal.Size = new System.Drawing.Size(400, 13);
             this.labelControlTotal.TabIndex = 5;
             // 
-            // SimulateUser
+            // SimulateCost
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -105,7 +105,7 @@ namespace Lorleno.Client.MyPredictor.Views.StrategySection.UserCostPage.Simulate
             this.Controls.Add(this.labelControlModel);
             this.Controls.Add(this.comboBoxEditData);
             this.Controls.Add(this.labelControlData);
-            this.Name = "SimulateUser";
+            this.Name = "SimulateCost";
             this.Size = new System.Drawing.Size(760, 520);
             ((System.ComponentModel.ISupportInitialize)(this.gridControlCost)).EndInit();
             this.ResumeLayout(false);
