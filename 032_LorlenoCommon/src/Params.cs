@@ -131,7 +131,11 @@ namespace Lorleno.Common
         /// The criteria grid's name for a trend whose native rating falls from one condition to the next.
         /// </summary>
         Negative = Descending,
-        Positive = Ascending
+        Positive = Ascending,
+        /// <summary>
+        /// A trend that rises, then falls: the criteria range control runs its ruler right to left.
+        /// </summary>
+        UpThenDown = 2
     }
 
     /// <summary>

@@ -73,6 +73,11 @@ namespace Lorleno.Common.Component
             CaptionAreaFullCoverage = 4,
             SameHeight = 5,
             DisableCopy = 6,
+            /// <summary>
+            /// The criteria grid's tags: its name columns (centred elements) and its other columns (no special styling).
+            /// </summary>
+            SpecialCenterElement = 7,
+            Default = 0,
         }
 
         #region Color Style
@@ -442,7 +447,7 @@ namespace Lorleno.Common.Component
 			layoutControlGroup.Owner.OptionsFocus.AllowFocusTabbedGroups = false;
 		}
 
-		public static void SetXtraTabPage_ActiveTabAppearance(XtraTabPage[] tabPages)
+		public static void SetXtraTabPage_ActiveTabAppearance(params XtraTabPage[] tabPages)
 		{
 			foreach (XtraTabPage t in tabPages)
 			{

@@ -17,5 +17,10 @@ namespace DevExpress.Utils.Drawing
         {
             Graphics.DrawString(text, font, brush, bounds, format);
         }
+
+        public void FillRectangle(Brush brush, Rectangle rect)
+        {
+            Graphics.FillRectangle(brush, rect);
+        }
     }
 }

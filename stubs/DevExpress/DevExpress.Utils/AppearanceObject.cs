@@ -40,5 +40,15 @@ namespace DevExpress.Utils
         {
             Changed?.Invoke(this, EventArgs.Empty);
         }
+    
+        /// <summary>Takes the colours and font of another appearance.</summary>
+        public void Assign(AppearanceObject source)
+        {
+            _font = source._font;
+            _foreColor = source._foreColor;
+            _backColor = source._backColor;
+            _backColor2 = source._backColor2;
+            onChanged();
+        }
     }
 }

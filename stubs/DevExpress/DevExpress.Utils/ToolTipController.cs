@@ -120,5 +120,16 @@ namespace DevExpress.Utils
             if (disposing) _toolTip.Dispose();
             base.Dispose(disposing);
         }
+
+        /// <summary>Shows a text at a screen point, over the active window.</summary>
+        public void ShowHint(string toolTip, Point cursorPosition)
+        {
+            var control = Form.ActiveForm;
+            if (control == null) return;
+            var point = control.PointToClient(cursorPosition);
+            _shownOn = control;
+            _shownText = toolTip;
+            _toolTip.Show(toolTip, control, point.X + 16, point.Y + 16, AutoPopDelay);
+        }
     }
 }

@@ -30,5 +30,7 @@ namespace DevExpress.XtraEditors.Repository
             get => _owner?.Text;
             set { if (_owner != null) _owner.Text = value; }
         }
+
+        public DevExpress.Utils.FormatInfo EditFormat { get; } = new DevExpress.Utils.FormatInfo();
     }
 }

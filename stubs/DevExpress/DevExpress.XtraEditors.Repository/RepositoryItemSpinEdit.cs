@@ -38,5 +38,7 @@ namespace DevExpress.XtraEditors.Repository
             get => _owner?.Maximum ?? _max;
             set { _max = value; if (_owner != null) _owner.Maximum = value; }
         }
+
+        public event System.EventHandler EditValueChanged;
     }
 }

@@ -20,5 +20,13 @@ namespace DevExpress.XtraEditors
             get => Value;
             set => Value = value == null ? 0 : System.Convert.ToDecimal(value);
         }
+
+        public event System.EventHandler EditValueChanged;
+
+        protected override void OnValueChanged(System.EventArgs e)
+        {
+            base.OnValueChanged(e);
+            EditValueChanged?.Invoke(this, e);
+        }
     }
 }

@@ -176,7 +176,25 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>The value of the current cell.</summary>
         public object FocusedValue => GridControl?.CurrentCell?.Value;
 
-        public int FocusedRowHandle => GridControl?.CurrentCell?.RowIndex ?? -1;
+        /// <summary>The focused row; setting it moves the grid control's current cell.</summary>
+        public int FocusedRowHandle
+        {
+            get => GridControl?.CurrentCell?.RowIndex ?? -1;
+            set
+            {
+                var grid = GridControl;
+                if (grid == null || value < 0 || value >= grid.Rows.Count) return;
+                var column = grid.CurrentCell?.ColumnIndex ?? firstVisibleColumn(grid);
+                if (column >= 0) grid.CurrentCell = grid.Rows[value].Cells[column];
+            }
+        }
+
+        private static int firstVisibleColumn(GridControl grid)
+        {
+            for (var i = 0; i < grid.Columns.Count; i++)
+                if (grid.Columns[i].Visible) return i;
+            return -1;
+        }
 
         /// <summary>The value of a column's field in a row.</summary>
         public object GetRowCellValue(int rowHandle, GridColumn column)
@@ -297,6 +315,46 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void RefreshData()
         {
             GridControl?.Refresh();
+        }
+    
+        /// <summary>The rows shown on screen with their cells.</summary>
+        public object GetViewInfo()
+        {
+            return new GridViewInfo(this);
+        }
+
+        public event RowStyleEventHandler RowStyle;
+        public event CustomDrawEventHandler CustomDrawEmptyForeground;
+
+        public void RaiseRowStyle(RowStyleEventArgs e)
+        {
+            RowStyle?.Invoke(this, e);
+        }
+
+        public void RaiseCustomDrawEmptyForeground(CustomDrawEventArgs e)
+        {
+            CustomDrawEmptyForeground?.Invoke(this, e);
+        }
+
+        /// <summary>Raised with a cell's value before an edit of it is stored.</summary>
+        public event CellValueChangedEventHandler CellValueChanging;
+
+        public void RaiseCellValueChanging(CellValueChangedEventArgs e)
+        {
+            CellValueChanging?.Invoke(this, e);
+        }
+
+        /// <summary>Sets the value of the focused cell.</summary>
+        public void SetFocusedValue(object value)
+        {
+            SetRowCellValue(FocusedRowHandle, FocusedColumn, value);
+        }
+
+        /// <summary>Shows a row's current values again.</summary>
+        public void RefreshRow(int rowHandle)
+        {
+            if (GridControl != null && rowHandle >= 0 && rowHandle < GridControl.Rows.Count)
+                GridControl.InvalidateRow(rowHandle);
         }
     }
 }

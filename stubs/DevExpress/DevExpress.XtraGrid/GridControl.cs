@@ -158,5 +158,35 @@ namespace DevExpress.XtraGrid
         {
             using (var image = DevExpress.XtraPrinting.ExportWriter.Snapshot(this)) DevExpress.XtraPrinting.ExportWriter.ShowPreview(this, image);
         }
+    
+        /// <summary>The main view's RowStyle sets the colours of a whole row.</summary>
+        protected override void OnRowPrePaint(DataGridViewRowPrePaintEventArgs e)
+        {
+            base.OnRowPrePaint(e);
+            if (e.RowIndex < 0 || !(MainView is Views.Grid.GridView view)) return;
+            var style = Rows[e.RowIndex].DefaultCellStyle;
+            var appearance = new DevExpress.Utils.AppearanceObject { BackColor = style.BackColor, ForeColor = style.ForeColor };
+            view.RaiseRowStyle(new Views.Grid.RowStyleEventArgs(e.RowIndex, appearance));
+            style.BackColor = appearance.BackColor;
+            style.ForeColor = appearance.ForeColor;
+        }
+
+        /// <summary>The main view's CustomDrawEmptyForeground paints over a grid without rows.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (Rows.Count == 0 && MainView is Views.Grid.GridView view)
+                view.RaiseCustomDrawEmptyForeground(new CustomDrawEventArgs(e.Graphics, DisplayRectangle));
+        }
+
+        /// <summary>A click on a cell's content (a check box) goes to the main view's CellValueChanging with the value it holds.</summary>
+        protected override void OnCellContentClick(DataGridViewCellEventArgs e)
+        {
+            base.OnCellContentClick(e);
+            if (e.RowIndex < 0 || e.ColumnIndex < 0 || !(MainView is Views.Grid.GridView view)) return;
+            var gridColumn = Columns[e.ColumnIndex];
+            var column = view.Columns[string.IsNullOrEmpty(gridColumn.DataPropertyName) ? gridColumn.Name : gridColumn.DataPropertyName];
+            view.RaiseCellValueChanging(new CellValueChangedEventArgs(e.RowIndex, column, Rows[e.RowIndex].Cells[e.ColumnIndex].Value));
+        }
     }
 }

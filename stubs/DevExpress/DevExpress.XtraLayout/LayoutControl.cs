@@ -120,5 +120,13 @@ namespace DevExpress.XtraLayout
                     new Point(bounds.X + item.Padding.Left, bounds.Y + item.Padding.Top), color);
             }
         }
+
+        public DevExpress.Utils.ToolTipController ToolTipController { get; set; }
+
+        /// <summary>Takes every item out of the layout, with their controls.</summary>
+        public void Clear()
+        {
+            foreach (var item in Root.Items.ToList()) Root.Remove(item);
+        }
     }
 }

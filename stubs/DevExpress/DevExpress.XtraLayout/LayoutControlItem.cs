@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraLayout
 {
-    public class LayoutControlItem : LayoutItem
+    public class LayoutControlItem : LayoutItem, IBindableComponent
     {
         public Control Control { get; set; }
         public LayoutItemImageOptions ImageOptions { get; } = new LayoutItemImageOptions();
@@ -28,5 +28,11 @@ namespace DevExpress.XtraLayout
             get => ImageOptions.Image;
             set => ImageOptions.Image = value;
         }
+
+        private ControlBindingsCollection _dataBindings;
+
+        /// <summary>Bindings of the item's properties (its Text) to data; bound in a context of the item's own.</summary>
+        public ControlBindingsCollection DataBindings => _dataBindings ?? (_dataBindings = new ControlBindingsCollection(this));
+        public BindingContext BindingContext { get; set; } = new BindingContext();
     }
 }

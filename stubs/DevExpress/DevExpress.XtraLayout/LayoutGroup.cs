@@ -58,5 +58,10 @@ namespace DevExpress.XtraLayout
             Owner?.PerformLayout();
             return removed;
         }
+
+        public void Add(BaseLayoutItem item)
+        {
+            AddItem(item);
+        }
     }
 }

@@ -59,5 +59,28 @@ namespace DevExpress.XtraTab
             _current = e.TabPage as XtraTabPage;
             base.OnSelected(e);
         }
+
+        private DevExpress.Utils.DefaultBoolean _showTabHeader = DevExpress.Utils.DefaultBoolean.Default;
+
+        /// <summary>False hides the page headers (the pages are then chosen by code).</summary>
+        public DevExpress.Utils.DefaultBoolean ShowTabHeader
+        {
+            get => _showTabHeader;
+            set
+            {
+                _showTabHeader = value;
+                var hide = value == DevExpress.Utils.DefaultBoolean.False;
+                Appearance = hide ? TabAppearance.FlatButtons : TabAppearance.Normal;
+                SizeMode = hide ? TabSizeMode.Fixed : TabSizeMode.Normal;
+                ItemSize = hide ? new System.Drawing.Size(0, 1) : new System.Drawing.Size(0, 18);
+            }
+        }
+
+        /// <summary>The space around a page header's text (a WinForms tab control keeps its left and top).</summary>
+        public new Padding Padding
+        {
+            get => new Padding(base.Padding.X, base.Padding.Y, base.Padding.X, base.Padding.Y);
+            set => base.Padding = new System.Drawing.Point(value.Left, value.Top);
+        }
     }
 }

@@ -7,5 +7,7 @@ namespace DevExpress.XtraTab
     {
         public PageAppearance Appearance { get; } = new PageAppearance();
         public bool PageVisible { get; set; } = true;
+
+        public System.Drawing.Image Image { get; set; }
     }
 }

@@ -166,9 +166,9 @@ namespace Lorleno.Client.MyPredictor.Views.ModelSection.Components.ServiceCriter
             this.repositoryItemCheckEdit1.AutoHeight = false;
             this.repositoryItemCheckEdit1.Caption = "Check";
             this.repositoryItemCheckEdit1.Name = "repositoryItemCheckEdit1";
-            this.repositoryItemCheckEdit1.ValueChecked = TriggerState.Checked;
-            this.repositoryItemCheckEdit1.ValueGrayed = TriggerState.Grayed;
-            this.repositoryItemCheckEdit1.ValueUnchecked = TriggerState.UnChecked;
+            this.repositoryItemCheckEdit1.ValueChecked = TriggerState.Active;
+            this.repositoryItemCheckEdit1.ValueGrayed = TriggerState.Intermediate;
+            this.repositoryItemCheckEdit1.ValueUnchecked = TriggerState.Inactive;
             // 
             // colScore1
             // 

@@ -266,9 +266,9 @@ namespace Lorleno.Client.MyPredictor.Views.ModelSection.Components.ServiceCriter
             // CellValueChanging fires before the edit is stored, so FocusedValue still holds the
             // old state. It is flipped and written back by hand, which makes each click a toggle.
             // Grayed counts as not Checked, so it becomes Checked.
-            TriggerState orgValue = (TriggerState) gridView1.FocusedValue == TriggerState.Checked
-                ? TriggerState.UnChecked
-                : TriggerState.Checked;
+            TriggerState orgValue = (TriggerState) gridView1.FocusedValue == TriggerState.Active
+                ? TriggerState.Inactive
+                : TriggerState.Active;
 
             gridView1.SetFocusedValue(orgValue);
             // Commits the flipped value to the bound record before the row is repainted and the DM
@@ -336,7 +336,7 @@ namespace Lorleno.Client.MyPredictor.Views.ModelSection.Components.ServiceCriter
                         String max = convertToStr(record.ScoreMax);
                         String range = string.Format("[{0} - {1}]", min, max);
 
-                        if (record.ScoreNa == TriggerState.Checked)
+                        if (record.ScoreNa == TriggerState.Active)
                         {
                             // A row with N/A ticked shows, for example, "N/A ,[0 - 3]".
                             description = "N/A ," + range;
@@ -408,10 +408,10 @@ namespace Lorleno.Client.MyPredictor.Views.ModelSection.Components.ServiceCriter
             switch (e.Button.Index)
             {
                 case 0:
-                    newValue = TriggerState.Checked;
+                    newValue = TriggerState.Active;
                     break;
                 case 1:
-                    newValue = TriggerState.UnChecked;
+                    newValue = TriggerState.Inactive;
                     break;
                 default:
                     // The designer defines only two buttons: index 0 checks the whole row and
@@ -423,7 +423,7 @@ namespace Lorleno.Client.MyPredictor.Views.ModelSection.Components.ServiceCriter
             if (r != null)
             {
                 ICriteriaGridRecord record = (ICriteriaGridRecord) r;
-                if (newValue == TriggerState.Checked)
+                if (newValue == TriggerState.Active)
                     record.CheckAll();
                 else
                     record.UnCheckAll();

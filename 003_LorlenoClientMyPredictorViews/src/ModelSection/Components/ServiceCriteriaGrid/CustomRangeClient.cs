@@ -48,7 +48,7 @@ namespace Lorleno.Client.MyPredictor.Views.ModelSection.Components.ServiceCriter
 
             // For a descending trend the bounds swap, so Start comes from end and End from the
             // first defect rate.
-            if (_dmTrend == DeteriorationTrend.Desc)
+            if (_dmTrend == DeteriorationTrend.Descending)
             {
                 End = Start;
                 Start = (int)(end);
@@ -274,9 +274,9 @@ namespace Lorleno.Client.MyPredictor.Views.ModelSection.Components.ServiceCriter
 
                     switch (_dmTrend)
                     {
-                        case DeteriorationTrend.Asc: drawColorAsc(pen, i);
+                        case DeteriorationTrend.Ascending: drawColorAsc(pen, i);
                             break;
-                        case DeteriorationTrend.Desc: drawColorDesc(pen, i);
+                        case DeteriorationTrend.Descending: drawColorDesc(pen, i);
                             break;
                     }
                     

@@ -552,9 +552,9 @@ namespace Lorleno.Client.MyPredictor.Views.ModelSection.Components.ServiceCriter
             this.checkEditNA.Name = "checkEditNA";
             this.checkEditNA.Properties.Caption = "N/A";
             this.checkEditNA.Properties.EditFormat.FormatType = FormatType.Numeric;
-            this.checkEditNA.Properties.ValueChecked = TriggerState.Checked;
-            this.checkEditNA.Properties.ValueGrayed = TriggerState.Indeterminate;
-            this.checkEditNA.Properties.ValueUnchecked = TriggerState.Unchecked;
+            this.checkEditNA.Properties.ValueChecked = TriggerState.Active;
+            this.checkEditNA.Properties.ValueGrayed = TriggerState.Intermediate;
+            this.checkEditNA.Properties.ValueUnchecked = TriggerState.Inactive;
             this.checkEditNA.Size = new Size(40, 19);
             this.checkEditNA.StyleController = this.layoutControl1;
             this.checkEditNA.TabIndex = 5;
