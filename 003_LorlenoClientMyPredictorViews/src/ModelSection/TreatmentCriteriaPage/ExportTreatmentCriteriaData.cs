@@ -59,7 +59,7 @@ namespace Lorleno.Client.MyPredictor.Views.ModelSection.TreatmentCriteriaPage
             // Null or empty treatments give zero rows without changing the tracker state.
             if (_model.Treatments == null || !_model.Treatments.Any())
                 return new ExportRows(0);
-            tracker.UpdateState(ExportTracker.State.Loading);
+            tracker.UpdateState(ExportTracker.State.GenerateData);
             // The total is counted up front so progress runs from 1/rowCount to rowCount/rowCount.
             var rowCount = _model.Treatments.SelectMany(t => t.Situations).Count();
             var result = new ExportRows(rowCount);
@@ -86,13 +86,13 @@ namespace Lorleno.Client.MyPredictor.Views.ModelSection.TreatmentCriteriaPage
                         // A full range is written as "all" only when NA is also selected.
                         // Otherwise it falls through to the explicit form.
                         if (StateCheckHelper.IsAllState(degradationProfile, (int)serviceCriteria.NativeMin, (int)serviceCriteria.NativeMax) &&
-                            serviceCriteria.ScoreNa == TriggerState.Select)
+                            serviceCriteria.ScoreNa == TriggerState.Active)
                         {
                             row.Add("all");
                             continue;
                         }
 
-                        var includeNa = (serviceCriteria.ScoreNa == TriggerState.Select);
+                        var includeNa = (serviceCriteria.ScoreNa == TriggerState.Active);
 
                         // For example, min 1, max 4 with NA selected gives "1;4;true"; the bool
                         // text is lowercased.
@@ -106,14 +106,14 @@ namespace Lorleno.Client.MyPredictor.Views.ModelSection.TreatmentCriteriaPage
                         // the list position, so Score0 writes L1 and ScoreEoF writes L7. NA,
                         // Score0 and Score2 selected give "na;L1;L3".
                         var states = new List<bool>(8);
-                        states.Add(typeCriteria.ScoreNa == TriggerState.Select);
-                        states.Add(typeCriteria.Score0 == TriggerState.Select);
-                        states.Add(typeCriteria.Score1 == TriggerState.Select);
-                        states.Add(typeCriteria.Score2 == TriggerState.Select);
-                        states.Add(typeCriteria.Score3 == TriggerState.Select);
-                        states.Add(typeCriteria.Score4 == TriggerState.Select);
-                        states.Add(typeCriteria.Score5 == TriggerState.Select);
-                        states.Add(typeCriteria.ScoreEoF == TriggerState.Select);
+                        states.Add(typeCriteria.ScoreNa == TriggerState.Active);
+                        states.Add(typeCriteria.Score0 == TriggerState.Active);
+                        states.Add(typeCriteria.Score1 == TriggerState.Active);
+                        states.Add(typeCriteria.Score2 == TriggerState.Active);
+                        states.Add(typeCriteria.Score3 == TriggerState.Active);
+                        states.Add(typeCriteria.Score4 == TriggerState.Active);
+                        states.Add(typeCriteria.Score5 == TriggerState.Active);
+                        states.Add(typeCriteria.ScoreEoF == TriggerState.Active);
 
                         if (states.All(a => a))
                         {
@@ -149,7 +149,7 @@ namespace Lorleno.Client.MyPredictor.Views.ModelSection.TreatmentCriteriaPage
                     tracker.UpdatePasses(iProgress, rowCount, 0d);
                 }
             }
-            tracker.UpdateState(ExportTracker.State.Finishing);
+            tracker.UpdateState(ExportTracker.State.Finished);
             return result;
 
         }

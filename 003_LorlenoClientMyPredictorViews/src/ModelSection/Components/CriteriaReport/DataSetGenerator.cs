@@ -48,7 +48,7 @@ namespace Lorleno.Client.MyPredictor.Views.ModelSection.Components.CriteriaRepor
 
         public DataSet CreateDataSet(string portfolioName,
                                     string modelName,
-                                    IEnumerable<TreatmentRecord> treatmentsRecords,
+                                    IEnumerable<TreatmentCriteriaPage.TreatmentRecord> treatmentsRecords,
                                     IEnumerable<Guid> treatmentIdentityOids
                                     )
         {
@@ -61,17 +61,17 @@ namespace Lorleno.Client.MyPredictor.Views.ModelSection.Components.CriteriaRepor
             dataSetMatrix.General.AddGeneralRow(treatmentRow);
 
             // Process with the Treatments
-            List<TreatmentRecord> treatments = new List<TreatmentRecord>();
+            List<TreatmentCriteriaPage.TreatmentRecord> treatments = new List<TreatmentCriteriaPage.TreatmentRecord>();
             // With no ids given, every record is reported in its input order. Count() enumerates
             // the id sequence once just for this check.
             if (treatmentIdentityOids == null || treatmentIdentityOids.Count() <= 0)
             {
-                treatments = new List<TreatmentRecord>(treatmentsRecords);
+                treatments = new List<TreatmentCriteriaPage.TreatmentRecord>(treatmentsRecords);
             }
             else
             {
                 // ToDictionary throws if two records share a TreatmentIdentityOid.
-                var proceduresDict = treatmentsRecords.ToDictionary<TreatmentRecord, Guid>((TreatmentRecord o)
+                var proceduresDict = treatmentsRecords.ToDictionary<TreatmentCriteriaPage.TreatmentRecord, Guid>((TreatmentCriteriaPage.TreatmentRecord o)
                     => o.TreatmentIdentityOid
                     );
                 foreach (Guid treatmentIdentityOid in treatmentIdentityOids)
@@ -82,7 +82,7 @@ namespace Lorleno.Client.MyPredictor.Views.ModelSection.Components.CriteriaRepor
                 }
             }
 
-            foreach (TreatmentRecord treatment in treatments)
+            foreach (TreatmentCriteriaPage.TreatmentRecord treatment in treatments)
             {
                 // Treatment
                 DataSetMatrix.TreatmentRow newTreatmentRow = dataSetMatrix.Treatment.NewTreatmentRow();
