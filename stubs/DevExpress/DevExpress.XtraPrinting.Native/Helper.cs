@@ -6,7 +6,7 @@ namespace DevExpress.XtraPrinting.Native
     public static class Helper
     {
         /// <summary>True for a null collection or one with no items.</summary>
-        public static bool IsEmpty(ICollection collection)
+        public static bool IsEmpty(this ICollection collection)
         {
             return collection == null || collection.Count == 0;
         }

@@ -50,7 +50,12 @@ namespace MyPredictor.Tests.Views
 
         private DataSet ReadCsv(string content, out IDataImportSettings settings)
         {
-            var path = Path.Combine(_folder, "survey.csv");
+            return ReadCsv(Path.Combine(_folder, "survey.csv"), content, out settings);
+        }
+
+        /// <summary>Writes a CSV file and reads it through the "Choose Data Source" CSV provider.</summary>
+        internal static DataSet ReadCsv(string path, string content, out IDataImportSettings settings)
+        {
             File.WriteAllText(path, content);
             var provider = new CsvDataProvider();
             provider.Init();

@@ -7,7 +7,6 @@ using Lorleno.Client.BusinessEntity.Interfaces;
 using Lorleno.Client.BusinessEntity.Interfaces.Identities;
 using Lorleno.Client.BusinessEntity.Interfaces.Model;
 using Lorleno.Client.BusinessEntity.Interfaces.Template;
-using Lorleno.Client.MyPredictor.Model;
 using Lorleno.Client.MyPredictor.Views.ModelSection.TreatmentCriteriaPage.ImportWizard.Mapping;
 using Lorleno.Common;
 using DevExpress.XtraPrinting.Native;
@@ -419,10 +418,10 @@ namespace Lorleno.Client.MyPredictor.Views.ModelSection.TreatmentCriteriaPage.Im
                 var nsList = degradationProfile.DeteriorationMeasures.ToList();
                 var NSStart = nsList.First();
                 var NSEnd = nsList.Last();
-                nsMin = degradationProfile.DmTrend == DeteriorationTrend.Increase
+                nsMin = degradationProfile.DmTrend == DeteriorationTrend.Ascending
                     ? (int)NSStart
                     : (int)NSEnd;
-                nsMax = degradationProfile.DmTrend == DeteriorationTrend.Increase
+                nsMax = degradationProfile.DmTrend == DeteriorationTrend.Ascending
                     ? (int)NSEnd
                     : (int)NSStart;
             }
@@ -629,7 +628,7 @@ namespace Lorleno.Client.MyPredictor.Views.ModelSection.TreatmentCriteriaPage.Im
                     }
                     else
                     {
-                        criteria.Triggers.FirstOrDefault(t => t.Hierarchy == -1).Active = TriggerState.ServiceTrigger;
+                        criteria.Triggers.FirstOrDefault(t => t.Hierarchy == -1).Active = TriggerState.Active;
                     }
                 }
                 else if (validSituation.NewSituation)
@@ -640,7 +639,7 @@ namespace Lorleno.Client.MyPredictor.Views.ModelSection.TreatmentCriteriaPage.Im
                     criteria.NativeMin = nsMin;
                     criteria.NativeMax = nsMax;
                     updateActualScore(criteria, service.DegradationProfile);
-                    criteria.Triggers.FirstOrDefault(t => t.Hierarchy == -1).Active = TriggerState.ServiceTrigger;
+                    criteria.Triggers.FirstOrDefault(t => t.Hierarchy == -1).Active = TriggerState.Active;
                 }
             }
         }
@@ -680,28 +679,28 @@ namespace Lorleno.Client.MyPredictor.Views.ModelSection.TreatmentCriteriaPage.Im
                                 unCheckAll(tFilter.Triggers);
                                 break;
                             case "na":
-                                tFilter.Triggers.FirstOrDefault(t => t.Hierarchy == -1).Active = TriggerState.ServiceTrigger;
+                                tFilter.Triggers.FirstOrDefault(t => t.Hierarchy == -1).Active = TriggerState.Active;
                                 break;
                             case "l1":
-                                tFilter.Triggers.FirstOrDefault(t => t.Hierarchy == 0).Active = TriggerState.ServiceTrigger;
+                                tFilter.Triggers.FirstOrDefault(t => t.Hierarchy == 0).Active = TriggerState.Active;
                                 break;
                             case "l2":
-                                tFilter.Triggers.FirstOrDefault(t => t.Hierarchy == 1).Active = TriggerState.ServiceTrigger;
+                                tFilter.Triggers.FirstOrDefault(t => t.Hierarchy == 1).Active = TriggerState.Active;
                                 break;
                             case "l3":
-                                tFilter.Triggers.FirstOrDefault(t => t.Hierarchy == 2).Active = TriggerState.ServiceTrigger;
+                                tFilter.Triggers.FirstOrDefault(t => t.Hierarchy == 2).Active = TriggerState.Active;
                                 break;
                             case "l4":
-                                tFilter.Triggers.FirstOrDefault(t => t.Hierarchy == 3).Active = TriggerState.ServiceTrigger;
+                                tFilter.Triggers.FirstOrDefault(t => t.Hierarchy == 3).Active = TriggerState.Active;
                                 break;
                             case "l5":
-                                tFilter.Triggers.FirstOrDefault(t => t.Hierarchy == 4).Active = TriggerState.ServiceTrigger;
+                                tFilter.Triggers.FirstOrDefault(t => t.Hierarchy == 4).Active = TriggerState.Active;
                                 break;
                             case "l6":
-                                tFilter.Triggers.FirstOrDefault(t => t.Hierarchy == 5).Active = TriggerState.ServiceTrigger;
+                                tFilter.Triggers.FirstOrDefault(t => t.Hierarchy == 5).Active = TriggerState.Active;
                                 break;
                             case "l7":
-                                tFilter.Triggers.FirstOrDefault(t => t.Hierarchy == 6).Active = TriggerState.ServiceTrigger;
+                                tFilter.Triggers.FirstOrDefault(t => t.Hierarchy == 6).Active = TriggerState.Active;
                                 break;
                         }
                     }
@@ -718,7 +717,7 @@ namespace Lorleno.Client.MyPredictor.Views.ModelSection.TreatmentCriteriaPage.Im
         {
             foreach (var item in triggers)
             {
-                item.Active = TriggerState.ServiceTrigger;
+                item.Active = TriggerState.Active;
             }
         }
         private void unCheckAll(IEnumerable<ITrigger> triggers)
