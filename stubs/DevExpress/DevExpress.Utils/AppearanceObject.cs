@@ -50,5 +50,10 @@ namespace DevExpress.Utils
             _backColor2 = source._backColor2;
             onChanged();
         }
+
+        private System.Drawing.Image _image;
+
+        /// <summary>The image shown beside a control's text.</summary>
+        public System.Drawing.Image Image { get => _image; set { _image = value; onChanged(); } }
     }
 }

@@ -31,5 +31,8 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         public ComboBoxItemCollection Items { get; }
+
+        /// <summary>Whether the editor may be cleared to no value (CTRL+DEL).</summary>
+        public DevExpress.Utils.DefaultBoolean AllowNullInput { get; set; }
     }
 }

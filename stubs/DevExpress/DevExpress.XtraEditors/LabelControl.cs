@@ -36,5 +36,23 @@ namespace DevExpress.XtraEditors
             get => _autoSizeMode;
             set { _autoSizeMode = value; AutoSize = value == LabelAutoSizeMode.Horizontal; }
         }
+
+        /// <summary>Whether the text may hold HTML tags (the stand-in shows the text as it is).</summary>
+        public bool AllowHtmlString { get; set; }
+
+        private ImageAlignToText _imageAlignToText;
+
+        /// <summary>Where the appearance's image stands beside the text.</summary>
+        public ImageAlignToText ImageAlignToText
+        {
+            get => _imageAlignToText;
+            set
+            {
+                _imageAlignToText = value;
+                Image = Appearance.Image;
+                ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+                if (value == ImageAlignToText.LeftCenter) Padding = new Padding(Image?.Width ?? 0, 0, 0, 0);
+            }
+        }
     }
 }

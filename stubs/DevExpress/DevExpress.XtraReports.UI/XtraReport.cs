@@ -13,5 +13,19 @@ namespace DevExpress.XtraReports.UI
 
         public void BeginInit() { }
         public void EndInit() { }
+
+        /// <summary>The data the report shows.</summary>
+        public object DataSource { get; set; }
+
+        /// <summary>Lays the report's data out in its bands (a report fills its bands here).</summary>
+        public virtual void CreateDocument(bool buildPagesInBackground)
+        {
+        }
+
+        /// <summary>Opens the preview window with the text of the bands' elements.</summary>
+        public void ShowPreview()
+        {
+            new ReportPrintTool(this).ShowPreview();
+        }
     }
 }

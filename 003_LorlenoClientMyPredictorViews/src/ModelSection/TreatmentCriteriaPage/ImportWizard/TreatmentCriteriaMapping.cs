@@ -15,6 +15,7 @@ using Lorleno.Common.Component;
 using Lorleno.Client.MyPredictor.Views.ModelSection.TreatmentCriteriaPage.ImportWizard.Mapping;
 using DevExpress.Utils;
 using Lorleno.Client.MyPredictor.Properties;
+using Lorleno.Common.Component.Sections;
 
 namespace Lorleno.Client.MyPredictor.Views.ModelSection.TreatmentCriteriaPage.ImportWizard
 {
