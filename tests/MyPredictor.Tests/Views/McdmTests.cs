@@ -187,7 +187,7 @@ namespace MyPredictor.Tests.Views
         }
 
         /// <summary>Fills the next dialog that opens as a user would, then presses OK.</summary>
-        private static void Answer(Action<Form> fill)
+        internal static void Answer(Action<Form> fill)
         {
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -202,7 +202,7 @@ namespace MyPredictor.Tests.Views
             timer.Start();
         }
 
-        private static IEnumerable<Control> all(Control root)
+        internal static IEnumerable<Control> all(Control root)
         {
             foreach (Control c in root.Controls)
             {

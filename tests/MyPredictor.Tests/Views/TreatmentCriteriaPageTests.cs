@@ -1,5 +1,7 @@
 using System.ComponentModel;
 using System.Linq;
+using System.Windows.Forms;
+using Microsoft.Practices.CompositeUI;
 using Lorleno.Client.MyPredictor.Report.Components.ProgressTracker;
 using Lorleno.Client.MyPredictor.Views.ModelSection.Components.CriteriaReport;
 using Lorleno.Client.MyPredictor.Views.ModelSection.TreatmentCriteriaPage;
@@ -20,6 +22,26 @@ namespace MyPredictor.Tests.Views
             var model = new TreatmentCriteriaPageModel(portfolio.Simulation.Model);
             model.CreateCriteriaData();
             return model;
+        }
+
+        [Test]
+        public void SituationIsAddedUnderItsNameThenCopiedIntoTheTreatment()
+        {
+            var portfolio = new EnginePortfolio(100);
+            var presenter = new WorkItem().Items.AddNew<TreatmentCriteriaPagePresenter>();
+            presenter.SectionData = PageModel(portfolio);
+            var reseal = presenter.DataStore.Treatments.Single();
+
+            McdmTests.Answer(form => McdmTests.all(form).OfType<TextBox>().First().Text = "Cracked");
+            Assert.That(presenter.AddSituation(reseal), Is.True);
+            var added = reseal.Situations.Last();
+            Assert.That(added.Name, Is.EqualTo("Cracked"));
+
+            // The copy dialog offers the model's treatments, the first one picked.
+            McdmTests.Answer(form => { });
+            Assert.That(presenter.CopySituations(reseal, added), Is.True);
+            Assert.That(reseal.Situations.Select(s => s.Name), Is.EqualTo(new[] { null, "Cracked", "Cracked" }));
+            Assert.That(reseal.Situations.Last().TreatmentSituation, Is.Not.SameAs(added.TreatmentSituation));
         }
 
         [Test]
