@@ -9,6 +9,7 @@ namespace Lorleno.Client.MyPredictor.Views.ModelSection.Components.CriteriaRepor
     using Lorleno.Client.MyPredictor.Views.ModelSection.Components.ServiceCriteriaGrid;
     using Lorleno.Client.MyPredictor.Views.ModelSection.TreatmentCriteriaPage;
     using Lorleno.Common;
+    using PageTreatmentRecord = Lorleno.Client.MyPredictor.Views.ModelSection.TreatmentCriteriaPage.TreatmentRecord;
 
     /// <summary>
     /// Builds one report dataset: a single General row, then the treatment, situation, service and
@@ -48,7 +49,7 @@ namespace Lorleno.Client.MyPredictor.Views.ModelSection.Components.CriteriaRepor
 
         public DataSet CreateDataSet(string portfolioName,
                                     string modelName,
-                                    IEnumerable<TreatmentCriteriaPage.TreatmentRecord> treatmentsRecords,
+                                    IEnumerable<PageTreatmentRecord> treatmentsRecords,
                                     IEnumerable<Guid> treatmentIdentityOids
                                     )
         {
@@ -61,17 +62,17 @@ namespace Lorleno.Client.MyPredictor.Views.ModelSection.Components.CriteriaRepor
             dataSetMatrix.General.AddGeneralRow(treatmentRow);
 
             // Process with the Treatments
-            List<TreatmentCriteriaPage.TreatmentRecord> treatments = new List<TreatmentCriteriaPage.TreatmentRecord>();
+            List<PageTreatmentRecord> treatments = new List<PageTreatmentRecord>();
             // With no ids given, every record is reported in its input order. Count() enumerates
             // the id sequence once just for this check.
             if (treatmentIdentityOids == null || treatmentIdentityOids.Count() <= 0)
             {
-                treatments = new List<TreatmentCriteriaPage.TreatmentRecord>(treatmentsRecords);
+                treatments = new List<PageTreatmentRecord>(treatmentsRecords);
             }
             else
             {
                 // ToDictionary throws if two records share a TreatmentIdentityOid.
-                var proceduresDict = treatmentsRecords.ToDictionary<TreatmentCriteriaPage.TreatmentRecord, Guid>((TreatmentCriteriaPage.TreatmentRecord o)
+                var proceduresDict = treatmentsRecords.ToDictionary<PageTreatmentRecord, Guid>((PageTreatmentRecord o)
                     => o.TreatmentIdentityOid
                     );
                 foreach (Guid treatmentIdentityOid in treatmentIdentityOids)
@@ -82,7 +83,7 @@ namespace Lorleno.Client.MyPredictor.Views.ModelSection.Components.CriteriaRepor
                 }
             }
 
-            foreach (TreatmentCriteriaPage.TreatmentRecord treatment in treatments)
+            foreach (PageTreatmentRecord treatment in treatments)
             {
                 // Treatment
                 DataSetMatrix.TreatmentRow newTreatmentRow = dataSetMatrix.Treatment.NewTreatmentRow();
