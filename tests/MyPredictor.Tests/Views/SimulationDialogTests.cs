@@ -2,13 +2,20 @@ using System.Linq;
 using Lorleno.Client.MyPredictor.Algorithm.Analysis.Result;
 using Lorleno.Client.MyPredictor.Component.Services;
 using Lorleno.Client.MyPredictor.Services;
+using System;
+using System.Collections.Generic;
+using Lorleno.Client.MyPredictor.Algorithm;
 using Lorleno.Client.MyPredictor.Algorithm.Optimization;
+using Lorleno.Client.MyPredictor.Component.UIControls.UnboundedSimulationEditor;
+using Lorleno.Client.MyPredictor.DataExchange;
 using Lorleno.Client.MyPredictor.Views.Components.CreateSimulation;
 using Lorleno.Client.MyPredictor.Views.Components.CreateSimulation.DataObjects;
 using Lorleno.Client.MyPredictor.Views.OptimizationView.OptimizationForm;
 using Lorleno.Client.MyPredictor.Views.OptimizationView.OptimizationForm.DataObjects;
 using Lorleno.Client.MyPredictor.Views.OptimizationView.OptimizationResultForm;
 using Lorleno.Client.MyPredictor.Views.SimulationSection;
+using Lorleno.Client.MyPredictor.Views.SimulationSection.EnvironmentalActivityPage.DataObjects;
+using Lorleno.Client.MyPredictor.Views.SimulationSection.OptimisationPresetPage.DataObjects;
 using Lorleno.Client.MyPredictor.Views.SimulationSection.SimulationSettingPage.DataObjects;
 using Lorleno.Client.MyPredictor.Views.SimulationSection.TreatmentRulePage;
 using Lorleno.Client.MyPredictor.Views.SimulationSection.TreatmentRulePage.DataObjects;
@@ -118,6 +125,77 @@ namespace MyPredictor.Tests.Views
             OptimizationEngine.SaveOptimizedBudget(portfolio.Simulation, result.OptimizationResults);
             Assert.AreEqual(firstYear, portfolio.Simulation.Strategy.Budgets.Single(b => b.Year == 1).BudgetValue, 0.05);
             resultForm.Close();
+        }
+    
+        [Test]
+        public void EnvironmentalActivity_IsAddedToTheAssetsYear_AndRemoved()
+        {
+            var parameter = _portfolio.Template.AddParameterIdentity();
+            parameter.Group = "Carbon";
+            parameter.ShortDescription = "CO2";
+            parameter.Name = "CO2";
+            var page = new EnvironmentalActivityPageDS(_portfolio.Simulation);
+            Assert.AreEqual(new[] { "Carbon - CO2" }, page.EnvironmentalparameterNames.ToArray());
+
+            page.AddRule(2, "A2", "Carbon - CO2", "Resurfacing", 1.5);
+
+            var record = page.RuleRecords.Single();
+            Assert.AreEqual(new object[] { 2, "A2", "Carbon", "CO2", "Resurfacing", 1.5 },
+                new object[] { record.Year, record.AssetId, record.ParameterGroup, record.ParameterName, record.Activity, record.Impact });
+            page.RemoveRule(record);
+            Assert.IsEmpty(new EnvironmentalActivityPageDS(_portfolio.Simulation).RuleRecords);
+        }
+
+        [Test]
+        public void PresetPage_ShowsTheSimulationsStoredPresetPerYear()
+        {
+            var preset = _portfolio.Template.AddOptimisationPreset();
+            foreach (var year in _portfolio.Simulation.AnalysisYears)
+            {
+                var item = preset.AddOptimisationPreYearPresets();
+                item.Year = year.Year;
+                item.MaxBudget = 100 * year.Year;
+            }
+            _portfolio.Simulation.Preset = preset;
+            _workItem.Services.AddNew<LicenseReader, ILicenseReader>();
+
+            // As the simulation list opens a simulation that holds a preset.
+            var dialog = _workItem.SmartParts.AddNew<EditSimulation>();
+            dialog.AddPresetPage();
+            dialog.LoadData(_portfolio.Simulation);
+
+            var page = new PresetPageDs(_portfolio.Simulation);
+            Assert.AreEqual(new[] { 100.0, 200, 300, 400, 500 }, page.PreYearPreset.OrderBy(p => p.Year).Select(p => p.MaximumBudget).ToArray());
+            dialog.Close();
+        }
+
+        [Test]
+        public void PresetSimulation_CopiesCarryTheMaximumAndTheZeroBudget()
+        {
+            var template = _portfolio.Template;
+            var source = _portfolio.Simulation;
+            // As SimulationViewerPresenter.PresetSimulation fills the editor and reads its choices.
+            var model = new UnboundedSimulationEditorModel(source.Oid, true,
+                new SimulationInformationModel { SimulationName = "Base_unbounded", StrategyName = "S_unbounded" },
+                true, new SimulationInformationModel { SimulationName = "Base_zeroBudget", StrategyName = "S_zeroBudget" });
+            var editor = new UnboundedSimulationEditor(template.Simulations.Select(s => new KeyValuePair<Guid, string>(s.Oid, s.ShortDescription)).ToList());
+            editor.LoadData(model);
+            Assert.IsTrue(model.IsValid);
+
+            var selected = template.Simulations.First(s => s.Oid == model.SelectedGuid);
+            var cash = UtilFormula.CalculatedMaxBudget(selected.Data, selected.Strategy);
+            Assert.Greater(cash, 0);
+            var unbounded = selected.CreateUnboundedSimulation(model.UnboundedSimulationName, model.UnboundedStrategyName, cash);
+            var zero = selected.CreateZeroBudgetSimulation(model.ZeroBudgetSimulationName, model.ZeroBudgetStrategyName);
+
+            Assert.AreEqual(cash, unbounded.Strategy.Budgets.Single(b => b.Year == 1).BudgetValue, 1e-6);
+            Assert.IsTrue(zero.Strategy.Budgets.All(b => b.BudgetValue == 0));
+            Assert.AreEqual(new[] { "Base_unbounded", "Base_zeroBudget" }, new[] { unbounded.ShortDescription, zero.ShortDescription });
+
+            // A copy asked for without a name is refused.
+            model.UnboundedSimulationName = "";
+            Assert.IsFalse(model.IsValid);
+            editor.Close();
         }
     }
 }
