@@ -19,6 +19,14 @@ namespace Lorleno.Client.MyPredictor.Common.Settings
             get { return ".ppf"; }
         }
 
+        /// <summary>
+        /// The extension of the CSV files the error lists are saved to.
+        /// </summary>
+        public static string CSV_FileExtension
+        {
+            get { return ".csv"; }
+        }
+
         public static string DefaultAssetCategoryID
         {
             get { return "Default"; }

@@ -5,7 +5,7 @@ namespace Lorleno.Common.Component.Properties {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    internal class Resources {
+    public class Resources {
         
         private static global::System.Resources.ResourceManager resourceMan;
         
@@ -32,7 +32,7 @@ namespace Lorleno.Common.Component.Properties {
             }
         }
 
-        internal static System.Drawing.Bitmap btnCopy {
+        public static System.Drawing.Bitmap btnCopy {
             get {
                 return ((System.Drawing.Bitmap)(ResourceManager.GetObject("btnCopy", resourceCulture)));
             }

@@ -20,6 +20,8 @@ namespace DevExpress.XtraGrid.Columns
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public RepositoryItem ColumnEdit { get; set; }
         public GridView View { get; internal set; }
+        /// <summary>The column's position in its view's columns.</summary>
+        public int AbsoluteIndex => View?.Columns.IndexOf(this) ?? -1;
         /// <summary>An image shown in the column header, and where it sits.</summary>
         public System.Drawing.Image Image { get; set; }
         public System.Drawing.StringAlignment ImageAlignment { get; set; }

@@ -43,6 +43,15 @@ namespace DevExpress.XtraGrid.Views.Grid
             set { if (GridControl != null && value > 0) GridControl.RowTemplate.Height = value; }
         }
 
+        /// <summary>The rows shown on screen with their cells.</summary>
+        public object GetViewInfo()
+        {
+            return new GridViewInfo(this);
+        }
+
+        /// <summary>The data source of the grid control.</summary>
+        public object DataSource => GridControl?.DataSource;
+
         public void RaiseFocusedRowChanged(FocusedRowChangedEventArgs e)
         {
             FocusedRowChanged?.Invoke(this, e);
