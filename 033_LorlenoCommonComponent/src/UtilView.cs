@@ -70,6 +70,9 @@ namespace Lorleno.Common.Component
             GridView_CellBgcolor_NoStyle = 1,
             GridView_CellBgcolor_FixedColumn = 2,
             ComboBox_Editable = 3,
+            CaptionAreaFullCoverage = 4,
+            SameHeight = 5,
+            DisableCopy = 6,
         }
 
         #region Color Style
@@ -636,14 +639,14 @@ namespace Lorleno.Common.Component
             col.DisplayFormat.FormatString = "N" + precision;
         }
 
-        public static void FormatD(RepositoryItemTextEdit col)
+        public static void FormatD(this RepositoryItemTextEdit col)
 		{
 			col.Mask.MaskType = MaskType.Numeric;
 			col.Mask.EditMask = ACTUAL_DISPLAY_MASK_D;
 			col.Mask.UseMaskAsDisplayFormat = true;
 		}
 
-		public static void FormatP(RepositoryItemTextEdit col, int precision = 2)
+		public static void FormatP(this RepositoryItemTextEdit col, int precision = 2)
 		{
 			col.Mask.MaskType = MaskType.Numeric;
 			col.Mask.EditMask = "P" + precision;

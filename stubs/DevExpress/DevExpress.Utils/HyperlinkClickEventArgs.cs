@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.Utils.HyperlinkClickEventArgs: the link clicked in a tool tip.
+// Stand-in for DevExpress.Utils.HyperlinkClickEventArgs: the link of a tool tip the user clicked.
 using System;
 
 namespace DevExpress.Utils

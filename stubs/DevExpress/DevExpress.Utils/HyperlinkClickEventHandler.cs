@@ -1,5 +1,4 @@
-// Stand-in for DevExpress.Utils.HyperlinkClickEventHandler: handles a click on a link in a tool tip.
-
+// Stand-in for DevExpress.Utils.HyperlinkClickEventHandler.
 namespace DevExpress.Utils
 {
     public delegate void HyperlinkClickEventHandler(object sender, HyperlinkClickEventArgs e);

@@ -1,5 +1,4 @@
-// Stand-in for DevExpress.Utils.ToolTipType: whether a tool tip shows plain text or a super tool tip.
-
+// Stand-in for DevExpress.Utils.ToolTipType: a plain or a super tool tip.
 namespace DevExpress.Utils
 {
     public enum ToolTipType

@@ -12,6 +12,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool ReadOnly { get; set; }
         public bool AutoHeight { get; set; } = true;
         public string Name { get; set; }
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
 
         public void BeginInit() { }
         public void EndInit() { }

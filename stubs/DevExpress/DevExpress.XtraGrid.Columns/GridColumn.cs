@@ -13,8 +13,11 @@ namespace DevExpress.XtraGrid.Columns
         public bool Visible { get; set; } = true;
         public int VisibleIndex { get; set; }
         public int Width { get; set; }
+        public int MinWidth { get; set; }
         public object Tag { get; set; }
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
+        public OptionsColumnEditForm OptionsEditForm { get; } = new OptionsColumnEditForm();
+        public DevExpress.Data.UnboundColumnType UnboundType { get; set; }
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
@@ -22,6 +25,9 @@ namespace DevExpress.XtraGrid.Columns
         public GridView View { get; internal set; }
         /// <summary>The column's position in its view's columns.</summary>
         public int AbsoluteIndex => View?.Columns.IndexOf(this) ?? -1;
+        public DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
+        /// <summary>The column's place among the grouping columns; -1 when it does not group.</summary>
+        public int GroupIndex { get; set; } = -1;
         /// <summary>An image shown in the column header, and where it sits.</summary>
         public System.Drawing.Image Image { get; set; }
         public System.Drawing.StringAlignment ImageAlignment { get; set; }

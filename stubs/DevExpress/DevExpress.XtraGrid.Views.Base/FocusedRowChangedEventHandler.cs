@@ -1,5 +1,4 @@
-// Stand-in for DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler: handles a grid view's focus moving to another row.
-
+// Stand-in for DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler: the handler of a view's FocusedRowChanged.
 namespace DevExpress.XtraGrid.Views.Base
 {
     public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);

@@ -31,9 +31,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event RowCellCustomDrawEventHandler CustomDrawCell;
         public event System.EventHandler DoubleClick;
         public event RowCellClickEventHandler RowCellClick;
-        public event FocusedRowChangedEventHandler FocusedRowChanged;
 
-        public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
         public bool ActiveFilterEnabled { get; set; } = true;
 
         /// <summary>Height of the data rows (the grid control's row template).</summary>
@@ -52,15 +50,17 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>The data source of the grid control.</summary>
         public object DataSource => GridControl?.DataSource;
 
-        public void RaiseFocusedRowChanged(FocusedRowChangedEventArgs e)
-        {
-            FocusedRowChanged?.Invoke(this, e);
-        }
-
         public void RaiseRowCellClick(RowCellClickEventArgs e)
         {
             RowCellClick?.Invoke(this, e);
         }
+
+        /// <summary>Raised before a cell's editor opens; Cancel keeps the cell read-only.</summary>
+        public event System.ComponentModel.CancelEventHandler ShowingEditor;
+        public event MouseEventHandler MouseDown;
+
+        public int GroupCount { get; set; }
+        public string GroupFormat { get; set; }
 
         /// <summary>The columns the rows are sorted by (the grid control shows its source's order).</summary>
         public GridColumnSortInfoCollection SortInfo { get; } = new GridColumnSortInfoCollection();
@@ -102,6 +102,31 @@ namespace DevExpress.XtraGrid.Views.Grid
             DoubleClick?.Invoke(this, e);
         }
 
+        /// <summary>The value of a field in a row.</summary>
+        public object GetRowCellValue(int rowHandle, string fieldName)
+        {
+            var row = GetRow(rowHandle);
+            return row == null ? null : System.ComponentModel.TypeDescriptor.GetProperties(row)[fieldName]?.GetValue(row);
+        }
+
+        public void RaiseShowingEditor(System.ComponentModel.CancelEventArgs e)
+        {
+            ShowingEditor?.Invoke(this, e);
+        }
+
+        public void RaiseMouseDown(MouseEventArgs e)
+        {
+            MouseDown?.Invoke(this, e);
+        }
+
+        public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
+
+        /// <summary>Ends the edit of the current cell, posting its value to the row.</summary>
+        public void CloseEditor()
+        {
+            GridControl?.EndEdit();
+        }
+
         /// <summary>Height of the column header row.</summary>
         public int ColumnPanelRowHeight
         {
@@ -129,6 +154,25 @@ namespace DevExpress.XtraGrid.Views.Grid
                 return Columns[string.IsNullOrEmpty(column.DataPropertyName) ? column.Name : column.DataPropertyName];
             }
         }
+
+        public DrawFocusRectStyle FocusRectStyle { get; set; }
+
+        public void ClearSelection() => GridControl?.ClearSelection();
+        public void BeginUpdate() => GridControl?.SuspendLayout();
+        public void EndUpdate() => GridControl?.ResumeLayout();
+
+        /// <summary>Focuses the grid; whether it has a current row.</summary>
+        public bool Focus()
+        {
+            GridControl?.Focus();
+            return FocusedRowHandle >= 0;
+        }
+
+        /// <summary>The text of the cell being edited (in a TextEdit), or null when no cell is in edit.</summary>
+        public DevExpress.XtraEditors.TextEdit ActiveEditor => GridControl?.EditingControl is DataGridViewTextBoxEditingControl edit ? new DevExpress.XtraEditors.TextEdit { Text = edit.Text } : null;
+
+        /// <summary>The value of the current cell.</summary>
+        public object FocusedValue => GridControl?.CurrentCell?.Value;
 
         public int FocusedRowHandle => GridControl?.CurrentCell?.RowIndex ?? -1;
 
@@ -204,6 +248,53 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void RaisePopupMenuShowing(PopupMenuShowingEventArgs e)
         {
             PopupMenuShowing?.Invoke(this, e);
+        }
+
+        public event RowCellStyleEventHandler RowCellStyle;
+        public event FocusedRowChangedEventHandler FocusedRowChanged;
+
+        public event RowIndicatorCustomDrawEventHandler CustomDrawRowIndicator;
+
+        protected internal virtual void RaiseCustomDrawRowIndicator(RowIndicatorCustomDrawEventArgs e)
+        {
+            CustomDrawRowIndicator?.Invoke(this, e);
+        }
+
+        /// <summary>True for the handle of a row that shows a data object.</summary>
+        public bool IsDataRow(int rowHandle)
+        {
+            return GetRow(rowHandle) != null;
+        }
+
+        public void RaiseRowCellStyle(RowCellStyleEventArgs e)
+        {
+            RowCellStyle?.Invoke(this, e);
+        }
+
+        public void RaiseFocusedRowChanged(FocusedRowChangedEventArgs e)
+        {
+            FocusedRowChanged?.Invoke(this, e);
+        }
+
+        /// <summary>The handles of the rows selected in the grid control, in row order.</summary>
+        public int[] GetSelectedRows()
+        {
+            if (GridControl == null) return new int[0];
+            return GridControl.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index)
+                .Concat(GridControl.SelectedCells.Cast<DataGridViewCell>().Select(c => c.RowIndex))
+                .Where(i => i >= 0).Distinct().OrderBy(i => i).ToArray();
+        }
+
+        public void SelectRow(int rowHandle)
+        {
+            if (GridControl != null && rowHandle >= 0 && rowHandle < GridControl.Rows.Count)
+                GridControl.Rows[rowHandle].Selected = true;
+        }
+
+        /// <summary>Shows the current values of the rows' objects again.</summary>
+        public void RefreshData()
+        {
+            GridControl?.Refresh();
         }
     }
 }

@@ -1,0 +1,94 @@
+using System.Linq;
+using System.Threading;
+using Lorleno.Client.MyPredictor.Algorithm.Analysis.Result;
+using Lorleno.Client.MyPredictor.Component.Services;
+using Lorleno.Client.MyPredictor.Services;
+using Lorleno.Client.MyPredictor.Views.Components.CreateSimulation;
+using Lorleno.Client.MyPredictor.Views.Components.CreateSimulation.DataObjects;
+using Lorleno.Client.MyPredictor.Views.SimulationSection;
+using Lorleno.Client.MyPredictor.Views.SimulationSection.SimulationSettingPage.DataObjects;
+using Lorleno.Client.MyPredictor.Views.SimulationSection.TreatmentRulePage;
+using Lorleno.Client.MyPredictor.Views.SimulationSection.TreatmentRulePage.DataObjects;
+using Lorleno.Common.ProgressTracker;
+using Microsoft.Practices.CompositeUI;
+using MyPredictor.Tests.Engine;
+using NUnit.Framework;
+
+namespace MyPredictor.Tests.Views
+{
+    /// <summary>
+    /// The simulation dialogs the template's simulation list opens (SimulationViewerPresenter), on the
+    /// small engine portfolio: each dialog is added to a WorkItem and loaded as the viewer does.
+    /// </summary>
+    [TestFixture, Apartment(ApartmentState.STA)]
+    public class SimulationDialogTests
+    {
+        private EnginePortfolio _portfolio;
+        private WorkItem _workItem;
+
+        [SetUp]
+        public void SetUp()
+        {
+            _portfolio = new EnginePortfolio(100);
+            _workItem = new WorkItem();
+        }
+
+        [Test]
+        public void CreateSimulation_OffersTheTemplatesChoices_AndTheResultAddsTheSimulation()
+        {
+            var dialog = _workItem.SmartParts.AddNew<CreateSimulation>();
+            dialog.LoadData(new CreateSimulationDS(_portfolio.Template));
+            var result = new CreateSimulationHelper(dialog).Result;
+
+            // The first data, model and strategy are chosen; the service list has the criteria.
+            Assert.AreEqual(_portfolio.Simulation.Data.Oid, result.Data.Oid);
+            Assert.AreEqual(_portfolio.Simulation.Strategy.Oid, result.Strategy.Oid);
+            Assert.AreEqual(_portfolio.Template.ServiceIdentities.First().Oid, result.ServiceGuid);
+            result.Name = "Second";
+
+            // As SimulationViewerPresenter.AddSimulation joins the result to the template.
+            var template = _portfolio.Template;
+            var simulation = template.AddSimulation(template.Datas.First(d => d.Oid == result.Data.Oid),
+                template.Models.First(m => m.Oid == result.Model.Oid), template.Strategies.First(s => s.Oid == result.Strategy.Oid));
+            simulation.ShortDescription = result.Name;
+            simulation.ServiceGuid = result.ServiceGuid;
+
+            Assert.AreEqual(new[] { "Second" }, template.Simulations.Where(s => s != _portfolio.Simulation).Select(s => s.ShortDescription).ToArray());
+            dialog.Close();
+        }
+    
+        [Test]
+        public void EditSimulation_SetupPageRenamesTheSimulation_AndRefusesAnEmptyName()
+        {
+            _workItem.Services.AddNew<LicenseReader, ILicenseReader>();
+            var dialog = _workItem.SmartParts.AddNew<EditSimulation>();
+            dialog.LoadData(_portfolio.Simulation);
+
+            // The first page, loaded with the dialog, is the Simulation Setup page.
+            var setup = (SimulationSettingPageDs)((Lorleno.Client.MyPredictor.Component.Sections.BaseSection)dialog.SelectedSection).SectionData;
+            setup.SimulationName = "";
+            Assert.IsFalse(setup.IsValid);
+            setup.SimulationName = "Renamed";
+            Assert.IsTrue(setup.IsValid);
+            Assert.AreEqual("Renamed", _portfolio.Simulation.ShortDescription);
+            dialog.Close();
+        }
+
+        [Test]
+        public void ForceAndExclusionRules_ReachTheEnginesRun()
+        {
+            var portfolio = new EnginePortfolio(10000);
+            // A1 is in good condition and never triggered; A4 is the worst and always triggered.
+            new TreatmentForceRulePageDS(portfolio.Simulation).AddRule(1, "A1", "Reseal", RuleType.Force, 0, false);
+            var exclusions = new TreatmentExcludeRulePageDS(portfolio.Simulation);
+            exclusions.AddRule(1, "A4", "Reseal", RuleType.Exclude, 0, false);
+            Assert.AreEqual(new[] { "A4" }, exclusions.RuleRecords.Select(r => r.AssetId).ToArray());
+
+            var first = portfolio.Run(new EmptyTracker()).Years.Single(y => y.Year == 1);
+
+            var treated = first.Treatments.Select(t => t.UniqueAssetId).ToList();
+            Assert.Contains("A1", treated);
+            Assert.IsFalse(treated.Contains("A4"));
+        }
+    }
+}
