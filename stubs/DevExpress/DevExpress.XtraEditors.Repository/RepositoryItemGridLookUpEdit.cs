@@ -7,6 +7,7 @@ namespace DevExpress.XtraEditors.Repository
 {
     public class RepositoryItemGridLookUpEdit : RepositoryItemLookUpEdit
     {
+        public DevExpress.Utils.DefaultBoolean AllowNullInput { get; set; }
         public RepositoryItemGridLookUpEdit(ComboBox owner)
             : base(owner)
         {

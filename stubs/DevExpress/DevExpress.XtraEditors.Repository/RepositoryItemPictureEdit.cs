@@ -7,5 +7,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         public Image InitialImage { get; set; }
         public string NullText { get; set; }
+        public bool AllowFocused { get; set; } = true;
+        public DevExpress.XtraEditors.Controls.CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
     }
 }

@@ -14,7 +14,8 @@ namespace DevExpress.XtraEditors
             MouseMove += (s, e) => ToolTipController?.ShowActiveObjectInfo(this, e.Location);
         }
 
-        public RepositoryItem Properties { get; } = new RepositoryItem();
+        public RepositoryItemPictureEdit Properties { get; } = new RepositoryItemPictureEdit();
+        public bool ReadOnly { get; set; }
         public IStyleController StyleController { get; set; }
         public ToolTipController ToolTipController { get; set; }
 

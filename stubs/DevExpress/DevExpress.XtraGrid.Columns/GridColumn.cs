@@ -13,6 +13,7 @@ namespace DevExpress.XtraGrid.Columns
         public bool Visible { get; set; } = true;
         public int VisibleIndex { get; set; }
         public int Width { get; set; }
+        public int MaxWidth { get; set; }
         public int MinWidth { get; set; }
         public object Tag { get; set; }
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();

@@ -1,4 +1,5 @@
-// Stand-in for DevExpress.XtraGrid.Views.Base.ShowFilterPanelMode: when a view shows its filter panel.
+// Stand-in for DevExpress.XtraGrid.Views.Base.ShowFilterPanelMode: when a grid view shows its filter panel.
+
 namespace DevExpress.XtraGrid.Views.Base
 {
     public enum ShowFilterPanelMode

@@ -11,6 +11,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DevExpress.Utils.DefaultBoolean ShowHorizontalLines { get; set; }
         public DevExpress.Utils.DefaultBoolean ShowVerticalLines { get; set; }
         public bool ShowIndicator { get; set; } = true;
+        public DevExpress.XtraGrid.Views.Base.ShowFilterPanelMode ShowFilterPanelMode { get; set; }
+        public DevExpress.Utils.DefaultBoolean ShowPreviewRowLines { get; set; }
         public bool ColumnAutoWidth { get; set; } = true;
         public bool ShowColumnHeaders { get; set; } = true;
         public bool ShowChildrenInGroupPanel { get; set; }

@@ -33,6 +33,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event RowCellClickEventHandler RowCellClick;
 
         public bool ActiveFilterEnabled { get; set; } = true;
+        /// <summary>Height of detail views (the stand-in shows none).</summary>
+        public int DetailHeight { get; set; } = 350;
 
         /// <summary>Height of the data rows (the grid control's row template).</summary>
         public int RowHeight

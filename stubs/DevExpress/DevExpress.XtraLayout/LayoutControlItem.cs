@@ -10,6 +10,7 @@ namespace DevExpress.XtraLayout
         public LayoutItemImageOptions ImageOptions { get; } = new LayoutItemImageOptions();
         public ContentAlignment ControlAlignment { get; set; }
         public bool TrimClientAreaToControl { get; set; }
+        public int ImageToTextDistance { get; set; } = 5;
         public bool FillControlToClientArea { get; set; } = true;
         public TextAlignModeItem TextAlignMode { get; set; }
 

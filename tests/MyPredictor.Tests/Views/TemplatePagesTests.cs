@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Lorleno.Client.MyPredictor.Views.ReportView.Components.ExportSettings;
+using Lorleno.Client.MyPredictor.Views.TemplateSection.AdvancedSetup;
+using Lorleno.Client.MyPredictor.Views.TemplateSection.AdvancedSetup.RiskRating;
 using Lorleno.Client.MyPredictor.Views.TemplateSection.DegradationProfilePage;
 using Lorleno.Client.MyPredictor.Views.TemplateSection.OciPage;
 using Lorleno.Client.MyPredictor.Views.TemplateSection.ParametersPage;
@@ -235,6 +237,43 @@ namespace MyPredictor.Tests.Views
             presenter.RemoveDegradationProfile(removed);
             Assert.AreEqual(profiles.Count - 1, presenter.DataStore.DegradationProfileRecords.Count());
             Assert.IsFalse(_portfolio.Template.DegradationProfiles.Contains(removed.Root));
+        }
+    
+        [Test]
+        public void AdvancedSetupRiskRatingsAreAddedEditedAndRemovedOnTheirControl()
+        {
+            var model = new AdvancedSetupModel(_portfolio.Template).CreateRiskRatingDs();
+            using (var form = new Form())
+            {
+                var control = new RiskRatingControl { Dock = DockStyle.Fill };
+                form.Controls.Add(control);
+                form.Show();
+                control.LoadData(model);
+
+                var before = model.RiskRatingRecords.Count;
+                all(control).OfType<Button>().First(b => b.Text == "Add").PerformClick();
+                Assert.AreEqual(before + 1, model.RiskRatingRecords.Count);
+                var added = model.RiskRatingRecords.Last();
+                Assert.IsTrue(_portfolio.Template.RiskRatings.Contains(added.Root));
+
+                added.RatingLabel = "High";
+                added.Min = 10;
+                added.Max = 25;
+                Assert.AreEqual(new object[] { "High", 10, 25 }, new object[] { added.Root.RatingLabel, added.Root.Min, added.Root.Max });
+                Assert.AreEqual("", added["RatingLabel"]);
+
+                added.RatingLabel = "";
+                Assert.AreEqual("The label cannot be empty", added["RatingLabel"]);
+                added.Max = 5;
+                Assert.AreEqual("Max cannot be lower than Min.", added["Max"]);
+
+                // The focused row is removed.
+                var grid = all(control).OfType<DevExpress.XtraGrid.GridControl>().Single();
+                grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                all(control).OfType<Button>().First(b => b.Text == "Remove").PerformClick();
+                Assert.AreEqual(before, model.RiskRatingRecords.Count);
+                Assert.IsFalse(_portfolio.Template.RiskRatings.Contains(added.Root));
+            }
         }
     }
 }

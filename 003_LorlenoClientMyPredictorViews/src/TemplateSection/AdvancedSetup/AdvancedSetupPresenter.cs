@@ -1,6 +1,5 @@
 using Lorleno.Client.MyPredictor.Component.Sections;
 
-using Lorleno.Client.MyPredictor.Data.Entities;
 using Lorleno.Common.Component.Sections;
 using Microsoft.Practices.CompositeUI;
 

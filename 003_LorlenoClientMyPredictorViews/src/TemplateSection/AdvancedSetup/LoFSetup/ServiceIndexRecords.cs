@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using System.Linq;
+using Lorleno.Client.BusinessEntity.Interfaces;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
 using Lorleno.Client.MyPredictor.Report;
 
