@@ -180,6 +180,14 @@ namespace DevExpress.XtraTreeList
             TextRenderer.DrawText(e.Graphics, e.Node.Text, font, e.Bounds.Location, fore);
         }
 
+        /// <summary>Focuses the node under the pointer on mouse down, as the tree list does before its click events.</summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            TreeNode node = GetNodeAt(e.Location);
+            if (node != null) SelectedNode = node;
+            base.OnMouseDown(e);
+        }
+
         protected override void OnMouseMove(MouseEventArgs e)
         {
             base.OnMouseMove(e);
