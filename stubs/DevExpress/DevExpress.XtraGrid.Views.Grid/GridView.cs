@@ -27,10 +27,21 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event PopupMenuShowingEventHandler PopupMenuShowing;
         public event BaseContainerValidateEditorEventHandler ValidatingEditor;
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
+        /// <summary>Raised for the values of unbound columns (this stand-in shows bound fields only).</summary>
+        public event CustomColumnDataEventHandler CustomUnboundColumnData;
         public event CellValueChangedEventHandler CellValueChanged;
         public event RowCellCustomDrawEventHandler CustomDrawCell;
         public event System.EventHandler DoubleClick;
         public event RowCellClickEventHandler RowCellClick;
+
+        public bool ActiveFilterEnabled { get; set; } = true;
+
+        /// <summary>Height of the data rows (the grid control's row template).</summary>
+        public int RowHeight
+        {
+            get => GridControl?.RowTemplate.Height ?? 0;
+            set { if (GridControl != null && value > 0) GridControl.RowTemplate.Height = value; }
+        }
 
         public void RaiseRowCellClick(RowCellClickEventArgs e)
         {
@@ -139,6 +150,15 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public DrawFocusRectStyle FocusRectStyle { get; set; }
 
+
+        public int SelectedRowsCount => GridControl?.SelectedRows.Count ?? 0;
+
+        /// <summary>The table row shown in a row, when the grid shows a DataTable.</summary>
+        public System.Data.DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as System.Data.DataRowView)?.Row;
+
+        public void BeginSort() => BeginUpdate();
+        public void EndSort() => EndUpdate();
+
         public void ClearSelection() => GridControl?.ClearSelection();
         public void BeginUpdate() => GridControl?.SuspendLayout();
         public void EndUpdate() => GridControl?.ResumeLayout();
@@ -210,7 +230,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             var info = new GridHitInfo();
             if (GridControl == null) return info;
             var hit = GridControl.HitTest(point.X, point.Y);
-            if (hit.RowIndex < 0) return info;
+            if (hit.RowIndex < 0 && hit.Type != DataGridViewHitTestType.ColumnHeader) return info;
             info.RowHandle = hit.RowIndex;
             if (hit.ColumnIndex >= 0)
             {

@@ -137,7 +137,7 @@ namespace DevExpress.XtraGrid
             base.OnCellMouseClick(e);
             if (e.RowIndex < 0 || e.ColumnIndex < 0 || !(MainView is Views.Grid.GridView view)) return;
             var gridColumn = Columns[e.ColumnIndex];
-            view.RaiseRowCellClick(new Views.Grid.RowCellClickEventArgs(e, e.RowIndex, view.Columns[string.IsNullOrEmpty(gridColumn.DataPropertyName) ? gridColumn.Name : gridColumn.DataPropertyName]));
+            view.RaiseRowCellClick(new Views.Grid.RowCellClickEventArgs(e, e.RowIndex, view.Columns[string.IsNullOrEmpty(gridColumn.DataPropertyName) ? gridColumn.Name : gridColumn.DataPropertyName], Rows[e.RowIndex].Cells[e.ColumnIndex].Value));
             if (view.Columns[string.IsNullOrEmpty(gridColumn.DataPropertyName) ? gridColumn.Name : gridColumn.DataPropertyName]?.ColumnEdit is DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit buttonEdit && buttonEdit.Buttons.Count > 0)
                 buttonEdit.PerformClick(buttonEdit.Buttons[0]);
         }
