@@ -20,6 +20,10 @@ namespace Lorleno.Client.MyPredictor.Views.DataSection
             childsection = WorkItem.SmartParts.AddNew<DsSettingPage.DsSettingPage>();
             childsection.SectionDesc = new SectionDesc("Data Setup", "");
             View.AddPageToView(childsection);
+
+            childsection = WorkItem.SmartParts.AddNew<DsTransformedDataPage.DsTransformedDataPage>();
+            childsection.SectionDesc = new SectionDesc("Transformed Data", "");
+            View.AddPageToView(childsection);
         }
 
         public override void LoadSectionData(ISection section)
@@ -27,6 +31,12 @@ namespace Lorleno.Client.MyPredictor.Views.DataSection
             if (section is DsSettingPage.DsSettingPage)
             {
                 section.LoadData(new DsSettingPageModel(DataStore));
+                return;
+            }
+
+            if (section is DsTransformedDataPage.DsTransformedDataPage)
+            {
+                section.LoadData(new DsTransformedDataPage.DataObjects.DsTransformedDataPageModel(DataStore));
                 return;
             }
 

@@ -26,5 +26,10 @@ namespace DevExpress.XtraCharts
         {
             _palettes[palette.Name] = palette;
         }
+
+        public void Add(string name, Palette palette)
+        {
+            _palettes[name] = palette;
+        }
     }
 }

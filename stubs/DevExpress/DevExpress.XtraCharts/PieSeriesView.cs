@@ -10,5 +10,8 @@ namespace DevExpress.XtraCharts
         {
             return new PieSeriesLabel();
         }
+
+        public PieSweepDirection SweepDirection { get; set; }
+        public int Rotation { get; set; }
     }
 }

@@ -2,7 +2,7 @@
 
 namespace DevExpress.XtraCharts
 {
-    public class Series : SeriesBase
+    public class Series : SeriesBase, System.ComponentModel.ISupportInitialize
     {
         public Series()
         {
@@ -17,5 +17,10 @@ namespace DevExpress.XtraCharts
         public string Name { get; set; }
         public SeriesPointCollection Points { get; } = new SeriesPointCollection();
         public object DataSource { get; set; }
+
+        public string LegendTextPattern { get; set; }
+
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 }

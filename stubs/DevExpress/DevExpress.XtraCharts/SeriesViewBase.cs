@@ -3,7 +3,7 @@ using System.Drawing;
 
 namespace DevExpress.XtraCharts
 {
-    public abstract class SeriesViewBase
+    public abstract class SeriesViewBase : System.ComponentModel.ISupportInitialize
     {
         public Color Color { get; set; }
 
@@ -26,5 +26,8 @@ namespace DevExpress.XtraCharts
                 default: return new LineSeriesView();
             }
         }
+
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 }

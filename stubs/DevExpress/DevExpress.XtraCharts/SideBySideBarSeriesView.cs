@@ -4,5 +4,8 @@ namespace DevExpress.XtraCharts
 {
     public class SideBySideBarSeriesView : BarSeriesView
     {
+
+        /// <summary>Whether each bar takes its own palette colour.</summary>
+        public bool ColorEach { get; set; }
     }
 }

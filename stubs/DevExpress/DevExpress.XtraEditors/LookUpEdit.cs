@@ -71,5 +71,12 @@ namespace DevExpress.XtraEditors
             }
             finally { _listChanging = false; }
         }
+
+        /// <summary>The index of the selected row of the list, -1 when none.</summary>
+        public int ItemIndex
+        {
+            get => SelectedIndex;
+            set => SelectedIndex = value;
+        }
     }
 }

@@ -39,5 +39,33 @@ namespace DevExpress.XtraEditors
                 left += button.PreferredSize.Width + 8;
             }
         }
+
+        private int _selectedIndex = -1;
+
+        /// <summary>Raised when another item is checked (items may share a value, so this follows the index, not EditValue).</summary>
+        public event EventHandler SelectedIndexChanged;
+
+        public int SelectedIndex
+        {
+            get => _selectedIndex;
+            set
+            {
+                if (_selectedIndex == value) return;
+                _selectedIndex = value;
+                var buttons = Controls.OfType<RadioButton>().ToList();
+                for (var i = 0; i < buttons.Count; i++) buttons[i].Checked = i == value;
+                if (value >= 0 && value < Properties.Items.Count) EditValue = Properties.Items[value].Value;
+                SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            var button = e.Control as RadioButton;
+            if (button == null) return;
+            if (Controls.GetChildIndex(button) == _selectedIndex) button.Checked = true;
+            button.CheckedChanged += (s, a) => { if (button.Checked) SelectedIndex = Controls.GetChildIndex(button); };
+        }
     }
 }

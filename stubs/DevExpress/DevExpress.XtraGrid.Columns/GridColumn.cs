@@ -26,5 +26,7 @@ namespace DevExpress.XtraGrid.Columns
         public DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
         /// <summary>The column's place among the grouping columns; -1 when it does not group.</summary>
         public int GroupIndex { get; set; } = -1;
+
+        public ColumnSortMode SortMode { get; set; }
     }
 }

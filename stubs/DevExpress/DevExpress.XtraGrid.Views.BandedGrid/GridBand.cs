@@ -11,5 +11,21 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public int Width { get; set; }
         public int VisibleIndex { get; set; }
         public List<BandedGridColumn> Columns { get; } = new List<BandedGridColumn>();
+
+        public DevExpress.Utils.AppearanceObject AppearanceHeader { get; } = new DevExpress.Utils.AppearanceObject();
+        public int ImageIndex { get; set; } = -1;
+
+        /// <summary>Whether the band shows; hiding a band hides its columns.</summary>
+        public bool Visible
+        {
+            get => _visible;
+            set
+            {
+                _visible = value;
+                foreach (var column in Columns) column.Visible = value;
+            }
+        }
+
+        private bool _visible = true;
     }
 }

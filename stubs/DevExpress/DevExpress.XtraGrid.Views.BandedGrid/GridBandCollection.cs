@@ -5,5 +5,11 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
 {
     public class GridBandCollection : List<GridBand>
     {
+        public GridBand AddBand(string caption)
+        {
+            var band = new GridBand { Caption = caption };
+            Add(band);
+            return band;
+        }
     }
 }

@@ -11,7 +11,7 @@ using System.Drawing;
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
-    public class GridView : BaseView
+    public class GridView : ColumnView
     {
         public GridView()
         {

@@ -204,9 +204,9 @@ namespace Lorleno.Client.MyPredictor.Views.DataSection.DsTransformedDataPage
             this.chartControl_Distribution.SeriesTemplate.View = this.pieSeriesView2;
             var menu = UtilView.GetMenuFromChartControl(this.chartControl_Distribution);
             UtilView.ResetChartMenu(menu);
-            // The legend item is checked only for condition and TB scaling. The bar view never
+            // The legend item is checked only for service state (Score) and custom scaling. The bar view never
             // checks it.
-            menu.CheckLengendItem = scalingMethod == ScalingMethod.ByCondition || scalingMethod == ScalingMethod.ByTBs;
+            menu.CheckLengendItem = scalingMethod == ScalingMethod.Score || scalingMethod == ScalingMethod.Customise;
             menu.CheckOverLappingItem = false;
         }
 
@@ -420,20 +420,20 @@ namespace Lorleno.Client.MyPredictor.Views.DataSection.DsTransformedDataPage
                 this._currentPieValue = 0;
             var menu = UtilView.GetMenuFromChartControl(this.chartControl_Distribution);
             menu.CheckOverLappingItem = false;
-            // A type series collection, or condition and TB scaling, always use the Condition
+            // A type series collection, or service state and custom scaling, always use the Condition
             // palette. The legend item is checked only while the pie view is shown.
             if (_presenter.DataStore.SeriesCollections[_currentPieValue].GetType() ==
-                  typeof(TypeSeriesCollection) || scalingMethod == ScalingMethod.ByCondition || scalingMethod == ScalingMethod.ByTBs)
+                  typeof(TypeSeriesCollection) || scalingMethod == ScalingMethod.Score || scalingMethod == ScalingMethod.Customise)
             {
                 this.chartControl_Distribution.PaletteName = "Condition";
                 menu.CheckLengendItem = this.dropdownButton_Chart.Text != SHOW_BAR_CHART;
             }
-            else if (scalingMethod == ScalingMethod.ByPotential)
+            else if (scalingMethod == ScalingMethod.ServicePotential)
             {
                 this.chartControl_Distribution.PaletteName = "ServicePotential";
                 menu.CheckLengendItem = false;
             }
-            else if (scalingMethod == ScalingMethod.ByDeterioration)
+            else if (scalingMethod == ScalingMethod.DeteriorationMeasure)
             {
                 // The colour plate's upper bound comes from MaxSeriesCount at the same index, or
                 // 100 when that list is too short. For example, index 2 with only two entries uses
@@ -714,9 +714,9 @@ namespace Lorleno.Client.MyPredictor.Views.DataSection.DsTransformedDataPage
                 return;
             }
 
-            if (this.scalingMethod == ScalingMethod.ByCondition || this.scalingMethod == ScalingMethod.ByTBs)
+            if (this.scalingMethod == ScalingMethod.Score || this.scalingMethod == ScalingMethod.Customise)
             {
-                // Under condition and TB scaling, a value of exactly 6.0 is shown as "EoL"; other
+                // Under service state and custom scaling, a value of exactly 6.0 is shown as "EoL"; other
                 // values keep their default text.
                 if (e.Value is double && (double)e.Value == 6)
                 {
@@ -725,14 +725,14 @@ namespace Lorleno.Client.MyPredictor.Views.DataSection.DsTransformedDataPage
                 }
             }
 
-            if (this.scalingMethod == ScalingMethod.ByPotential)
+            if (this.scalingMethod == ScalingMethod.ServicePotential)
             {
                 // A potential value is a fraction shown as a percentage, e.g. 0.25 shows "25%".
                 e.DisplayText = (double) e.Value*100 + "%";
                 return;
             }
             
-            if (this.scalingMethod == ScalingMethod.ByDeterioration)
+            if (this.scalingMethod == ScalingMethod.DeteriorationMeasure)
             {
                 e.DisplayText = e.Value.ToString();
             }

@@ -18,6 +18,8 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 
 using Microsoft.Practices.CompositeUI.EventBroker;
 
+using MappingType = Lorleno.Client.BusinessEntity.Interfaces.Enums.MappingType;
+
 namespace Lorleno.Client.MyPredictor.Views.DataSection.DsTransformedDataPage
 {
     /// <summary>
@@ -36,9 +38,9 @@ namespace Lorleno.Client.MyPredictor.Views.DataSection.DsTransformedDataPage
         [EventSubscription(EventTopicNames.PREFERENCE_CHANGED)]
         public void OnPreferenceChanged(object sender, EventArgs e)
         {
-            // A preference change never reloads the data while the section state contains
-            // CheckedOut.
-            if (View.SectionState.IsContain(SectionState.CheckedOut)) return;
+            // A preference change never reloads the data of a section opened from another
+            // instance.
+            if (View.SectionState.IsContain(SectionState.FromAnotherInstance)) return;
 
             View.ReloadTransformedData();
         }

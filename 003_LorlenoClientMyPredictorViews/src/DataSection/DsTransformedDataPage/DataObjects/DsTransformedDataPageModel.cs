@@ -18,6 +18,8 @@ using Lorleno.Common;
 using Lorleno.Common.Extension;
 using Lorleno.Common.Helper;
 
+using MappingType = Lorleno.Client.BusinessEntity.Interfaces.Enums.MappingType;
+
 namespace Lorleno.Client.MyPredictor.Views.DataSection.DsTransformedDataPage.DataObjects
 {
     /// <summary>
@@ -73,7 +75,7 @@ namespace Lorleno.Client.MyPredictor.Views.DataSection.DsTransformedDataPage.Dat
             }
 
             //createOci
-            if (_data.ServiceScalingMethod == ScalingMethod.Relative || _data.ServiceScalingMethod == ScalingMethod.Absolute)
+            if (_data.ServiceScalingMethod == ScalingMethod.Score || _data.ServiceScalingMethod == ScalingMethod.Customise)
             {
                 // Order matters. createOci reads the raw score text before it is converted, and
                 // the type labels must be filled before the series match on label text.

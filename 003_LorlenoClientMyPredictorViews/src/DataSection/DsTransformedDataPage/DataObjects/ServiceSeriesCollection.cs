@@ -33,7 +33,7 @@ namespace Lorleno.Client.MyPredictor.Views.DataSection.DsTransformedDataPage.Dat
             double minOfIdentity = -1;
             double maxOfIdentity = -1;
 
-            if (scalingMethod == ScalingMethod.ScaleByNumericColumn)
+            if (scalingMethod == ScalingMethod.DeteriorationMeasure)
                 GetMinMaxValuesOfNumericColumn(dt, MappingName, out minOfIdentity, out maxOfIdentity);
 
             List<string> nameList = GetNameList(scalingMethod, minOfIdentity, maxOfIdentity);
@@ -56,7 +56,7 @@ namespace Lorleno.Client.MyPredictor.Views.DataSection.DsTransformedDataPage.Dat
                 {
                     string identityValue = row[MappingName].ToString();
 
-                    if (scalingMethod == ScalingMethod.ScaleByConditionValue)
+                    if ((scalingMethod == ScalingMethod.ServicePotential || scalingMethod == ScalingMethod.Percent || scalingMethod == ScalingMethod.Index))
                     {
                         double d;
 
@@ -69,7 +69,7 @@ namespace Lorleno.Client.MyPredictor.Views.DataSection.DsTransformedDataPage.Dat
                         }
                     }
 
-                    if (scalingMethod == ScalingMethod.ScaleByNumericColumn)
+                    if (scalingMethod == ScalingMethod.DeteriorationMeasure)
                     {
                         double d;
                         if (Double.TryParse(identityValue, out d))
@@ -101,7 +101,7 @@ namespace Lorleno.Client.MyPredictor.Views.DataSection.DsTransformedDataPage.Dat
 
                 string seriesName = rating == string.Empty ? "N/A" : rating;
 
-                if (scalingMethod == ScalingMethod.ScaleByAlgorithm || scalingMethod == ScalingMethod.ScaleByQCRating)
+                if (scalingMethod == ScalingMethod.Customise || scalingMethod == ScalingMethod.Score)
                 {
                     if (seriesName == "6")
                     {
@@ -187,7 +187,7 @@ namespace Lorleno.Client.MyPredictor.Views.DataSection.DsTransformedDataPage.Dat
         {
             List<string> seriesList = new List<string>();
 
-            if (scalingMethod == ScalingMethod.ScaleByQCRating || scalingMethod == ScalingMethod.ScaleByAlgorithm) // algorithm & qc
+            if (scalingMethod == ScalingMethod.Score || scalingMethod == ScalingMethod.Customise) // algorithm & qc
             {
                 seriesList.Add(String.Empty);
                 seriesList.Add(0.ToString());
@@ -198,7 +198,7 @@ namespace Lorleno.Client.MyPredictor.Views.DataSection.DsTransformedDataPage.Dat
                 seriesList.Add(5.ToString());
                 seriesList.Add(6.ToString());
             }
-            else if (scalingMethod == ScalingMethod.ScaleByConditionValue)
+            else if ((scalingMethod == ScalingMethod.ServicePotential || scalingMethod == ScalingMethod.Percent || scalingMethod == ScalingMethod.Index))
             {
                 seriesList.Add(String.Empty);
                 for (int i = 0; i <= 100; i++)
@@ -206,7 +206,7 @@ namespace Lorleno.Client.MyPredictor.Views.DataSection.DsTransformedDataPage.Dat
                     seriesList.Add(i.ToString());
                 }
             }
-            else if (scalingMethod == ScalingMethod.ScaleByNumericColumn)
+            else if (scalingMethod == ScalingMethod.DeteriorationMeasure)
             {
                 seriesList.Add(String.Empty);
                 // Only non-negative whole numbers from min to max are kept. For example, min -1
