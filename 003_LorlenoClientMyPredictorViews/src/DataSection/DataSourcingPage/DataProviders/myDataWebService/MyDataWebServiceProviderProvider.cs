@@ -36,9 +36,9 @@ namespace Lorleno.Client.MyPredictor.Views.DataSection.DataSourcingPage.DataProv
                 // Each selected field is stored as its own "SelectedFields" entry, so this key
                 // repeats. For example, fields A and B give two entries, and the setter gathers
                 // them back in order.
-                foreach (var field in setting.SelectedFields)
+                foreach (var @field in setting.SelectedFields)
                 {
-                    _dataImportSettings.LastProviderDataImportSettings.Add(new KeyValuePair("SelectedFields", field));
+                    _dataImportSettings.LastProviderDataImportSettings.Add(new KeyValuePair("SelectedFields", @field));
                 }
                 return _dataImportSettings;
             }
