@@ -32,5 +32,7 @@ namespace DevExpress.XtraGrid.Columns
         /// <summary>An image shown in the column header, and where it sits.</summary>
         public System.Drawing.Image Image { get; set; }
         public System.Drawing.StringAlignment ImageAlignment { get; set; }
+
+        public ColumnSortMode SortMode { get; set; }
     }
 }
