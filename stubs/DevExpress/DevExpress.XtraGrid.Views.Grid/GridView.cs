@@ -11,7 +11,7 @@ using System.Drawing;
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
-    public class GridView : BaseView
+    public class GridView : ColumnView
     {
         public GridView()
         {
@@ -35,6 +35,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event RowCellClickEventHandler RowCellClick;
 
         public bool ActiveFilterEnabled { get; set; } = true;
+        /// <summary>Height of detail views (the stand-in shows none).</summary>
+        public int DetailHeight { get; set; } = 350;
 
         /// <summary>Height of the data rows (the grid control's row template).</summary>
         public int RowHeight
@@ -42,6 +44,15 @@ namespace DevExpress.XtraGrid.Views.Grid
             get => GridControl?.RowTemplate.Height ?? 0;
             set { if (GridControl != null && value > 0) GridControl.RowTemplate.Height = value; }
         }
+
+        /// <summary>The rows shown on screen with their cells.</summary>
+        public object GetViewInfo()
+        {
+            return new GridViewInfo(this);
+        }
+
+        /// <summary>The data source of the grid control.</summary>
+        public object DataSource => GridControl?.DataSource;
 
         public void RaiseRowCellClick(RowCellClickEventArgs e)
         {
