@@ -1,9 +1,11 @@
+using System.Data;
 using System.Linq;
 using System.Threading;
 using Lorleno.Client.MyPredictor.Component.Services;
 using Lorleno.Client.MyPredictor.Services;
 using Lorleno.Client.MyPredictor.Views.DataSection.DsTransformedDataPage;
 using Lorleno.Client.MyPredictor.Views.DataSection.DsTransformedDataPage.DataObjects;
+using Lorleno.Common;
 using Lorleno.Common.Component;
 using Microsoft.Practices.CompositeUI;
 using MyPredictor.Tests.Engine;
@@ -48,6 +50,25 @@ namespace MyPredictor.Tests.Views
             Assert.That(condition.Series.Sum(s => s.Count), Is.EqualTo(4));
             Assert.That(condition.Series.Single(s => s.Name == "45").NmValue, Is.EqualTo(200));
             Assert.That(condition.Series.Single(s => s.Name == "100").CountPer, Is.EqualTo(0.25));
+        }
+
+        [Test]
+        public void ServiceSeries_OfDataScaledToStates_CountEachStateFromNAToEoL()
+        {
+            var source = new DataSet();
+            var table = source.Tables.Add("Assets");
+            table.Columns.Add("Condition");
+            table.Columns.Add("Network Measure");
+            table.Rows.Add("3", "10");
+            table.Rows.Add("3", "20");
+            table.Rows.Add("6", "5");
+            table.Rows.Add("", "1");
+
+            var series = new ServiceSeriesCollection("Condition", "Condition", ScalingMethod.Condition, source).Series.ToList();
+
+            Assert.That(series.Select(s => s.Name), Is.EqualTo(new[] { "State N/A", "State 0", "State 1", "State 2", "State 3", "State 4", "State 5", "State EoL" }));
+            Assert.That(series.Select(s => s.Count), Is.EqualTo(new[] { 1, 0, 0, 0, 2, 0, 0, 1 }));
+            Assert.That(series.Single(s => s.Name == "State 3").NmValuePer, Is.EqualTo(30.0 / 36));
         }
     }
 }

@@ -56,7 +56,7 @@ namespace Lorleno.Client.MyPredictor.Views.DataSection.DsTransformedDataPage.Dat
                 {
                     string identityValue = row[MappingName].ToString();
 
-                    if ((scalingMethod == ScalingMethod.ServicePotential || scalingMethod == ScalingMethod.Percent || scalingMethod == ScalingMethod.Index))
+                    if (isConditionValue(scalingMethod))
                     {
                         double d;
 
@@ -101,7 +101,7 @@ namespace Lorleno.Client.MyPredictor.Views.DataSection.DsTransformedDataPage.Dat
 
                 string seriesName = rating == string.Empty ? "N/A" : rating;
 
-                if (scalingMethod == ScalingMethod.Customise || scalingMethod == ScalingMethod.Score)
+                if (isServiceState(scalingMethod))
                 {
                     if (seriesName == "6")
                     {
@@ -187,7 +187,7 @@ namespace Lorleno.Client.MyPredictor.Views.DataSection.DsTransformedDataPage.Dat
         {
             List<string> seriesList = new List<string>();
 
-            if (scalingMethod == ScalingMethod.Score || scalingMethod == ScalingMethod.Customise) // algorithm & qc
+            if (isServiceState(scalingMethod)) // algorithm & qc
             {
                 seriesList.Add(String.Empty);
                 seriesList.Add(0.ToString());
@@ -198,7 +198,7 @@ namespace Lorleno.Client.MyPredictor.Views.DataSection.DsTransformedDataPage.Dat
                 seriesList.Add(5.ToString());
                 seriesList.Add(6.ToString());
             }
-            else if ((scalingMethod == ScalingMethod.ServicePotential || scalingMethod == ScalingMethod.Percent || scalingMethod == ScalingMethod.Index))
+            else if (isConditionValue(scalingMethod))
             {
                 seriesList.Add(String.Empty);
                 for (int i = 0; i <= 100; i++)
@@ -220,6 +220,24 @@ namespace Lorleno.Client.MyPredictor.Views.DataSection.DsTransformedDataPage.Dat
                 }
             }
             return seriesList;
+        }
+
+        /// <summary>
+        /// Service potentials, percentages and indexes are read as condition values (0 to 100, or
+        /// fractions of 1).
+        /// </summary>
+        private static bool isConditionValue(ScalingMethod scalingMethod)
+        {
+            return scalingMethod == ScalingMethod.ServicePotential || scalingMethod == ScalingMethod.Percent || scalingMethod == ScalingMethod.Index;
+        }
+
+        /// <summary>
+        /// Every other method but the native scale (read as a numeric column) scales the data to
+        /// service states 0 to 6.
+        /// </summary>
+        private static bool isServiceState(ScalingMethod scalingMethod)
+        {
+            return !isConditionValue(scalingMethod) && scalingMethod != ScalingMethod.DeteriorationMeasure;
         }
 
         private void GetMinMaxValuesOfNumericColumn(DataTable table, string columnName, out double min, out double max)
