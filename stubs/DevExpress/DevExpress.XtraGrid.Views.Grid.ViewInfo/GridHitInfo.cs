@@ -10,5 +10,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public bool InRowCell => Column != null && RowHandle >= 0;
         public bool InRow => RowHandle >= 0;
         public bool InColumnPanel { get; set; }
+        /// <summary>On a column header.</summary>
+        public bool InColumn => Column != null && RowHandle < 0;
     }
 }

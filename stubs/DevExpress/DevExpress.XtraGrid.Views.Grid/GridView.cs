@@ -27,10 +27,32 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event PopupMenuShowingEventHandler PopupMenuShowing;
         public event BaseContainerValidateEditorEventHandler ValidatingEditor;
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
+        /// <summary>Raised for the values of unbound columns (this stand-in shows bound fields only).</summary>
+        public event CustomColumnDataEventHandler CustomUnboundColumnData;
         public event CellValueChangedEventHandler CellValueChanged;
         public event RowCellCustomDrawEventHandler CustomDrawCell;
         public event System.EventHandler DoubleClick;
         public event RowCellClickEventHandler RowCellClick;
+
+        public bool ActiveFilterEnabled { get; set; } = true;
+        /// <summary>Height of detail views (the stand-in shows none).</summary>
+        public int DetailHeight { get; set; } = 350;
+
+        /// <summary>Height of the data rows (the grid control's row template).</summary>
+        public int RowHeight
+        {
+            get => GridControl?.RowTemplate.Height ?? 0;
+            set { if (GridControl != null && value > 0) GridControl.RowTemplate.Height = value; }
+        }
+
+        /// <summary>The rows shown on screen with their cells.</summary>
+        public object GetViewInfo()
+        {
+            return new GridViewInfo(this);
+        }
+
+        /// <summary>The data source of the grid control.</summary>
+        public object DataSource => GridControl?.DataSource;
 
         public void RaiseRowCellClick(RowCellClickEventArgs e)
         {
@@ -139,6 +161,15 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public DrawFocusRectStyle FocusRectStyle { get; set; }
 
+
+        public int SelectedRowsCount => GridControl?.SelectedRows.Count ?? 0;
+
+        /// <summary>The table row shown in a row, when the grid shows a DataTable.</summary>
+        public System.Data.DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as System.Data.DataRowView)?.Row;
+
+        public void BeginSort() => BeginUpdate();
+        public void EndSort() => EndUpdate();
+
         public void ClearSelection() => GridControl?.ClearSelection();
         public void BeginUpdate() => GridControl?.SuspendLayout();
         public void EndUpdate() => GridControl?.ResumeLayout();
@@ -210,7 +241,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             var info = new GridHitInfo();
             if (GridControl == null) return info;
             var hit = GridControl.HitTest(point.X, point.Y);
-            if (hit.RowIndex < 0) return info;
+            if (hit.RowIndex < 0 && hit.Type != DataGridViewHitTestType.ColumnHeader) return info;
             info.RowHandle = hit.RowIndex;
             if (hit.ColumnIndex >= 0)
             {
@@ -234,6 +265,19 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public event RowCellStyleEventHandler RowCellStyle;
         public event FocusedRowChangedEventHandler FocusedRowChanged;
+
+        public event RowIndicatorCustomDrawEventHandler CustomDrawRowIndicator;
+
+        protected internal virtual void RaiseCustomDrawRowIndicator(RowIndicatorCustomDrawEventArgs e)
+        {
+            CustomDrawRowIndicator?.Invoke(this, e);
+        }
+
+        /// <summary>True for the handle of a row that shows a data object.</summary>
+        public bool IsDataRow(int rowHandle)
+        {
+            return GetRow(rowHandle) != null;
+        }
 
         public void RaiseRowCellStyle(RowCellStyleEventArgs e)
         {

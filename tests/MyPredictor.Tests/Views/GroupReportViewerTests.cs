@@ -138,7 +138,8 @@ namespace MyPredictor.Tests.Views
             Assert.That(_messages.Shown, Is.EqualTo(new[] { "Please select at least one valid simulation." }));
         }
 
-        private class SessionLayer : IXpoDataLayerFactory
+        /// <summary>The data layer of a portfolio made in memory, for the data facade to read.</summary>
+        internal class SessionLayer : IXpoDataLayerFactory
         {
             private readonly IDataLayer _layer;
 
@@ -153,11 +154,11 @@ namespace MyPredictor.Tests.Views
             }
         }
 
-        private class Messages : IMessageBoxTool
+        internal class Messages : IMessageBoxTool
         {
             public readonly List<string> Shown = new List<string>();
             public void Show(string msg) { Shown.Add(msg); }
-            public void Show(string msg, Exception ex) { Shown.Add(msg); }
+            public void Show(string msg, Exception ex) { Shown.Add(msg + " " + ex); }
             public void Show(string msg, IEnumerable<string> reasons) { Shown.Add(msg); }
             public void Show(Image type, string title, string msg, IEnumerable<string> reasons) { Shown.Add(msg); }
             public void Show(string msg, IEnumerable<string> reasons, IButtonCommand command) { Shown.Add(msg); }
