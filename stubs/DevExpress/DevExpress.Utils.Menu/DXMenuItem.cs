@@ -22,6 +22,12 @@ namespace DevExpress.Utils.Menu
             if (click != null) Click += click;
         }
 
+        public DXMenuItem(string caption, EventHandler click, Image image)
+            : this(caption, click)
+        {
+            Image = image;
+        }
+
         public event EventHandler Click;
 
         public string Caption { get; set; }

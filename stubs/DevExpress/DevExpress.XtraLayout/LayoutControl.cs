@@ -26,6 +26,8 @@ namespace DevExpress.XtraLayout
         public LayoutAppearanceCollection Appearance { get; } = new LayoutAppearanceCollection();
         public OptionsFocus OptionsFocus { get; } = new OptionsFocus();
         public bool AllowCustomizationMenu { get; set; } = true;
+        /// <summary>Items kept out of the layout (shown only in the customisation form).</summary>
+        public List<BaseLayoutItem> HiddenItems { get; } = new List<BaseLayoutItem>();
 
         /// <summary>Every item of the layout, groups included.</summary>
         public List<BaseLayoutItem> Items => allItems(_root).ToList();

@@ -327,7 +327,7 @@ namespace Lorleno.Client.MyPredictor.Views.TemplateSection.SimulationViewer
         private void dropDownButtonReports_Click(object sender, EventArgs e)
         {
             // Clicking the button body rather than its arrow always opens the MORE_REPORT entry.
-            this.openReportViewer(ReportType.MORE_REPORT);
+            this.openReportViewer(ReportType.MORE_REPORT.ToString());
         }
 
         private void openReportViewer(string reportName)

@@ -348,7 +348,7 @@ namespace Lorleno.Client.MyPredictor.Views.TemplateSection.SimulationViewer
         public void NodeDeleted(object sender, EventArgs e)
         {
             // have processed this event
-            if (View.SectionState.IsContain(SectionState.TemporaryWorkspace))
+            if (View.SectionState.IsContain(SectionState.Isolate))
                 return;
 
             // refresh data

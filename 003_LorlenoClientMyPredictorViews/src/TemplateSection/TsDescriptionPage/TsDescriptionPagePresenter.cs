@@ -1,13 +1,10 @@
-using Lorleno.Client.MyPredictor.Component.Section.Interfaces;
 using Lorleno.Client.MyPredictor.Views.TemplateSection.TsDescriptionPage.Interfaces;
 using Lorleno.Client.MyPredictor.Component.Sections;
-using Lorleno.Client.BusinessEntity.Attribute;
 using Microsoft.Practices.CompositeUI;
 using Lorleno.Client.BusinessEntity.Interfaces;
 using Lorleno.Client.BusinessEntity;
 using Lorleno.Client.MyPredictor.Views.TemplateSection.SimulationViewer;
 using Lorleno.Common.Component.Sections;
-using Lorleno.Client.MyPredictor.Component.ModuleEdition.Interfaces;
 
 namespace Lorleno.Client.MyPredictor.Views.TemplateSection.TsDescriptionPage
 {

@@ -6,7 +6,6 @@ using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
 using Lorleno.Common.Toolkit.Validation;
 
-using Lorleno.Client.MyPredictor.Component.Toolkit;
 
 
 
