@@ -3,8 +3,11 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraCharts
 {
-    public abstract class AxisBase
+    public abstract class AxisBase : System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         public AxisLabel Label { get; } = new AxisLabel();
         public GridLines GridLines { get; } = new GridLines();
         public int MinorCount { get; set; } = 1;

@@ -3,8 +3,11 @@ using System.Drawing;
 
 namespace DevExpress.XtraCharts
 {
-    public abstract class SeriesViewBase
+    public abstract class SeriesViewBase : System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         public Color Color { get; set; }
 
         internal virtual SeriesLabelBase CreateLabel()

@@ -1,0 +1,92 @@
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraTab;
+using Lorleno.Client.MyPredictor.Component.Services;
+using Lorleno.Client.MyPredictor.Data.Manager;
+using Lorleno.Client.MyPredictor.Services;
+using Lorleno.Client.MyPredictor.Views.TemplateSection;
+using Lorleno.Client.MyPredictor.Views.TemplateSection.SimulationViewer;
+using Lorleno.Common;
+using Lorleno.Common.Component.DialogHelper;
+using Lorleno.Common.Data.DataAccess.Xpo;
+using Lorleno.Infrastructure.Interface.Constants;
+using Lorleno.Infrastructure.Interface.Services;
+using Microsoft.Practices.CompositeUI;
+using MyPredictor.Tests.Engine;
+using NUnit.Framework;
+
+namespace MyPredictor.Tests.Views
+{
+    /// <summary>
+    /// The Template section as MainViewPresenter adds it to the module's WorkItem, with the licence
+    /// reader the module registers, and the simulation list of its Template Setup page (needs a
+    /// display: xvfb-run).
+    /// </summary>
+    [TestFixture, Apartment(ApartmentState.STA)]
+    public class TemplateSectionTests
+    {
+        private EnginePortfolio _portfolio;
+        private WorkItem _workItem;
+
+        [SetUp]
+        public void SetUp()
+        {
+            _portfolio = new EnginePortfolio(1000);
+            _portfolio.Simulation.ShortDescription = "Plan A";
+            _portfolio.Session.CommitChanges();
+            MainContainer.Instance.Services.Add<IDataComponentFacade>(new DataComponentFacade(new GroupReportViewerTests.SessionLayer(_portfolio.Session.DataLayer)), true);
+            _workItem = new WorkItem();
+            _workItem.Services.AddNew<ProductModeLocatorService>().Init(ProductMode.Full);
+            _workItem.Services.Add<ILicenseReader>(new LicenseReader());
+        }
+
+        [Test]
+        public void TemplateSection_AddsItsPagesInOrder_WithoutTheLicensedOnesWhenTheLicenceGrantsNone()
+        {
+            var section = _workItem.SmartParts.AddNew<TemplateSection>();
+
+            var tabs = section.Controls.OfType<XtraTabControl>().Single();
+            Assert.That(tabs.TabPages.Cast<XtraTabPage>().Select(p => p.Text), Is.EqualTo(new[]
+            {
+                "Template Setup", "Treatment", "Service Criteria", "Degradation Profile", "Treatment Filter", "Service Index", "Advanced Setup"
+            }));
+        }
+
+        [Test]
+        public void SimulationList_DuplicatesAndRemovesSimulations()
+        {
+            var viewer = _workItem.SmartParts.AddNew<SimulationViewer>();
+            var presenter = _workItem.Items.Select(i => i.Value).OfType<SimulationViewerPresenter>().Single();
+            presenter.SectionData = new ReportViewerModel(_portfolio.Template.Oid);
+            var plan = presenter.DataStore.SimulationRecords.Single();
+
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<XtraDialogForm>().FirstOrDefault(f => f.Visible);
+                if (form == null) return;
+                timer.Stop();
+                all(form).OfType<TextBox>().Single().Text = "Plan A (copy)";
+                all(form).OfType<Button>().First(b => b.Text == "OK").PerformClick();
+            };
+            timer.Start();
+            presenter.DuplicateSimulation(plan);
+
+            CollectionAssert.AreEquivalent(new[] { "Plan A", "Plan A (copy)" }, presenter.DataStore.SimulationRecords.Select(r => r.SimulationName));
+
+            presenter.RemoveSimulation(presenter.DataStore.SimulationRecords.Single(r => r.SimulationName == "Plan A"));
+            Assert.AreEqual(new[] { "Plan A (copy)" }, presenter.DataStore.SimulationRecords.Select(r => r.SimulationName));
+            viewer.Dispose();
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> all(Control root)
+        {
+            foreach (Control c in root.Controls)
+            {
+                yield return c;
+                foreach (var d in all(c)) yield return d;
+            }
+        }
+    }
+}
