@@ -5,6 +5,9 @@ namespace DevExpress.XtraCharts
 {
     public abstract class SeriesViewBase : System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         public Color Color { get; set; }
 
         internal virtual SeriesLabelBase CreateLabel()
