@@ -9,6 +9,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public GridViewInfo(GridView view)
         {
             RowsInfo = new GridRowInfoCollection();
+            PaintAppearance = view.Appearance;
             var grid = view.GridControl;
             if (grid == null) return;
             foreach (DataGridViewRow row in grid.Rows)
@@ -23,5 +24,8 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         }
 
         public GridRowInfoCollection RowsInfo { get; }
+
+        /// <summary>The looks the rows are painted with: the view's appearances.</summary>
+        public GridViewAppearances PaintAppearance { get; private set; }
     }
 }
