@@ -7,5 +7,7 @@ namespace DevExpress.XtraCharts
     {
         public string Text { get; set; }
         public Color MarkerColor { get; set; }
+    
+        public Size MarkerSize { get; set; }
     }
 }

@@ -16,5 +16,9 @@ namespace DevExpress.XtraEditors.Repository
 
         public void BeginInit() { }
         public void EndInit() { }
+    
+
+        /// <summary>Raised by an editor made from these settings when its value changes; the sender is the editor.</summary>
+        public event System.EventHandler EditValueChanged;
     }
 }

@@ -65,5 +65,9 @@ namespace DevExpress.XtraEditors.Repository
                 if (_owner != null) _owner.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.Fixed3D;
             }
         }
+    
+
+        /// <summary>Whether an export writes the cell's value or its display text.</summary>
+        public ExportMode ExportMode { get; set; }
     }
 }

@@ -34,5 +34,7 @@ namespace DevExpress.XtraGrid.Columns
         public System.Drawing.StringAlignment ImageAlignment { get; set; }
 
         public ColumnSortMode SortMode { get; set; }
+
+        public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
     }
 }

@@ -45,5 +45,20 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             GridControl?.AutoResizeColumns();
         }
+    
+
+        /// <summary>Raised after a cell editor opens.</summary>
+        public event EventHandler ShownEditor;
+
+        public void RaiseShownEditor()
+        {
+            ShownEditor?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>The open cell editor, or null.</summary>
+        public System.Windows.Forms.Control ActiveEditor => GridControl?.EditingControl;
+
+        /// <summary>The column of the current cell.</summary>
+        public virtual DevExpress.XtraGrid.Columns.GridColumn FocusedColumn { get; set; }
     }
 }

@@ -12,5 +12,8 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public bool InColumnPanel { get; set; }
         /// <summary>On a column header.</summary>
         public bool InColumn => Column != null && RowHandle < 0;
+    
+        /// <summary>The kind of element under the point.</summary>
+        public GridHitTest HitTest => InColumn ? GridHitTest.Column : InRowCell ? GridHitTest.RowCell : InRow ? GridHitTest.Row : GridHitTest.None;
     }
 }

@@ -148,7 +148,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         /// <summary>The column of the current cell of the grid control.</summary>
-        public GridColumn FocusedColumn
+        public override GridColumn FocusedColumn
         {
             get
             {
@@ -156,6 +156,12 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (cell == null) return null;
                 var column = GridControl.Columns[cell.ColumnIndex];
                 return Columns[string.IsNullOrEmpty(column.DataPropertyName) ? column.Name : column.DataPropertyName];
+            }
+            set
+            {
+                var row = GridControl?.CurrentCell?.RowIndex ?? -1;
+                var column = value == null || GridControl == null ? null : GridControl.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.DataPropertyName == value.FieldName || c.Name == value.FieldName);
+                if (row >= 0 && column != null) GridControl.CurrentCell = GridControl.Rows[row].Cells[column.Index];
             }
         }
 
@@ -309,5 +315,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             GridControl?.Refresh();
         }
+    
+
+        /// <summary>Where the column customization form opens.</summary>
+        public Rectangle CustomizationFormBounds { get; set; }
     }
 }

@@ -158,5 +158,19 @@ namespace DevExpress.XtraGrid
         {
             using (var image = DevExpress.XtraPrinting.ExportWriter.Snapshot(this)) DevExpress.XtraPrinting.ExportWriter.ShowPreview(this, image);
         }
+    
+
+        /// <summary>The view at a point of the control: the main view.</summary>
+        public BaseView GetViewAt(System.Drawing.Point point)
+        {
+            return MainView;
+        }
+
+        /// <summary>An opened cell editor goes to the main view's ShownEditor.</summary>
+        protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
+        {
+            base.OnEditingControlShowing(e);
+            (MainView as Views.Base.ColumnView)?.RaiseShownEditor();
+        }
     }
 }

@@ -349,7 +349,7 @@ namespace Lorleno.Client.MyPredictor.Views.ModelSection.LifeCyclePage
             this.chartFilter.SeriesName = "Series";
             this.chartFilter.Size = new System.Drawing.Size(222, 28);
             this.chartFilter.TabIndex = 10;
-            this.chartFilter.Type = Lorleno.Common.Component.UIControls.ChartFilter.ChartFilter.FilterType.Simple;
+            this.chartFilter.Type = Lorleno.Common.Component.UIControls.ChartFilter.ChartFilter.FilterType.Series;
             // 
             // checkEdit_EoF
             // 
