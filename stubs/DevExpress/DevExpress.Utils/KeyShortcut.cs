@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.Utils.KeyShortcut: a key combination.
+// Stand-in for DevExpress.Utils.KeyShortcut: the keys that work a button.
 using System.Windows.Forms;
 
 namespace DevExpress.Utils

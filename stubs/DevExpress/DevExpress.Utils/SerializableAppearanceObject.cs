@@ -1,5 +1,4 @@
-// Stand-in for DevExpress.Utils.SerializableAppearanceObject: an appearance the designer writes out.
-
+// Stand-in for DevExpress.Utils.SerializableAppearanceObject: an appearance a designer file creates (of an editor button).
 namespace DevExpress.Utils
 {
     public class SerializableAppearanceObject : AppearanceObject

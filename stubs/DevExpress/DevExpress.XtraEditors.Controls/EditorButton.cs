@@ -18,21 +18,24 @@ namespace DevExpress.XtraEditors.Controls
         public bool Visible { get; set; } = true;
         public bool Enabled { get; set; } = true;
         public object Tag { get; set; }
-    
 
         public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
             ImageLocation imageLocation, System.Drawing.Image image, DevExpress.Utils.KeyShortcut shortcut,
-            DevExpress.Utils.AppearanceObject appearance, string toolTip, object tag, DevExpress.Utils.SuperToolTip superTip,
-            bool enableImageTransparency)
+            DevExpress.Utils.AppearanceObject appearance, string toolTip, object tag, DevExpress.Utils.SuperToolTip superTip, bool enableImageTransparency)
             : this(kind)
         {
             Caption = caption;
             Enabled = enabled;
             Visible = visible;
-            Image = image;
             Tag = tag;
+            ToolTip = toolTip;
         }
 
-        public System.Drawing.Image Image { get; set; }
+        public string ToolTip { get; set; }
+
+        internal EditorButtonCollection Collection { get; set; }
+
+        /// <summary>The button's place on its editor.</summary>
+        public int Index => Collection?.IndexOf(this) ?? -1;
     }
 }

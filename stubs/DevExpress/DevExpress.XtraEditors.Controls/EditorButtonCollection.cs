@@ -9,5 +9,11 @@ namespace DevExpress.XtraEditors.Controls
         {
             foreach (var b in buttons) Add(b);
         }
+
+        protected override void InsertItem(int index, EditorButton item)
+        {
+            base.InsertItem(index, item);
+            item.Collection = this;
+        }
     }
 }

@@ -65,7 +65,7 @@ namespace Lorleno.Client.MyPredictor.Views.ModelSection.TreatmentEffectPage
 
         public ExportRows FillData(ExportTracker tracker)
         {
-            tracker.UpdateState(ExportTracker.State.Calculating);
+            tracker.UpdateState(ExportTracker.State.GenerateData);
 
             //skip disposal and new groups
             var treatments = _model.Treatments.Where(t => !t.IsDisposalGroup() && !t.IsNewGroup());
@@ -131,7 +131,7 @@ namespace Lorleno.Client.MyPredictor.Views.ModelSection.TreatmentEffectPage
             }
 
             // Reached only when the loop finishes. An exception leaves the tracker in Calculating.
-            tracker.UpdateState(ExportTracker.State.Completed);
+            tracker.UpdateState(ExportTracker.State.Finished);
             return rows;
         }
 
