@@ -4,7 +4,7 @@ using System.Linq;
 using Lorleno.Client.MyPredictor.Component.Sections;
 using Lorleno.Client.MyPredictor.Views.ModelSection.TreatmentEffectPage.DataObjects;
 using Lorleno.Client.BusinessEntity.Interfaces.Model;
-using Lorleno.Client.BusinessEntity.Predictor.Treatments;
+using Lorleno.Client.BusinessEntity.Predictor.Core;
 using Lorleno.Client.BusinessEntity.Predictor.Template;
 
 namespace Lorleno.Client.MyPredictor.Views.ModelSection.TreatmentEffectPage
