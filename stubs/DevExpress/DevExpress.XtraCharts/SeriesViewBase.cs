@@ -29,8 +29,5 @@ namespace DevExpress.XtraCharts
                 default: return new LineSeriesView();
             }
         }
-
-        public void BeginInit() { }
-        public void EndInit() { }
     }
 }

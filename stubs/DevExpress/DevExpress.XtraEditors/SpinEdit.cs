@@ -10,10 +10,7 @@ namespace DevExpress.XtraEditors
         {
             Properties = new RepositoryItemSpinEdit(this);
             DecimalPlaces = 2;
-            ValueChanged += (s, e) => EditValueChanged?.Invoke(this, System.EventArgs.Empty);
         }
-
-        public event System.EventHandler EditValueChanged;
 
         public RepositoryItemSpinEdit Properties { get; }
         public IStyleController StyleController { get; set; }

@@ -334,11 +334,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             GridControl?.Refresh();
         }
     
-        /// <summary>The rows shown on screen with their cells.</summary>
-        public object GetViewInfo()
-        {
-            return new GridViewInfo(this);
-        }
 
         public event RowStyleEventHandler RowStyle;
         public event CustomDrawEventHandler CustomDrawEmptyForeground;
