@@ -13,6 +13,7 @@ namespace DevExpress.XtraGrid.Columns
         public bool Visible { get; set; } = true;
         public int VisibleIndex { get; set; }
         public int Width { get; set; }
+        public int MaxWidth { get; set; }
         public int MinWidth { get; set; }
         public object Tag { get; set; }
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
@@ -23,11 +24,17 @@ namespace DevExpress.XtraGrid.Columns
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public RepositoryItem ColumnEdit { get; set; }
         public GridView View { get; internal set; }
+        /// <summary>The column's position in its view's columns.</summary>
+        public int AbsoluteIndex => View?.Columns.IndexOf(this) ?? -1;
         public DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
         /// <summary>The column's place among the grouping columns; -1 when it does not group.</summary>
         public int GroupIndex { get; set; } = -1;
         /// <summary>An image shown in the column header, and where it sits.</summary>
         public System.Drawing.Image Image { get; set; }
         public System.Drawing.StringAlignment ImageAlignment { get; set; }
+
+        public ColumnSortMode SortMode { get; set; }
+
+        public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
     }
 }

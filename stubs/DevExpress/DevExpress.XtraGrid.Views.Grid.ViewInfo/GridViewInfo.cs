@@ -24,7 +24,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         }
 
         public GridRowInfoCollection RowsInfo { get; }
-    
+
         /// <summary>The looks the rows are painted with: the view's appearances.</summary>
         public GridViewAppearances PaintAppearance { get; private set; }
     }

@@ -11,7 +11,7 @@ using System.Drawing;
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
-    public class GridView : BaseView
+    public class GridView : ColumnView
     {
         public GridView()
         {
@@ -35,6 +35,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event RowCellClickEventHandler RowCellClick;
 
         public bool ActiveFilterEnabled { get; set; } = true;
+        /// <summary>Height of detail views (the stand-in shows none).</summary>
+        public int DetailHeight { get; set; } = 350;
 
         /// <summary>Height of the data rows (the grid control's row template).</summary>
         public int RowHeight
@@ -42,6 +44,15 @@ namespace DevExpress.XtraGrid.Views.Grid
             get => GridControl?.RowTemplate.Height ?? 0;
             set { if (GridControl != null && value > 0) GridControl.RowTemplate.Height = value; }
         }
+
+        /// <summary>The rows shown on screen with their cells.</summary>
+        public object GetViewInfo()
+        {
+            return new GridViewInfo(this);
+        }
+
+        /// <summary>The data source of the grid control.</summary>
+        public object DataSource => GridControl?.DataSource;
 
         public void RaiseRowCellClick(RowCellClickEventArgs e)
         {
@@ -137,7 +148,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         /// <summary>The column of the current cell of the grid control.</summary>
-        public GridColumn FocusedColumn
+        public override GridColumn FocusedColumn
         {
             get
             {
@@ -145,6 +156,12 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (cell == null) return null;
                 var column = GridControl.Columns[cell.ColumnIndex];
                 return Columns[string.IsNullOrEmpty(column.DataPropertyName) ? column.Name : column.DataPropertyName];
+            }
+            set
+            {
+                var row = GridControl?.CurrentCell?.RowIndex ?? -1;
+                var column = value == null || GridControl == null ? null : GridControl.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.DataPropertyName == value.FieldName || c.Name == value.FieldName);
+                if (row >= 0 && column != null) GridControl.CurrentCell = GridControl.Rows[row].Cells[column.Index];
             }
         }
 
@@ -317,11 +334,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             GridControl?.Refresh();
         }
     
-        /// <summary>The rows shown on screen with their cells.</summary>
-        public object GetViewInfo()
-        {
-            return new GridViewInfo(this);
-        }
 
         public event RowStyleEventHandler RowStyle;
         public event CustomDrawEventHandler CustomDrawEmptyForeground;
@@ -356,5 +368,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (GridControl != null && rowHandle >= 0 && rowHandle < GridControl.Rows.Count)
                 GridControl.InvalidateRow(rowHandle);
         }
+
+        /// <summary>Where the column customization form opens.</summary>
+        public Rectangle CustomizationFormBounds { get; set; }
     }
 }

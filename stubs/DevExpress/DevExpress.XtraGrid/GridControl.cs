@@ -188,5 +188,18 @@ namespace DevExpress.XtraGrid
             var column = view.Columns[string.IsNullOrEmpty(gridColumn.DataPropertyName) ? gridColumn.Name : gridColumn.DataPropertyName];
             view.RaiseCellValueChanging(new CellValueChangedEventArgs(e.RowIndex, column, Rows[e.RowIndex].Cells[e.ColumnIndex].Value));
         }
+
+        /// <summary>The view at a point of the control: the main view.</summary>
+        public BaseView GetViewAt(System.Drawing.Point point)
+        {
+            return MainView;
+        }
+
+        /// <summary>An opened cell editor goes to the main view's ShownEditor.</summary>
+        protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
+        {
+            base.OnEditingControlShowing(e);
+            (MainView as Views.Base.ColumnView)?.RaiseShownEditor();
+        }
     }
 }

@@ -1,0 +1,74 @@
+using System.Data;
+using System.Linq;
+using System.Threading;
+using Lorleno.Client.MyPredictor.Component.Services;
+using Lorleno.Client.MyPredictor.Services;
+using Lorleno.Client.MyPredictor.Views.DataSection.DsTransformedDataPage;
+using Lorleno.Client.MyPredictor.Views.DataSection.DsTransformedDataPage.DataObjects;
+using Lorleno.Common;
+using Lorleno.Common.Component;
+using Microsoft.Practices.CompositeUI;
+using MyPredictor.Tests.Engine;
+using NUnit.Framework;
+using DataSectionView = Lorleno.Client.MyPredictor.Views.DataSection.DataSection;
+
+namespace MyPredictor.Tests.Views
+{
+    /// <summary>
+    /// The Data section's transformed data page: its place in the section and the series it
+    /// counts from the scaled records.
+    /// </summary>
+    [TestFixture]
+    public class TransformedDataTests
+    {
+        [Test, Apartment(ApartmentState.STA)]
+        public void DataSection_ShowsTheTransformedDataPage_WhoseSeriesCountTheScaledRecords()
+        {
+            MainContainerSettings.Setup();
+            var portfolio = new EnginePortfolio(1000);
+            var data = portfolio.Simulation.Data;
+            var workItem = new WorkItem();
+            workItem.Services.AddNew<LicenseReader, ILicenseReader>();
+
+            var section = workItem.SmartParts.AddNew<DataSectionView>();
+            try
+            {
+                section.LoadData(data);
+                Assert.That(section.ChildSections.Select(s => s.SectionDesc.Name), Is.EqualTo(new[] { "Data Setup", "Transformed Data" }));
+                Assert.That(section.ChildSections.Last(), Is.InstanceOf<DsTransformedDataPage>());
+            }
+            finally
+            {
+                section.Close();
+            }
+
+            // Percent scaling: each service's records fall in the band of their whole percent.
+            var model = new DsTransformedDataPageModel(data);
+            var table = model.CreateTransformedData().Tables[0];
+            Assert.That(table.Rows.Count, Is.EqualTo(4));
+            var condition = model.SeriesCollections.Single(c => c.DisplayName == "Condition");
+            Assert.That(condition.Series.Sum(s => s.Count), Is.EqualTo(4));
+            Assert.That(condition.Series.Single(s => s.Name == "45").NmValue, Is.EqualTo(200));
+            Assert.That(condition.Series.Single(s => s.Name == "100").CountPer, Is.EqualTo(0.25));
+        }
+
+        [Test]
+        public void ServiceSeries_OfDataScaledToStates_CountEachStateFromNAToEoL()
+        {
+            var source = new DataSet();
+            var table = source.Tables.Add("Assets");
+            table.Columns.Add("Condition");
+            table.Columns.Add("Network Measure");
+            table.Rows.Add("3", "10");
+            table.Rows.Add("3", "20");
+            table.Rows.Add("6", "5");
+            table.Rows.Add("", "1");
+
+            var series = new ServiceSeriesCollection("Condition", "Condition", ScalingMethod.Condition, source).Series.ToList();
+
+            Assert.That(series.Select(s => s.Name), Is.EqualTo(new[] { "State N/A", "State 0", "State 1", "State 2", "State 3", "State 4", "State 5", "State EoL" }));
+            Assert.That(series.Select(s => s.Count), Is.EqualTo(new[] { 1, 0, 0, 0, 2, 0, 0, 1 }));
+            Assert.That(series.Single(s => s.Name == "State 3").NmValuePer, Is.EqualTo(30.0 / 36));
+        }
+    }
+}
