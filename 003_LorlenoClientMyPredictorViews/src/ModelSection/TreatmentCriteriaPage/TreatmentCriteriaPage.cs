@@ -68,6 +68,17 @@ namespace Lorleno.Client.MyPredictor.Views.ModelSection.TreatmentCriteriaPage
             loadSituations();
         }
 
+        /// <summary>
+        /// The Model section calls this before it shows the page: the records are built again, so
+        /// what the other pages changed (profiles, treatments) shows.
+        /// </summary>
+        public new void Refresh()
+        {
+            if (_presenter != null && _presenter.SectionData != null)
+                doLoadData();
+            base.Refresh();
+        }
+
         private void loadSituations()
         {
             bindingSourceSituation.DataSource = FocusedTreatment != null ? (object)FocusedTreatment.Situations : typeof(SituationRecord);
