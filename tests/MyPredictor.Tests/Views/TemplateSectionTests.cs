@@ -64,7 +64,7 @@ namespace MyPredictor.Tests.Views
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                var form = Application.OpenForms.OfType<XtraDialogForm>().FirstOrDefault(f => f.Visible);
+                var form = Application.OpenForms.OfType<XtraDialogForm>().FirstOrDefault(f => f.Visible && f.Text == "Duplicate Simulation");
                 if (form == null) return;
                 timer.Stop();
                 all(form).OfType<TextBox>().Single().Text = "Plan A (copy)";

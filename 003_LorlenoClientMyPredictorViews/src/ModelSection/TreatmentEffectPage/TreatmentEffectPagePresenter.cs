@@ -6,7 +6,6 @@ using Lorleno.Client.MyPredictor.Report.ExportReport;
 using Lorleno.Client.MyPredictor.Views.ModelSection.Components.ServiceCriteriaGrid;
 using Lorleno.Client.MyPredictor.Views.ModelSection.Components.ServiceCriteriaGrid.DataObjects;
 using Lorleno.Client.MyPredictor.Views.ModelSection.TreatmentCriteriaPage.ImportWizard.ReviewDataSource;
-using Lorleno.Client.MyPredictor.Views.ModelSection.TreatmentCriteriaPage.TreatmentTriggerGrid;
 using Lorleno.Client.MyPredictor.Views.ModelSection.TreatmentEffectPage.DataObjects;
 using Lorleno.Client.MyPredictor.Views.ModelSection.TreatmentEffectPage.ImportWizard;
 using Lorleno.Client.MyPredictor.Views.ModelSection.TreatmentEffectPage.ImportWizard.Mapping;

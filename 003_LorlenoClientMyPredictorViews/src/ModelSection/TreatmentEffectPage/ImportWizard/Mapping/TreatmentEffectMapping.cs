@@ -7,6 +7,7 @@ using Lorleno.Client.MyPredictor.Views.ModelSection.TreatmentCriteriaPage.Import
 using Lorleno.Client.MyPredictor.Views.ModelSection.TreatmentEffectPage.ImportWizard.Mapping;
 using Lorleno.Common.Component;
 using Lorleno.Common.Component.DialogHelper;
+using Lorleno.Common.Component.Sections;
 using DevExpress.XtraEditors;
 using Microsoft.Practices.ObjectBuilder;
 
