@@ -2,27 +2,35 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
 using DevExpress.XtraBars;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraTab;
+using DevExpress.XtraTreeList.Nodes;
 using Lorleno.Client.ArcgisOnline.Services;
 using Lorleno.Client.MyPredictor;
 using Lorleno.Client.MyPredictor.Common.Settings;
+using Lorleno.Client.MyPredictor.Component.Sections.Root;
+using Lorleno.Client.MyPredictor.Interface.EventArguments;
+using Lorleno.Client.MyPredictor.Interface.Services;
 using Lorleno.Client.MyPredictor.Views.MainView;
 using Lorleno.Client.MyPredictor.Views.ModelSection;
 using Lorleno.Client.MyPredictor.Views.NavGroup.CustomizedTreeList;
 using Lorleno.Client.MyPredictor.Views.WelcomeScreenView;
 using Lorleno.Common;
 using Lorleno.Common.Component;
+using Lorleno.Common.Component.DialogHelper;
 using Lorleno.Infrastructure.Interface;
 using Lorleno.Infrastructure.Interface.Constants;
 using Lorleno.Infrastructure.Interface.Services;
 using Lorleno.Infrastructure.Library;
 using Lorleno.Infrastructure.Shell;
 using Microsoft.Practices.CompositeUI;
+using Microsoft.Practices.CompositeUI.EventBroker;
 using Microsoft.Practices.CompositeUI.Services;
 using NUnit.Framework;
 using ClientCommandNames = Lorleno.Client.MyPredictor.Interface.Constants.CommandNames;
+using ClientEventTopicNames = Lorleno.Client.MyPredictor.Interface.Constants.EventTopicNames;
 using WorkspaceNames = Lorleno.Infrastructure.Interface.Constants.WorkspaceNames;
 
 namespace MyPredictor.Tests.Startup
@@ -38,6 +46,7 @@ namespace MyPredictor.Tests.Startup
         private TestShellApplication _app;
         private string _folder;
         private bool _checkUpdate;
+        private WorkItem _module;
 
         [SetUp]
         public void SetUp()
@@ -53,6 +62,7 @@ namespace MyPredictor.Tests.Startup
             // The module registers the Esri provider once, as the program starts once a process.
             if (MainContainer.Instance.Services.IsContain<IArcgisProviderService>())
                 MainContainer.Instance.Services.Remove<IArcgisProviderService>();
+            _module = null;
             _app = new TestShellApplication();
             _app.Run();
         }
@@ -61,8 +71,12 @@ namespace MyPredictor.Tests.Startup
         public void TearDown()
         {
             Configurations.Instance.IsCheckUpdate = _checkUpdate;
-            // The MCDM navigation registers its tree once, for the one start of the program.
+            // The portfolio is closed as on leaving the program, which releases what the open file
+            // registered; the MCDM navigation registers its tree once, for the one start of the program.
+            if (_module != null)
+                _module.EventTopics[ClientEventTopicNames.MPP_VIEW_ASK_CLOSE].Fire(this, new CloseMainViewEventArg(), _module, PublicationScope.WorkItem);
             MainContainer.Instance.Services.Remove<Lorleno.Client.MyPredictor.Component.NavTreeList.INavTreeListService>();
+            _app.RootWorkItem.Dispose();
             if (!_app.Shell.IsDisposed) _app.Shell.Dispose();
             if (Directory.Exists(_folder)) Directory.Delete(_folder, true);
         }
@@ -70,10 +84,7 @@ namespace MyPredictor.Tests.Startup
         [Test]
         public void Start_InTheTrial_ShowsMenusNavigationAndWelcome_WhoseDemoOpensAModelNodeInTheMainView()
         {
-            _app.Shell.Show();
-            Application.DoEvents();
-
-            var module = _app.RootWorkItem.WorkItems.Select(w => w.Value).OfType<ControlledWorkItem<ModuleController>>().Single();
+            var module = start();
             Assert.That(module.Services.Get<ProductModeLocatorService>().ProductMode, Is.EqualTo(ProductMode.Demo));
             var menu = all(_app.Shell).OfType<ToolStrip>().Single(s => s.Tag is Bar && ((Bar)s.Tag).BarName == "Main menu");
             Assert.That(menu.Items.Cast<ToolStripItem>().Select(i => i.Text), Is.EqualTo(new[] { "&File", "&Edit", "&Tool", "&Help" }));
@@ -87,14 +98,68 @@ namespace MyPredictor.Tests.Startup
 
             Assert.That(display.ActiveSmartPart, Is.InstanceOf<MainView>());
             var tree = module.Items.Select(i => i.Value).OfType<CustomizedTreeListPresenter>().Single();
-            var treeList = all(_app.Shell).OfType<CustomizedTreeList>().Single().TreeList;
-            var modelNode = treeList.Nodes[0].Nodes[0].Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Single(n => n.GetValue(0).ToString() == "Model").Nodes[0];
-            tree.AskViewNode(tree.GetTreeNodeData(modelNode));
+            tree.AskViewNode(tree.GetTreeNodeData(models().Nodes[0]));
             Application.DoEvents();
 
             var section = all((Control)display.ActiveSmartPart).OfType<ModelSection>().Single();
             Assert.That(section.Controls.OfType<XtraTabControl>().Single().TabPages.Cast<XtraTabPage>().Select(p => p.Text),
                 Is.EqualTo(new[] { "Model Setup", "Life Cycle", "Treatment Criteria", "Treatment Effect" }));
+        }
+
+        /// <summary>
+        /// The tree's Duplicate and Delete of a model, in the full edition (set here by the test's own
+        /// call, as no licence verifies): the copy is named in its dialog and the deletion confirmed.
+        /// </summary>
+        [Test]
+        public void FullEdition_DuplicatesAModelUnderTheNameGiven_AndDeletesItAfterYes()
+        {
+            var module = start();
+            module.Commands[ClientCommandNames.OPEN_DEMO_PORTFOLIO].Execute();
+            Application.DoEvents();
+            module.Services.Get<ProductModeLocatorService>().Init(ProductMode.Full);
+            var presenter = module.Items.Select(i => i.Value).OfType<MainViewPresenter>().Single();
+            var navTree = module.Services.Get<INavTreeService>();
+            var tree = module.Items.Select(i => i.Value).OfType<CustomizedTreeListPresenter>().Single();
+            RootChainRecord chain(TreeListNode node) => navTree.GetNodePathChain(tree.GetTreeNodeData(node).Id);
+            string[] names() => models().Nodes.Cast<TreeListNode>().Select(n => n.GetValue(0).ToString()).ToArray();
+
+            answer("Model B");
+            presenter.AskDuplicateHandler(this, new RecordChainEventArg(chain(models().Nodes[0])));
+            Assert.That(names(), Is.EqualTo(new[] { "Model", "Model B" }));
+
+            answer(null);
+            presenter.AskRemoveNodeHandler(this, new RecordChainEventArg(chain(models().Nodes[1])));
+            Assert.That(names(), Is.EqualTo(new[] { "Model" }));
+        }
+
+        private WorkItem start()
+        {
+            _app.Shell.Show();
+            Application.DoEvents();
+            _module = _app.RootWorkItem.WorkItems.Select(w => w.Value).OfType<ControlledWorkItem<ModuleController>>().Single();
+            return _module;
+        }
+
+        /// <summary>The group node "Model" of the demo's first template.</summary>
+        private TreeListNode models()
+        {
+            var treeList = all(_app.Shell).OfType<CustomizedTreeList>().Single().TreeList;
+            return treeList.Nodes[0].Nodes[0].Nodes.Cast<TreeListNode>().Single(n => n.GetValue(0).ToString() == "Model");
+        }
+
+        /// <summary>Answers the next dialog: the name typed, if one is given, then OK or Yes.</summary>
+        private static void answer(string name)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<XtraDialogForm>().FirstOrDefault(f => f.Visible);
+                if (form == null) return;
+                timer.Dispose();
+                if (name != null) all(form).OfType<TextBox>().First().Text = name;
+                all(form).OfType<Button>().First(b => b.Text == "OK" || b.Text == "Yes").PerformClick();
+            };
+            timer.Start();
         }
 
         private static System.Collections.Generic.IEnumerable<Control> all(Control root)

@@ -347,8 +347,8 @@ namespace Lorleno.Client.MyPredictor.Views.TemplateSection.SimulationViewer
         [EventSubscription("Lorleno.Client.MyPredictor.Interface.Constants.EventTopicNames - MPP_VIEW_SAVED")]
         public void NodeDeleted(object sender, EventArgs e)
         {
-            // have processed this event
-            if (View.SectionState.IsContain(SectionState.Isolate))
+            // have processed this event; a template whose page was never opened has nothing to reload
+            if (DataStore == null || View.SectionState.IsContain(SectionState.Isolate))
                 return;
 
             // refresh data
