@@ -10,6 +10,7 @@ using DevExpress.XtraTreeList.Nodes;
 using Lorleno.Client.ArcgisOnline.Services;
 using Lorleno.Client.MyPredictor;
 using Lorleno.Client.MyPredictor.Common.Settings;
+using Lorleno.Client.MyPredictor.Component.Services;
 using Lorleno.Client.MyPredictor.Component.Sections.Root;
 using Lorleno.Client.MyPredictor.Interface.EventArguments;
 using Lorleno.Client.MyPredictor.Interface.Services;
@@ -57,7 +58,9 @@ namespace MyPredictor.Tests.Startup
             Lorleno.Common.Component.Profile.ProfileConstants.PredictorDirectory = _folder;
             _checkUpdate = Configurations.Instance.IsCheckUpdate;
             Configurations.Instance.IsCheckUpdate = false;
-            // The shell's Main registers the command line; no portfolio is named on it here.
+            // The shell's Main registers the command line (no portfolio named on it here) and the
+            // exception convertor the message boxes show failures through.
+            ExceptionConvertorHelper.Setup();
             MainContainer.Instance.Services.Add<IApplicationArgumentCache>(new ApplicationArgumentCache { Args = new string[0] }, true);
             // The module registers the Esri provider once, as the program starts once a process.
             if (MainContainer.Instance.Services.IsContain<IArcgisProviderService>())
@@ -130,6 +133,51 @@ namespace MyPredictor.Tests.Startup
             answer(null);
             presenter.AskRemoveNodeHandler(this, new RecordChainEventArg(chain(models().Nodes[1])));
             Assert.That(names(), Is.EqualTo(new[] { "Model" }));
+        }
+
+        /// <summary>
+        /// File > Save As and Tool > Compact File behind the licence (the test's own reader grants it,
+        /// and the test sets the full edition): the open portfolio is copied to the path the save
+        /// dialog is given and the copy opens; the copy is then compacted.
+        /// </summary>
+        [Test]
+        public void FullEdition_SaveAsOpensACopyOfThePortfolio_WhichCompactFileCompacts()
+        {
+            var module = start();
+            module.Commands[ClientCommandNames.OPEN_DEMO_PORTFOLIO].Execute();
+            Application.DoEvents();
+            module.Services.Get<ProductModeLocatorService>().Init(ProductMode.Full);
+            module.Services.Remove<ILicenseReader>();
+            module.Services.Add<ILicenseReader>(new MyPredictor.Tests.Views.GroupReportViewerTests.PremiumLicence());
+            var copy = Path.Combine(_folder, "Copy.ppf");
+
+            fileDialog(copy);
+            module.Commands[ClientCommandNames.SAVEAS_PORTFOLIO].Execute();
+            Application.DoEvents();
+
+            Assert.That(File.Exists(copy), Is.True);
+            Assert.That(_app.Shell.Text, Does.EndWith("Copy.ppf"));
+            var before = new FileInfo(copy).Length;
+
+            fileDialog(copy);
+            module.Commands[ClientCommandNames.COMPACT_FILE_COMMAND].Execute();
+            Application.DoEvents();
+            Assert.That(new FileInfo(copy).Length, Is.LessThanOrEqualTo(before));
+        }
+
+        /// <summary>Answers the next file dialog with the path given.</summary>
+        private static void fileDialog(string path)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !(f is XtraDialogForm) && all(f).OfType<ComboBox>().Any());
+                if (form == null) return;
+                timer.Dispose();
+                all(form).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = path;
+                all(form).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save" || b.Text.Replace("&", "") == "Open").PerformClick();
+            };
+            timer.Start();
         }
 
         private WorkItem start()

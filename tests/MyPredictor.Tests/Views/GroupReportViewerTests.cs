@@ -167,7 +167,7 @@ namespace MyPredictor.Tests.Views
         /// <summary>
         /// The licence reader of the premium edition, as the test sets it: every feature licensed.
         /// </summary>
-        private class PremiumLicence : ILicenseReader
+        internal class PremiumLicence : ILicenseReader
         {
             public AssetIndexLicenseContent Current => null;
             public LicenseLoader Loader => null;
