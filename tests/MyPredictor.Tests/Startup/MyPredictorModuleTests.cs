@@ -110,11 +110,12 @@ namespace MyPredictor.Tests.Startup
         }
 
         /// <summary>
-        /// The tree's Duplicate and Delete of a model, in the full edition (set here by the test's own
-        /// call, as no licence verifies): the copy is named in its dialog and the deletion confirmed.
+        /// The tree's Add, Duplicate and Delete of a model, in the full edition (set here by the test's
+        /// own call, as no licence verifies): the new model and the copy are named in their dialogs and
+        /// the deletion confirmed.
         /// </summary>
         [Test]
-        public void FullEdition_DuplicatesAModelUnderTheNameGiven_AndDeletesItAfterYes()
+        public void FullEdition_AddsAndDuplicatesModelsUnderTheNamesGiven_AndDeletesOneAfterYes()
         {
             var module = start();
             module.Commands[ClientCommandNames.OPEN_DEMO_PORTFOLIO].Execute();
@@ -127,12 +128,16 @@ namespace MyPredictor.Tests.Startup
             string[] names() => models().Nodes.Cast<TreeListNode>().Select(n => n.GetValue(0).ToString()).ToArray();
 
             answer("Model B");
-            presenter.AskDuplicateHandler(this, new RecordChainEventArg(chain(models().Nodes[0])));
+            presenter.AskAddNodeHandler(this, new RecordChainEventArg(chain(models().Nodes[0])));
             Assert.That(names(), Is.EqualTo(new[] { "Model", "Model B" }));
 
+            answer("Model C");
+            presenter.AskDuplicateHandler(this, new RecordChainEventArg(chain(models().Nodes[1])));
+            Assert.That(names(), Is.EqualTo(new[] { "Model", "Model B", "Model C" }));
+
             answer(null);
-            presenter.AskRemoveNodeHandler(this, new RecordChainEventArg(chain(models().Nodes[1])));
-            Assert.That(names(), Is.EqualTo(new[] { "Model" }));
+            presenter.AskRemoveNodeHandler(this, new RecordChainEventArg(chain(models().Nodes[2])));
+            Assert.That(names(), Is.EqualTo(new[] { "Model", "Model B" }));
         }
 
         /// <summary>
