@@ -300,9 +300,8 @@ namespace Lorleno.Client.MyPredictor.Views.MainView
     [CommandHandler(CommandNames.ImportPivotReportCommand)]
     public void OnImportPivotReportClick(object sender, EventArgs e)
     {
-      string profileToolDirectory = ProfileConstants.PredictorDirectory + "\\" +
-        ProfileConstants.ProfileDirectory + "\\" +
-        ProfileConstants.PivotProfileDirectory + "\\";
+      // The folder the custom pivot report reads its profiles from (joined for the platform it runs on).
+      string profileToolDirectory = ProfileConstants.PredictorPivotProfileDirectory;
 
       try
       {
@@ -313,7 +312,7 @@ namespace Lorleno.Client.MyPredictor.Views.MainView
           return;
 
         string selectedFilePath = dialog.FileName;
-        string newFilePath = profileToolDirectory + dialog.SafeFileName;
+        string newFilePath = System.IO.Path.Combine(profileToolDirectory, dialog.SafeFileName);
 
         if (!String.IsNullOrEmpty(selectedFilePath) && !String.IsNullOrEmpty(newFilePath))
         {

@@ -9,14 +9,19 @@ using DevExpress.XtraTab;
 using DevExpress.XtraTreeList.Nodes;
 using Lorleno.Client.ArcgisOnline.Services;
 using Lorleno.Client.MyPredictor;
+using MyPredictor.Licence;
 using Lorleno.Client.MyPredictor.Common.Settings;
 using Lorleno.Client.MyPredictor.Component.Services;
 using Lorleno.Client.MyPredictor.Component.Sections.Root;
 using Lorleno.Client.MyPredictor.Interface.EventArguments;
 using Lorleno.Client.MyPredictor.Interface.Services;
+using Lorleno.Client.MyPredictor.Views.Components.CreatePortfolio;
+using Lorleno.Client.MyPredictor.Views.Import.Ppf;
+using Lorleno.Client.MyPredictor.Views.Integration;
 using Lorleno.Client.MyPredictor.Views.MainView;
 using Lorleno.Client.MyPredictor.Views.ModelSection;
 using Lorleno.Client.MyPredictor.Views.NavGroup.CustomizedTreeList;
+using Lorleno.Client.MyPredictor.Views.PortfolioSection.DPSimulation;
 using Lorleno.Client.MyPredictor.Views.WelcomeScreenView;
 using Lorleno.Common;
 using Lorleno.Common.Component;
@@ -53,6 +58,7 @@ namespace MyPredictor.Tests.Startup
         public void SetUp()
         {
             _folder = Path.Combine(Path.GetTempPath(), "module-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(_folder);
             DemoFileConstants.PredictorSamplesDirectory = Path.Combine(_folder, "Samples");
             Lorleno.Common.CustomProfiles.ProfileConstants.PredictorPivotProfileDirectory = Path.Combine(_folder, "Profiles", "PivotProfiles");
             Lorleno.Common.Component.Profile.ProfileConstants.PredictorDirectory = _folder;
@@ -127,15 +133,15 @@ namespace MyPredictor.Tests.Startup
             RootChainRecord chain(TreeListNode node) => navTree.GetNodePathChain(tree.GetTreeNodeData(node).Id);
             string[] names() => models().Nodes.Cast<TreeListNode>().Select(n => n.GetValue(0).ToString()).ToArray();
 
-            answer("Model B");
+            named("Model B");
             presenter.AskAddNodeHandler(this, new RecordChainEventArg(chain(models().Nodes[0])));
             Assert.That(names(), Is.EqualTo(new[] { "Model", "Model B" }));
 
-            answer("Model C");
+            named("Model C");
             presenter.AskDuplicateHandler(this, new RecordChainEventArg(chain(models().Nodes[1])));
             Assert.That(names(), Is.EqualTo(new[] { "Model", "Model B", "Model C" }));
 
-            answer(null);
+            answer(null, form => { });
             presenter.AskRemoveNodeHandler(this, new RecordChainEventArg(chain(models().Nodes[2])));
             Assert.That(names(), Is.EqualTo(new[] { "Model", "Model B" }));
         }
@@ -151,9 +157,7 @@ namespace MyPredictor.Tests.Startup
             var module = start();
             module.Commands[ClientCommandNames.OPEN_DEMO_PORTFOLIO].Execute();
             Application.DoEvents();
-            module.Services.Get<ProductModeLocatorService>().Init(ProductMode.Full);
-            module.Services.Remove<ILicenseReader>();
-            module.Services.Add<ILicenseReader>(new MyPredictor.Tests.Views.GroupReportViewerTests.PremiumLicence());
+            licensed(module);
             var copy = Path.Combine(_folder, "Copy.ppf");
 
             fileDialog(copy);
@@ -185,6 +189,154 @@ namespace MyPredictor.Tests.Startup
             timer.Start();
         }
 
+        [Test]
+        public void FullEdition_CreateNewPortfolioWritesTheNamedFile_WhichOpenPortfolioOpensAgain()
+        {
+            var module = start();
+            licensed(module);
+            string create(string name)
+            {
+                var file = Path.Combine(_folder, name + ".ppf");
+                answer(CreatePortfolioHelper.DEFAULT_TITLE, form =>
+                {
+                    var boxes = all(form).OfType<TextBox>().ToList();
+                    boxes[0].Text = name;
+                    boxes[1].Text = file;
+                });
+                module.Commands[ClientCommandNames.ADD_PORTFOLIO].Execute();
+                Application.DoEvents();
+                return file;
+            }
+
+            var roads = create("Roads");
+            Assert.That(portfolioName(), Is.EqualTo("Roads"));
+            create("Rivers");
+            Assert.That(portfolioName(), Is.EqualTo("Rivers"));
+
+            fileDialog(roads);
+            module.Commands[ClientCommandNames.OPEN_PORTFOLIO].Execute();
+            Application.DoEvents();
+            Assert.That(portfolioName(), Is.EqualTo("Roads"));
+        }
+
+        [Test]
+        public void FullEdition_ImportTemplateAddsTheTemplateChosenInAnotherPortfolio()
+        {
+            var module = start();
+            module.Commands[ClientCommandNames.OPEN_DEMO_PORTFOLIO].Execute();
+            Application.DoEvents();
+            licensed(module);
+            var source = Path.Combine(_folder, "Source.ppf");
+            File.Copy(Directory.GetFiles(DemoFileConstants.PredictorSamplesDirectory, "*.ppf").Single(), source);
+            var templates = tree().Nodes[0].Nodes.Count;
+
+            answer(ImportPpfHelper.DEFAULT_TITLE, form =>
+            {
+                fileDialog(source);
+                all(form).OfType<Button>().First(b => b.Text == "...").PerformClick();
+                all(form).OfType<ListBox>().Single().SelectedIndex = 0;
+                // The import lists what it could not carry over.
+                answer(null, warning => { });
+            });
+            module.Commands[ClientCommandNames.IMPORT_COMMAND].Execute();
+            Application.DoEvents();
+
+            Assert.That(tree().Nodes[0].Nodes.Count, Is.EqualTo(templates + 1));
+        }
+
+        [Test]
+        public void FullEdition_ImportPivotReportCopiesTheProfileIntoTheProfileFolder()
+        {
+            var module = start();
+            module.Commands[ClientCommandNames.OPEN_DEMO_PORTFOLIO].Execute();
+            Application.DoEvents();
+            licensed(module);
+            var profile = Path.Combine(_folder, "Mine.xml");
+            File.WriteAllText(profile, "<profile/>");
+
+            fileDialog(profile);
+            module.Commands[ClientCommandNames.IMPORT_PIVOT_REPORT_COMMAND].Execute();
+            Application.DoEvents();
+
+            Assert.That(File.ReadAllText(Path.Combine(_folder, "Profiles", "PivotProfiles", "Mine.xml")), Is.EqualTo("<profile/>"));
+        }
+
+        [Test]
+        public void FullEdition_IntegrationOffersTheLicencesProviders_AndStartsTheChosenOnesWizard()
+        {
+            var module = start();
+            module.Commands[ClientCommandNames.OPEN_DEMO_PORTFOLIO].Execute();
+            Application.DoEvents();
+            licensed(module, MyPredictorLicenseConstants.RIGHT_INTEGRATION_OPENSPATIAL_OID, MyPredictorLicenseConstants.RIGHT_INTEGRATION_PROJECTEXPORT_OID);
+            string[] offered = null;
+            var wizardShown = false;
+
+            answer(IntegrationHelper.DEFAULT_TITLE, form =>
+            {
+                var options = all(form).OfType<ListView>().Single();
+                offered = options.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+                options.Items[1].Selected = true;
+                answer(Lorleno.Client.MyPredictor.ProjectExport.ExportWizardHelper.DEFAULT_TITLE, wizard =>
+                {
+                    wizardShown = true;
+                    answer(null, quit => { });
+                    all(wizard).OfType<Lorleno.Client.MyPredictor.ProjectExport.ExportWizard>().Single().Cancel();
+                });
+            });
+            module.Commands[ClientCommandNames.INTEGRATION_COMMAND].Execute();
+            Application.DoEvents();
+
+            Assert.That(offered, Is.EqualTo(new[] { MyPredictorLicenseConstants.RIGHT_INTEGRATION_OPENSPATIAL, MyPredictorLicenseConstants.RIGHT_INTEGRATION_PROJECTEXPORT }));
+            Assert.That(wizardShown, Is.True);
+        }
+
+        [Test]
+        public void FullEdition_DPSimulatorShowsTheFirstTemplatesProfiles_OfTheSelectedPortfolio()
+        {
+            var module = start();
+            module.Commands[ClientCommandNames.OPEN_DEMO_PORTFOLIO].Execute();
+            Application.DoEvents();
+            licensed(module);
+            var treePresenter = module.Items.Select(i => i.Value).OfType<CustomizedTreeListPresenter>().Single();
+            treePresenter.AskSelectNode(treePresenter.GetTreeNodeData(tree().Nodes[0]));
+            DPSimulationUserControl shown = null;
+
+            answer(DPSimulationHelper.DEFAULT_TITLE, form => shown = all(form).OfType<DPSimulationUserControl>().Single(), "Close");
+            module.Commands[ClientCommandNames.DP_SIMULATOR_COMMAND].Execute();
+            Application.DoEvents();
+
+            Assert.That(shown, Is.Not.Null);
+        }
+
+        [Test]
+        public void FullEdition_PreferenceKeepsTheGeneralPagesSimulationYears()
+        {
+            var module = start();
+            licensed(module);
+            var years = Configurations.Instance.DefaultSimulationYear;
+            try
+            {
+                answer(null, form => all(form).OfType<NumericUpDown>().First().Value = years + 1);
+                module.Commands[ClientCommandNames.PREFERENCE_COMMAND].Execute();
+                Application.DoEvents();
+
+                Assert.That(Configurations.Instance.DefaultSimulationYear, Is.EqualTo(years + 1));
+            }
+            finally
+            {
+                Configurations.Instance.DefaultSimulationYear = years;
+                Configurations.Instance.Save();
+            }
+        }
+
+        /// <summary>The full edition behind the licence: the test's own reader grants it, and the test sets the mode.</summary>
+        private static void licensed(WorkItem module, params string[] integrationRights)
+        {
+            module.Services.Get<ProductModeLocatorService>().Init(ProductMode.Full);
+            module.Services.Remove<ILicenseReader>();
+            module.Services.Add<ILicenseReader>(new MyPredictor.Tests.Views.GroupReportViewerTests.PremiumLicence { IntegrationRights = integrationRights });
+        }
+
         private WorkItem start()
         {
             _app.Shell.Show();
@@ -193,26 +345,43 @@ namespace MyPredictor.Tests.Startup
             return _module;
         }
 
+        private DevExpress.XtraTreeList.TreeList tree()
+        {
+            return all(_app.Shell).OfType<CustomizedTreeList>().Single().TreeList;
+        }
+
+        private string portfolioName()
+        {
+            return tree().Nodes[0].GetValue(0).ToString();
+        }
+
         /// <summary>The group node "Model" of the demo's first template.</summary>
         private TreeListNode models()
         {
-            var treeList = all(_app.Shell).OfType<CustomizedTreeList>().Single().TreeList;
-            return treeList.Nodes[0].Nodes[0].Nodes.Cast<TreeListNode>().Single(n => n.GetValue(0).ToString() == "Model");
+            return tree().Nodes[0].Nodes[0].Nodes.Cast<TreeListNode>().Single(n => n.GetValue(0).ToString() == "Model");
         }
 
-        /// <summary>Answers the next dialog: the name typed, if one is given, then OK or Yes.</summary>
-        private static void answer(string name)
+        /// <summary>
+        /// Answers the next dialog (the next with the title given, if one is; else the one opened
+        /// last): fills it in, then, if it is still open, clicks the button named, else OK or Yes.
+        /// </summary>
+        private static void answer(string title, Action<Form> fill, string button = null)
         {
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                var form = Application.OpenForms.OfType<XtraDialogForm>().FirstOrDefault(f => f.Visible);
+                var form = Application.OpenForms.OfType<XtraDialogForm>().LastOrDefault(f => f.Visible && (title == null || f.Text == title));
                 if (form == null) return;
                 timer.Dispose();
-                if (name != null) all(form).OfType<TextBox>().First().Text = name;
-                all(form).OfType<Button>().First(b => b.Text == "OK" || b.Text == "Yes").PerformClick();
+                fill(form);
+                if (form.Visible) all(form).OfType<Button>().First(b => button != null ? b.Text == button : b.Text == "OK" || b.Text == "Yes").PerformClick();
             };
             timer.Start();
+        }
+
+        private static void named(string name)
+        {
+            answer(null, form => all(form).OfType<TextBox>().First().Text = name);
         }
 
         private static System.Collections.Generic.IEnumerable<Control> all(Control root)

@@ -176,7 +176,8 @@ namespace MyPredictor.Tests.Views
             public void UpdatePredictorStatus(AssetIndexLicenseContent content) { }
             public bool Check() => true;
             public string[] GetImportRights() => new string[0];
-            public string[] GetIntegrationRights() => new string[0];
+            public string[] IntegrationRights = new string[0];
+            public string[] GetIntegrationRights() => IntegrationRights;
             public bool MCDMEnabled() => true;
             public bool OptimizationEnabled() => true;
             public bool EsriEnabled() => true;
