@@ -50,6 +50,13 @@ namespace MyPredictor.Tests.Views
             Assert.That(condition.Series.Sum(s => s.Count), Is.EqualTo(4));
             Assert.That(condition.Series.Single(s => s.Name == "45").NmValue, Is.EqualTo(200));
             Assert.That(condition.Series.Single(s => s.Name == "100").CountPer, Is.EqualTo(0.25));
+
+            // The grid's bands hold the data's columns by the kind each is stored under.
+            var grid = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridView();
+            new DsTransformedDataPagePresenter { SectionData = model }.CreateColumns(grid, null, table.DataSet);
+            var asset = grid.Bands.Cast<DevExpress.XtraGrid.Views.BandedGrid.GridBand>().First();
+            Assert.That(asset.Columns.Select(c => c.Caption), Does.Contain("Unique Asset ID"));
+            Assert.That(grid.Bands.Cast<DevExpress.XtraGrid.Views.BandedGrid.GridBand>().Sum(b => b.Columns.Count), Is.EqualTo(table.Columns.Count));
         }
 
         [Test]

@@ -63,6 +63,10 @@ namespace Lorleno.Client.MyPredictor.Views.DataSection.DsTransformedDataPage
             bandMapping.Add(MappingType.Type, grid.Bands.AddBand(MappingType.Type.GetDisplayName()));
             bandMapping.Add(MappingType.Parameter, grid.Bands.AddBand(MappingType.Parameter.GetDisplayName()));
             GridBand ociBand = grid.Bands.AddBand("Service Index");
+            // The kinds the data's own columns are stored under show in the bands they belong to.
+            foreach (MappingType kind in new[] { MappingType.RequiredMapping, MappingType.OptionalMapping, MappingType.ExtraMapping, MappingType.RequiredOptionalMapping })
+                bandMapping.Add(kind, bandMapping[MappingType.Asset]);
+            bandMapping.Add(MappingType.LifeCycleVariation, bandMapping[MappingType.Treatment]);
 
             bandMapping[MappingType.Service].ImageIndex = 0;
             bandMapping[MappingType.Type].ImageIndex = 0;
@@ -107,8 +111,7 @@ namespace Lorleno.Client.MyPredictor.Views.DataSection.DsTransformedDataPage
                 if (column.ExtendedProperties.ContainsKey(DATA_MAPPING_TYPE_PROPERTY))
                 {
                     MappingType type = (MappingType)column.ExtendedProperties[DATA_MAPPING_TYPE_PROPERTY];
-                    // OCI-mapped columns go into the Spatial band. A mapping type that is not in
-                    // bandMapping throws KeyNotFoundException.
+                    // OCI-mapped columns go into the Spatial band.
                     if (type == MappingType.OCI) { bandMapping[MappingType.Spatial].Columns.Add(col); }
                     else { bandMapping[type].Columns.Add(col); }
                 }
