@@ -324,7 +324,9 @@ namespace MyPredictor.Tests.Startup
             }
             finally
             {
+                // The dialog saved the settings as they were, the update check off for the test.
                 Configurations.Instance.DefaultSimulationYear = years;
+                Configurations.Instance.IsCheckUpdate = _checkUpdate;
                 Configurations.Instance.Save();
             }
         }
