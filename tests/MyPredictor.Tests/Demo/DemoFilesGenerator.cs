@@ -4,10 +4,8 @@ using System.IO;
 using System.Linq;
 using DevExpress.Utils;
 using DevExpress.XtraPivotGrid;
-using Lorleno.Client.BusinessEntity.Base;
 using Lorleno.Client.BusinessEntity.Interfaces;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
-using Lorleno.Client.BusinessEntity.Predictor.Template;
 using Lorleno.Client.MyPredictor.Views.Components.CreatePortfolio;
 using Lorleno.Client.MyPredictor.Views.WelcomeScreenView;
 using Lorleno.Common;
@@ -65,20 +63,6 @@ namespace MyPredictor.Tests.Demo
                 var portfolio = dap.Load<IPortfolio>().Single();
                 // The demo names no owner: the demo check accepts it by its templates and data.
                 portfolio.PortfolioOwner = null;
-                // The built-in profiles that the program's migrations give a portfolio (generic, A, B, C).
-                foreach (var pattern in Constants.DefaultDegradationPatterns.Take(4))
-                {
-                    var profile = new DegradationProfile(((LorlenoPersistentObject)portfolio).UnitOfWork, true);
-                    profile.Oid = new Guid(pattern.Oid);
-                    profile.ShortDescription = pattern.Name;
-                    profile.LongDescription = pattern.Description;
-                    foreach (var pair in profile.Conditions.Concat(new[] { profile.EofCondition }).Zip(pattern.DegStates, (c, s) => new { c, s }))
-                    {
-                        pair.c.RULPercentage = pair.s.RulPercentage;
-                        pair.c.ServicePotentialPercentage = pair.s.SpPercentage;
-                        pair.c.NativeRating = Math.Round((1 - pair.s.SpPercentage) * 100);
-                    }
-                }
                 int seed = 0;
                 foreach (var t in templates)
                     AddTemplate(portfolio, t, ++seed);

@@ -53,6 +53,7 @@ namespace MyPredictor.Tests.Startup
         private string _folder;
         private bool _checkUpdate;
         private WorkItem _module;
+        private static readonly System.Collections.Generic.List<Timer> _answers = new System.Collections.Generic.List<Timer>();
 
         [SetUp]
         public void SetUp()
@@ -80,6 +81,9 @@ namespace MyPredictor.Tests.Startup
         public void TearDown()
         {
             Configurations.Instance.IsCheckUpdate = _checkUpdate;
+            // A dialog a test was ready to answer that never came is not answered in the next test.
+            _answers.ForEach(t => t.Dispose());
+            _answers.Clear();
             // The portfolio is closed as on leaving the program, which releases what the open file
             // registered; the MCDM navigation registers its tree once, for the one start of the program.
             if (_module != null)
@@ -235,7 +239,7 @@ namespace MyPredictor.Tests.Startup
                 fileDialog(source);
                 all(form).OfType<Button>().First(b => b.Text == "...").PerformClick();
                 all(form).OfType<ListBox>().Single().SelectedIndex = 0;
-                // The import lists what it could not carry over.
+                // The import lists what it could not carry over, if anything.
                 answer(null, warning => { });
             });
             module.Commands[ClientCommandNames.IMPORT_COMMAND].Execute();
@@ -370,6 +374,7 @@ namespace MyPredictor.Tests.Startup
         private static void answer(string title, Action<Form> fill, string button = null)
         {
             var timer = new Timer { Interval = 50 };
+            _answers.Add(timer);
             timer.Tick += (s, e) =>
             {
                 var form = Application.OpenForms.OfType<XtraDialogForm>().LastOrDefault(f => f.Visible && (title == null || f.Text == title));

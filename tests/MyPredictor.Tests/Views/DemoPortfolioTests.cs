@@ -87,6 +87,11 @@ namespace MyPredictor.Tests.Views
                 var portfolio = dap.Load<IPortfolio>().Single();
                 Assert.That(portfolio.Templates.Count(), Is.EqualTo(templates));
                 Assert.That(Verify(portfolio), Is.True);
+                // The Degradation Profile page works out each profile's minimum life, which needs its
+                // remaining life to fall from state to state.
+                foreach (var template in portfolio.Templates)
+                    Assert.That(new Lorleno.Client.MyPredictor.Views.TemplateSection.DegradationProfilePage.DegradationProfilePageModel(template)
+                        .DegradationProfileRecords.Select(r => r.GetMinimumLife()), Has.All.Not.Empty, template.ShortDescription);
                 foreach (var simulation in portfolio.Templates.SelectMany(t => t.Simulations))
                 {
                     var result = Run(simulation);
