@@ -12,6 +12,7 @@ using Lorleno.Common;
 using MyPredictor.Tests.Engine;
 using Newtonsoft.Json.Linq;
 using NUnit.Framework;
+using static MyPredictor.Tests.Views.McdmTests;
 
 namespace MyPredictor.Tests.Esri
 {
@@ -67,15 +68,6 @@ namespace MyPredictor.Tests.Esri
             finally
             {
                 server.Stop();
-            }
-        }
-
-        private static System.Collections.Generic.IEnumerable<Control> all(Control root)
-        {
-            foreach (Control c in root.Controls)
-            {
-                yield return c;
-                foreach (var d in all(c)) yield return d;
             }
         }
     }

@@ -12,6 +12,7 @@ using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using Microsoft.Practices.CompositeUI.Services;
 using NUnit.Framework;
+using static MyPredictor.Tests.Views.McdmTests;
 using CommandNames = Lorleno.Infrastructure.Interface.Constants.CommandNames;
 using EventTopicNames = Lorleno.Infrastructure.Interface.Constants.EventTopicNames;
 using UIExtensionSiteNames = Lorleno.Infrastructure.Interface.Constants.UIExtensionSiteNames;
@@ -131,16 +132,7 @@ namespace MyPredictor.Tests.Startup
 
         private ToolStrip Strip(string barName)
         {
-            return AllControls(_app.Shell).OfType<ToolStrip>().Single(s => s.Tag is Bar && ((Bar)s.Tag).BarName == barName);
-        }
-
-        private static System.Collections.Generic.IEnumerable<Control> AllControls(Control parent)
-        {
-            foreach (Control child in parent.Controls)
-            {
-                yield return child;
-                foreach (Control grandChild in AllControls(child)) yield return grandChild;
-            }
+            return all(_app.Shell).OfType<ToolStrip>().Single(s => s.Tag is Bar && ((Bar)s.Tag).BarName == barName);
         }
 
         private class TestShellApplication : SmartClientApplication<WorkItem, ShellForm>

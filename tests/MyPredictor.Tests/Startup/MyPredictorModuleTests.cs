@@ -35,6 +35,7 @@ using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using Microsoft.Practices.CompositeUI.Services;
 using NUnit.Framework;
+using static MyPredictor.Tests.Views.McdmTests;
 using ClientCommandNames = Lorleno.Client.MyPredictor.Interface.Constants.CommandNames;
 using ClientEventTopicNames = Lorleno.Client.MyPredictor.Interface.Constants.EventTopicNames;
 using WorkspaceNames = Lorleno.Infrastructure.Interface.Constants.WorkspaceNames;
@@ -127,9 +128,7 @@ namespace MyPredictor.Tests.Startup
         [Test]
         public void FullEdition_AddsAndDuplicatesModelsUnderTheNamesGiven_AndDeletesOneAfterYes()
         {
-            var module = start();
-            module.Commands[ClientCommandNames.OPEN_DEMO_PORTFOLIO].Execute();
-            Application.DoEvents();
+            var module = startWithDemo();
             module.Services.Get<ProductModeLocatorService>().Init(ProductMode.Full);
             var presenter = module.Items.Select(i => i.Value).OfType<MainViewPresenter>().Single();
             var navTree = module.Services.Get<INavTreeService>();
@@ -158,9 +157,7 @@ namespace MyPredictor.Tests.Startup
         [Test]
         public void FullEdition_SaveAsOpensACopyOfThePortfolio_WhichCompactFileCompacts()
         {
-            var module = start();
-            module.Commands[ClientCommandNames.OPEN_DEMO_PORTFOLIO].Execute();
-            Application.DoEvents();
+            var module = startWithDemo();
             licensed(module);
             var copy = Path.Combine(_folder, "Copy.ppf");
 
@@ -226,9 +223,7 @@ namespace MyPredictor.Tests.Startup
         [Test]
         public void FullEdition_ImportTemplateAddsTheTemplateChosenInAnotherPortfolio()
         {
-            var module = start();
-            module.Commands[ClientCommandNames.OPEN_DEMO_PORTFOLIO].Execute();
-            Application.DoEvents();
+            var module = startWithDemo();
             licensed(module);
             var source = Path.Combine(_folder, "Source.ppf");
             File.Copy(Directory.GetFiles(DemoFileConstants.PredictorSamplesDirectory, "*.ppf").Single(), source);
@@ -251,9 +246,7 @@ namespace MyPredictor.Tests.Startup
         [Test]
         public void FullEdition_ImportPivotReportCopiesTheProfileIntoTheProfileFolder()
         {
-            var module = start();
-            module.Commands[ClientCommandNames.OPEN_DEMO_PORTFOLIO].Execute();
-            Application.DoEvents();
+            var module = startWithDemo();
             licensed(module);
             var profile = Path.Combine(_folder, "Mine.xml");
             File.WriteAllText(profile, "<profile/>");
@@ -268,9 +261,7 @@ namespace MyPredictor.Tests.Startup
         [Test]
         public void FullEdition_IntegrationOffersTheLicencesProviders_AndStartsTheChosenOnesWizard()
         {
-            var module = start();
-            module.Commands[ClientCommandNames.OPEN_DEMO_PORTFOLIO].Execute();
-            Application.DoEvents();
+            var module = startWithDemo();
             licensed(module, MyPredictorLicenseConstants.RIGHT_INTEGRATION_OPENSPATIAL_OID, MyPredictorLicenseConstants.RIGHT_INTEGRATION_PROJECTEXPORT_OID);
             string[] offered = null;
             var wizardShown = false;
@@ -297,9 +288,7 @@ namespace MyPredictor.Tests.Startup
         [Test]
         public void FullEdition_DPSimulatorShowsTheFirstTemplatesProfiles_OfTheSelectedPortfolio()
         {
-            var module = start();
-            module.Commands[ClientCommandNames.OPEN_DEMO_PORTFOLIO].Execute();
-            Application.DoEvents();
+            var module = startWithDemo();
             licensed(module);
             var treePresenter = module.Items.Select(i => i.Value).OfType<CustomizedTreeListPresenter>().Single();
             treePresenter.AskSelectNode(treePresenter.GetTreeNodeData(tree().Nodes[0]));
@@ -341,6 +330,14 @@ namespace MyPredictor.Tests.Startup
             module.Services.Get<ProductModeLocatorService>().Init(ProductMode.Full);
             module.Services.Remove<ILicenseReader>();
             module.Services.Add<ILicenseReader>(new MyPredictor.Tests.Views.GroupReportViewerTests.PremiumLicence { IntegrationRights = integrationRights });
+        }
+
+        private WorkItem startWithDemo()
+        {
+            var module = start();
+            module.Commands[ClientCommandNames.OPEN_DEMO_PORTFOLIO].Execute();
+            Application.DoEvents();
+            return module;
         }
 
         private WorkItem start()
@@ -389,15 +386,6 @@ namespace MyPredictor.Tests.Startup
         private static void named(string name)
         {
             answer(null, form => all(form).OfType<TextBox>().First().Text = name);
-        }
-
-        private static System.Collections.Generic.IEnumerable<Control> all(Control root)
-        {
-            foreach (Control c in root.Controls)
-            {
-                yield return c;
-                foreach (var d in all(c)) yield return d;
-            }
         }
 
         private class TestShellApplication : SmartClientApplication<WorkItem, ShellForm>

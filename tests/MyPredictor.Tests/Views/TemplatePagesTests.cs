@@ -14,6 +14,7 @@ using Lorleno.Client.MyPredictor.Views.TemplateSection.TreatmentPage;
 using Lorleno.Common.Component.DialogHelper;
 using MyPredictor.Tests.Engine;
 using NUnit.Framework;
+using static MyPredictor.Tests.Views.McdmTests;
 using Timer = System.Windows.Forms.Timer;
 
 namespace MyPredictor.Tests.Views
@@ -80,15 +81,6 @@ namespace MyPredictor.Tests.Views
             };
             timer.Start();
             return errors;
-        }
-
-        private static IEnumerable<Control> all(Control root)
-        {
-            foreach (Control c in root.Controls)
-            {
-                yield return c;
-                foreach (var d in all(c)) yield return d;
-            }
         }
 
         [Test]

@@ -15,6 +15,7 @@ using Lorleno.Infrastructure.Interface.Services;
 using Microsoft.Practices.CompositeUI;
 using MyPredictor.Tests.Engine;
 using NUnit.Framework;
+using static MyPredictor.Tests.Views.McdmTests;
 
 namespace MyPredictor.Tests.Views
 {
@@ -78,15 +79,6 @@ namespace MyPredictor.Tests.Views
             presenter.RemoveSimulation(presenter.DataStore.SimulationRecords.Single(r => r.SimulationName == "Plan A"));
             Assert.AreEqual(new[] { "Plan A (copy)" }, presenter.DataStore.SimulationRecords.Select(r => r.SimulationName));
             viewer.Dispose();
-        }
-
-        private static System.Collections.Generic.IEnumerable<Control> all(Control root)
-        {
-            foreach (Control c in root.Controls)
-            {
-                yield return c;
-                foreach (var d in all(c)) yield return d;
-            }
         }
     }
 }
