@@ -52,21 +52,6 @@ namespace MyPredictor.Tests.Esri
         }
 
         [Test]
-        public void ValidatesNewServiceAndTakesItsDetails()
-        {
-            var model = DialogModel("secret");
-
-            var result = new EsriServiceDialogPresenter(model).ValidateConnectionToEsri(false, _provider);
-
-            Assert.That(result.Item1, Is.True, result.Item2);
-            Assert.That(result.Item2, Is.EqualTo(model.UserInfo.TokenResponse.Token));
-            Assert.That(model.ServiceUrl, Is.EqualTo(_server.ServiceUrl("Assets")));
-            Assert.That(model.Description, Is.EqualTo("Road assets"));
-            Assert.That(model.Capabilities, Does.Contain("Query"));
-            Assert.That(model.LatestWkId, Is.EqualTo(3857));
-        }
-
-        [Test]
         public void RefusesWrongCredentialsAndOldServerAndLeavesModelAsItWas()
         {
             var wrong = DialogModel("wrong");

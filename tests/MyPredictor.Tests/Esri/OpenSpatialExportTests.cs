@@ -18,7 +18,8 @@ using OpenSpatialReceiver;
 namespace MyPredictor.Tests.Esri
 {
     /// <summary>
-    /// The OpenSpatial document written to disk and sent to the local receiving stand-in.
+    /// The OpenSpatial document the export task builds, and an export sent only to the local
+    /// receiving stand-in.
     /// </summary>
     [TestFixture]
     public class OpenSpatialExportTests
@@ -99,56 +100,35 @@ namespace MyPredictor.Tests.Esri
             return result;
         }
 
+        /// <summary>
+        /// The document the wizard's finish page exports (the wizard runs in the module tests):
+        /// each asset's yearly score of the chosen service, and of its costs only those it has.
+        /// </summary>
         [Test]
-        public void WritesSimulationResultToDiskAndToRemoteReceiver()
+        public void ExportTaskWritesEachAssetsYearlyScoreOfTheService_AndOnlyTheCostsItHas()
         {
-            var receiver = new Receiver(0, null);
-            receiver.Start();
-            var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
-            try
-            {
-                var service = Fake<IServiceIdentity>.Of(new Dictionary<string, object> { { "ShortDescription", "Condition" } });
-                var task = new ExportToOpenSpatialTask(service, Simulation("A1", "A2"), Result());
-                task.DoWork();
-                var state = new ExportWizardState(null)
-                {
-                    AssetCategory = "Sealed Roads (urban)",
-                    FilePath = file,
-                    ServerUri = receiver.BaseUrl + "simulations",
-                    IsExportDisk = true,
-                    IsExportRemote = true
-                };
+            var service = Fake<IServiceIdentity>.Of(new Dictionary<string, object> { { "ShortDescription", "Condition" } });
+            var task = new ExportToOpenSpatialTask(service, Simulation("A1", "A2"), Result());
 
-                state.Export(task.Result);
+            task.DoWork();
 
-                var written = XDocument.Load(file);
-                var parameter = written.Root.Element("parameter");
-                Assert.That((string)parameter.Element("assetCategory"), Is.EqualTo("Sealed Roads (urban)"));
-                Assert.That((string)parameter.Element("serviceCriteria"), Is.EqualTo("Condition"));
-                Assert.That((string)parameter.Element("totalYear"), Is.EqualTo("2"));
-                var years = written.Root.Element("result").Elements("year").ToList();
-                Assert.That(years.Select(y => (string)y.Attribute("value")), Is.EqualTo(new[] { "1", "2" }));
-                var a1 = years[0].Elements("asset").First();
-                var a2 = years[0].Elements("asset").Last();
-                Assert.That((string)a1.Attribute("id"), Is.EqualTo("A1"));
-                Assert.That((decimal)a1.Element("maintenanceCost"), Is.EqualTo(12.5m));
-                Assert.That((string)a1.Element("serviceScore"), Is.EqualTo("3"));
-                Assert.That((string)a1.Element("treatment"), Is.EqualTo("Reseal"));
-                Assert.That((decimal)a1.Element("treatmentCost"), Is.EqualTo(900m));
-                Assert.That(a1.Element("userCost"), Is.Null);
-                Assert.That(a2.Element("maintenanceCost"), Is.Null);
-                Assert.That((decimal)a2.Element("userCost"), Is.EqualTo(4m));
-                Assert.That(a2.Element("treatmentCost"), Is.Null);
-                Assert.That(years[1].Elements("asset").Select(a => (string)a.Element("serviceScore")), Is.EqualTo(new[] { "2", "2" }));
-
-                Assert.That(receiver.Documents.Count, Is.EqualTo(1));
-                Assert.That(XNode.DeepEquals(receiver.Documents[0].Root, written.Root), Is.True);
-            }
-            finally
-            {
-                receiver.Stop();
-                File.Delete(file);
-            }
+            var document = task.Result;
+            Assert.That(document.parameter.assetCategory, Is.EqualTo("Sealed Roads"));
+            Assert.That(document.parameter.serviceCriteria, Is.EqualTo("Condition"));
+            Assert.That(document.parameter.totalYear, Is.EqualTo("2"));
+            Assert.That(document.result.Select(y => y.value), Is.EqualTo(new[] { "1", "2" }));
+            var a1 = document.result[0].asset.First();
+            var a2 = document.result[0].asset.Last();
+            Assert.That(a1.id, Is.EqualTo("A1"));
+            Assert.That(a1.maintenanceCostSpecified && a1.maintenanceCost == 12.5m, Is.True);
+            Assert.That(a1.serviceScore, Is.EqualTo("3"));
+            Assert.That(a1.treatment, Is.EqualTo("Reseal"));
+            Assert.That(a1.treatmentCostSpecified && a1.treatmentCost == 900m, Is.True);
+            Assert.That(a1.userCostSpecified, Is.False);
+            Assert.That(a2.maintenanceCostSpecified, Is.False);
+            Assert.That(a2.userCostSpecified && a2.userCost == 4m, Is.True);
+            Assert.That(a2.treatmentCostSpecified, Is.False);
+            Assert.That(document.result[1].asset.Select(a => a.serviceScore), Is.EqualTo(new[] { "2", "2" }));
         }
 
         [Test]

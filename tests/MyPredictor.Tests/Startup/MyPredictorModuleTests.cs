@@ -48,7 +48,7 @@ namespace MyPredictor.Tests.Startup
     /// trial. The automatic update check is off (a user setting), as there is no update server.
     /// </summary>
     [TestFixture]
-    public class MyPredictorModuleTests
+    public partial class MyPredictorModuleTests
     {
         private TestShellApplication _app;
         private string _folder;
