@@ -1,6 +1,6 @@
 using System;
-using System.IO;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -10,6 +10,7 @@ using ArcgisServer;
 using Cysalix.Integration.T1WebService;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
 using Lorleno.Client.BusinessEntity.Interfaces.Mcdm;
+using Lorleno.Client.MyPredictor.Common.Settings;
 using Lorleno.Client.MyPredictor.Data.Manager;
 using Lorleno.Client.MyPredictor.Esri.Views.FeatureLayerPage;
 using Lorleno.Client.MyPredictor.Views.Integration;
@@ -60,7 +61,8 @@ namespace MyPredictor.Tests.Startup
             });
 
             var lines = File.ReadAllLines(file);
-            Assert.That(lines.Skip(1).Select(l => l.Split(',')[0] + l.Split(',')[1]), Is.EquivalentTo(new[] { "\"PA1\"\"A1\"", "\"PA2\"\"A2\"" }));
+            // The header, then each project's name and asset first.
+            Assert.That(lines.Skip(1).Select(l => string.Join(",", l.Split(',').Take(2))), Is.EquivalentTo(new[] { "\"PA1\",\"A1\"", "\"PA2\",\"A2\"" }));
         }
 
         [Test]
@@ -97,11 +99,11 @@ namespace MyPredictor.Tests.Startup
                         row.Cells[2].Value = "RESEAL";
                         mapped += (double)row.Cells[1].Value;
                     }
-                    Assert.That(mapped, Is.GreaterThan(0));
                     press(wizard, "Next >");
                     press(wizard, "Finish");
                 });
 
+                Assert.That(mapped, Is.GreaterThan(0));
                 var read = new WorksAndAssetsService(server.Url).Project_DoRead(new Project_DoReadRequest { WorkSystemName = "ROADS", ProjectCode = "P2026" });
                 Assert.That(read.Successful, Is.True);
                 Assert.That(read.Project.TemplateProjectCode, Is.EqualTo("TEMPLATE1"));
@@ -209,6 +211,9 @@ namespace MyPredictor.Tests.Startup
             finally
             {
                 server.Stop();
+                // Finish saved the settings too, with the update check the test turned off.
+                Configurations.Instance.IsCheckUpdate = _checkUpdate;
+                Configurations.Instance.Save();
             }
         }
 
