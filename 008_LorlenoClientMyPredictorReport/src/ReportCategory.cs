@@ -17,7 +17,7 @@ namespace Lorleno.Client.MyPredictor.Report
         Static,
         PROJECTREPORT,
         GROUPREPORT,
-        EXPORT,
-        OTHERS
+        OTHERS,
+        EXPORT = Export
     }
 }

@@ -28,7 +28,7 @@ namespace Lorleno.Client.MyPredictor.Report
         public static readonly ReportType CUSTOM_PIVOT_REPORT = new ReportType("Custom Pivot Report", ReportCategory.OTHERS);
         public static readonly ReportType ANNUITY_PRICING = new ReportType("Annuity Pricing", ReportCategory.Static);
         public static readonly ReportType WORKS_PRIORITISATION = new ReportType("Works Prioritisation", ReportCategory.Static);
-        public static readonly ReportType MORE_REPORT = new ReportType("More Reports", ReportCategory.OTHERS);
+        public static readonly ReportType MORE_REPORT = new ReportType("More...", ReportCategory.OTHERS);
 
         /// <summary>
         /// The hint shown for each report in the report list, by title.

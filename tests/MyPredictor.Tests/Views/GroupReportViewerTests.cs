@@ -39,6 +39,7 @@ namespace MyPredictor.Tests.Views
         private GroupReportHelper _helper;
         private GroupReportPresenter _presenter;
         private Messages _messages;
+        private WorkItem _work;
 
         [SetUp]
         public void SetUp()
@@ -59,11 +60,17 @@ namespace MyPredictor.Tests.Views
 
             MainContainer.Instance.Services.Add<IDataComponentFacade>(new DataComponentFacade(new SessionLayer(_portfolio.Session.DataLayer)), true);
             MainContainer.Instance.Services.Add<IMessageBoxTool>(_messages = new Messages(), true);
-            var work = new WorkItem();
-            work.Services.AddNew<ProductModeLocatorService>().Init(ProductMode.Premium);
-            work.Services.Add<ILicenseReader>(new PremiumLicence());
-            _presenter = work.Items.AddNew<GroupReportPresenter>();
-            _viewer = new GroupReportViewer();
+            _work = new WorkItem();
+            _work.Services.AddNew<ProductModeLocatorService>().Init(ProductMode.Premium);
+            _work.Services.Add<ILicenseReader>(new PremiumLicence());
+            Open(null, null);
+        }
+
+        /// <summary>The viewer as MainViewPresenter.OnViewReport makes it, with the simulation and report chosen.</summary>
+        private void Open(string simulation, string report)
+        {
+            _presenter = _work.Items.AddNew<GroupReportPresenter>();
+            _viewer = new GroupReportViewer { SelectedSimulation = simulation, SelectedReport = report };
             _viewer.Presenter = _presenter;
             _helper = new GroupReportHelper(_viewer);
             _helper.LoadData(new GroupReportModelStandard(_portfolio.Template.Oid));
@@ -136,6 +143,60 @@ namespace MyPredictor.Tests.Views
             typeof(GroupReportViewer).GetMethod("RunReport", flags).Invoke(_viewer, null);
 
             Assert.That(_messages.Shown, Is.EqualTo(new[] { "Please select at least one valid simulation." }));
+        }
+
+        [Test]
+        public void AnalysisReportButton_OpensTheViewerOnItsSimulation_AndRunsNoReport()
+        {
+            OpenFromAnalysisReportButton(_second);
+
+            Assert.That(_messages.Shown, Is.Empty);
+            var grid = (DevExpress.XtraGrid.Views.BandedGrid.BandedGridView)typeof(GroupReportViewer)
+                .GetField("bandedGridView1", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(_viewer);
+            Assert.That(((GroupRecordDisplay)grid.GetFocusedRow()).SimulationName, Is.EqualTo("Plan B"));
+        }
+
+        /// <summary>The simulation list's "Analysis Report" button: MORE_REPORT on the simulation focused there.</summary>
+        private void OpenFromAnalysisReportButton(ISimulation simulation)
+        {
+            _helper.CloseAndDispose();
+            Open(simulation.Oid.ToString(), ReportType.MORE_REPORT.ToString());
+            _helper.ShowStandAlone();
+            System.Windows.Forms.Application.DoEvents();
+            System.Windows.Forms.Application.DoEvents();
+        }
+
+        [Test]
+        public void SimulationExport_AsksForItsColumns_ThenForTheFile()
+        {
+            OpenFromAnalysisReportButton(_portfolio.Simulation);
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            var reports = (DevExpress.XtraEditors.ImageComboBoxEdit)typeof(GroupReportViewer).GetField("imageComboBoxEdit_ReportType", flags).GetValue(_viewer);
+            reports.SelectItemByDescription(ReportType.SIMULATION_EXPORT.ToString());
+            var asked = new List<string>();
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                // The export's settings dialog is answered with OK, the file dialog that follows with Cancel.
+                var title = asked.Count == 0 ? "Simulation Export Settings" : "Save As";
+                var form = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().LastOrDefault(f => f.Visible && f.Text == title);
+                if (form == null) return;
+                asked.Add(form.Text);
+                if (asked.Count == 2) timer.Dispose();
+                McdmTests.all(form).OfType<System.Windows.Forms.Button>().First(b => b.Text == (asked.Count == 1 ? "OK" : "Cancel")).PerformClick();
+            };
+            timer.Start();
+            try
+            {
+                typeof(GroupReportViewer).GetMethod("RunReport", flags).Invoke(_viewer, null);
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+
+            Assert.That(_messages.Shown, Is.Empty);
+            Assert.That(asked, Is.EqualTo(new[] { "Simulation Export Settings", "Save As" }));
         }
 
         /// <summary>The data layer of a portfolio made in memory, for the data facade to read.</summary>
