@@ -84,6 +84,28 @@ namespace MyPredictor.Tests.Reports
         }
 
         [Test]
+        public void ServiceLevelReportShowsEachYearsAssetsPerStateOfEachCondition()
+        {
+            var repository = new PredefinedReportRepository();
+            var data = CreateData(repository, ReportType.SERVICE_LEVEL_ANALYSIS);
+            using (UserControl control = repository.CreateReport(ReportType.SERVICE_LEVEL_ANALYSIS))
+            {
+                repository.LoadData(ReportType.SERVICE_LEVEL_ANALYSIS, control, data);
+
+                var shown = (DataTable)control.Controls.OfType<DevExpress.XtraGrid.GridControl>().Single().DataSource;
+                var items = shown.Rows.Cast<DataRow>().Where(r => (string)r["List"] == "Items").ToList();
+                foreach (var year in _result.Years)
+                {
+                    foreach (var state in year.Conditions.GroupBy(c => new { c.ServiceName, c.Value }))
+                    {
+                        var row = items.Single(r => (string)r["ConditionName"] == state.Key.ServiceName && (int)r["Year"] == year.Year && (int)r["ConditionValue"] == state.Key.Value);
+                        Assert.AreEqual(state.Count(), row["Count"], state.Key + " in year " + year.Year);
+                    }
+                }
+            }
+        }
+
+        [Test]
         public void CostByYearComparisonShowsEachYearsTreatmentCost()
         {
             var ds = (CostByYearReportDs)CreateData(new PredefinedReportRepository(), ReportType.YEAR_COMPARISON);
