@@ -57,7 +57,12 @@ namespace MyPredictor.Tests.Views
             Assert.That(dataSet.Treatment.Rows.Count, Is.EqualTo(1));
             Assert.That(dataSet.Situation.Rows.Cast<DataSetMatrix.SituationRow>().Select(r => r.TreatmentOid),
                 Is.EqualTo(new[] { reseal.TreatmentIdentityOid, reseal.TreatmentIdentityOid }));
-            Assert.That(dataSet.Situation.Rows.Cast<DataSetMatrix.SituationRow>().Last().SituationName, Is.EqualTo("Second"));
+            // The first situation has no description: it reads as empty, and the report lists it so.
+            Assert.That(dataSet.Situation.Rows.Cast<DataSetMatrix.SituationRow>().Select(r => r.SituationName), Is.EqualTo(new[] { "", "Second" }));
+            var report = new Report { DataSource = dataSet };
+            report.CreateDocument(false);
+            Assert.That(report.Bands.OfType<DevExpress.XtraReports.UI.DetailBand>().Single().Controls.OfType<DevExpress.XtraReports.UI.XRLabel>()
+                .Select(l => l.Text).Where(t => !t.StartsWith("    ")), Is.EqualTo(new[] { "Reseal", "  ", "  Second" }));
             // Per situation one row for each of the two services and one for the treatment filter.
             Assert.That(dataSet.Service.Rows.Count, Is.EqualTo(4));
             Assert.That(dataSet.TreatmentFilter.Rows.Count, Is.EqualTo(2));

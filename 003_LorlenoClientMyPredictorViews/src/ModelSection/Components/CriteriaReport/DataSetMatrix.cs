@@ -114,7 +114,7 @@ namespace Lorleno.Client.MyPredictor.Views.ModelSection.Components.CriteriaRepor
         {
             public SituationRow(DataRowBuilder builder) : base(builder) { }
             public Guid SituationOid { get { return (Guid)this["SituationOid"]; } set { this["SituationOid"] = value; } }
-            public string SituationName { get { return (string)this["SituationName"]; } set { this["SituationName"] = value; } }
+            public string SituationName { get { return IsNull("SituationName") ? string.Empty : (string)this["SituationName"]; } set { this["SituationName"] = value; } }
             public Guid TreatmentOid { get { return (Guid)this["TreatmentOid"]; } set { this["TreatmentOid"] = value; } }
         }
 
