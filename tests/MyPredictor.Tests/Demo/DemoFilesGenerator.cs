@@ -21,7 +21,8 @@ namespace MyPredictor.Tests.Demo
     /// Each portfolio is made as "Create New Portfolio" makes one, then filled through the entities
     /// (as EnginePortfolio does): per template the Oid and name of DemofileChecker's table, three
     /// services on built-in degradation profiles, a "Site" column, one treatment triggered at state 3
-    /// or worse, 30 assets, a model, a ten-year strategy with a yearly budget and one simulation.
+    /// or worse, 30 assets imported now, a model, a ten-year strategy with a yearly budget and one
+    /// simulation; each record named so that it passes the program's validation.
     /// Each pivot profile is a layout the custom pivot report's pivot control saves.
     /// </summary>
     [TestFixture, Explicit("Writes the demo files of 003")]
@@ -99,6 +100,7 @@ namespace MyPredictor.Tests.Demo
             site.DisplayName = "Site";
             EnginePortfolio.Map(site, "Site");
             data.RecordCount = table.Rows.Count;
+            data.ImportDate = DateTime.Now;
 
             var model = template.AddModel();
             model.ShortDescription = "Model";
@@ -110,6 +112,7 @@ namespace MyPredictor.Tests.Demo
                 serviceModel.UL = pattern.MinLife;
             }
             var situation = model.TreatmentSettings.Single().AddTreatmentSituation();
+            situation.Description = "State 3 or worse";
             var trigger = situation.ServiceTriggers.First();
             trigger.ScoreMin = 3;
             trigger.ScoreMax = 6;
@@ -120,6 +123,7 @@ namespace MyPredictor.Tests.Demo
             strategy.NumAnalysisYears = 10;
             strategy.InflationRate = 0;
             strategy.TreatmentSettings.Single().UnitCost = 50;
+            strategy.TreatmentSettings.Single().BudgetDistribution = 1;
             foreach (var budget in strategy.Budgets)
                 budget.BudgetValue = 100000;
             template.AddSimulation(data, model, strategy).ShortDescription = "Simulation";

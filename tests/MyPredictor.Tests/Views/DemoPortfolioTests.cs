@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -24,6 +25,19 @@ using Lorleno.Infrastructure.Interface.Services;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using Microsoft.Practices.CompositeUI.WinForms;
+using Lorleno.Client.MyPredictor.Views.DataSection.DsSettingPage;
+using Lorleno.Client.MyPredictor.Views.ModelSection.LifeCyclePage;
+using Lorleno.Client.MyPredictor.Views.ModelSection.TreatmentCriteriaPage;
+using Lorleno.Client.MyPredictor.Views.PortfolioSection.PortfolioScreen;
+using Lorleno.Client.MyPredictor.Views.StrategySection.TreatmentUnitCostPage;
+using Lorleno.Client.MyPredictor.Views.TemplateSection.BacklogAllocationPage;
+using Lorleno.Client.MyPredictor.Views.TemplateSection.DegradationProfilePage;
+using Lorleno.Client.MyPredictor.Views.TemplateSection.OciPage;
+using Lorleno.Client.MyPredictor.Views.TemplateSection.ParametersPage;
+using Lorleno.Client.MyPredictor.Views.TemplateSection.ServicePage;
+using Lorleno.Client.MyPredictor.Views.TemplateSection.TreatmentFilterPage;
+using Lorleno.Client.MyPredictor.Views.TemplateSection.TreatmentPage;
+using Lorleno.Common.Toolkit.Validation;
 using NUnit.Framework;
 using EventTopicNames = Lorleno.Client.MyPredictor.Interface.Constants.EventTopicNames;
 
@@ -87,6 +101,10 @@ namespace MyPredictor.Tests.Views
                 var portfolio = dap.Load<IPortfolio>().Single();
                 Assert.That(portfolio.Templates.Count(), Is.EqualTo(templates));
                 Assert.That(Verify(portfolio), Is.True);
+                // Each record passes the rules the pages check before they are left, and each data
+                // set tells when it was imported.
+                Assert.That(Pages(portfolio).SelectMany(p => p.GenerateValidationStrings()), Is.Empty);
+                Assert.That(portfolio.Templates.SelectMany(t => t.Datas).Select(d => d.ImportDate), Has.None.EqualTo(default(DateTime)));
                 // The Degradation Profile page works out each profile's minimum life, which needs its
                 // remaining life to fall from state to state.
                 foreach (var template in portfolio.Templates)
@@ -153,6 +171,34 @@ namespace MyPredictor.Tests.Views
         private void OpenDemo()
         {
             _presenter.OpenDemoHandler(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// The data of the demo's section pages as their presenters make it, and the templates and
+        /// simulations (a simulation's data, model and strategy with it).
+        /// </summary>
+        private static IEnumerable<object> Pages(IPortfolio portfolio)
+        {
+            yield return new PortfolioScreenPageModel(portfolio);
+            foreach (var template in portfolio.Templates)
+            {
+                foreach (var page in new object[] { template, new ServicePageModel(template), new TreatmentFilterPageModel(template), new TreatmentPageModel(template),
+                    new OciPageModel(template), new ParameterPageModel(template), new DegradationProfilePageModel(template), new BacklogAllocationPageModel(template) })
+                    yield return page;
+                foreach (var data in template.Datas)
+                    yield return new DsSettingPageModel(data);
+                foreach (var model in template.Models)
+                {
+                    var criteria = new TreatmentCriteriaPageModel(model);
+                    criteria.CreateCriteriaData();
+                    yield return criteria;
+                    yield return new LifeCyclePageModel(model);
+                }
+                foreach (var strategy in template.Strategies)
+                    yield return new TreatmentUnitCostPageModel(strategy);
+                foreach (var simulation in template.Simulations)
+                    yield return simulation;
+            }
         }
 
         private static bool Verify(IPortfolio portfolio)

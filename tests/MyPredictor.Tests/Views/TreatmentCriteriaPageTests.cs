@@ -44,6 +44,26 @@ namespace MyPredictor.Tests.Views
             Assert.That(reseal.Situations.Last().TreatmentSituation, Is.Not.SameAs(added.TreatmentSituation));
         }
 
+        /// <summary>
+        /// The page's own rule refuses to leave it while a situation has no name, and the errors
+        /// window it opens names the situation's field.
+        /// </summary>
+        [Test]
+        public void LeavingThePageWithAnUnnamedSituationIsRefused_AndTheErrorsWindowSaysWhy()
+        {
+            var page = new WorkItem().SmartParts.AddNew<TreatmentCriteriaPage>();
+            page.LoadData(new TreatmentCriteriaPageModel(new EnginePortfolio(100).Simulation.Model));
+            using (var form = new Form())
+            {
+                form.Controls.Add(page);
+                form.Show();
+
+                Assert.That(page.FinalizeValidation(), Is.False);
+                var errors = McdmTests.all(form.OwnedForms.Single(f => f.Text == "Errors")).OfType<ListBox>().Single().Items;
+                Assert.That(errors.Cast<object>().Select(e => e.ToString()), Is.EqualTo(new[] { "Name - Can not be empty" }));
+            }
+        }
+
         [Test]
         public void CriteriaReportDataSetHasARowPerSituation()
         {

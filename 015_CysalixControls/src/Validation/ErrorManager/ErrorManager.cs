@@ -7,8 +7,9 @@ namespace Cysalix.Controls.Validation.ErrorManager
 {
     /// <summary>
     /// Collects the errors of the data-bound controls inside ParentContainer: for each binding, the
-    /// error that the bound object (IDataErrorInfo) reports for the bound property. The errors can
-    /// be listed in a window beside the form.
+    /// error that the bound object (IDataErrorInfo) reports for the bound property, and for each
+    /// row of a grid, the errors its object reports for the shown columns. The errors can be listed
+    /// in a window beside the form.
     /// </summary>
     public class ErrorManager : Component
     {
@@ -111,6 +112,18 @@ namespace Cysalix.Controls.Validation.ErrorManager
                     var label = labels != null ? labels.GetControlLabel(control) : control.Name;
                     yield return label + " - " + text;
                 }
+                // A grid's rows report the errors of the fields its columns show.
+                var grid = control as DataGridView;
+                if (grid == null)
+                    continue;
+                foreach (DataGridViewRow row in grid.Rows)
+                    foreach (DataGridViewColumn column in grid.Columns)
+                    {
+                        var rowInfo = row.DataBoundItem as IDataErrorInfo;
+                        var text = rowInfo == null || !column.Visible || string.IsNullOrEmpty(column.DataPropertyName) ? null : rowInfo[column.DataPropertyName];
+                        if (!string.IsNullOrEmpty(text))
+                            yield return column.HeaderText + " - " + text;
+                    }
             }
         }
 
