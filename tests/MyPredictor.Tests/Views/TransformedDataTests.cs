@@ -1,6 +1,7 @@
 using System.Data;
 using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
 using Lorleno.Client.MyPredictor.Component.Services;
 using Lorleno.Client.MyPredictor.Services;
 using Lorleno.Client.MyPredictor.Views.DataSection.DsTransformedDataPage;
@@ -10,13 +11,14 @@ using Lorleno.Common.Component;
 using Microsoft.Practices.CompositeUI;
 using MyPredictor.Tests.Engine;
 using NUnit.Framework;
+using static MyPredictor.Tests.Views.McdmTests;
 using DataSectionView = Lorleno.Client.MyPredictor.Views.DataSection.DataSection;
 
 namespace MyPredictor.Tests.Views
 {
     /// <summary>
-    /// The Data section's transformed data page: its place in the section and the series it
-    /// counts from the scaled records.
+    /// The Data section's transformed data page: its place in the section, its Band filter and grid
+    /// headers, and the series it counts from the scaled records.
     /// </summary>
     [TestFixture]
     public class TransformedDataTests
@@ -31,15 +33,29 @@ namespace MyPredictor.Tests.Views
             workItem.Services.AddNew<LicenseReader, ILicenseReader>();
 
             var section = workItem.SmartParts.AddNew<DataSectionView>();
+            var form = new Form();
             try
             {
+                form.Controls.Add(section);
+                form.Show();
                 section.LoadData(data);
                 Assert.That(section.ChildSections.Select(s => s.SectionDesc.Name), Is.EqualTo(new[] { "Data Setup", "Transformed Data" }));
                 Assert.That(section.ChildSections.Last(), Is.InstanceOf<DsTransformedDataPage>());
+
+                // The page's tab selected: the Band filter names the bands, and the grid's headers are
+                // the captions of the data's columns.
+                var tabs = section.Controls.OfType<DevExpress.XtraTab.XtraTabControl>().Single();
+                tabs.SelectedTabPage = tabs.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().Last();
+                var page = (Control)section.ChildSections.Last();
+                Assert.That(all(page).OfType<DevExpress.XtraEditors.CheckedComboBoxEdit>().Single().Text, Does.StartWith("Asset, "));
+                var shown = new DsTransformedDataPageModel(data).CreateTransformedData().Tables[0].Columns.Cast<DataColumn>().Select(c => c.Caption);
+                var headers = all(page).OfType<DevExpress.XtraGrid.GridControl>().Single(g => g.ColumnCount > 0).Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText);
+                Assert.That(headers, Is.EquivalentTo(shown));
             }
             finally
             {
                 section.Close();
+                form.Dispose();
             }
 
             // Percent scaling: each service's records fall in the band of their whole percent.
