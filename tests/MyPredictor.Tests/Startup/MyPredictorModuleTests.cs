@@ -156,6 +156,13 @@ namespace MyPredictor.Tests.Startup
             foreach (var row in grids.SelectMany(g => g.Rows.Cast<DataGridViewRow>()))
                 foreach (DataGridViewCell cell in row.Cells)
                     Assert.That(() => cell.FormattedValue, Throws.Nothing);
+
+            // The trial has no import right: Import Variations is refused with a message, not a fault.
+            _answers.ForEach(t => t.Dispose());
+            string refusal = null;
+            answer("Error", form => refusal = string.Join(" ", all(form).Select(c => c.Text)), "Close");
+            all(strategy.SelectedTabPage).OfType<Button>().Single(b => b.Text == "Import Variations").PerformClick();
+            Assert.That(refusal, Does.Contain("Fail to import."));
         }
 
         /// <summary>

@@ -3,6 +3,7 @@ using System.Linq;
 using Lorleno.Client.MyPredictor.Component.Sections;
 using Lorleno.Client.MyPredictor.Common.Settings;
 using Lorleno.Client.MyPredictor.Views.ModelSection.Components.LogicTree;
+using Lorleno.Common.Component;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.ObjectBuilder;
 
@@ -140,8 +141,16 @@ namespace Lorleno.Client.MyPredictor.Views.ModelSection.TreatmentCriteriaPage
 
         private void btnImport_Click(object sender, EventArgs e)
         {
-            _presenter.Import();
-            doLoadData();
+            try
+            {
+                _presenter.Import();
+                doLoadData();
+            }
+            catch (Exception ex)
+            {
+                // Without an import right the wizard's presenter refuses with NoLicenceFeatureRight.
+                GlobalMessageBox.Show("Fail to import.", ex);
+            }
         }
 
         private void btnExport_Click(object sender, EventArgs e)

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using Lorleno.Client.MyPredictor.Component.Sections;
 using Lorleno.Client.MyPredictor.Views.ModelSection.TreatmentEffectPage.DataObjects;
+using Lorleno.Common.Component;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.ObjectBuilder;
 
@@ -94,8 +95,16 @@ namespace Lorleno.Client.MyPredictor.Views.ModelSection.TreatmentEffectPage
 
         private void btnImport_Click(object sender, EventArgs e)
         {
-            if (_presenter.ApplyChanges(_presenter.Import()))
-                Refresh();
+            try
+            {
+                if (_presenter.ApplyChanges(_presenter.Import()))
+                    Refresh();
+            }
+            catch (Exception ex)
+            {
+                // Without an import right the wizard's presenter refuses with NoLicenceFeatureRight.
+                GlobalMessageBox.Show("Fail to import.", ex);
+            }
         }
 
         private void btnExport_Click(object sender, EventArgs e)

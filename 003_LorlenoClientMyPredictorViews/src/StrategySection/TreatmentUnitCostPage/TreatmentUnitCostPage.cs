@@ -88,8 +88,16 @@ namespace Lorleno.Client.MyPredictor.Views.StrategySection.TreatmentUnitCostPage
 
         private void simpleButtonImport_Click(object sender, EventArgs e)
         {
-            _presenter.Import();
-            gridViewVariation.RefreshData();
+            try
+            {
+                _presenter.Import();
+                gridViewVariation.RefreshData();
+            }
+            catch (Exception ex)
+            {
+                // Without an import right the wizard's presenter refuses with NoLicenceFeatureRight.
+                GlobalMessageBox.Show("Fail to import.", ex);
+            }
         }
 
         private void simpleButtonApplyAllocation_Click(object sender, EventArgs e)
