@@ -24,7 +24,7 @@ namespace DevExpress.XtraLayout
         public Utils.Padding Padding { get; set; }
         public Utils.Padding Spacing { get; set; }
         public bool AllowHotTrack { get; set; }
-        public int TextToControlDistance { get; set; }
+        public int TextToControlDistance { get; set; } = 5;
         /// <summary>
         /// Never hides the cell's control (and those of a group's cells).
         /// </summary>

@@ -1,6 +1,6 @@
-// Stand-in for DevExpress.XtraLayout.LayoutControl: a panel that places each control of its Root
-// group's items in the item's cell (less padding and caption), hides those of hidden items and
-// draws the captions.
+// Stand-in for DevExpress.XtraLayout.LayoutControl: a panel that places each control of its groups'
+// items in the item's cell (less padding and caption), hides those of hidden items and draws the
+// captions.
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
@@ -38,24 +38,51 @@ namespace DevExpress.XtraLayout
         }
 
         /// <summary>
-        /// Where an item stands at the control's current size. Items are placed for the Root's
-        /// size; when the control is larger or smaller, each edge in the right (lower) half moves
-        /// with the right (bottom) side, and items of a fixed size keep it.
+        /// Where an item stands at the control's current size. Items are placed for the size of
+        /// their group (the Root's, or a nested group's content, which its Location is taken
+        /// from); when the group is larger or smaller, each edge in the right (lower) half moves
+        /// with the group's right (bottom) side, and items of a fixed size keep it. An item of a
+        /// fixed width moves with the right side where the items of its row that can take the
+        /// change are all on its left.
         /// </summary>
         private Rectangle boundsOf(BaseLayoutItem item)
         {
-            var design = _root.Size;
-            if (design.Width <= 0 || design.Height <= 0) return item.Bounds;
+            var group = item.Parent == _root ? null : item.Parent;
+            var design = (group ?? _root).Size;
+            var outer = group == null ? new Rectangle(Point.Empty, ClientSize) : boundsOf(group);
+            var inset = group == null ? Point.Empty : insetOf(group);
+            var at = new Rectangle(outer.X + inset.X + item.Location.X, outer.Y + inset.Y + item.Location.Y, item.Size.Width, item.Size.Height);
+            if (design.Width <= 0 || design.Height <= 0) return at;
 
-            int dx = ClientSize.Width - design.Width, dy = ClientSize.Height - design.Height;
-            bool fixedWidth = item.SizeConstraintsType == SizeConstraintsType.Custom && item.MaxSize.Width > 0 && item.MaxSize.Width == item.MinSize.Width;
-            bool fixedHeight = item.SizeConstraintsType == SizeConstraintsType.Custom && item.MaxSize.Height > 0 && item.MaxSize.Height == item.MinSize.Height;
+            int dx = outer.Width - design.Width, dy = outer.Height - design.Height;
+            bool fixedWidth = isFixed(item.MinSize.Width, item.MaxSize.Width, item);
+            bool fixedHeight = isFixed(item.MinSize.Height, item.MaxSize.Height, item);
+            var stretching = (group ?? _root).Items.Where(i => !isFixed(i.MinSize.Width, i.MaxSize.Width, i)
+                && i.Location.Y < item.Location.Y + item.Size.Height && item.Location.Y < i.Location.Y + i.Size.Height).ToList();
+            bool follows = fixedWidth ? stretching.Any() && stretching.All(i => i.Location.X < item.Location.X) : (at.Left - outer.X) * 2 > design.Width;
 
-            int left = item.Location.X + (item.Location.X * 2 > design.Width ? dx : 0);
-            int right = fixedWidth ? left + item.Size.Width : item.Location.X + item.Size.Width + ((item.Location.X + item.Size.Width) * 2 > design.Width ? dx : 0);
-            int top = item.Location.Y + (item.Location.Y * 2 > design.Height ? dy : 0);
-            int bottom = fixedHeight ? top + item.Size.Height : item.Location.Y + item.Size.Height + ((item.Location.Y + item.Size.Height) * 2 > design.Height ? dy : 0);
+            int left = at.Left + (follows ? dx : 0);
+            int right = fixedWidth ? left + at.Width : at.Right + ((at.Right - outer.X) * 2 > design.Width ? dx : 0);
+            int top = at.Top + ((at.Top - outer.Y) * 2 > design.Height ? dy : 0);
+            int bottom = fixedHeight ? top + at.Height : at.Bottom + ((at.Bottom - outer.Y) * 2 > design.Height ? dy : 0);
             return new Rectangle(left, top, System.Math.Max(0, right - left), System.Math.Max(0, bottom - top));
+        }
+
+        private static bool isFixed(int min, int max, BaseLayoutItem item)
+        {
+            return item.SizeConstraintsType == SizeConstraintsType.Custom && max > 0 && max == min;
+        }
+
+        /// <summary>
+        /// The offset of a group's content within the group: its border and, above, its caption.
+        /// The designers size a group to its items plus these, as wide on the left as on the
+        /// right and below (none for a group without borders).
+        /// </summary>
+        private static Point insetOf(LayoutGroup group)
+        {
+            if (group.Items.Count == 0) return Point.Empty;
+            int side = (group.Size.Width - group.Items.Max(i => i.Location.X + i.Size.Width)) / 2;
+            return new Point(side, System.Math.Max(side, group.Size.Height - group.Items.Max(i => i.Location.Y + i.Size.Height) - side));
         }
 
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
@@ -79,8 +106,28 @@ namespace DevExpress.XtraLayout
 
         private static int captionHeight(BaseLayoutItem item)
         {
-            if (!item.TextVisible || string.IsNullOrEmpty(item.Text)) return 0;
+            if (!item.TextVisible || string.IsNullOrEmpty(item.Text) || item is LayoutControlGroup group && !group.GroupBordersVisible) return 0;
             return item.TextSize.Height > 0 ? item.TextSize.Height : (item.AppearanceItemCaption.Font ?? Control.DefaultFont).Height;
+        }
+
+        /// <summary>
+        /// Where an item's caption stands in its cell (the item less its padding): above the
+        /// control for TextLocation Top, else on its left, as wide as its TextSize or its text,
+        /// whichever is wider, and the distance to the control, within the cell.
+        /// </summary>
+        private Rectangle captionOf(BaseLayoutItem item, Rectangle cell)
+        {
+            int height = captionHeight(item);
+            if (height == 0) return new Rectangle(cell.Location, Size.Empty);
+            if (item.TextLocation == Locations.Top) return new Rectangle(cell.X, cell.Y, cell.Width, height);
+            var width = System.Math.Max(item.TextSize.Width, TextRenderer.MeasureText(item.Text, item.AppearanceItemCaption.Font ?? Font).Width);
+            return new Rectangle(cell.X, cell.Y, System.Math.Min(width + item.TextToControlDistance, cell.Width), cell.Height);
+        }
+
+        private static Rectangle cellOf(BaseLayoutItem item, Rectangle bounds)
+        {
+            var p = item.Padding;
+            return new Rectangle(bounds.X + p.Left, bounds.Y + p.Top, bounds.Width - p.Left - p.Right, bounds.Height - p.Top - p.Bottom);
         }
 
         protected override void OnLayout(LayoutEventArgs levent)
@@ -93,11 +140,14 @@ namespace DevExpress.XtraLayout
             }
             foreach (var item in allItems(_root).OfType<LayoutControlItem>().Where(i => i.Control != null))
             {
-                var caption = captionHeight(item);
-                var p = item.Padding;
-                var bounds = boundsOf(item);
-                item.Control.Bounds = new Rectangle(bounds.X + p.Left, bounds.Y + p.Top + caption,
-                    bounds.Width - p.Left - p.Right, bounds.Height - p.Top - p.Bottom - caption);
+                var cell = cellOf(item, boundsOf(item));
+                var caption = captionOf(item, cell);
+                var bounds = item.TextLocation == Locations.Top
+                    ? Rectangle.FromLTRB(cell.Left, caption.Bottom, cell.Right, cell.Bottom)
+                    : Rectangle.FromLTRB(caption.Right, cell.Top, cell.Right, cell.Bottom);
+                // A label is never made lower than its text (into the item's padding).
+                if (item.Control is Label) bounds.Height = System.Math.Max(bounds.Height, item.Control.PreferredSize.Height);
+                item.Control.Bounds = bounds;
             }
         }
 
@@ -118,8 +168,18 @@ namespace DevExpress.XtraLayout
                 var caption = item.AppearanceItemCaption;
                 var color = caption.ForeColor.IsEmpty ? ForeColor : caption.ForeColor;
                 var bounds = boundsOf(item);
-                TextRenderer.DrawText(e.Graphics, item.Text, caption.Font ?? Font,
-                    new Point(bounds.X + item.Padding.Left, bounds.Y + item.Padding.Top), color);
+                if (item is LayoutGroup group)
+                {
+                    var inset = insetOf(group);
+                    TextRenderer.DrawText(e.Graphics, item.Text, caption.Font ?? Font, new Rectangle(bounds.X + inset.X, bounds.Y, bounds.Width - 2 * inset.X, inset.Y),
+                        color, TextFormatFlags.SingleLine | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+                    continue;
+                }
+                var at = captionOf(item, cellOf(item, bounds));
+                var control = (item as LayoutControlItem)?.Control;
+                if (control != null && item.TextLocation != Locations.Top) at = Rectangle.FromLTRB(at.Left, control.Top, at.Right, control.Bottom);
+                TextRenderer.DrawText(e.Graphics, item.Text, caption.Font ?? Font, at, color,
+                    TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis | (item.TextLocation == Locations.Top ? TextFormatFlags.Default : TextFormatFlags.VerticalCenter));
             }
         }
 
