@@ -127,5 +127,12 @@ namespace MyPredictor.Tests.Views
                 return new IModuleInfo[] { new ModuleInfo(typeof(Lorleno.Infrastructure.Layout.Module).Assembly.Location) };
             }
         }
+
+        [Test]
+        public void MainViewBarShowsSaveAndRevertBesideTheSectionsName()
+        {
+            TemplatePagesTests.assertPanesApart(new Lorleno.Client.MyPredictor.Views.MainView.MainView(), "simpleButton_Save", "simpleButton_Revert",
+                "labelControl_Section", "labelControl_Record", "pictureBox1");
+        }
     }
 }

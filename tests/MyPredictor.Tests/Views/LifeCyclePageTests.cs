@@ -25,6 +25,12 @@ namespace MyPredictor.Tests.Views
             Assert.That(presenter.IsLifeCycleValid(new Dictionary<int, int>()), Is.False);
         }
 
+        [Test]
+        public void LifeCyclePageShowsItsGridsBesideTheChart()
+        {
+            TemplatePagesTests.assertPanesApart(new LifeCyclePage(), "gridControl_ProfileSetting", "gridControl_Variation", "navigatorPanel_Variation", "lifeCycleChartControl1", "chartFilter");
+        }
+
         /// <summary>
         /// The page loaded with the model's data (as the Model section gives it) lists a life cycle per
         /// service, and a life and strategy edited in its records land on the model's service.

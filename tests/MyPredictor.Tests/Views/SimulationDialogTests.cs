@@ -85,6 +85,14 @@ namespace MyPredictor.Tests.Views
         }
 
         [Test]
+        public void SimulationSetupPage_ShowsItsSettingsPanesApart()
+        {
+            TemplatePagesTests.assertPanesApart(new Lorleno.Client.MyPredictor.Views.SimulationSection.SimulationSettingPage.SimulationSettingPage(),
+                "staticTextEdit_Name", "textEdit_Description", "staticTextEdit1", "staticTextEdit3", "lookUpEditDegradationStrategy", "lookUpEditBenefitStrategy",
+                "lookUpEditServiceGuid", "lookUpEditSimBehaviour", "lookUpEditOptBehaviour");
+        }
+
+        [Test]
         public void ForceAndExclusionRules_ReachTheEnginesRun()
         {
             var portfolio = new EnginePortfolio(10000);

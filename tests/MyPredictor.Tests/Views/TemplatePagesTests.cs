@@ -231,6 +231,35 @@ namespace MyPredictor.Tests.Views
             Assert.IsFalse(_portfolio.Template.DegradationProfiles.Contains(removed.Root));
         }
     
+        /// <summary>
+        /// The named controls of a page shown at 1000 x 700 stand within the page and apart from
+        /// each other (the panes of its layout groups side by side, none over another).
+        /// </summary>
+        internal static void assertPanesApart(Control page, params string[] names)
+        {
+            using (var form = new Form { ClientSize = new System.Drawing.Size(1000, 700) })
+            {
+                page.Dock = DockStyle.Fill;
+                form.Controls.Add(page);
+                form.Show();
+                var panes = names.Select(n => all(page).Single(c => c.Name == n)).ToList();
+                var bounds = panes.Select(c => page.RectangleToClient(c.RectangleToScreen(c.ClientRectangle))).ToList();
+                for (int i = 0; i < panes.Count; i++)
+                {
+                    Assert.IsTrue(panes[i].Visible && page.ClientRectangle.Contains(bounds[i]), names[i] + " " + bounds[i]);
+                    for (int j = i + 1; j < panes.Count; j++) Assert.IsFalse(bounds[i].IntersectsWith(bounds[j]), names[i] + " over " + names[j]);
+                }
+            }
+        }
+
+        [Test]
+        public void DegradationProfileAndServiceIndexPagesShowTheirPanesSideBySide()
+        {
+            assertPanesApart(new DegradationProfilePage(), "DegradationProfileGridControl", "DegradationProfilePercentageGridControl", "degradationProfileControl1",
+                "simpleButtonExportAll", "simpleButtonAdd", "simpleButtonEdit", "simpleButtonDuplicate", "simpleButtonRemove");
+            assertPanesApart(new OciPage(), "gridControl_OCI", "gridControl_Services", "navigatorPanel1", "simpleButton_Add", "simpleButton_Edit", "simpleButton_Remove");
+        }
+
         [Test]
         public void AdvancedSetupRiskRatingsAreAddedEditedAndRemovedOnTheirControl()
         {
