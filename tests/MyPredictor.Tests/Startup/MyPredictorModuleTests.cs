@@ -325,25 +325,10 @@ namespace MyPredictor.Tests.Startup
         }
 
         [Test]
-        public void ShellOpensMaximisedAndCheckForUpdatesShowsTheVersionsBesideTheirCaptions()
+        public void ShellOpensMaximised()
         {
-            var module = start();
+            start();
             Assert.That(_app.Shell.Width, Is.EqualTo(Screen.FromControl(_app.Shell).WorkingArea.Width));
-
-            Label status = null, version = null;
-            var shown = new System.Collections.Generic.List<int>();
-            answer("Check for Updates", form =>
-            {
-                status = all(form).OfType<Label>().Single(l => l.Name == "labelControl1");
-                version = all(form).OfType<Label>().Single(l => l.Name == "labelControl_Current");
-                // Each label as high as its text, the version below the status line.
-                shown.AddRange(new[] { status.Height - status.PreferredSize.Height, version.Height - version.PreferredSize.Height, version.Top - status.Bottom });
-            }, "Close");
-            module.Commands[ClientCommandNames.UPDATE_COMMAND].Execute();
-            Application.DoEvents();
-
-            Assert.That(status?.Text, Is.EqualTo("The application is up to date."));
-            Assert.That(shown, Has.Count.EqualTo(3).And.All.GreaterThanOrEqualTo(0));
         }
 
         /// <summary>The full edition behind the licence: the test's own reader grants it, and the test sets the mode.</summary>

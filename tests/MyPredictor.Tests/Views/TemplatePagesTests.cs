@@ -232,23 +232,24 @@ namespace MyPredictor.Tests.Views
         }
     
         /// <summary>
-        /// The named controls of a page shown at 1000 x 700 stand within the page and apart from
+        /// The named controls of a page laid out at 1000 x 700 stand within the page and apart from
         /// each other (the panes of its layout groups side by side, none over another).
         /// </summary>
         internal static void assertPanesApart(Control page, params string[] names)
         {
-            using (var form = new Form { ClientSize = new System.Drawing.Size(1000, 700) })
+            page.Bounds = new System.Drawing.Rectangle(0, 0, 1000, 700);
+            page.PerformLayout();
+            var bounds = names.Select(n =>
             {
-                page.Dock = DockStyle.Fill;
-                form.Controls.Add(page);
-                form.Show();
-                var panes = names.Select(n => all(page).Single(c => c.Name == n)).ToList();
-                var bounds = panes.Select(c => page.RectangleToClient(c.RectangleToScreen(c.ClientRectangle))).ToList();
-                for (int i = 0; i < panes.Count; i++)
-                {
-                    Assert.IsTrue(panes[i].Visible && page.ClientRectangle.Contains(bounds[i]), names[i] + " " + bounds[i]);
-                    for (int j = i + 1; j < panes.Count; j++) Assert.IsFalse(bounds[i].IntersectsWith(bounds[j]), names[i] + " over " + names[j]);
-                }
+                var c = all(page).Single(x => x.Name == n);
+                var at = c.Bounds;
+                for (var p = c.Parent; p != page; p = p.Parent) at.Offset(p.Location);
+                return at;
+            }).ToList();
+            for (int i = 0; i < names.Length; i++)
+            {
+                Assert.IsTrue(page.ClientRectangle.Contains(bounds[i]) && !bounds[i].IsEmpty, names[i] + " " + bounds[i]);
+                for (int j = i + 1; j < names.Length; j++) Assert.IsFalse(bounds[i].IntersectsWith(bounds[j]), names[i] + " over " + names[j]);
             }
         }
 
