@@ -129,6 +129,23 @@ namespace MyPredictor.Tests.Views
         }
 
         [Test]
+        public void CheckForUpdatesShowsTheUpToDateLineAndTheInstalledVersionBesideItsCaption()
+        {
+            var control = new Lorleno.Client.MyPredictor.Views.Update.UpdateControl();
+            control.LoadData(new Lorleno.Client.MyPredictor.Views.Update.UpdateModel { IsUpToDate = true, CommentLink = "http://127.0.0.1/", ProductLink = "", VersionName = "5.0.0" });
+            control.Bounds = new System.Drawing.Rectangle(0, 0, 400, 120);
+            control.PerformLayout();
+            var labels = McdmTests.all(control).OfType<Label>().ToList();
+            var status = labels.Single(l => l.Name == "labelControl1");
+            var version = labels.Single(l => l.Name == "labelControl_Current");
+
+            Assert.That(status.Text, Is.EqualTo("The application is up to date."));
+            // Each as high as its text, the version below the line and right of its 86 px caption.
+            Assert.That(new[] { status.Height - status.PreferredSize.Height, version.Height - version.PreferredSize.Height, version.Top - status.Bottom, version.Left - 86 },
+                Is.All.GreaterThanOrEqualTo(0));
+        }
+
+        [Test]
         public void MainViewBarShowsSaveAndRevertBesideTheSectionsName()
         {
             TemplatePagesTests.assertPanesApart(new Lorleno.Client.MyPredictor.Views.MainView.MainView(), "simpleButton_Save", "simpleButton_Revert",
