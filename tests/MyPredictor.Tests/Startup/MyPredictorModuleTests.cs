@@ -369,6 +369,13 @@ namespace MyPredictor.Tests.Startup
             }
         }
 
+        [Test]
+        public void ShellOpensMaximised()
+        {
+            start();
+            Assert.That(_app.Shell.Width, Is.EqualTo(Screen.FromControl(_app.Shell).WorkingArea.Width));
+        }
+
         /// <summary>The full edition behind the licence: the test's own reader grants it, and the test sets the mode.</summary>
         private static void licensed(WorkItem module, params string[] integrationRights)
         {

@@ -231,6 +231,36 @@ namespace MyPredictor.Tests.Views
             Assert.IsFalse(_portfolio.Template.DegradationProfiles.Contains(removed.Root));
         }
     
+        /// <summary>
+        /// The named controls of a page laid out at 1000 x 700 stand within the page and apart from
+        /// each other (the panes of its layout groups side by side, none over another).
+        /// </summary>
+        internal static void assertPanesApart(Control page, params string[] names)
+        {
+            page.Bounds = new System.Drawing.Rectangle(0, 0, 1000, 700);
+            page.PerformLayout();
+            var bounds = names.Select(n =>
+            {
+                var c = all(page).Single(x => x.Name == n);
+                var at = c.Bounds;
+                for (var p = c.Parent; p != page; p = p.Parent) at.Offset(p.Location);
+                return at;
+            }).ToList();
+            for (int i = 0; i < names.Length; i++)
+            {
+                Assert.IsTrue(page.ClientRectangle.Contains(bounds[i]) && !bounds[i].IsEmpty, names[i] + " " + bounds[i]);
+                for (int j = i + 1; j < names.Length; j++) Assert.IsFalse(bounds[i].IntersectsWith(bounds[j]), names[i] + " over " + names[j]);
+            }
+        }
+
+        [Test]
+        public void DegradationProfileAndServiceIndexPagesShowTheirPanesSideBySide()
+        {
+            assertPanesApart(new DegradationProfilePage(), "DegradationProfileGridControl", "DegradationProfilePercentageGridControl", "degradationProfileControl1",
+                "simpleButtonExportAll", "simpleButtonAdd", "simpleButtonEdit", "simpleButtonDuplicate", "simpleButtonRemove");
+            assertPanesApart(new OciPage(), "gridControl_OCI", "gridControl_Services", "navigatorPanel1", "simpleButton_Add", "simpleButton_Edit", "simpleButton_Remove");
+        }
+
         [Test]
         public void AdvancedSetupRiskRatingsAreAddedEditedAndRemovedOnTheirControl()
         {
