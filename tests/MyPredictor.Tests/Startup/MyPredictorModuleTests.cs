@@ -152,7 +152,7 @@ namespace MyPredictor.Tests.Startup
         /// <summary>
         /// File > Save As and Tool > Compact File behind the licence (the test's own reader grants it,
         /// and the test sets the full edition): the open portfolio is copied to the path the save
-        /// dialog is given and the copy opens; the copy is then compacted.
+        /// dialog is given and the copy opens; the copy is then compacted, and opens again with all it held.
         /// </summary>
         [Test]
         public void FullEdition_SaveAsOpensACopyOfThePortfolio_WhichCompactFileCompacts()
@@ -167,12 +167,25 @@ namespace MyPredictor.Tests.Startup
 
             Assert.That(File.Exists(copy), Is.True);
             Assert.That(_app.Shell.Text, Does.EndWith("Copy.ppf"));
-            var before = new FileInfo(copy).Length;
+            var before = captions(tree().Nodes);
+            var written = new DateTime(2000, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+            File.SetLastWriteTimeUtc(copy, written);
 
             fileDialog(copy);
             module.Commands[ClientCommandNames.COMPACT_FILE_COMMAND].Execute();
             Application.DoEvents();
-            Assert.That(new FileInfo(copy).Length, Is.LessThanOrEqualTo(before));
+            // The compaction rewrote the file, which opens again with everything it held.
+            Assert.That(File.GetLastWriteTimeUtc(copy), Is.Not.EqualTo(written));
+            fileDialog(copy);
+            module.Commands[ClientCommandNames.OPEN_PORTFOLIO].Execute();
+            Application.DoEvents();
+            Assert.That(captions(tree().Nodes), Is.EqualTo(before));
+        }
+
+        /// <summary>The captions of the tree's nodes and of all nodes under them, in order.</summary>
+        private static string[] captions(TreeListNodes nodes)
+        {
+            return nodes.Cast<TreeListNode>().SelectMany(n => new[] { n.GetValue(0).ToString() }.Concat(captions(n.Nodes))).ToArray();
         }
 
         /// <summary>Answers the next file dialog with the path given.</summary>
@@ -313,6 +326,8 @@ namespace MyPredictor.Tests.Startup
                 module.Commands[ClientCommandNames.PREFERENCE_COMMAND].Execute();
                 Application.DoEvents();
 
+                // The settings as the program loads them at its next start, from the user's file.
+                Configurations.Instance.Reload();
                 Assert.That(Configurations.Instance.DefaultSimulationYear, Is.EqualTo(years + 1));
             }
             finally
