@@ -186,8 +186,8 @@ namespace MyPredictor.Tests.Views
             return loadAll().Select(m => m.ShortDescription).ToList();
         }
 
-        /// <summary>Fills the next dialog that opens as a user would, then presses OK.</summary>
-        internal static void Answer(Action<Form> fill)
+        /// <summary>Fills the next dialog that opens as a user would, then presses OK (or the button named).</summary>
+        internal static void Answer(Action<Form> fill, string button = "OK")
         {
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -197,7 +197,7 @@ namespace MyPredictor.Tests.Views
                 timer.Stop();
                 timer.Dispose();
                 fill(form);
-                all(form).OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                all(form).OfType<Button>().First(b => b.Text == button).PerformClick();
             };
             timer.Start();
         }

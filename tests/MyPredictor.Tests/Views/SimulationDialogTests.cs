@@ -1,21 +1,24 @@
 using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTab;
+using Lorleno.Client.BusinessEntity.Interfaces.Core;
+using Lorleno.Client.MyPredictor.Data.Manager;
+using Lorleno.Client.MyPredictor.Views.TemplateSection.SimulationViewer;
+using Lorleno.Common;
+using Lorleno.Common.Component.Services;
+using Lorleno.Infrastructure.Interface.Constants;
+using Lorleno.Infrastructure.Interface.Services;
 using Lorleno.Client.MyPredictor.Algorithm.Analysis.Result;
 using Lorleno.Client.MyPredictor.Component.Services;
 using Lorleno.Client.MyPredictor.Services;
-using System;
-using System.Collections.Generic;
 using Lorleno.Client.MyPredictor.Algorithm;
-using Lorleno.Client.MyPredictor.Algorithm.Optimization;
-using Lorleno.Client.MyPredictor.Component.UIControls.UnboundedSimulationEditor;
-using Lorleno.Client.MyPredictor.DataExchange;
-using Lorleno.Client.MyPredictor.Views.Components.CreateSimulation;
-using Lorleno.Client.MyPredictor.Views.Components.CreateSimulation.DataObjects;
 using Lorleno.Client.MyPredictor.Views.OptimizationView.OptimizationForm;
 using Lorleno.Client.MyPredictor.Views.OptimizationView.OptimizationForm.DataObjects;
 using Lorleno.Client.MyPredictor.Views.OptimizationView.OptimizationResultForm;
 using Lorleno.Client.MyPredictor.Views.SimulationSection;
 using Lorleno.Client.MyPredictor.Views.SimulationSection.EnvironmentalActivityPage.DataObjects;
-using Lorleno.Client.MyPredictor.Views.SimulationSection.OptimisationPresetPage.DataObjects;
 using Lorleno.Client.MyPredictor.Views.SimulationSection.SimulationSettingPage.DataObjects;
 using Lorleno.Client.MyPredictor.Views.SimulationSection.TreatmentRulePage;
 using Lorleno.Client.MyPredictor.Views.SimulationSection.TreatmentRulePage.DataObjects;
@@ -28,7 +31,7 @@ namespace MyPredictor.Tests.Views
 {
     /// <summary>
     /// The simulation dialogs the template's simulation list opens (SimulationViewerPresenter), on the
-    /// small engine portfolio: each dialog is added to a WorkItem and loaded as the viewer does.
+    /// small engine portfolio: opened by the list itself, or added to a WorkItem and loaded as it does.
     /// </summary>
     [TestFixture]
     public class SimulationDialogTests
@@ -46,25 +49,46 @@ namespace MyPredictor.Tests.Views
         [Test]
         public void CreateSimulation_OffersTheTemplatesChoices_AndTheResultAddsTheSimulation()
         {
-            var dialog = _workItem.SmartParts.AddNew<CreateSimulation>();
-            dialog.LoadData(new CreateSimulationDS(_portfolio.Template));
-            var result = new CreateSimulationHelper(dialog).Result;
+            var presenter = simulationList();
+
+            McdmTests.Answer(form =>
+            {
+                McdmTests.all(form).First(c => c.Name == "textEdit_SimulationName").Text = "Second";
+                // The name is taken as the editor is left for OK.
+                form.ValidateChildren();
+            });
+            presenter.AddSimulation();
 
             // The first data, model and strategy are chosen; the service list has the criteria.
-            Assert.AreEqual(_portfolio.Simulation.Data.Oid, result.Data.Oid);
-            Assert.AreEqual(_portfolio.Simulation.Strategy.Oid, result.Strategy.Oid);
-            Assert.AreEqual(_portfolio.Template.ServiceIdentities.First().Oid, result.ServiceGuid);
-            result.Name = "Second";
+            using (var processor = MainContainer.Instance.Services.Get<IDataComponentFacade>().CreateDataAccessProcessor())
+            {
+                var added = processor.Load<ISimulation>().Single(s => s.Oid != _portfolio.Simulation.Oid);
+                Assert.AreEqual("Second", added.ShortDescription);
+                Assert.AreEqual(_portfolio.Simulation.Data.Oid, added.Data.Oid);
+                Assert.AreEqual(_portfolio.Simulation.Strategy.Oid, added.Strategy.Oid);
+                Assert.AreEqual(_portfolio.Template.ServiceIdentities.First().Oid, added.ServiceGuid);
+            }
+        }
 
-            // As SimulationViewerPresenter.AddSimulation joins the result to the template.
-            var template = _portfolio.Template;
-            var simulation = template.AddSimulation(template.Datas.First(d => d.Oid == result.Data.Oid),
-                template.Models.First(m => m.Oid == result.Model.Oid), template.Strategies.First(s => s.Oid == result.Strategy.Oid));
-            simulation.ShortDescription = result.Name;
-            simulation.ServiceGuid = result.ServiceGuid;
-
-            Assert.AreEqual(new[] { "Second" }, template.Simulations.Where(s => s != _portfolio.Simulation).Select(s => s.ShortDescription).ToArray());
-            dialog.Close();
+        /// <summary>
+        /// The template's simulation list, as its Template Setup page shows it, over the saved
+        /// portfolio in the full edition (set by the test).
+        /// </summary>
+        private SimulationViewerPresenter simulationList()
+        {
+            // The names the dialogs list the choices by.
+            _portfolio.Simulation.ShortDescription = "Base";
+            _portfolio.Simulation.Data.ShortDescription = "Assets";
+            _portfolio.Simulation.Model.ShortDescription = "Model";
+            _portfolio.Simulation.Strategy.ShortDescription = "Plan";
+            _portfolio.Session.CommitChanges();
+            MainContainer.Instance.Services.Add<IDataComponentFacade>(new DataComponentFacade(new GroupReportViewerTests.SessionLayer(_portfolio.Session.DataLayer)), true);
+            _workItem.Services.AddNew<ProductModeLocatorService>().Init(ProductMode.Full);
+            _workItem.Services.AddNew<LicenseReader, ILicenseReader>();
+            _workItem.SmartParts.AddNew<SimulationViewer>();
+            var presenter = _workItem.Items.Select(i => i.Value).OfType<SimulationViewerPresenter>().Single();
+            presenter.SectionData = new ReportViewerModel(_portfolio.Template.Oid);
+            return presenter;
         }
     
         [Test]
@@ -121,9 +145,22 @@ namespace MyPredictor.Tests.Views
             var result = (IOptimizationResultFormDS)resultForm.SectionData;
             var firstYear = result.ResultBudget.Single(b => b.Year == 1).Budget;
             Assert.AreEqual(2000, firstYear, 0.05);
-            // As OptimizationResultFormPresenter.SaveBudget saves the result in the simulation.
-            OptimizationEngine.SaveOptimizedBudget(portfolio.Simulation, result.OptimizationResults);
-            Assert.AreEqual(firstYear, portfolio.Simulation.Strategy.Budgets.Single(b => b.Year == 1).BudgetValue, 0.05);
+
+            // The result form's "save in this simulation", the preset named in its dialog.
+            portfolio.Session.CommitChanges();
+            MainContainer.Instance.Services.Add<IDataComponentFacade>(new DataComponentFacade(new GroupReportViewerTests.SessionLayer(portfolio.Session.DataLayer)), true);
+            var messages = new GroupReportViewerTests.Messages();
+            MainContainer.Instance.Services.Add<IMessageBoxTool>(messages, true);
+            McdmTests.Answer(form => McdmTests.all(form).OfType<TextBox>().First().Text = "Budget plan");
+            _workItem.Items.Select(i => i.Value).OfType<OptimizationResultFormPresenter>().Single().SaveBudget();
+
+            Assert.AreEqual(new[] { "Optimisation result saved." }, messages.Shown);
+            using (var processor = MainContainer.Instance.Services.Get<IDataComponentFacade>().CreateDataAccessProcessor())
+            {
+                var saved = processor.Load<ISimulation>().Single();
+                Assert.AreEqual(firstYear, saved.Strategy.Budgets.Single(b => b.Year == 1).BudgetValue, 0.05);
+                Assert.AreEqual("Budget plan", saved.Preset.Description);
+            }
             resultForm.Close();
         }
     
@@ -157,45 +194,48 @@ namespace MyPredictor.Tests.Views
                 item.MaxBudget = 100 * year.Year;
             }
             _portfolio.Simulation.Preset = preset;
-            _workItem.Services.AddNew<LicenseReader, ILicenseReader>();
+            var presenter = simulationList();
+            double[] shown = null;
 
-            // As the simulation list opens a simulation that holds a preset.
-            var dialog = _workItem.SmartParts.AddNew<EditSimulation>();
-            dialog.AddPresetPage();
-            dialog.LoadData(_portfolio.Simulation);
+            // The simulation list opens a simulation that holds a preset with its Preset page.
+            McdmTests.Answer(form =>
+            {
+                var tabs = McdmTests.all(form).OfType<XtraTabControl>().Single();
+                tabs.SelectedTabPage = tabs.TabPages.Cast<XtraTabPage>().Single(p => p.Text == "Preset");
+                var budgets = (GridView)McdmTests.all(tabs.SelectedTabPage).OfType<GridControl>().Single(g => g.Name == "gridControl_YearlyBudget").MainView;
+                shown = Enumerable.Range(0, budgets.RowCount).OrderBy(i => (int)budgets.GetRowCellValue(i, "Year"))
+                    .Select(i => (double)budgets.GetRowCellValue(i, "MaximumBudget")).ToArray();
+            }, "Cancel");
+            presenter.EditSimulation(presenter.DataStore.SimulationRecords.Single());
 
-            var page = new PresetPageDs(_portfolio.Simulation);
-            Assert.AreEqual(new[] { 100.0, 200, 300, 400, 500 }, page.PreYearPreset.OrderBy(p => p.Year).Select(p => p.MaximumBudget).ToArray());
-            dialog.Close();
+            Assert.AreEqual(new[] { 100.0, 200, 300, 400, 500 }, shown);
         }
 
         [Test]
         public void PresetSimulation_CopiesCarryTheMaximumAndTheZeroBudget()
         {
-            var template = _portfolio.Template;
-            var source = _portfolio.Simulation;
-            // As SimulationViewerPresenter.PresetSimulation fills the editor and reads its choices.
-            var model = new UnboundedSimulationEditorModel(source.Oid, true,
-                new SimulationInformationModel { SimulationName = "Base_unbounded", StrategyName = "S_unbounded" },
-                true, new SimulationInformationModel { SimulationName = "Base_zeroBudget", StrategyName = "S_zeroBudget" });
-            var editor = new UnboundedSimulationEditor(template.Simulations.Select(s => new KeyValuePair<Guid, string>(s.Oid, s.ShortDescription)).ToList());
-            editor.LoadData(model);
-            Assert.IsTrue(model.IsValid);
-
-            var selected = template.Simulations.First(s => s.Oid == model.SelectedGuid);
-            var cash = UtilFormula.CalculatedMaxBudget(selected.Data, selected.Strategy);
+            var presenter = simulationList();
+            var cash = UtilFormula.CalculatedMaxBudget(_portfolio.Simulation.Data, _portfolio.Simulation.Strategy);
             Assert.Greater(cash, 0);
-            var unbounded = selected.CreateUnboundedSimulation(model.UnboundedSimulationName, model.UnboundedStrategyName, cash);
-            var zero = selected.CreateZeroBudgetSimulation(model.ZeroBudgetSimulationName, model.ZeroBudgetStrategyName);
 
-            Assert.AreEqual(cash, unbounded.Strategy.Budgets.Single(b => b.Year == 1).BudgetValue, 1e-6);
-            Assert.IsTrue(zero.Strategy.Budgets.All(b => b.BudgetValue == 0));
-            Assert.AreEqual(new[] { "Base_unbounded", "Base_zeroBudget" }, new[] { unbounded.ShortDescription, zero.ShortDescription });
+            McdmTests.Answer(form =>
+            {
+                // A copy asked for without a name is refused.
+                var name = McdmTests.all(form).OfType<TextBox>().Single(t => t.Name == "textBox_UnboundedSimulation");
+                name.Text = "";
+                McdmTests.all(form).OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                Assert.IsTrue(form.Visible);
+                name.Text = "Base_unbounded";
+            });
+            presenter.PresetSimulation(presenter.DataStore.SimulationRecords.Single());
 
-            // A copy asked for without a name is refused.
-            model.UnboundedSimulationName = "";
-            Assert.IsFalse(model.IsValid);
-            editor.Close();
+            using (var processor = MainContainer.Instance.Services.Get<IDataComponentFacade>().CreateDataAccessProcessor())
+            {
+                var copies = processor.Load<ISimulation>().Where(s => s.Oid != _portfolio.Simulation.Oid).OrderBy(s => s.ShortDescription).ToList();
+                Assert.AreEqual(new[] { "Base_unbounded", "Base_zeroBudget" }, copies.Select(s => s.ShortDescription).ToArray());
+                Assert.AreEqual(cash, copies[0].Strategy.Budgets.Single(b => b.Year == 1).BudgetValue, 1e-6);
+                Assert.IsTrue(copies[1].Strategy.Budgets.All(b => b.BudgetValue == 0));
+            }
         }
     }
 }
