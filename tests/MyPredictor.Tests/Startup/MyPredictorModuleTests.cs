@@ -9,6 +9,8 @@ using DevExpress.XtraTab;
 using DevExpress.XtraTreeList.Nodes;
 using Lorleno.Client.ArcgisOnline.Services;
 using Lorleno.Client.MyPredictor;
+using Lorleno.Client.BusinessEntity.Interfaces.Core;
+using Lorleno.Client.MyPredictor.Data.Manager;
 using MyPredictor.Licence;
 using Lorleno.Client.MyPredictor.Common.Settings;
 using Lorleno.Client.MyPredictor.Component.Services;
@@ -241,12 +243,15 @@ namespace MyPredictor.Tests.Startup
             var source = Path.Combine(_folder, "Source.ppf");
             File.Copy(Directory.GetFiles(DemoFileConstants.PredictorSamplesDirectory, "*.ppf").Single(), source);
             var templates = tree().Nodes[0].Nodes.Count;
+            string chosen = null;
 
             answer(ImportPpfHelper.DEFAULT_TITLE, form =>
             {
                 fileDialog(source);
                 all(form).OfType<Button>().First(b => b.Text == "...").PerformClick();
-                all(form).OfType<ListBox>().Single().SelectedIndex = 0;
+                var list = all(form).OfType<ListBox>().Single();
+                list.SelectedIndex = 0;
+                chosen = list.GetItemText(list.SelectedItem);
                 // The import lists what it could not carry over, if anything.
                 answer(null, warning => { });
             });
@@ -254,6 +259,40 @@ namespace MyPredictor.Tests.Startup
             Application.DoEvents();
 
             Assert.That(tree().Nodes[0].Nodes.Count, Is.EqualTo(templates + 1));
+            // The portfolio's file holds the chosen template twice now: the import has its name, data, models and strategies.
+            using (var facade = new DataComponentFacade(Directory.GetFiles(DemoFileConstants.PredictorSamplesDirectory, "*.ppf").Single(), "<sqlce-password>"))
+            using (var processor = facade.CreateDataAccessProcessor())
+            {
+                string[] content(ITemplate t) => t.Datas.Select(d => d.ShortDescription + ":" + d.DataSource?.Tables.Cast<System.Data.DataTable>().Sum(table => table.Rows.Count))
+                    .Concat(t.Models.Select(m => m.ShortDescription)).Concat(t.Strategies.Select(m => m.ShortDescription)).OrderBy(c => c).ToArray();
+                var copies = processor.Load<ITemplate>().Where(t => t.ShortDescription == chosen).Select(content).ToList();
+                Assert.That(copies.Count, Is.EqualTo(2));
+                Assert.That(copies[0], Is.Not.Empty.And.EqualTo(copies[1]));
+            }
+        }
+
+        [Test]
+        public void FullEdition_WelcomeScreensRecentFileButtonOpensThatPortfolio()
+        {
+            var module = startWithDemo();
+            licensed(module);
+            var roads = Path.Combine(_folder, "Roads.ppf");
+            File.Copy(Directory.GetFiles(DemoFileConstants.PredictorSamplesDirectory, "*.ppf").Single(), roads);
+            fileDialog(roads);
+            module.Commands[ClientCommandNames.OPEN_PORTFOLIO].Execute();
+            Application.DoEvents();
+
+            // Closed, the portfolio is listed first on the welcome screen, whose button opens it again.
+            module.EventTopics[ClientEventTopicNames.MPP_VIEW_ASK_CLOSE].Fire(this, new CloseMainViewEventArg(), module, PublicationScope.WorkItem);
+            Application.DoEvents();
+            var display = _app.RootWorkItem.Workspaces[WorkspaceNames.MainDisplayWorkspace];
+            var recent = all((Control)display.ActiveSmartPart).OfType<Button>().Single(b => b.Name == "button_RecentFile1");
+            Assert.That(recent.Text.Trim(), Is.EqualTo("Roads.ppf"));
+            recent.PerformClick();
+            Application.DoEvents();
+
+            Assert.That(display.ActiveSmartPart, Is.InstanceOf<MainView>());
+            Assert.That(_app.Shell.Text, Does.EndWith("Roads.ppf"));
         }
 
         [Test]
