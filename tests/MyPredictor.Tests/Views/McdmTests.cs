@@ -20,7 +20,6 @@ using Lorleno.Client.MyPredictor.Data.Manager;
 using Lorleno.Client.MyPredictor.Component;
 using Lorleno.Client.MyPredictor.Views.McdmGroupSection;
 using Lorleno.Client.MyPredictor.Views.McdmSection.McdmAnalysisPage.Presenter;
-using Lorleno.Client.MyPredictor.Views.McdmSection.McdmAnalysisPage.Toolkit;
 using Lorleno.Client.MyPredictor.Views.McdmSection.McdmAnalysisPage.ViewModel;
 using Lorleno.Client.MyPredictor.Views.McdmGroupSection.McdmAggregationView;
 using Lorleno.Common;
@@ -62,35 +61,71 @@ namespace MyPredictor.Tests.Views
             return model;
         }
 
+        /// <summary>
+        /// The analysis page's Import Data: the MCDM wizard chooses a simulation (step 1), adds a
+        /// criterion (step 2), weights it (step 3), runs the simulation into projects and finishes.
+        /// </summary>
         [Test]
         public void Wizard_ImportsTheProjectsOfASimulationRun_AndWeightsThemByCriteria()
         {
             var portfolio = new EnginePortfolio(10000);
+            portfolio.Template.ShortDescription = "Roads";
+            portfolio.Simulation.ShortDescription = "Base";
+            new McdmModel(portfolio.Session) { ShortDescription = "North" };
             portfolio.Session.CommitChanges();
-            MainContainer.Instance.Services.Add<IDataComponentFacade>(new DataComponentFacade(new GroupReportViewerTests.SessionLayer(portfolio.Session.DataLayer)), true);
-            var state = new WizardState { Model = new McdmModel(portfolio.Session), IsNew = true };
-            var work = new WorkItem();
+            var facade = new DataComponentFacade(new GroupReportViewerTests.SessionLayer(portfolio.Session.DataLayer));
+            MainContainer.Instance.Services.Add<IDataComponentFacade>(facade, true);
+            // The MCDM view's processor, which the page imports through, as McdmViewPresenter registers it.
+            var processor = facade.CreateDataAccessProcessor();
+            MainContainer.Instance.Items.Add(Lorleno.Client.MyPredictor.Interface.Constants.CachedItemNames.McdmDataProcessor, processor, true);
+            var model = processor.Load<IMcdmModel>().Single();
+            var section = new WorkItem().SmartParts.AddNew<McdmSection>();
+            section.LoadData(model);
+            var page = (McdmAnalysisPageControl)section.SelectedSection;
+            var presenter = (McdmAnalysisPagePresenter)typeof(McdmAnalysisPageControl)
+                .GetField("_presenter", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(page);
 
-            // Step 1 (the chosen simulation and years), step 2 (a criterion), step 3 (the run, weights).
-            var source = new SimulationSourceViewModel(state.Model, state) { AnalysisYear = 5 };
-            source.FillModel(portfolio.Simulation);
-            new CriteriaSettingPresenter(work, MainContainer.Instance, state).CriteriaSettingViewModel.AddCriteria(new CriteriaEditViewModel { ShortDescription = "Safety" });
-            var weightings = new TreatmentCriteriaPresenter(work, MainContainer.Instance, state);
-            Assert.That(weightings.PerformAnalysis(), Is.True);
-
+            Answer(wizard =>
+            {
+                Control named(string name) => all(wizard).First(c => c.Name == name && c.Visible);
+                void next() => all(wizard).OfType<Button>().First(b => b.Text == "Next >" || b.Text == "Finish").PerformClick();
+                Answer(select =>
+                {
+                    var simulations = (DevExpress.XtraGrid.Views.Grid.GridView)all(select).OfType<DevExpress.XtraGrid.GridControl>().Single().MainView;
+                    simulations.SetRowCellValue(0, simulations.Columns["IsChecked"], true);
+                });
+                ((Button)named("simpleButton_Select")).PerformClick();
+                next();
+                Answer(criterion => all(criterion).OfType<TextBox>().First().Text = "Safety");
+                ((Button)named("simpleButton_Add")).PerformClick();
+                next();
+                var weightings = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)named("gridControl")).MainView;
+                weightings.SetRowCellValue(0, weightings.Columns["Weighting"], 4);
+                next();
+                next();
+            });
+            Assert.That(presenter.ImportData(), Is.True);
+            // Saved as the MCDM view's Save writes the open analysis, and read back.
+            processor.Save();
             var task = new RunAnalysisTask(portfolio.Simulation);
             task.DoWork();
             var treated = task.Result.Years.SelectMany(y => y.Treatments.Select(t => y.Year + ":" + t.UniqueAssetId + ":" + t.TreatmentName + ":" + t.Cost));
-            var projects = state.Model.Projects.ToList();
-            Assert.That(projects.Select(p => p.Year + ":" + p.UniqueAssetId + ":" + p.Treatment.ShortDescription + ":" + p.TreatmentCost), Is.EquivalentTo(treated));
-            Assert.That(state.Model.SimulationName, Is.EqualTo(portfolio.Simulation.ShortDescription));
+            using (var reader = facade.CreateDataAccessProcessor())
+            {
+                var saved = reader.Load<IMcdmModel>().Single();
+                var projects = saved.Projects.ToList();
+                Assert.That(projects.Select(p => p.Year + ":" + p.UniqueAssetId + ":" + p.Treatment.ShortDescription + ":" + p.TreatmentCost), Is.EquivalentTo(treated));
+                Assert.That(saved.SimulationName, Is.EqualTo("Base"));
 
-            weightings.SetWeightValue(weightings.TreatmentCriteriaViewModel.TreatmentCriterias.Single().Oid, 4);
-            foreach (var record in projects.SelectMany(p => p.CriteriaRecords))
-                record.Score = 3;
-            foreach (var project in projects)
-                project.UpdateWeightedScore();
-            Assert.That(projects.Select(p => p.WeightedScore), Is.All.EqualTo(12));
+                foreach (var record in projects.SelectMany(p => p.CriteriaRecords))
+                    record.Score = 3;
+                foreach (var project in projects)
+                    project.UpdateWeightedScore();
+                Assert.That(projects.Select(p => p.WeightedScore), Is.All.EqualTo(12));
+            }
+            section.Dispose();
+            MainContainer.Instance.Items.Remove(Lorleno.Client.MyPredictor.Interface.Constants.CachedItemNames.McdmDataProcessor);
+            processor.Dispose();
         }
 
         [Test]
@@ -186,18 +221,21 @@ namespace MyPredictor.Tests.Views
             return loadAll().Select(m => m.ShortDescription).ToList();
         }
 
-        /// <summary>Fills the next dialog that opens as a user would, then presses OK (or the button named).</summary>
+        /// <summary>
+        /// Fills the next dialog that opens (the last opened) as a user would, then, if it is still
+        /// open, presses OK (or the button named).
+        /// </summary>
         internal static void Answer(Action<Form> fill, string button = "OK")
         {
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                var form = Application.OpenForms.OfType<XtraDialogForm>().FirstOrDefault(f => f.Visible);
+                var form = Application.OpenForms.OfType<XtraDialogForm>().LastOrDefault(f => f.Visible);
                 if (form == null) return;
                 timer.Stop();
                 timer.Dispose();
                 fill(form);
-                all(form).OfType<Button>().First(b => b.Text == button).PerformClick();
+                if (form.Visible) all(form).OfType<Button>().First(b => b.Text == button).PerformClick();
             };
             timer.Start();
         }
@@ -209,12 +247,6 @@ namespace MyPredictor.Tests.Views
                 yield return c;
                 foreach (var d in all(c)) yield return d;
             }
-        }
-
-        private class WizardState : IWizardState
-        {
-            public IMcdmModel Model { get; set; }
-            public bool IsNew { get; set; }
         }
 
         [Test]
