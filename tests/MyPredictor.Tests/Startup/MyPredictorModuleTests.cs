@@ -9,6 +9,8 @@ using DevExpress.XtraTab;
 using DevExpress.XtraTreeList.Nodes;
 using Lorleno.Client.ArcgisOnline.Services;
 using Lorleno.Client.MyPredictor;
+using Lorleno.Client.BusinessEntity.Interfaces.Core;
+using Lorleno.Client.MyPredictor.Data.Manager;
 using MyPredictor.Licence;
 using Lorleno.Client.MyPredictor.Common.Settings;
 using Lorleno.Client.MyPredictor.Component.Services;
@@ -197,7 +199,7 @@ namespace MyPredictor.Tests.Startup
         /// <summary>
         /// File > Save As and Tool > Compact File behind the licence (the test's own reader grants it,
         /// and the test sets the full edition): the open portfolio is copied to the path the save
-        /// dialog is given and the copy opens; the copy is then compacted.
+        /// dialog is given and the copy opens; the copy is then compacted, and opens again with all it held.
         /// </summary>
         [Test]
         public void FullEdition_SaveAsOpensACopyOfThePortfolio_WhichCompactFileCompacts()
@@ -212,12 +214,25 @@ namespace MyPredictor.Tests.Startup
 
             Assert.That(File.Exists(copy), Is.True);
             Assert.That(_app.Shell.Text, Does.EndWith("Copy.ppf"));
-            var before = new FileInfo(copy).Length;
+            var before = captions(tree().Nodes);
+            var written = new DateTime(2000, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+            File.SetLastWriteTimeUtc(copy, written);
 
             fileDialog(copy);
             module.Commands[ClientCommandNames.COMPACT_FILE_COMMAND].Execute();
             Application.DoEvents();
-            Assert.That(new FileInfo(copy).Length, Is.LessThanOrEqualTo(before));
+            // The compaction rewrote the file, which opens again with everything it held.
+            Assert.That(File.GetLastWriteTimeUtc(copy), Is.Not.EqualTo(written));
+            fileDialog(copy);
+            module.Commands[ClientCommandNames.OPEN_PORTFOLIO].Execute();
+            Application.DoEvents();
+            Assert.That(captions(tree().Nodes), Is.EqualTo(before));
+        }
+
+        /// <summary>The captions of the tree's nodes and of all nodes under them, in order.</summary>
+        private static string[] captions(TreeListNodes nodes)
+        {
+            return nodes.Cast<TreeListNode>().SelectMany(n => new[] { n.GetValue(0).ToString() }.Concat(captions(n.Nodes))).ToArray();
         }
 
         /// <summary>Answers the next file dialog with the path given.</summary>
@@ -273,12 +288,15 @@ namespace MyPredictor.Tests.Startup
             var source = Path.Combine(_folder, "Source.ppf");
             File.Copy(Directory.GetFiles(DemoFileConstants.PredictorSamplesDirectory, "*.ppf").Single(), source);
             var templates = tree().Nodes[0].Nodes.Count;
+            string chosen = null;
 
             answer(ImportPpfHelper.DEFAULT_TITLE, form =>
             {
                 fileDialog(source);
                 all(form).OfType<Button>().First(b => b.Text == "...").PerformClick();
-                all(form).OfType<ListBox>().Single().SelectedIndex = 0;
+                var list = all(form).OfType<ListBox>().Single();
+                list.SelectedIndex = 0;
+                chosen = list.GetItemText(list.SelectedItem);
                 // The import lists what it could not carry over, if anything.
                 answer(null, warning => { });
             });
@@ -286,6 +304,40 @@ namespace MyPredictor.Tests.Startup
             Application.DoEvents();
 
             Assert.That(tree().Nodes[0].Nodes.Count, Is.EqualTo(templates + 1));
+            // The portfolio's file holds the chosen template twice now: the import has its name, data, models and strategies.
+            using (var facade = new DataComponentFacade(Directory.GetFiles(DemoFileConstants.PredictorSamplesDirectory, "*.ppf").Single(), "<sqlce-password>"))
+            using (var processor = facade.CreateDataAccessProcessor())
+            {
+                string[] content(ITemplate t) => t.Datas.Select(d => d.ShortDescription + ":" + d.DataSource?.Tables.Cast<System.Data.DataTable>().Sum(table => table.Rows.Count))
+                    .Concat(t.Models.Select(m => m.ShortDescription)).Concat(t.Strategies.Select(m => m.ShortDescription)).OrderBy(c => c).ToArray();
+                var copies = processor.Load<ITemplate>().Where(t => t.ShortDescription == chosen).Select(content).ToList();
+                Assert.That(copies.Count, Is.EqualTo(2));
+                Assert.That(copies[0], Is.Not.Empty.And.EqualTo(copies[1]));
+            }
+        }
+
+        [Test]
+        public void FullEdition_WelcomeScreensRecentFileButtonOpensThatPortfolio()
+        {
+            var module = startWithDemo();
+            licensed(module);
+            var roads = Path.Combine(_folder, "Roads.ppf");
+            File.Copy(Directory.GetFiles(DemoFileConstants.PredictorSamplesDirectory, "*.ppf").Single(), roads);
+            fileDialog(roads);
+            module.Commands[ClientCommandNames.OPEN_PORTFOLIO].Execute();
+            Application.DoEvents();
+
+            // Closed, the portfolio is listed first on the welcome screen, whose button opens it again.
+            module.EventTopics[ClientEventTopicNames.MPP_VIEW_ASK_CLOSE].Fire(this, new CloseMainViewEventArg(), module, PublicationScope.WorkItem);
+            Application.DoEvents();
+            var display = _app.RootWorkItem.Workspaces[WorkspaceNames.MainDisplayWorkspace];
+            var recent = all((Control)display.ActiveSmartPart).OfType<Button>().Single(b => b.Name == "button_RecentFile1");
+            Assert.That(recent.Text.Trim(), Is.EqualTo("Roads.ppf"));
+            recent.PerformClick();
+            Application.DoEvents();
+
+            Assert.That(display.ActiveSmartPart, Is.InstanceOf<MainView>());
+            Assert.That(_app.Shell.Text, Does.EndWith("Roads.ppf"));
         }
 
         [Test]
@@ -358,6 +410,8 @@ namespace MyPredictor.Tests.Startup
                 module.Commands[ClientCommandNames.PREFERENCE_COMMAND].Execute();
                 Application.DoEvents();
 
+                // The settings as the program loads them at its next start, from the user's file.
+                Configurations.Instance.Reload();
                 Assert.That(Configurations.Instance.DefaultSimulationYear, Is.EqualTo(years + 1));
             }
             finally
