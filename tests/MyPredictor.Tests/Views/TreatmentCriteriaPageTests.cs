@@ -60,7 +60,7 @@ namespace MyPredictor.Tests.Views
 
                 Assert.That(page.FinalizeValidation(), Is.False);
                 var errors = McdmTests.all(form.OwnedForms.Single(f => f.Text == "Errors")).OfType<ListBox>().Single().Items;
-                Assert.That(errors.Cast<object>().Select(e => e.ToString()), Is.EqualTo(new[] { "Name - Can not be empty" }));
+                Assert.That(errors.Cast<object>().Select(e => e.ToString()), Is.EqualTo(new[] { "Situation - Can not be empty" }));
             }
         }
 
