@@ -57,8 +57,12 @@ namespace DevExpress.XtraBars.Docking
                 {
                     if (e.CloseReason != CloseReason.UserClosing) return;
                     e.Cancel = true;
-                    panel.Visible = false;
-                    ClosedPanel?.Invoke(this, new DockPanelEventArgs(panel));
+                    // Hiding disposes the form, so it waits until the form's own closing has returned.
+                    form.BeginInvoke((MethodInvoker)(() =>
+                    {
+                        panel.Visible = false;
+                        ClosedPanel?.Invoke(this, new DockPanelEventArgs(panel));
+                    }));
                 };
                 form.ResizeEnd += (s, e) =>
                 {

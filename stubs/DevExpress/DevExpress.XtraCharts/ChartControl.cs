@@ -42,14 +42,21 @@ namespace DevExpress.XtraCharts
         private object _dataSource;
 
         /// <summary>
-        /// Rows of a DataTable/DataView or a list of objects. With a SeriesDataMember, each of its
+        /// Rows of a DataTable/DataView or a list of objects. A series of the chart with value members
+        /// and no DataSource of its own takes its points from these rows. With a SeriesDataMember, each of its
         /// values gives a series built like the SeriesTemplate, whose points take the template's
         /// ArgumentDataMember and ValueDataMembers from the rows its DataFilters accept.
         /// </summary>
         public object DataSource
         {
             get => _dataSource;
-            set { _dataSource = value; RefreshData(); }
+            set
+            {
+                if (_dataSource is IBindingList oldList) oldList.ListChanged -= dataSourceListChanged;
+                _dataSource = value;
+                if (value is IBindingList list) list.ListChanged += dataSourceListChanged;
+                RefreshData();
+            }
         }
 
         public string SeriesDataMember { get; set; }
@@ -101,23 +108,38 @@ namespace DevExpress.XtraCharts
 
         private List<Series> _boundSeries = new List<Series>();
 
+        /// <summary>A BindingSource or binding list bound as DataSource rebinds the chart when its data change.</summary>
+        private void dataSourceListChanged(object sender, ListChangedEventArgs e) => RefreshData();
+
         private void bindSeries()
         {
             foreach (var s in _boundSeries) Series.Remove(s);
             _boundSeries.Clear();
+            // A series of the chart with its own value members takes its points from its own DataSource, else the chart's.
+            foreach (var own in Series.Where(s => s.ValueDataMembers.Count > 0 && (s.DataSource ?? _dataSource) != null))
+            {
+                own.Points.Clear();
+                addPoints(own, own, rowsOf(own.DataSource ?? _dataSource));
+            }
             if (_dataSource == null || string.IsNullOrEmpty(SeriesDataMember) || SeriesTemplate.ValueDataMembers.Count == 0) return;
 
             var rows = rowsOf(_dataSource).ToList();
             foreach (var group in rows.GroupBy(r => valueOf(r, SeriesDataMember)?.ToString() ?? string.Empty))
             {
                 var series = new Series { Name = group.Key, View = SeriesTemplate.View, Label = SeriesTemplate.Label, LabelsVisibility = SeriesTemplate.LabelsVisibility };
-                foreach (var row in group.Where(r => SeriesTemplate.DataFilters.Accepts(c => valueOf(r, c))))
-                {
-                    var values = SeriesTemplate.ValueDataMembers.Select(m => Convert.ToDouble(valueOf(row, m) ?? 0d)).ToArray();
-                    series.Points.Add(new SeriesPoint(valueOf(row, SeriesTemplate.ArgumentDataMember), values));
-                }
+                addPoints(series, SeriesTemplate, group);
                 _boundSeries.Add(series);
                 Series.Add(series);
+            }
+        }
+
+        /// <summary>Adds to the series a point of each row the members' DataFilters accept, at the members' argument and values.</summary>
+        private static void addPoints(Series series, SeriesBase members, IEnumerable<object> rows)
+        {
+            foreach (var row in rows.Where(r => members.DataFilters.Accepts(c => valueOf(r, c))))
+            {
+                var values = members.ValueDataMembers.Select(m => Convert.ToDouble(valueOf(row, m) ?? 0d)).ToArray();
+                series.Points.Add(new SeriesPoint(valueOf(row, members.ArgumentDataMember), values));
             }
         }
 

@@ -39,11 +39,16 @@ namespace DevExpress.XtraEditors
             get => _editValue;
             set
             {
+                bool changed = !Equals(_editValue, value);
                 _editValue = value;
-                if (DataSource == null || value == null) return;
                 // With no value member the items themselves are the values.
-                if (string.IsNullOrEmpty(ValueMember)) SelectedItem = value;
-                else SelectedValue = value;
+                if (DataSource != null && value != null)
+                {
+                    if (string.IsNullOrEmpty(ValueMember)) SelectedItem = value;
+                    else SelectedValue = value;
+                }
+                // A value set by the program is announced as one the user picks.
+                if (changed) EditValueChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 

@@ -63,6 +63,7 @@ namespace DevExpress.XtraNavBar
         internal void RefreshGroups()
         {
             if (updating > 0) return;
+            NavBarGroup previous = activeGroup;
             if (activeGroup == null || !Groups.Contains(activeGroup) || !activeGroup.IsShown)
             {
                 activeGroup = Groups.FirstOrDefault(g => g.IsShown);
@@ -88,6 +89,8 @@ namespace DevExpress.XtraNavBar
                 Controls.Add(new Label { Text = activeGroup.Caption, Dock = DockStyle.Top, Height = 28, TextAlign = ContentAlignment.MiddleLeft, Font = new Font(Font, FontStyle.Bold) });
             }
             ResumeLayout();
+            // A group made active here (the active one hidden or removed) is announced as the setter does.
+            if (activeGroup != previous && activeGroup != null && ActiveGroupChanged != null) ActiveGroupChanged(this, new NavBarGroupEventArgs(activeGroup));
         }
     }
 }

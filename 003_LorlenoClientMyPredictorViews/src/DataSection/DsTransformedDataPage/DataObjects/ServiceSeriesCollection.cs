@@ -135,8 +135,9 @@ namespace Lorleno.Client.MyPredictor.Views.DataSection.DsTransformedDataPage.Dat
                 ((IdentitySeries)serie).NmValuePer = serie.NmValue / totalValue;                    
             }
 
-            // N/A sorts first, EoL last, and numeric bands by value.
-            this.Series = tempSeriesList.OrderBy(v => GetSeriesSortingValue(v.Name, labels));
+            // N/A sorts first, EoL last, and numeric bands by value. Kept as a list: a binding source
+            // under Mono resets the enumerator it is given, which a sorted query does not support.
+            this.Series = tempSeriesList.OrderBy(v => GetSeriesSortingValue(v.Name, labels)).ToList();
 
         }
 
