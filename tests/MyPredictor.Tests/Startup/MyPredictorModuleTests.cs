@@ -20,8 +20,10 @@ using Lorleno.Client.MyPredictor.Views.Import.Ppf;
 using Lorleno.Client.MyPredictor.Views.Integration;
 using Lorleno.Client.MyPredictor.Views.MainView;
 using Lorleno.Client.MyPredictor.Views.ModelSection;
+using Lorleno.Client.MyPredictor.Views.ModelSection.LifeCyclePage;
 using Lorleno.Client.MyPredictor.Views.NavGroup.CustomizedTreeList;
 using Lorleno.Client.MyPredictor.Views.PortfolioSection.DPSimulation;
+using Lorleno.Client.MyPredictor.Views.ReportView.ReportViewerPlus;
 using Lorleno.Client.MyPredictor.Views.WelcomeScreenView;
 using Lorleno.Common;
 using Lorleno.Common.Component;
@@ -118,6 +120,63 @@ namespace MyPredictor.Tests.Startup
             var section = all((Control)display.ActiveSmartPart).OfType<ModelSection>().Single();
             Assert.That(section.Controls.OfType<XtraTabControl>().Single().TabPages.Cast<XtraTabPage>().Select(p => p.Text),
                 Is.EqualTo(new[] { "Model Setup", "Life Cycle", "Treatment Criteria", "Treatment Effect" }));
+        }
+
+        /// <summary>
+        /// File > Service Planning, in the trial too: with the demo open and a template's node
+        /// selected, the File menu offers it, and it opens the report viewer.
+        /// </summary>
+        [Test]
+        public void Trial_ServicePlanningIsOfferedWithTheDemoOpen_AndOpensTheReportViewer()
+        {
+            var module = startWithDemo();
+            var treePresenter = module.Items.Select(i => i.Value).OfType<CustomizedTreeListPresenter>().Single();
+            treePresenter.AskViewNode(treePresenter.GetTreeNodeData(tree().Nodes[0].Nodes[0]));
+            Application.DoEvents();
+            var menu = all(_app.Shell).OfType<ToolStrip>().Single(s => s.Tag is Bar && ((Bar)s.Tag).BarName == "Main menu");
+            var file = (ToolStripMenuItem)menu.Items.Cast<ToolStripItem>().Single(i => i.Text == "&File");
+
+            file.ShowDropDown();
+            var planning = file.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Service Planning");
+            Assert.That(planning.Enabled, Is.True);
+            file.HideDropDown();
+            planning.PerformClick();
+            Application.DoEvents();
+
+            var viewer = Application.OpenForms.Cast<Form>().SingleOrDefault(f => all(f).OfType<GroupReportViewer>().Any());
+            Assert.That(viewer, Is.Not.Null);
+            viewer.Close();
+        }
+
+        /// <summary>
+        /// The demo's charts draw the points of their pages: the Life Cycle page's charts those of the
+        /// first model's services, the Transformed Data page's spider chart those of its data's service.
+        /// </summary>
+        [Test]
+        public void Trial_TheDemosLifeCycleAndSpiderChartsDrawTheirPoints()
+        {
+            var module = startWithDemo();
+            var treePresenter = module.Items.Select(i => i.Value).OfType<CustomizedTreeListPresenter>().Single();
+            var display = (Control)_app.RootWorkItem.Workspaces[WorkspaceNames.MainDisplayWorkspace].ActiveSmartPart;
+            DevExpress.XtraCharts.SeriesPoint[] points(DevExpress.XtraCharts.ChartControl chart) =>
+                chart.Series.Cast<DevExpress.XtraCharts.Series>().SelectMany(s => s.Points).ToArray();
+            void page(TreeListNode node, string tab)
+            {
+                treePresenter.AskViewNode(treePresenter.GetTreeNodeData(node));
+                Application.DoEvents();
+                var tabs = all(display).OfType<XtraTabControl>().First();
+                tabs.SelectedTabPage = tabs.TabPages.Cast<XtraTabPage>().Single(p => p.Text == tab);
+                Application.DoEvents();
+            }
+
+            page(models().Nodes[0], "Life Cycle");
+            var lifeCycle = all(display).OfType<LifeCycleChartControl>().Single().GetChartControls();
+            Assert.That(lifeCycle.Select(c => points(c).Length), Has.All.GreaterThan(0));
+
+            page(tree().Nodes[0].Nodes[0].Nodes.Cast<TreeListNode>().Single(n => n.GetValue(0).ToString() == "Data").Nodes[0], "Transformed Data");
+            all(display).OfType<Button>().Single(b => b.Text == "Show Spider Chart").PerformClick();
+            var spider = Application.OpenForms.Cast<Form>().SelectMany(f => all(f)).OfType<DevExpress.XtraCharts.ChartControl>().Single(c => c.Name == "chartControl_Spider");
+            Assert.That(points(spider).Select(p => p.Values[0]), Has.Some.GreaterThan(0));
         }
 
         /// <summary>
