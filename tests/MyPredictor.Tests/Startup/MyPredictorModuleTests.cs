@@ -20,10 +20,8 @@ using Lorleno.Client.MyPredictor.Views.Import.Ppf;
 using Lorleno.Client.MyPredictor.Views.Integration;
 using Lorleno.Client.MyPredictor.Views.MainView;
 using Lorleno.Client.MyPredictor.Views.ModelSection;
-using Lorleno.Client.MyPredictor.Views.ModelSection.LifeCyclePage;
 using Lorleno.Client.MyPredictor.Views.NavGroup.CustomizedTreeList;
 using Lorleno.Client.MyPredictor.Views.PortfolioSection.DPSimulation;
-using Lorleno.Client.MyPredictor.Views.ReportView.ReportViewerPlus;
 using Lorleno.Client.MyPredictor.Views.WelcomeScreenView;
 using Lorleno.Common;
 using Lorleno.Common.Component;
@@ -123,69 +121,13 @@ namespace MyPredictor.Tests.Startup
         }
 
         /// <summary>
-        /// File > Service Planning, in the trial too: with the demo open and a template's node
-        /// selected, the File menu offers it, and it opens the report viewer.
+        /// The tree's Add, Duplicate and Delete of a model and of a strategy, and Duplicate and Delete
+        /// of a data set, in the full edition (set here by the test's own call, as no licence
+        /// verifies): the new item and the copy are named in their dialogs, the copy of the data set
+        /// holds its rows, and the deletion is confirmed.
         /// </summary>
         [Test]
-        public void Trial_ServicePlanningIsOfferedWithTheDemoOpen_AndOpensTheReportViewer()
-        {
-            var module = startWithDemo();
-            var treePresenter = module.Items.Select(i => i.Value).OfType<CustomizedTreeListPresenter>().Single();
-            treePresenter.AskViewNode(treePresenter.GetTreeNodeData(tree().Nodes[0].Nodes[0]));
-            Application.DoEvents();
-            var menu = all(_app.Shell).OfType<ToolStrip>().Single(s => s.Tag is Bar && ((Bar)s.Tag).BarName == "Main menu");
-            var file = (ToolStripMenuItem)menu.Items.Cast<ToolStripItem>().Single(i => i.Text == "&File");
-
-            file.ShowDropDown();
-            var planning = file.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Service Planning");
-            Assert.That(planning.Enabled, Is.True);
-            file.HideDropDown();
-            planning.PerformClick();
-            Application.DoEvents();
-
-            var viewer = Application.OpenForms.Cast<Form>().SingleOrDefault(f => all(f).OfType<GroupReportViewer>().Any());
-            Assert.That(viewer, Is.Not.Null);
-            viewer.Close();
-        }
-
-        /// <summary>
-        /// The demo's charts draw the points of their pages: the Life Cycle page's charts those of the
-        /// first model's services, the Transformed Data page's spider chart those of its data's service.
-        /// </summary>
-        [Test]
-        public void Trial_TheDemosLifeCycleAndSpiderChartsDrawTheirPoints()
-        {
-            var module = startWithDemo();
-            var treePresenter = module.Items.Select(i => i.Value).OfType<CustomizedTreeListPresenter>().Single();
-            var display = (Control)_app.RootWorkItem.Workspaces[WorkspaceNames.MainDisplayWorkspace].ActiveSmartPart;
-            DevExpress.XtraCharts.SeriesPoint[] points(DevExpress.XtraCharts.ChartControl chart) =>
-                chart.Series.Cast<DevExpress.XtraCharts.Series>().SelectMany(s => s.Points).ToArray();
-            void page(TreeListNode node, string tab)
-            {
-                treePresenter.AskViewNode(treePresenter.GetTreeNodeData(node));
-                Application.DoEvents();
-                var tabs = all(display).OfType<XtraTabControl>().First();
-                tabs.SelectedTabPage = tabs.TabPages.Cast<XtraTabPage>().Single(p => p.Text == tab);
-                Application.DoEvents();
-            }
-
-            page(models().Nodes[0], "Life Cycle");
-            var lifeCycle = all(display).OfType<LifeCycleChartControl>().Single().GetChartControls();
-            Assert.That(lifeCycle.Select(c => points(c).Length), Has.All.GreaterThan(0));
-
-            page(tree().Nodes[0].Nodes[0].Nodes.Cast<TreeListNode>().Single(n => n.GetValue(0).ToString() == "Data").Nodes[0], "Transformed Data");
-            all(display).OfType<Button>().Single(b => b.Text == "Show Spider Chart").PerformClick();
-            var spider = Application.OpenForms.Cast<Form>().SelectMany(f => all(f)).OfType<DevExpress.XtraCharts.ChartControl>().Single(c => c.Name == "chartControl_Spider");
-            Assert.That(points(spider).Select(p => p.Values[0]), Has.Some.GreaterThan(0));
-        }
-
-        /// <summary>
-        /// The tree's Add, Duplicate and Delete of a model, in the full edition (set here by the test's
-        /// own call, as no licence verifies): the new model and the copy are named in their dialogs and
-        /// the deletion confirmed.
-        /// </summary>
-        [Test]
-        public void FullEdition_AddsAndDuplicatesModelsUnderTheNamesGiven_AndDeletesOneAfterYes()
+        public void FullEdition_AddsAndDuplicatesModelsStrategiesAndDataSetsUnderTheNamesGiven_AndDeletesOneAfterYes()
         {
             var module = startWithDemo();
             module.Services.Get<ProductModeLocatorService>().Init(ProductMode.Full);
@@ -193,19 +135,77 @@ namespace MyPredictor.Tests.Startup
             var navTree = module.Services.Get<INavTreeService>();
             var tree = module.Items.Select(i => i.Value).OfType<CustomizedTreeListPresenter>().Single();
             RootChainRecord chain(TreeListNode node) => navTree.GetNodePathChain(tree.GetTreeNodeData(node).Id);
-            string[] names() => models().Nodes.Cast<TreeListNode>().Select(n => n.GetValue(0).ToString()).ToArray();
+            string[] names(string group) => this.group(0, group).Nodes.Cast<TreeListNode>().Select(n => n.GetValue(0).ToString()).ToArray();
+            TreeListNode item(string group, string name) => this.group(0, group).Nodes.Cast<TreeListNode>().Single(n => n.GetValue(0).ToString() == name);
 
-            named("Model B");
-            presenter.AskAddNodeHandler(this, new RecordChainEventArg(chain(models().Nodes[0])));
-            Assert.That(names(), Is.EqualTo(new[] { "Model", "Model B" }));
+            foreach (var kind in new[] { "Model", "Strategy" })
+            {
+                var first = names(kind).Single();
+                named(kind + " B");
+                presenter.AskAddNodeHandler(this, new RecordChainEventArg(chain(item(kind, first))));
+                Assert.That(names(kind), Is.EquivalentTo(new[] { first, kind + " B" }));
 
-            named("Model C");
-            presenter.AskDuplicateHandler(this, new RecordChainEventArg(chain(models().Nodes[1])));
-            Assert.That(names(), Is.EqualTo(new[] { "Model", "Model B", "Model C" }));
+                named(kind + " C");
+                presenter.AskDuplicateHandler(this, new RecordChainEventArg(chain(item(kind, kind + " B"))));
+                Assert.That(names(kind), Is.EquivalentTo(new[] { first, kind + " B", kind + " C" }));
+
+                answer(null, form => { });
+                presenter.AskRemoveNodeHandler(this, new RecordChainEventArg(chain(item(kind, kind + " C"))));
+                Assert.That(names(kind), Is.EquivalentTo(new[] { first, kind + " B" }));
+            }
+
+            var data = names("Data").Single();
+            named("Data copy");
+            presenter.AskDuplicateHandler(this, new RecordChainEventArg(chain(item("Data", data))));
+            Assert.That(names("Data"), Is.EquivalentTo(new[] { data, "Data copy" }));
+            Assert.That(stored<Lorleno.Client.BusinessEntity.Interfaces.Core.IData>(chain(item("Data", "Data copy"))).RecordCount,
+                Is.EqualTo(stored<Lorleno.Client.BusinessEntity.Interfaces.Core.IData>(chain(item("Data", data))).RecordCount).And.GreaterThan(0));
 
             answer(null, form => { });
-            presenter.AskRemoveNodeHandler(this, new RecordChainEventArg(chain(models().Nodes[2])));
-            Assert.That(names(), Is.EqualTo(new[] { "Model", "Model B" }));
+            presenter.AskRemoveNodeHandler(this, new RecordChainEventArg(chain(item("Data", "Data copy"))));
+            Assert.That(names("Data"), Is.EqualTo(new[] { data }));
+        }
+
+        /// <summary>
+        /// The tree's Add, Duplicate and Delete of a template, in the full edition: the new template
+        /// takes the name and asset category given; the copy holds the template's data sets (with
+        /// their rows), models and strategies; the deletion is confirmed.
+        /// </summary>
+        [Test]
+        public void FullEdition_AddsANamedTemplate_DuplicatesOneWithItsDataModelsAndStrategies_AndDeletesTheCopyAfterYes()
+        {
+            var module = startWithDemo();
+            module.Services.Get<ProductModeLocatorService>().Init(ProductMode.Full);
+            var presenter = module.Items.Select(i => i.Value).OfType<MainViewPresenter>().Single();
+            var navTree = module.Services.Get<INavTreeService>();
+            var tree = module.Items.Select(i => i.Value).OfType<CustomizedTreeListPresenter>().Single();
+            RootChainRecord chain(TreeListNode node) => navTree.GetNodePathChain(tree.GetTreeNodeData(node).Id);
+            TreeListNode template(string name) => this.tree().Nodes[0].Nodes.Cast<TreeListNode>().Single(n => n.GetValue(0).ToString() == name);
+            var templates = this.tree().Nodes[0].Nodes.Cast<TreeListNode>().Select(n => n.GetValue(0).ToString()).ToList();
+            var source = templates[0];
+            // The asset categories the licence grants, as the module lists them on loading it.
+            module.Services.Get<IAssetCategoryService>().Add(new Lorleno.Client.MyPredictor.Services.AssetCategoryObject("C1", "Culverts"));
+
+            answer(Lorleno.Client.MyPredictor.Views.Components.CreateTemplate.CreateTemplateHelper.DEFAULT_TITLE, form =>
+            {
+                all(form).OfType<TextBox>().Single().Text = "Culverts 2026";
+                all(form).OfType<ComboBox>().Single().SelectedIndex = 0;
+            });
+            presenter.AskAddNodeHandler(this, new RecordChainEventArg(chain(template(source))));
+            Assert.That(stored<Lorleno.Client.BusinessEntity.Interfaces.Core.ITemplate>(chain(template("Culverts 2026"))).AssetCategoryLabel, Is.EqualTo("Culverts"));
+
+            named("Copy");
+            answer("Duplicate Template Warning", form => { });
+            presenter.AskDuplicateHandler(this, new RecordChainEventArg(chain(template(source))));
+            var original = stored<Lorleno.Client.BusinessEntity.Interfaces.Core.ITemplate>(chain(template(source)));
+            var copy = stored<Lorleno.Client.BusinessEntity.Interfaces.Core.ITemplate>(chain(template("Copy")));
+            Assert.That(copy.Datas.Select(d => d.ShortDescription + " " + d.RecordCount), Is.EqualTo(original.Datas.Select(d => d.ShortDescription + " " + d.RecordCount)));
+            Assert.That(copy.Models.Select(m => m.ShortDescription), Is.EqualTo(original.Models.Select(m => m.ShortDescription)));
+            Assert.That(copy.Strategies.Select(m => m.ShortDescription), Is.EqualTo(original.Strategies.Select(m => m.ShortDescription)));
+
+            answer(null, form => { });
+            presenter.AskRemoveNodeHandler(this, new RecordChainEventArg(chain(template("Copy"))));
+            Assert.That(this.tree().Nodes[0].Nodes.Cast<TreeListNode>().Select(n => n.GetValue(0).ToString()), Is.EquivalentTo(templates.Concat(new[] { "Culverts 2026" })));
         }
 
         /// <summary>
@@ -383,6 +383,63 @@ namespace MyPredictor.Tests.Startup
             }
         }
 
+        /// <summary>
+        /// File > Service Planning, in the trial too: with the demo open and a template's node
+        /// selected, the File menu offers it, and it opens the report viewer.
+        /// </summary>
+        [Test]
+        public void Trial_ServicePlanningIsOfferedWithTheDemoOpen_AndOpensTheReportViewer()
+        {
+            var module = startWithDemo();
+            var treePresenter = module.Items.Select(i => i.Value).OfType<CustomizedTreeListPresenter>().Single();
+            treePresenter.AskViewNode(treePresenter.GetTreeNodeData(tree().Nodes[0].Nodes[0]));
+            Application.DoEvents();
+            var menu = all(_app.Shell).OfType<ToolStrip>().Single(s => s.Tag is Bar && ((Bar)s.Tag).BarName == "Main menu");
+            var file = (ToolStripMenuItem)menu.Items.Cast<ToolStripItem>().Single(i => i.Text == "&File");
+
+            file.ShowDropDown();
+            var planning = file.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Service Planning");
+            Assert.That(planning.Enabled, Is.True);
+            file.HideDropDown();
+            planning.PerformClick();
+            Application.DoEvents();
+
+            var viewer = Application.OpenForms.Cast<Form>().SingleOrDefault(f => all(f).OfType<Lorleno.Client.MyPredictor.Views.ReportView.ReportViewerPlus.GroupReportViewer>().Any());
+            Assert.That(viewer, Is.Not.Null);
+            viewer.Close();
+        }
+
+        /// <summary>
+        /// The demo's charts draw the points of their pages: the Life Cycle page's charts those of the
+        /// first model's services, the Transformed Data page's spider chart those of its data's service.
+        /// </summary>
+        [Test]
+        public void Trial_TheDemosLifeCycleAndSpiderChartsDrawTheirPoints()
+        {
+            var module = startWithDemo();
+            var treePresenter = module.Items.Select(i => i.Value).OfType<CustomizedTreeListPresenter>().Single();
+            var display = (Control)_app.RootWorkItem.Workspaces[WorkspaceNames.MainDisplayWorkspace].ActiveSmartPart;
+            DevExpress.XtraCharts.SeriesPoint[] points(DevExpress.XtraCharts.ChartControl chart) =>
+                chart.Series.Cast<DevExpress.XtraCharts.Series>().SelectMany(s => s.Points).ToArray();
+            void page(TreeListNode node, string tab)
+            {
+                treePresenter.AskViewNode(treePresenter.GetTreeNodeData(node));
+                Application.DoEvents();
+                var tabs = all(display).OfType<XtraTabControl>().First();
+                tabs.SelectedTabPage = tabs.TabPages.Cast<XtraTabPage>().Single(p => p.Text == tab);
+                Application.DoEvents();
+            }
+
+            page(models().Nodes[0], "Life Cycle");
+            var lifeCycle = all(display).OfType<Lorleno.Client.MyPredictor.Views.ModelSection.LifeCyclePage.LifeCycleChartControl>().Single().GetChartControls();
+            Assert.That(lifeCycle.Select(c => points(c).Length), Has.All.GreaterThan(0));
+
+            page(tree().Nodes[0].Nodes[0].Nodes.Cast<TreeListNode>().Single(n => n.GetValue(0).ToString() == "Data").Nodes[0], "Transformed Data");
+            all(display).OfType<Button>().Single(b => b.Text == "Show Spider Chart").PerformClick();
+            var spider = Application.OpenForms.Cast<Form>().SelectMany(f => all(f)).OfType<DevExpress.XtraCharts.ChartControl>().Single(c => c.Name == "chartControl_Spider");
+            Assert.That(points(spider).Select(p => p.Values[0]), Has.Some.GreaterThan(0));
+        }
+
         /// <summary>The full edition behind the licence: the test's own reader grants it, and the test sets the mode.</summary>
         private static void licensed(WorkItem module, params string[] integrationRights)
         {
@@ -415,6 +472,19 @@ namespace MyPredictor.Tests.Startup
         private string portfolioName()
         {
             return tree().Nodes[0].GetValue(0).ToString();
+        }
+
+        /// <summary>The group node named ("Data", "Model" or "Strategy") of the demo's template at the index given.</summary>
+        private TreeListNode group(int template, string name)
+        {
+            return tree().Nodes[0].Nodes[template].Nodes.Cast<TreeListNode>().Single(n => n.GetValue(0).ToString() == name);
+        }
+
+        /// <summary>The item of the chain as the open portfolio's file holds it.</summary>
+        private static T stored<T>(RootChainRecord chain) where T : class
+        {
+            var processor = MainContainer.Instance.Services.Get<Lorleno.Client.MyPredictor.Data.Manager.IDataComponentFacade>().CreateDataAccessProcessor();
+            return processor.Load<T>(string.Format("Oid = '{0}'", chain.RecordInfo.Id)).First();
         }
 
         /// <summary>The group node "Model" of the demo's first template.</summary>
