@@ -1,7 +1,8 @@
-// Stand-in for DevExpress.XtraEditors.CheckedComboBoxEdit: a read-only text box showing the checked items; clicking it drops down the items to check.
+// Stand-in for DevExpress.XtraEditors.CheckedComboBoxEdit: a read-only text box showing the checked items' descriptions (its edit value is their values); clicking it drops down the items to check.
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
@@ -41,7 +42,7 @@ namespace DevExpress.XtraEditors
 
         public void RefreshEditValue()
         {
-            Text = Properties.GetCheckedItems().ToString();
+            showChecked();
             EditValueChanged?.Invoke(this, EventArgs.Empty);
         }
 
@@ -69,7 +70,12 @@ namespace DevExpress.XtraEditors
         private void setAll(CheckState state)
         {
             foreach (var item in Properties.Items) item.CheckState = state;
-            Text = Properties.GetCheckedItems().ToString();
+            showChecked();
+        }
+
+        private void showChecked()
+        {
+            Text = string.Join(Properties.SeparatorChar + " ", Properties.Items.Where(i => i.CheckState == CheckState.Checked));
         }
     }
 }

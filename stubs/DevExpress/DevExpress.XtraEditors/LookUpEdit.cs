@@ -71,8 +71,9 @@ namespace DevExpress.XtraEditors
             _listChanging = true;
             try
             {
-                if (_editValue != null) SelectedValue = _editValue;
-                else SelectedIndex = -1;
+                if (_editValue == null) SelectedIndex = -1;
+                else if (string.IsNullOrEmpty(ValueMember)) SelectedItem = _editValue;
+                else SelectedValue = _editValue;
             }
             finally { _listChanging = false; }
         }

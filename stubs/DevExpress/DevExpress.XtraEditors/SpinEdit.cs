@@ -15,10 +15,17 @@ namespace DevExpress.XtraEditors
         public RepositoryItemSpinEdit Properties { get; }
         public IStyleController StyleController { get; set; }
 
+        /// <summary>The value; one set in code may lie outside the bounds (they hold the user's entries), which then take it in.</summary>
         public object EditValue
         {
             get => Value;
-            set => Value = value == null ? 0 : System.Convert.ToDecimal(value);
+            set
+            {
+                var number = value == null ? 0 : System.Convert.ToDecimal(value);
+                Minimum = System.Math.Min(Minimum, number);
+                Maximum = System.Math.Max(Maximum, number);
+                Value = number;
+            }
         }
 
         public event System.EventHandler EditValueChanged;

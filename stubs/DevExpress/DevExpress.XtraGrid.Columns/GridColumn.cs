@@ -8,7 +8,15 @@ namespace DevExpress.XtraGrid.Columns
     public class GridColumn
     {
         public string Name { get; set; }
-        public string Caption { get; set; }
+        private string _caption;
+
+        /// <summary>The column's header text, shown by the grid for its field.</summary>
+        public string Caption
+        {
+            get => _caption;
+            set { _caption = value; View?.GridControl?.ShowCaption(this); }
+        }
+
         public string FieldName { get; set; }
         public bool Visible { get; set; } = true;
         public int VisibleIndex { get; set; }

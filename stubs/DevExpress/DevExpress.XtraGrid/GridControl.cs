@@ -71,13 +71,34 @@ namespace DevExpress.XtraGrid
             (MainView as Views.Grid.GridView)?.RaiseMouseDown(e);
         }
 
-        /// <summary>The main view's CustomColumnDisplayText sets the text a cell shows.</summary>
+        /// <summary>
+        /// A column made for a field of the data shows as the view's column of that field, under
+        /// its caption; one the view has not got is hidden (a view with no columns shows every field).
+        /// </summary>
+        protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
+        {
+            base.OnColumnAdded(e);
+            if (!(MainView is Views.Grid.GridView view) || view.Columns.Count == 0) return;
+            var column = view.Columns[e.Column.DataPropertyName];
+            if (column == null) e.Column.Visible = false;
+            else ShowCaption(column);
+        }
+
+        internal void ShowCaption(DevExpress.XtraGrid.Columns.GridColumn column)
+        {
+            if (string.IsNullOrEmpty(column.Caption)) return;
+            foreach (DataGridViewColumn shown in Columns)
+                if (shown.DataPropertyName == column.FieldName) shown.HeaderText = column.Caption;
+        }
+
+        /// <summary>The main view's CustomColumnDisplayText sets the text a cell shows (cells of columns the view has not got raise none of its events).</summary>
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
         {
             base.OnCellFormatting(e);
             if (e.RowIndex < 0 || !(MainView is Views.Grid.GridView view)) return;
             var gridColumn = Columns[e.ColumnIndex];
             var column = view.Columns[string.IsNullOrEmpty(gridColumn.DataPropertyName) ? gridColumn.Name : gridColumn.DataPropertyName];
+            if (column == null) return;
             var text = view.RaiseCustomColumnDisplayText(column, e.Value, Convert.ToString(e.Value));
             if (text != Convert.ToString(e.Value)) { e.Value = text; e.FormattingApplied = true; }
             var appearance = new DevExpress.Utils.AppearanceObject { BackColor = e.CellStyle.BackColor, ForeColor = e.CellStyle.ForeColor };

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.XtraWizard.WizardControl: a wizard: one page shown at a time under its title and description, with Back, Next (Finish on the last page) and Cancel buttons.
+// Stand-in for DevExpress.XtraWizard.WizardControl: a wizard filling its parent: one page shown at a time under its title and description (the first page added is selected), with Back, Next (Finish on the last page) and Cancel buttons; Finish and Cancel close the form they sit on unless their handlers cancel.
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -14,17 +14,18 @@ namespace DevExpress.XtraWizard
         private readonly Button _next = new Button { Text = "Next >" };
         private readonly Button _back = new Button { Text = "< Back" };
         private BaseWizardPage _selectedPage;
-        private bool _useCancelButton = true;
 
         public WizardControl()
         {
+            Dock = DockStyle.Fill;
+            Pages.Added += p => { if (_selectedPage == null) SelectedPage = p; else show(_selectedPage); };
             _buttons.Controls.AddRange(new Control[] { _cancel, _next, _back });
             base.Controls.Add(_buttons);
             base.Controls.Add(_description);
             base.Controls.Add(_title);
             _back.Click += (s, e) => move(Direction.Backward);
             _next.Click += (s, e) => move(Direction.Forward);
-            _cancel.Click += (s, e) => CancelClick?.Invoke(this, new CancelEventArgs());
+            _cancel.Click += (s, e) => close(CancelClick, DialogResult.Cancel);
         }
 
         public event CancelEventHandler FinishClick;
@@ -37,11 +38,8 @@ namespace DevExpress.XtraWizard
         public WizardPageCollection Pages { get; } = new WizardPageCollection();
         public bool PreviousButtonCausesValidation { get; set; } = true;
 
-        public bool UseCancelButton
-        {
-            get => _useCancelButton;
-            set { _useCancelButton = value; _cancel.Visible = value; }
-        }
+        /// <summary>Whether Cancel is also the form's Esc button; the Cancel button shows either way.</summary>
+        public bool UseCancelButton { get; set; } = true;
 
         public int SelectedPageIndex
         {
@@ -70,7 +68,8 @@ namespace DevExpress.XtraWizard
         }
 
         public void BeginInit() { }
-        public void EndInit() { }
+        /// <summary>The selected page shows again with the title and texts its designer has given it since.</summary>
+        public void EndInit() { if (_selectedPage != null) show(_selectedPage); }
         public void BeginUpdate() { SuspendLayout(); }
         public void EndUpdate() { ResumeLayout(); }
 
@@ -96,7 +95,7 @@ namespace DevExpress.XtraWizard
             var index = SelectedPageIndex;
             if (direction == Direction.Forward && index == Pages.Count - 1)
             {
-                FinishClick?.Invoke(this, new CancelEventArgs());
+                close(FinishClick, DialogResult.OK);
                 return;
             }
 
@@ -106,6 +105,15 @@ namespace DevExpress.XtraWizard
 
             var target = index + (direction == Direction.Forward ? 1 : -1);
             if (target >= 0 && target < Pages.Count) SelectedPage = Pages[target];
+        }
+
+        /// <summary>Raises Finish or Cancel; unless a handler cancels, the form closes with the result.</summary>
+        private void close(CancelEventHandler handler, DialogResult result)
+        {
+            var e = new CancelEventArgs();
+            handler?.Invoke(this, e);
+            var form = FindForm();
+            if (!e.Cancel && form != null) form.DialogResult = result;
         }
     }
 }

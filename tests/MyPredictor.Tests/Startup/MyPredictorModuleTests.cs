@@ -20,6 +20,8 @@ using Lorleno.Client.MyPredictor.Views.Import.Ppf;
 using Lorleno.Client.MyPredictor.Views.Integration;
 using Lorleno.Client.MyPredictor.Views.MainView;
 using Lorleno.Client.MyPredictor.Views.ModelSection;
+using Lorleno.Client.MyPredictor.Views.StrategySection;
+using Lorleno.Client.MyPredictor.Views.TemplateSection;
 using Lorleno.Client.MyPredictor.Views.NavGroup.CustomizedTreeList;
 using Lorleno.Client.MyPredictor.Views.PortfolioSection.DPSimulation;
 using Lorleno.Client.MyPredictor.Views.WelcomeScreenView;
@@ -118,6 +120,42 @@ namespace MyPredictor.Tests.Startup
             var section = all((Control)display.ActiveSmartPart).OfType<ModelSection>().Single();
             Assert.That(section.Controls.OfType<XtraTabControl>().Single().TabPages.Cast<XtraTabPage>().Select(p => p.Text),
                 Is.EqualTo(new[] { "Model Setup", "Life Cycle", "Treatment Criteria", "Treatment Effect" }));
+        }
+
+        /// <summary>
+        /// The demo's first template opens its Advanced Setup page and its strategy the Treatment Unit
+        /// Cost page, whose grids show their rows (a page that fails to load keeps the tab before it,
+        /// after its error message).
+        /// </summary>
+        [Test]
+        public void Demo_TemplateOpensAdvancedSetup_AndStrategyOpensTreatmentUnitCost()
+        {
+            var module = startWithDemo();
+            var display = _app.RootWorkItem.Workspaces[WorkspaceNames.MainDisplayWorkspace];
+            var nav = module.Items.Select(i => i.Value).OfType<CustomizedTreeListPresenter>().Single();
+            XtraTabControl open<TSection>(TreeListNode node, string page) where TSection : RootSection
+            {
+                nav.AskViewNode(nav.GetTreeNodeData(node));
+                Application.DoEvents();
+                var tabs = all((Control)display.ActiveSmartPart).OfType<TSection>().Single().Controls.OfType<XtraTabControl>().Single();
+                answer(null, form => { }, "Close");
+                tabs.SelectedTabPage = tabs.TabPages.Cast<XtraTabPage>().Single(p => p.Text == page);
+                Application.DoEvents();
+                return tabs;
+            }
+
+            var template = open<TemplateSection>(tree().Nodes[0].Nodes[0], "Advanced Setup");
+            Assert.That(template.SelectedTabPage.Text, Is.EqualTo("Advanced Setup"));
+
+            var strategies = tree().Nodes[0].Nodes[0].Nodes.Cast<TreeListNode>().Single(n => n.GetValue(0).ToString() == "Strategy");
+            var strategy = open<StrategySection>(strategies.Nodes[0], "Treatment Unit Cost");
+            Assert.That(strategy.SelectedTabPage.Text, Is.EqualTo("Treatment Unit Cost"));
+            var grids = all(strategy.SelectedTabPage).OfType<DevExpress.XtraGrid.GridControl>().ToList();
+            Assert.That(grids.Sum(g => g.Rows.Count), Is.GreaterThan(0));
+            // Each cell as the grid draws it.
+            foreach (var row in grids.SelectMany(g => g.Rows.Cast<DataGridViewRow>()))
+                foreach (DataGridViewCell cell in row.Cells)
+                    Assert.That(() => cell.FormattedValue, Throws.Nothing);
         }
 
         /// <summary>

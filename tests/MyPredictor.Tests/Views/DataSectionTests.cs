@@ -3,6 +3,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
@@ -12,6 +13,7 @@ using Lorleno.Client.MyPredictor.Component.Services;
 using Lorleno.Client.MyPredictor.Services;
 using Lorleno.Client.MyPredictor.Views.DataSection.AddDataWizard;
 using Lorleno.Client.MyPredictor.Views.DataSection.DataDescriptionPage;
+using Lorleno.Client.MyPredictor.Views.DataSection.DataWizard;
 using Lorleno.Client.MyPredictor.Views.DataSection.DataMappingPage.DataObjects;
 using Lorleno.Client.MyPredictor.Views.DataSection.DataScalingPage;
 using Lorleno.Client.MyPredictor.Views.DataSection.DataSourcingPage;
@@ -19,9 +21,11 @@ using Lorleno.Client.MyPredictor.Views.DataSection.DataSourcingPage.DataProvider
 using Lorleno.Client.MyPredictor.Views.DataSection.DataSourcingPage.DataProviders.Csv;
 using Lorleno.Client.MyPredictor.Views.DataSection.DsSettingPage;
 using Lorleno.Common;
+using Lorleno.Common.Component.DialogHelper;
 using Microsoft.Practices.CompositeUI;
 using MyPredictor.Tests.Engine;
 using NUnit.Framework;
+using static MyPredictor.Tests.Views.McdmTests;
 using KeyValuePair = Lorleno.Client.BusinessEntity.Interfaces.DataImportSettings.KeyValuePair;
 
 namespace MyPredictor.Tests.Views
@@ -124,6 +128,50 @@ namespace MyPredictor.Tests.Views
 
                 Assert.That(wizard.ChildSections.Select(s => s.SectionDesc.Name),
                     Is.EqualTo(new[] { "Step 1 - General Settings", "Step 2 - Choose Data Source", "Step 3 - Mapping", "Step 4 - Scaling" }));
+            }
+            finally
+            {
+                wizard.Close();
+            }
+        }
+
+        /// <summary>
+        /// Data Setup's "Import Data...", as its presenter opens the wizard: the dialog shows the first
+        /// step with the rows of the data's source.
+        /// </summary>
+        [Test, Apartment(ApartmentState.STA)]
+        public void ImportDataWizard_OpensOnTheSourceStepWithTheDatasRows()
+        {
+            var workItem = new WorkItem();
+            workItem.Services.AddNew<LicenseReader, ILicenseReader>();
+            var wizard = workItem.SmartParts.AddNew<DataWizard>();
+            try
+            {
+                wizard.LoadData(new DataWizardModel(new EnginePortfolio(1000).Simulation.Data));
+                var steps = wizard.ChildSections.ToList();
+                object shown = null;
+                var sourceRows = 0;
+                var timer = new System.Windows.Forms.Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    var form = Application.OpenForms.OfType<XtraDialogForm>().FirstOrDefault(f => f.Visible && f.Text == ImportDataHelper.DEFAULT_TITLE);
+                    if (form == null) return;
+                    timer.Dispose();
+                    try
+                    {
+                        shown = steps.SingleOrDefault(c => ((Control)c).Visible);
+                        sourceRows = all((Control)steps[0]).OfType<DevExpress.XtraGrid.GridControl>().Single().Rows.Count;
+                    }
+                    finally
+                    {
+                        form.ForceToClose();
+                    }
+                };
+                timer.Start();
+                new ImportDataHelper(wizard).Show();
+
+                Assert.That(shown, Is.InstanceOf<DataSourcingPage>());
+                Assert.That(sourceRows, Is.GreaterThan(0));
             }
             finally
             {

@@ -5,6 +5,8 @@ using DevExpress.XtraTab;
 using Lorleno.Client.MyPredictor.Component.Services;
 using Lorleno.Client.MyPredictor.Data.Manager;
 using Lorleno.Client.MyPredictor.Services;
+using Lorleno.Client.MyPredictor.Views.OptimizationView.OptimizationForm;
+using Lorleno.Client.MyPredictor.Views.OptimizationView.OptimizationForm.Wizard;
 using Lorleno.Client.MyPredictor.Views.TemplateSection;
 using Lorleno.Client.MyPredictor.Views.TemplateSection.SimulationViewer;
 using Lorleno.Common;
@@ -78,6 +80,47 @@ namespace MyPredictor.Tests.Views
 
             presenter.RemoveSimulation(presenter.DataStore.SimulationRecords.Single(r => r.SimulationName == "Plan A"));
             Assert.AreEqual(new[] { "Plan A (copy)" }, presenter.DataStore.SimulationRecords.Select(r => r.SimulationName));
+            viewer.Dispose();
+        }
+
+        /// <summary>
+        /// The simulation list's Optimisation opens the wizard on its preset page, and Next moves to
+        /// the maximum budget of each of the simulation's years.
+        /// </summary>
+        [Test]
+        public void SimulationList_OptimisationOpensOnThePresetPage_WhoseNextShowsTheYearlyBudgets()
+        {
+            var viewer = _workItem.SmartParts.AddNew<SimulationViewer>();
+            var presenter = _workItem.Items.Select(i => i.Value).OfType<SimulationViewerPresenter>().Single();
+            presenter.SectionData = new ReportViewerModel(_portfolio.Template.Oid);
+            bool presetShown = false, budgetShown = false;
+            var years = -1;
+
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<XtraDialogForm>().FirstOrDefault(f => f.Visible && f.Text == WizardOptimizationFormHelper.DEFAULT_TITLE);
+                if (form == null) return;
+                timer.Dispose();
+                try
+                {
+                    presetShown = all(form).OfType<Preset>().Single().Visible;
+                    all(form).OfType<Button>().First(b => b.Text == "Next >").PerformClick();
+                    var budget = all(form).OfType<YearlyBudget>().Single();
+                    budgetShown = budget.Visible;
+                    years = all(budget).OfType<DevExpress.XtraGrid.GridControl>().Single().Rows.Count;
+                }
+                finally
+                {
+                    form.ForceToClose();
+                }
+            };
+            timer.Start();
+            presenter.DoOptimization(presenter.DataStore.SimulationRecords.Single());
+
+            Assert.IsTrue(presetShown);
+            Assert.IsTrue(budgetShown);
+            Assert.AreEqual(_portfolio.Simulation.AnalysisYears.Count(), years);
             viewer.Dispose();
         }
     }
