@@ -247,6 +247,56 @@ namespace MyPredictor.Tests.Startup
         }
 
         /// <summary>
+        /// Add Item on a data set, in the full edition with the CSV import the licence grants: the Add
+        /// Data wizard's steps (name, the CSV chosen in the source dialog, its mapping and scaling)
+        /// and Finish save the new data set with the CSV's rows.
+        /// </summary>
+        [Test]
+        public void FullEdition_AddDataWizardFinishSavesTheNamedDataSetWithTheCsvsRows()
+        {
+            var module = startWithDemo();
+            licensed(module);
+            ((MyPredictor.Tests.Views.GroupReportViewerTests.PremiumLicence)module.Services.Get<ILicenseReader>()).ImportRights =
+                new[] { Lorleno.Client.MyPredictor.Views.DataSection.DataSourcingPage.DataProviders.DataProviderType.Csv.Oid };
+            var presenter = module.Items.Select(i => i.Value).OfType<MainViewPresenter>().Single();
+            var navTree = module.Services.Get<INavTreeService>();
+            var tree = module.Items.Select(i => i.Value).OfType<CustomizedTreeListPresenter>().Single();
+            RootChainRecord chain(TreeListNode node) => navTree.GetNodePathChain(tree.GetTreeNodeData(node).Id);
+            TreeListNode item(string name) => group(0, "Data").Nodes.Cast<TreeListNode>().Single(n => n.GetValue(0).ToString() == name);
+            var services = stored<Lorleno.Client.BusinessEntity.Interfaces.Core.ITemplate>(chain(this.tree().Nodes[0].Nodes[0])).ServiceIdentities.Select(s => s.ShortDescription).ToList();
+            var csv = Path.Combine(_folder, "survey.csv");
+            File.WriteAllText(csv, "Id,Name,Length," + string.Join(",", services) + "\nS1,First,100" + string.Concat(services.Select(s => ",90")) + "\nS2,Second,200" + string.Concat(services.Select(s => ",45")) + "\n");
+
+            answer(Lorleno.Client.MyPredictor.Views.DataSection.AddDataWizard.AddDataHelper.DEFAULT_TITLE, form =>
+            {
+                var steps = all(form).OfType<Lorleno.Client.MyPredictor.Views.DataSection.AddDataWizard.AddDataWizard>().Single().ChildSections.ToList();
+                void next() => all(form).OfType<Button>().Single(b => b.Text == "Next >" || b.Text == "Finish").PerformClick();
+                // Step 1: the name, as typed: the field and the value its binding writes.
+                ((Lorleno.Client.MyPredictor.Views.DataSection.DataDescriptionPage.DataDescriptionPageModel)steps[0].SectionData).Name = "Survey 2026";
+                all((Control)steps[0]).First(c => c.Name == "textEdit_Name").Text = "Survey 2026";
+                // Step 2 opens the source dialog, answered with the CSV's path.
+                answer(Lorleno.Client.MyPredictor.Views.DataSection.DataSourcingPage.SelectionFormComboBoxHelper.TITLE,
+                    source => all(source).First(c => c.Name == "txtFilePath").Text = csv);
+                next();
+                next();
+                // Step 3: the mapping of the CSV's columns.
+                var mapping = (Lorleno.Client.MyPredictor.Views.DataSection.DataMappingPage.DataObjects.DataMappingPageDS)steps[2].SectionData;
+                mapping.UniqueAssetIDColumn = "Id";
+                mapping.AssetNameColumn = "Name";
+                mapping.NetworkMeasureColumn = "Length";
+                foreach (var service in mapping.Services.Where(s => services.Contains(s.Condition.DisplayName))) service.Condition.Mapping = service.Condition.DisplayName;
+                // Step 4 (scaling), the finish page, Finish.
+                next();
+                next();
+                next();
+            });
+            presenter.AskAddNodeHandler(this, new RecordChainEventArg(chain(group(0, "Data").Nodes[0])));
+
+            var data = stored<Lorleno.Client.BusinessEntity.Interfaces.Core.IData>(chain(item("Survey 2026")));
+            Assert.That(data.DataSource.Tables[0].Rows.Cast<System.Data.DataRow>().Select(r => r["Id"]), Is.EqualTo(new[] { "S1", "S2" }));
+        }
+
+        /// <summary>
         /// File > Save As and Tool > Compact File behind the licence (the test's own reader grants it,
         /// and the test sets the full edition): the open portfolio is copied to the path the save
         /// dialog is given and the copy opens; the copy is then compacted.

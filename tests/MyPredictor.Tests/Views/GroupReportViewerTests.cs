@@ -175,7 +175,8 @@ namespace MyPredictor.Tests.Views
             public void UpdateLicenseStatus() { }
             public void UpdatePredictorStatus(AssetIndexLicenseContent content) { }
             public bool Check() => true;
-            public string[] GetImportRights() => new string[0];
+            public string[] ImportRights = new string[0];
+            public string[] GetImportRights() => ImportRights;
             public string[] IntegrationRights = new string[0];
             public string[] GetIntegrationRights() => IntegrationRights;
             public bool MCDMEnabled() => true;
