@@ -9,7 +9,8 @@ namespace Lorleno.Client.MyPredictor.Views.NavGroup
     public class ButtonGroup : NavButtonGroup
     {
         public ButtonGroup()
-            : base("Create New Portfolio", p => p.AddNewHandler(), "Open Portfolio", p => p.OpenFileHandler())
+            : base("Create New Portfolio", p => p.AddNewHandler(), "Fail to add a new file.",
+                   "Open Portfolio", p => p.OpenFileHandler(), "Fail to open the file.")
         {
             Name = "ButtonGroup";
         }

@@ -9,7 +9,8 @@ namespace Lorleno.Client.MyPredictor.Views.NavGroup
     public class DemoButtonGroup : NavButtonGroup
     {
         public DemoButtonGroup()
-            : base("Watch How-to Video", p => p.WatchVideoHandler(), "Contact Cysalix", p => p.ContactCysalixHandler())
+            : base("Watch How-to Video", p => p.WatchVideoHandler(), "Fail to launch video.",
+                   "Contact Cysalix", p => p.ContactCysalixHandler(), "Fail to launch browser.")
         {
             Name = "DemoButtonGroup";
         }

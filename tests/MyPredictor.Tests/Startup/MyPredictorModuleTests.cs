@@ -20,8 +20,10 @@ using Lorleno.Client.MyPredictor.Views.Import.Ppf;
 using Lorleno.Client.MyPredictor.Views.Integration;
 using Lorleno.Client.MyPredictor.Views.MainView;
 using Lorleno.Client.MyPredictor.Views.ModelSection;
+using Lorleno.Client.MyPredictor.Views.ModelSection.ModelSettingPage;
 using Lorleno.Client.MyPredictor.Views.NavGroup.CustomizedTreeList;
 using Lorleno.Client.MyPredictor.Views.PortfolioSection.DPSimulation;
+using Lorleno.Client.MyPredictor.Views.TemplateSection.TsDescriptionPage;
 using Lorleno.Client.MyPredictor.Views.WelcomeScreenView;
 using Lorleno.Common;
 using Lorleno.Common.Component;
@@ -118,6 +120,52 @@ namespace MyPredictor.Tests.Startup
             var section = all((Control)display.ActiveSmartPart).OfType<ModelSection>().Single();
             Assert.That(section.Controls.OfType<XtraTabControl>().Single().TabPages.Cast<XtraTabPage>().Select(p => p.Text),
                 Is.EqualTo(new[] { "Model Setup", "Life Cycle", "Treatment Criteria", "Treatment Effect" }));
+        }
+
+        /// <summary>
+        /// The demo's first template opens on Template Setup, whose boxes show the template's name,
+        /// description, asset category and unit; its first model opens on Model Setup, whose name,
+        /// description and trigger fields stand one below the other. A name typed on either page goes
+        /// to the template or the model.
+        /// </summary>
+        [Test]
+        public void TemplateAndModelSetup_ShowTheirFields_AndKeepTheNameTyped()
+        {
+            var module = startWithDemo();
+            var treePresenter = module.Items.Select(i => i.Value).OfType<CustomizedTreeListPresenter>().Single();
+            TextBox box(Control page, string name) => all(page).OfType<TextBox>().Single(b => b.Name == name);
+            void rename(TextBox name, string text)
+            {
+                name.Text = text;
+                // As when the user leaves the field.
+                name.DataBindings.Cast<Binding>().Single().WriteValue();
+            }
+
+            treePresenter.AskViewNode(treePresenter.GetTreeNodeData(tree().Nodes[0].Nodes[0]));
+            Application.DoEvents();
+            var templatePage = all(_app.Shell).OfType<TsDescriptionPage>().Single();
+            var template = ((ITsDescriptionPageDS)templatePage.SectionData).Template;
+            Assert.That(new[] { "textEdit_Name", "memoEdit_Desc", "textEdit_Category", "textEdit_Unit" }.Select(n => box(templatePage, n).Text),
+                Is.EqualTo(new[] { template.ShortDescription, template.LongDescription, template.AssetCategoryLabel, template.NetworkMeasureUnit }.Select(v => v ?? "")));
+            Assert.That(new[] { template.ShortDescription, template.AssetCategoryLabel }, Has.All.Not.Empty);
+            rename(box(templatePage, "textEdit_Name"), "Bridges");
+            Assert.That(template.ShortDescription, Is.EqualTo("Bridges"));
+
+            // The demo keeps no change: leaving the template, and closing the portfolio, says so.
+            answer("Error", form => { }, "Close");
+            treePresenter.AskViewNode(treePresenter.GetTreeNodeData(models().Nodes[0]));
+            Application.DoEvents();
+            var modelPage = all(_app.Shell).OfType<ModelSettingPage>().Single();
+            var model = (IModelSettingPageDS)modelPage.SectionData;
+            var fields = new Control[] { box(modelPage, "textEdit_Name"), all(modelPage).OfType<DevExpress.XtraEditors.MemoEdit>().Single(), all(modelPage).OfType<DevExpress.XtraEditors.RadioGroup>().Single() };
+            Assert.That(fields.Select(f => f.Visible && f.Width > 0 && f.Height > 0), Has.All.True);
+            Assert.That(fields.Zip(fields.Skip(1), (above, below) => above.Bottom <= below.Top), Has.All.True);
+            Assert.That(fields[0].Text, Is.EqualTo(model.Name).And.Not.Empty);
+            rename(box(modelPage, "textEdit_Name"), "Bridge Model");
+            Assert.That(model.Name, Is.EqualTo("Bridge Model"));
+
+            answer("Error", form => { }, "Close");
+            module.EventTopics[ClientEventTopicNames.MPP_VIEW_ASK_CLOSE].Fire(this, new CloseMainViewEventArg(), module, PublicationScope.WorkItem);
         }
 
         /// <summary>

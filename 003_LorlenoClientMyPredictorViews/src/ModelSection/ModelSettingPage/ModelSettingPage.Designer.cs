@@ -47,21 +47,29 @@ namespace Lorleno.Client.MyPredictor.Views.ModelSection.ModelSettingPage
             this.layoutControl1.Controls.Add(this.memoEdit_Description);
             this.layoutControl1.Controls.Add(this.radioGroup_TriggerOption);
             this.layoutControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.layoutControl1.Location = new System.Drawing.Point(0, 0);
             this.layoutControl1.Name = "layoutControl1";
             this.layoutControl1.Root = this.layoutControlGroup1;
             this.layoutControl1.Size = new System.Drawing.Size(700, 400);
+            this.layoutControl1.TabIndex = 0;
             // 
             // textEdit_Name
             // 
             this.textEdit_Name.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bindingSource_Data, "Name", true));
+            this.textEdit_Name.Location = new System.Drawing.Point(134, 12);
             this.textEdit_Name.Name = "textEdit_Name";
+            this.textEdit_Name.Size = new System.Drawing.Size(554, 22);
             this.textEdit_Name.StyleController = this.layoutControl1;
+            this.textEdit_Name.TabIndex = 4;
             // 
             // memoEdit_Description
             // 
             this.memoEdit_Description.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bindingSource_Data, "Description", true));
+            this.memoEdit_Description.Location = new System.Drawing.Point(134, 38);
             this.memoEdit_Description.Name = "memoEdit_Description";
+            this.memoEdit_Description.Size = new System.Drawing.Size(554, 96);
             this.memoEdit_Description.StyleController = this.layoutControl1;
+            this.memoEdit_Description.TabIndex = 5;
             // 
             // radioGroup_TriggerOption
             // 
@@ -70,7 +78,10 @@ namespace Lorleno.Client.MyPredictor.Views.ModelSection.ModelSettingPage
             this.radioGroup_TriggerOption.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
             new DevExpress.XtraEditors.Controls.RadioGroupItem(Lorleno.Common.TriggerOption.NativeScale, "Native Scale"),
             new DevExpress.XtraEditors.Controls.RadioGroupItem(Lorleno.Common.TriggerOption.Score, "Service State")});
+            this.radioGroup_TriggerOption.Location = new System.Drawing.Point(134, 138);
+            this.radioGroup_TriggerOption.Size = new System.Drawing.Size(554, 29);
             this.radioGroup_TriggerOption.StyleController = this.layoutControl1;
+            this.radioGroup_TriggerOption.TabIndex = 6;
             // 
             // layoutControlGroup1
             // 
@@ -78,26 +89,37 @@ namespace Lorleno.Client.MyPredictor.Views.ModelSection.ModelSettingPage
             this.layoutControlItem1,
             this.layoutControlItem2,
             this.layoutControlItem3});
+            this.layoutControlGroup1.Location = new System.Drawing.Point(0, 0);
             this.layoutControlGroup1.Name = "Root";
+            this.layoutControlGroup1.Size = new System.Drawing.Size(700, 400);
             this.layoutControlGroup1.TextVisible = false;
             // 
             // layoutControlItem1
             // 
             this.layoutControlItem1.Control = this.textEdit_Name;
+            this.layoutControlItem1.Location = new System.Drawing.Point(0, 0);
             this.layoutControlItem1.Name = "layoutControlItem1";
+            this.layoutControlItem1.Size = new System.Drawing.Size(680, 26);
             this.layoutControlItem1.Text = "Model Name :";
+            this.layoutControlItem1.TextSize = new System.Drawing.Size(118, 16);
             // 
             // layoutControlItem2
             // 
             this.layoutControlItem2.Control = this.memoEdit_Description;
+            this.layoutControlItem2.Location = new System.Drawing.Point(0, 26);
             this.layoutControlItem2.Name = "layoutControlItem2";
+            this.layoutControlItem2.Size = new System.Drawing.Size(680, 100);
             this.layoutControlItem2.Text = "Description :";
+            this.layoutControlItem2.TextSize = new System.Drawing.Size(118, 16);
             // 
             // layoutControlItem3
             // 
             this.layoutControlItem3.Control = this.radioGroup_TriggerOption;
+            this.layoutControlItem3.Location = new System.Drawing.Point(0, 126);
             this.layoutControlItem3.Name = "layoutControlItem3";
+            this.layoutControlItem3.Size = new System.Drawing.Size(680, 33);
             this.layoutControlItem3.Text = "Treatment Trigger :";
+            this.layoutControlItem3.TextSize = new System.Drawing.Size(118, 16);
             // 
             // bindingSource_Data
             // 

@@ -141,7 +141,7 @@ namespace Lorleno.Client.MyPredictor.Views.SimulationSection.TreatmentRulePage
             // 
             dataSearcher.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
             dataSearcher.CurrentSelection = null;
-            dataSearcher.DataBindings.Add(new System.Windows.Forms.Binding("CurrentSelection", tempRuleBindingSource, "Asset", true));
+            dataSearcher.DataBindings.Add(new System.Windows.Forms.Binding("CurrentSelection", tempRuleBindingSource, "Asset", true) { DataSourceNullValue = null });
             dataSearcher.EffectSection = null;
             dataSearcher.Location = new System.Drawing.Point(12, 12);
             dataSearcher.Name = "dataSearcher";

@@ -19,6 +19,10 @@ namespace Lorleno.Client.MyPredictor.Views.TemplateSection.TsDescriptionPage
         public TsDescriptionPage()
         {
             InitializeComponent();
+            // A binding context of its own, as a container control has under .NET. Under Mono the
+            // text boxes bind only when the context they inherit changes, and the simulation grid
+            // beside them takes the inherited one first, so they would never bind.
+            BindingContext = new System.Windows.Forms.BindingContext();
             this.addStandardControl(this.textEdit_Name, "Template Name");
         }
 
