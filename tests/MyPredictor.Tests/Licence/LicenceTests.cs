@@ -2,9 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Cysalix.Licence;
+using Cysalix.Licence.UI.Controls.LoadLicenceControl;
+using Lorleno.Client.MyPredictor.Services;
+using Lorleno.Client.MyPredictor.Views.License;
 using MyPredictor.Licence;
 using NUnit.Framework;
+using static MyPredictor.Tests.Views.McdmTests;
 
 namespace MyPredictor.Tests.Licence
 {
@@ -71,6 +76,27 @@ namespace MyPredictor.Tests.Licence
             Assert.AreEqual(written.GeneratedDate, read.GeneratedDate);
             Assert.AreEqual(written.RightObjects[0].SubRights.Count, read.RightObjects[0].SubRights.Count);
             Assert.Throws<LicenseException>(() => read.ReadFromString("not base64"));
+        }
+
+        /// <summary>
+        /// Help > Licence, Activate with a made-up key: the status says the licence is invalid, and
+        /// the licence counts as not updated, so closing the dialog does not restart the program.
+        /// </summary>
+        [Test]
+        public void AMadeUpKeyLeavesTheLicenceNotUpdated_AndTheStatusSaysSo()
+        {
+            var control = new LicenceSettingControl();
+            var helper = new LicenseSettingsHelper(control, new LicenseReader());
+            using (var form = new Form())
+            {
+                form.Controls.Add(control);
+                form.Show();
+                all(control).OfType<TextBox>().Single().Text = "MADE-UP-KEY";
+                all(control).OfType<Button>().Single(b => b.Text == "Activate").PerformClick();
+
+                Assert.IsFalse(helper.LicenseReloaded);
+                Assert.AreEqual("Invalid Licence, please contact Cysalix.", all(control).OfType<Label>().First().Text);
+            }
         }
 
         [Test]

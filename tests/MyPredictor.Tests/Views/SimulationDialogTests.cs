@@ -1,4 +1,6 @@
 using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraTab;
 using Lorleno.Client.MyPredictor.Algorithm.Analysis.Result;
 using Lorleno.Client.MyPredictor.Component.Services;
 using Lorleno.Client.MyPredictor.Services;
@@ -19,10 +21,12 @@ using Lorleno.Client.MyPredictor.Views.SimulationSection.OptimisationPresetPage.
 using Lorleno.Client.MyPredictor.Views.SimulationSection.SimulationSettingPage.DataObjects;
 using Lorleno.Client.MyPredictor.Views.SimulationSection.TreatmentRulePage;
 using Lorleno.Client.MyPredictor.Views.SimulationSection.TreatmentRulePage.DataObjects;
+using Lorleno.Common.Component.DialogHelper;
 using Lorleno.Common.ProgressTracker;
 using Microsoft.Practices.CompositeUI;
 using MyPredictor.Tests.Engine;
 using NUnit.Framework;
+using static MyPredictor.Tests.Views.McdmTests;
 
 namespace MyPredictor.Tests.Views
 {
@@ -81,6 +85,45 @@ namespace MyPredictor.Tests.Views
             setup.SimulationName = "Renamed";
             Assert.IsTrue(setup.IsValid);
             Assert.AreEqual("Renamed", _portfolio.Simulation.ShortDescription);
+            dialog.Close();
+        }
+
+        /// <summary>
+        /// Cancel closes Edit Simulation after both rule pages were visited with no asset picked
+        /// (their asset lists validate as the dialog closes).
+        /// </summary>
+        [Test]
+        public void EditSimulation_CancelClosesTheDialog_WithNoAssetPickedOnTheRulePages()
+        {
+            _workItem.Services.AddNew<LicenseReader, ILicenseReader>();
+            var dialog = _workItem.SmartParts.AddNew<EditSimulation>();
+            dialog.LoadData(_portfolio.Simulation);
+            var helper = new EditSimulationHelper(dialog, true);
+            var refused = false;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<XtraDialogForm>().FirstOrDefault(f => f.Visible && f.Text == EditSimulationHelper.DEFAULT_TITLE);
+                if (form == null) return;
+                timer.Dispose();
+                var tabs = all(form).OfType<XtraTabControl>().First();
+                foreach (var page in tabs.TabPages.Cast<XtraTabPage>().Where(p => p.Text.EndsWith("Rules")))
+                {
+                    tabs.SelectedTabPage = page;
+                    all(page).First(c => c.Name == "dataSearcher").Focus();
+                }
+                Button cancel() => all(form).OfType<Button>().First(b => b.Text == "Cancel");
+                cancel().PerformClick();
+                Application.DoEvents();
+                refused = form.Visible;
+                // A refused Cancel is pressed once more without validation, so the test ends.
+                if (refused) { all(form).ToList().ForEach(c => c.CausesValidation = false); cancel().PerformClick(); }
+            };
+            timer.Start();
+            helper.Show();
+
+            Assert.IsFalse(refused);
+            Assert.IsFalse(helper.IsOk());
             dialog.Close();
         }
 
