@@ -128,6 +128,10 @@ namespace MyPredictor.Tests.Startup
             Assert.That(shown, Is.Not.Null);
             Assert.That(shown.IsDisposed, Is.True);
             Assert.That(_app.Shell.Visible, Is.True);
+            // The shell, the program's entry whose version About shows, has the program's version
+            // (the one 025's Version.cs gives).
+            Assert.That(typeof(ShellForm).Assembly.GetName().Version.ToString(3),
+                Is.EqualTo(typeof(Lorleno.Client.BusinessEntity.Mark).Assembly.GetName().Version.ToString(3)));
         }
 
         private ToolStrip Strip(string barName)
