@@ -39,6 +39,8 @@ namespace DevExpress.XtraEditors
             get => _editValue;
             set
             {
+                // A binding pushes DBNull for a null value: the editor is empty then, as for null.
+                if (value is DBNull) value = null;
                 bool changed = !Equals(_editValue, value);
                 _editValue = value;
                 // With no value member the items themselves are the values.

@@ -207,7 +207,7 @@ namespace Lorleno.Client.MyPredictor.Views.TemplateSection.AdvancedSetup.LoFSetu
             // 
             // gridLookUpEditLoFIndex
             // 
-            this.gridLookUpEditLoFIndex.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bindingSourceMain, "SelectedLoFIndex", true));
+            this.gridLookUpEditLoFIndex.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bindingSourceMain, "SelectedLoFIndex", true) { DataSourceNullValue = null });
             this.gridLookUpEditLoFIndex.EditValue = "";
             this.gridLookUpEditLoFIndex.Location = new System.Drawing.Point(3, 34);
             this.gridLookUpEditLoFIndex.Name = "gridLookUpEditLoFIndex";
