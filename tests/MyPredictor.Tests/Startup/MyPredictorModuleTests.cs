@@ -227,9 +227,7 @@ namespace MyPredictor.Tests.Startup
             var module = startWithDemo();
             module.Services.Get<ProductModeLocatorService>().Init(ProductMode.Full);
             var presenter = module.Items.Select(i => i.Value).OfType<MainViewPresenter>().Single();
-            var navTree = module.Services.Get<INavTreeService>();
-            var tree = module.Items.Select(i => i.Value).OfType<CustomizedTreeListPresenter>().Single();
-            RootChainRecord chain(TreeListNode node) => navTree.GetNodePathChain(tree.GetTreeNodeData(node).Id);
+            RootChainRecord chain(TreeListNode node) => chainOf(module, node);
             string[] names(string group) => this.group(0, group).Nodes.Cast<TreeListNode>().Select(n => n.GetValue(0).ToString()).ToArray();
             TreeListNode item(string group, string name) => this.group(0, group).Nodes.Cast<TreeListNode>().Single(n => n.GetValue(0).ToString() == name);
 
@@ -272,9 +270,7 @@ namespace MyPredictor.Tests.Startup
             var module = startWithDemo();
             module.Services.Get<ProductModeLocatorService>().Init(ProductMode.Full);
             var presenter = module.Items.Select(i => i.Value).OfType<MainViewPresenter>().Single();
-            var navTree = module.Services.Get<INavTreeService>();
-            var tree = module.Items.Select(i => i.Value).OfType<CustomizedTreeListPresenter>().Single();
-            RootChainRecord chain(TreeListNode node) => navTree.GetNodePathChain(tree.GetTreeNodeData(node).Id);
+            RootChainRecord chain(TreeListNode node) => chainOf(module, node);
             TreeListNode template(string name) => this.tree().Nodes[0].Nodes.Cast<TreeListNode>().Single(n => n.GetValue(0).ToString() == name);
             var templates = this.tree().Nodes[0].Nodes.Cast<TreeListNode>().Select(n => n.GetValue(0).ToString()).ToList();
             var source = templates[0];
@@ -316,9 +312,7 @@ namespace MyPredictor.Tests.Startup
             ((MyPredictor.Tests.Views.GroupReportViewerTests.PremiumLicence)module.Services.Get<ILicenseReader>()).ImportRights =
                 new[] { Lorleno.Client.MyPredictor.Views.DataSection.DataSourcingPage.DataProviders.DataProviderType.Csv.Oid };
             var presenter = module.Items.Select(i => i.Value).OfType<MainViewPresenter>().Single();
-            var navTree = module.Services.Get<INavTreeService>();
-            var tree = module.Items.Select(i => i.Value).OfType<CustomizedTreeListPresenter>().Single();
-            RootChainRecord chain(TreeListNode node) => navTree.GetNodePathChain(tree.GetTreeNodeData(node).Id);
+            RootChainRecord chain(TreeListNode node) => chainOf(module, node);
             TreeListNode item(string name) => group(0, "Data").Nodes.Cast<TreeListNode>().Single(n => n.GetValue(0).ToString() == name);
             var services = stored<Lorleno.Client.BusinessEntity.Interfaces.Core.ITemplate>(chain(this.tree().Nodes[0].Nodes[0])).ServiceIdentities.Select(s => s.ShortDescription).ToList();
             var csv = Path.Combine(_folder, "survey.csv");
@@ -685,6 +679,13 @@ namespace MyPredictor.Tests.Startup
         }
 
         /// <summary>The item of the chain as the open portfolio's file holds it.</summary>
+        /// <summary>The record chain of a node of the portfolio tree, as the tree's commands hand it on.</summary>
+        private static RootChainRecord chainOf(WorkItem module, TreeListNode node)
+        {
+            var tree = module.Items.Select(i => i.Value).OfType<CustomizedTreeListPresenter>().Single();
+            return module.Services.Get<INavTreeService>().GetNodePathChain(tree.GetTreeNodeData(node).Id);
+        }
+
         private static T stored<T>(RootChainRecord chain) where T : class
         {
             var processor = MainContainer.Instance.Services.Get<Lorleno.Client.MyPredictor.Data.Manager.IDataComponentFacade>().CreateDataAccessProcessor();
