@@ -151,12 +151,8 @@ namespace MyPredictor.Tests.Views
                 var steps = wizard.ChildSections.ToList();
                 object shown = null;
                 var sourceRows = 0;
-                var timer = new System.Windows.Forms.Timer { Interval = 50 };
-                timer.Tick += (s, e) =>
+                Answer(form =>
                 {
-                    var form = Application.OpenForms.OfType<XtraDialogForm>().FirstOrDefault(f => f.Visible && f.Text == ImportDataHelper.DEFAULT_TITLE);
-                    if (form == null) return;
-                    timer.Dispose();
                     try
                     {
                         shown = steps.SingleOrDefault(c => ((Control)c).Visible);
@@ -164,10 +160,9 @@ namespace MyPredictor.Tests.Views
                     }
                     finally
                     {
-                        form.ForceToClose();
+                        ((XtraDialogForm)form).ForceToClose();
                     }
-                };
-                timer.Start();
+                });
                 new ImportDataHelper(wizard).Show();
 
                 Assert.That(shown, Is.InstanceOf<DataSourcingPage>());

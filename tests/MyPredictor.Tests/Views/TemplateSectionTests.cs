@@ -5,7 +5,6 @@ using DevExpress.XtraTab;
 using Lorleno.Client.MyPredictor.Component.Services;
 using Lorleno.Client.MyPredictor.Data.Manager;
 using Lorleno.Client.MyPredictor.Services;
-using Lorleno.Client.MyPredictor.Views.OptimizationView.OptimizationForm;
 using Lorleno.Client.MyPredictor.Views.OptimizationView.OptimizationForm.Wizard;
 using Lorleno.Client.MyPredictor.Views.TemplateSection;
 using Lorleno.Client.MyPredictor.Views.TemplateSection.SimulationViewer;
@@ -96,12 +95,8 @@ namespace MyPredictor.Tests.Views
             bool presetShown = false, budgetShown = false;
             var years = -1;
 
-            var timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
+            Answer(form =>
             {
-                var form = Application.OpenForms.OfType<XtraDialogForm>().FirstOrDefault(f => f.Visible && f.Text == WizardOptimizationFormHelper.DEFAULT_TITLE);
-                if (form == null) return;
-                timer.Dispose();
                 try
                 {
                     presetShown = all(form).OfType<Preset>().Single().Visible;
@@ -112,10 +107,9 @@ namespace MyPredictor.Tests.Views
                 }
                 finally
                 {
-                    form.ForceToClose();
+                    ((XtraDialogForm)form).ForceToClose();
                 }
-            };
-            timer.Start();
+            });
             presenter.DoOptimization(presenter.DataStore.SimulationRecords.Single());
 
             Assert.IsTrue(presetShown);
