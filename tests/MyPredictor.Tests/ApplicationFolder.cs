@@ -2,11 +2,11 @@ using System.IO;
 using Lorleno.Client.Common;
 using NUnit.Framework;
 
-namespace MyPredictor.Tests.Views
+namespace MyPredictor.Tests
 {
     /// <summary>
     /// The module creates the user's application folder when the program starts (ModuleController);
-    /// the views' tests build the licence reader, which writes its install info there, without it.
+    /// the tests (views, licence) build the licence reader, which writes its install info there, without it.
     /// </summary>
     [SetUpFixture]
     public class ApplicationFolder
