@@ -6,7 +6,10 @@ using DevExpress.Utils;
 using DevExpress.XtraPivotGrid;
 using Lorleno.Client.BusinessEntity.Interfaces;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
+using Lorleno.Client.BusinessEntity.Toolkit.Extensions;
 using Lorleno.Client.MyPredictor.Views.Components.CreatePortfolio;
+using Lorleno.Client.MyPredictor.Views.ModelSection.Components.ServiceCriteriaGrid.DataObjects;
+using Lorleno.Client.MyPredictor.Views.ModelSection.TreatmentCriteriaPage;
 using Lorleno.Client.MyPredictor.Views.WelcomeScreenView;
 using Lorleno.Common;
 using MyPredictor.Tests.Engine;
@@ -21,8 +24,9 @@ namespace MyPredictor.Tests.Demo
     /// Each portfolio is made as "Create New Portfolio" makes one, then filled through the entities
     /// (as EnginePortfolio does): per template the Oid and name of DemofileChecker's table, three
     /// services on built-in degradation profiles, a "Site" column, one treatment triggered at state 3
-    /// or worse, 30 assets imported now, a model, a ten-year strategy with a yearly budget and one
-    /// simulation; each record named so that it passes the program's validation.
+    /// or worse (its first service's range typed as on the Treatment Criteria page), 30 assets
+    /// imported now, a model, a ten-year strategy with a yearly budget and one simulation; each
+    /// record named so that it passes the program's validation.
     /// Each pivot profile is a layout the custom pivot report's pivot control saves.
     /// </summary>
     [TestFixture, Explicit("Writes the demo files of 003")]
@@ -113,10 +117,11 @@ namespace MyPredictor.Tests.Demo
             }
             var situation = model.TreatmentSettings.Single().AddTreatmentSituation();
             situation.Description = "State 3 or worse";
-            var trigger = situation.ServiceTriggers.First();
-            trigger.ScoreMin = 3;
-            trigger.ScoreMax = 6;
-            trigger.ScoreMaxAll = true;
+            // The first service's range stored as the Treatment Criteria page's range editor stores the
+            // native range typed into it (state 3 to end of life): the native bounds, then the scores.
+            var criterion = new SituationRecord(situation).ServiceCriterias.First();
+            var degradation = criterion.DegradationProfile;
+            new CustomRangeControlDS(criterion).UpdateScores((int)degradation.DMLowerValue(3), (int)degradation.DMUpperValue(6), true);
 
             var strategy = template.AddStrategy();
             strategy.ShortDescription = "Strategy";

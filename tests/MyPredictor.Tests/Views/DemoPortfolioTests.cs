@@ -15,6 +15,7 @@ using Lorleno.Client.MyPredictor.Interface.EventArguments;
 using Lorleno.Client.MyPredictor.Report.AnalysisReport.DataObjects.CustomPivotReport;
 using Lorleno.Client.MyPredictor.Report.AnalysisReport.SubReports;
 using Lorleno.Client.MyPredictor.Report.Components;
+using Lorleno.Common;
 using Lorleno.Common.License;
 using Cysalix.Licence;
 using Lorleno.Client.MyPredictor.Views.WelcomeScreenView;
@@ -26,6 +27,7 @@ using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using Microsoft.Practices.CompositeUI.WinForms;
 using Lorleno.Client.MyPredictor.Views.DataSection.DsSettingPage;
+using Lorleno.Client.MyPredictor.Views.ModelSection.Components.ServiceCriteriaGrid.DataObjects;
 using Lorleno.Client.MyPredictor.Views.ModelSection.LifeCyclePage;
 using Lorleno.Client.MyPredictor.Views.ModelSection.TreatmentCriteriaPage;
 using Lorleno.Client.MyPredictor.Views.PortfolioSection.PortfolioScreen;
@@ -105,6 +107,11 @@ namespace MyPredictor.Tests.Views
                 // set tells when it was imported.
                 Assert.That(Pages(portfolio).SelectMany(p => p.GenerateValidationStrings()), Is.Empty);
                 Assert.That(portfolio.Templates.SelectMany(t => t.Datas).Select(d => d.ImportDate), Has.None.EqualTo(default(DateTime)));
+                // The Treatment Criteria page shows each situation's first service ticked from state 3
+                // to end of life.
+                Assert.That(Pages(portfolio).OfType<TreatmentCriteriaPageModel>().SelectMany(p => p.Treatments).SelectMany(t => t.Situations)
+                    .Select(s => ((ServiceGridRecord)s.ServiceCriterias.First()).Triggers.Select(x => x == TriggerState.FullInActive)),
+                    Has.All.EqualTo(new[] { false, false, false, true, true, true, true }));
                 // The Degradation Profile page works out each profile's minimum life, which needs its
                 // remaining life to fall from state to state.
                 foreach (var template in portfolio.Templates)
