@@ -128,10 +128,11 @@ namespace Lorleno.Common
         /// </summary>
         Worse = Ascending,
         /// <summary>
-        /// The criteria grid's name for a trend whose native rating falls from one condition to the next.
+        /// The criteria grid's name for a trend whose native rating rises from one condition to the next:
+        /// its range editor and the effect import take the first condition's rating as the lowest.
         /// </summary>
-        Negative = Descending,
-        Positive = Ascending,
+        Negative = Ascending,
+        Positive = Descending,
         /// <summary>
         /// A trend that rises, then falls: the criteria range control runs its ruler right to left.
         /// </summary>

@@ -3,7 +3,9 @@ using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI;
 using Lorleno.Client.MyPredictor.Report.Components.ProgressTracker;
+using Lorleno.Common;
 using Lorleno.Client.MyPredictor.Views.ModelSection.Components.CriteriaReport;
+using Lorleno.Client.MyPredictor.Views.ModelSection.Components.ServiceCriteriaGrid.DataObjects;
 using Lorleno.Client.MyPredictor.Views.ModelSection.TreatmentCriteriaPage;
 using MyPredictor.Tests.Engine;
 using NUnit.Framework;
@@ -91,19 +93,19 @@ namespace MyPredictor.Tests.Views
         [Test]
         public void CsvExportWritesARowPerSituationWithItsCriteria()
         {
-            var portfolio = new EnginePortfolio(100);
-            var condition = portfolio.Simulation.Model.TreatmentSettings.Single().TreatmentSituations.Single()
-                .ServiceTriggers.Single(t => t.Identity.ShortDescription == "Condition");
-            condition.NativeMin = 20;
-            condition.NativeMax = 60;
-            var export = new ExportTreatmentCriteriaData(PageModel(portfolio));
+            var page = PageModel(new EnginePortfolio(100));
+            // States 0 to 3 of Condition ticked in the criteria grid: the range editor stores their native range.
+            var condition = (ServiceGridRecord)page.Treatments.Single().Situations.Single().ServiceCriterias.Single(c => c.Name == "Condition");
+            condition.Score0 = condition.Score1 = condition.Score2 = condition.Score3 = TriggerState.FullInActive;
+            new CustomRangeControlDS(condition).UpdateRanges();
+            var export = new ExportTreatmentCriteriaData(page);
 
             var rows = export.FillData(new ExportTracker(new BackgroundWorker { WorkerReportsProgress = true }));
 
             Assert.That(rows.Count, Is.EqualTo(1));
             var cells = rows.Rows[0].Cells;
             Assert.That(export.Columns.Select(c => c.Name), Is.EqualTo(new[] { "Treatment Name", "Situation Name", "Condition", "Safety", "Surface" }));
-            Assert.That(cells, Is.EqualTo(new object[] { "Reseal", null, "20;60;false", "none", "none" }));
+            Assert.That(cells, Is.EqualTo(new object[] { "Reseal", null, "0;66;false", "none", "none" }));
         }
     }
 }

@@ -82,8 +82,8 @@ namespace Lorleno.Client.MyPredictor.Views.ModelSection.Components.ServiceCriter
                 else
                 {
                     // The upper bound is one rating short of the next condition's rating, in the
-                    // direction of the trend. For example, with a Negative trend, a rating of 8
-                    // followed by 6 gives "(8-5)".
+                    // direction of the trend. For example, with a Negative trend, a rating of 5
+                    // followed by 8 gives "(5-7)".
                     upperBound = _dmTrend == DeteriorationTrend.Negative ? (int) (Conditions[i + 1].NativeRating - 1) : (int) (Conditions[i + 1].NativeRating + 1);
                     // The cast truncates before storing as double, so a next SP of 0.8 gives 81.
                     // Labels then read like "(90%-81%)".
