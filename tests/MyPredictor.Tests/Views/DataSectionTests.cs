@@ -8,6 +8,7 @@ using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
 using Lorleno.Client.BusinessEntity.Interfaces.DataImportSettings;
+using Lorleno.Client.BusinessEntity.Interfaces.EsriIntegration;
 using Lorleno.Client.BusinessEntity.Predictor.Core;
 using Lorleno.Client.MyPredictor.Component.Services;
 using Lorleno.Client.MyPredictor.Services;
@@ -172,6 +173,31 @@ namespace MyPredictor.Tests.Views
             {
                 wizard.Close();
             }
+        }
+
+        /// <summary>
+        /// The source step's Import Data, OK with no source read: the dialog stays open, and the
+        /// Errors window lists the check's message.
+        /// </summary>
+        [Test, Apartment(ApartmentState.STA)]
+        public void ImportData_OkWithNoSourceRead_ListsTheChecksMessageInTheErrorsWindow()
+        {
+            List<string> errors = null;
+            Answer(form =>
+            {
+                try
+                {
+                    all(form).OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                    errors = all(form.OwnedForms.Single(f => f.Text == "Errors")).OfType<ListBox>().Single().Items.Cast<object>().Select(i => i.ToString()).ToList();
+                }
+                finally
+                {
+                    ((XtraDialogForm)form).ForceToClose();
+                }
+            });
+
+            Assert.That(DataSourcingPage.ShowProviderDialog(new LicenseReader(), null, new IEsriFeatureService[0]), Is.Null);
+            Assert.That(errors, Is.EqualTo(new[] { "Please select and import a proper data source." }));
         }
 
         [Test]

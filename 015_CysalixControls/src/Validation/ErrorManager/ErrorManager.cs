@@ -9,11 +9,13 @@ namespace Cysalix.Controls.Validation.ErrorManager
     /// Collects the errors of the data-bound controls inside ParentContainer: for each binding, the
     /// error that the bound object (IDataErrorInfo) reports for the bound property, and for each
     /// row of a grid, the errors its object reports for the shown columns. The errors can be listed
-    /// in a window beside the form.
+    /// in a window beside the form, which lists the messages of the invalid result it is shown
+    /// for when no bound control reports an error.
     /// </summary>
     public class ErrorManager : Component
     {
         private readonly List<string> errors = new List<string>();
+        private readonly List<string> resultMessages = new List<string>();
         private Form errorsWindow;
         private ListBox errorsList;
 
@@ -56,6 +58,7 @@ namespace Cysalix.Controls.Validation.ErrorManager
         {
             errors.Clear();
             errors.AddRange(collectErrors());
+            if (errors.Count == 0) errors.AddRange(resultMessages);
             if (errorsList != null)
             {
                 errorsList.DataSource = null;
@@ -63,8 +66,10 @@ namespace Cysalix.Controls.Validation.ErrorManager
             }
         }
 
-        public void ShowErrorsWindow(Form owner)
+        public void ShowErrorsWindow(Form owner, IEnumerable<string> messages = null)
         {
+            resultMessages.Clear();
+            if (messages != null) resultMessages.AddRange(messages);
             UpdateErrors();
             if (errorsWindow == null || errorsWindow.IsDisposed)
             {
@@ -87,6 +92,7 @@ namespace Cysalix.Controls.Validation.ErrorManager
 
         public void CloseErrorsWindow()
         {
+            resultMessages.Clear();
             if (errorsWindow != null)
                 errorsWindow.Close();
         }
