@@ -129,8 +129,9 @@ namespace MyPredictor.Tests.Startup
         /// <summary>
         /// The demo's first template opens on Template Setup, whose boxes show the template's name,
         /// description, asset category and unit; its first model opens on Model Setup, whose name,
-        /// description and trigger fields stand one below the other. A name typed on either page goes
-        /// to the template or the model.
+        /// description and trigger fields stand one below the other, the trigger showing the model's
+        /// option. A name typed on either page goes to the template or the model; another trigger
+        /// picked goes to the model and marks the section changed.
         /// </summary>
         [Test]
         public void TemplateAndModelSetup_ShowTheirFields_AndKeepTheNameTyped()
@@ -165,6 +166,14 @@ namespace MyPredictor.Tests.Startup
             Assert.That(fields.Select(f => f.Visible && f.Width > 0 && f.Height > 0), Has.All.True);
             Assert.That(fields.Zip(fields.Skip(1), (above, below) => above.Bottom <= below.Top), Has.All.True);
             Assert.That(fields[0].Text, Is.EqualTo(model.Name).And.Not.Empty);
+            var triggers = all(fields[2]).OfType<RadioButton>().ToList();
+            Assert.That(triggers.Single(b => b.Checked).Tag, Is.EqualTo(model.TriggerOption));
+            var save = all(_app.Shell).OfType<Button>().Single(b => b.Name == "simpleButton_Save");
+            Assert.That(save.Enabled, Is.False);
+            triggers.First(b => !b.Checked).PerformClick();
+            Application.DoEvents();
+            Assert.That(model.TriggerOption, Is.EqualTo(triggers.Single(b => b.Checked).Tag));
+            Assert.That(save.Enabled, Is.True);
             rename(box(modelPage, "textEdit_Name"), "Bridge Model");
             Assert.That(model.Name, Is.EqualTo("Bridge Model"));
 
@@ -610,6 +619,7 @@ namespace MyPredictor.Tests.Startup
         /// <summary>
         /// The demo's charts draw the points of their pages: the Life Cycle page's charts those of the
         /// first model's services, the Transformed Data page's spider chart those of its data's service.
+        /// The Transformed Data page shows its data's totals and scaling method.
         /// </summary>
         [Test]
         public void Trial_TheDemosLifeCycleAndSpiderChartsDrawTheirPoints()
@@ -633,6 +643,9 @@ namespace MyPredictor.Tests.Startup
             Assert.That(lifeCycle.Select(c => points(c).Length), Has.All.GreaterThan(0));
 
             page(tree().Nodes[0].Nodes[0].Nodes.Cast<TreeListNode>().Single(n => n.GetValue(0).ToString() == "Data").Nodes[0], "Transformed Data");
+            var totals = new[] { "staticTextEdit_Num", "staticTextEdit_Area", "staticTextEdit_ScalingMethod" }.Select(n => all(display).Single(c => c.Name == n).Text).ToList();
+            Assert.That(totals, Has.All.Not.Empty);
+            Assert.That(totals[0], Is.EqualTo("30"));
             all(display).OfType<Button>().Single(b => b.Text == "Show Spider Chart").PerformClick();
             var spider = Application.OpenForms.Cast<Form>().SelectMany(f => all(f)).OfType<DevExpress.XtraCharts.ChartControl>().Single(c => c.Name == "chartControl_Spider");
             Assert.That(points(spider).Select(p => p.Values[0]), Has.Some.GreaterThan(0));

@@ -66,6 +66,10 @@ namespace Lorleno.Client.MyPredictor.Views.DataSection.DsTransformedDataPage
         public DsTransformedDataPage()
         {
             InitializeComponent();
+            // A binding context of its own, as a container control has under .NET. Under Mono the
+            // totals bind only when the context they inherit changes, and the grid beside them
+            // takes the inherited one first, so they would never bind.
+            BindingContext = new BindingContext();
             this.setDockStyle(true);
             this.gridView_Major.OptionsBehavior.Editable = false;
             this.gridView_Major.OptionsView.ColumnAutoWidth = false;

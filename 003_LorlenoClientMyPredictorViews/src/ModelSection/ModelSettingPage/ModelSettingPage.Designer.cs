@@ -73,11 +73,12 @@ namespace Lorleno.Client.MyPredictor.Views.ModelSection.ModelSettingPage
             // 
             // radioGroup_TriggerOption
             // 
-            this.radioGroup_TriggerOption.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bindingSource_Data, "TriggerOption", true));
+            this.radioGroup_TriggerOption.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bindingSource_Data, "TriggerOption", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.radioGroup_TriggerOption.Name = "radioGroup_TriggerOption";
             this.radioGroup_TriggerOption.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
             new DevExpress.XtraEditors.Controls.RadioGroupItem(Lorleno.Common.TriggerOption.NativeScale, "Native Scale"),
-            new DevExpress.XtraEditors.Controls.RadioGroupItem(Lorleno.Common.TriggerOption.Score, "Service State")});
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(Lorleno.Common.TriggerOption.Score, "Service State"),
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(Lorleno.Common.TriggerOption.Any, "Any")});
             this.radioGroup_TriggerOption.Location = new System.Drawing.Point(134, 138);
             this.radioGroup_TriggerOption.Size = new System.Drawing.Size(554, 29);
             this.radioGroup_TriggerOption.StyleController = this.layoutControl1;
