@@ -56,7 +56,8 @@ namespace MyPredictor.Tests.Common
                 .Where(d => d.CreationTime >= before && File.Exists(Path.Combine(d.FullName, Path.GetFileName(_logFile))))
                 .OrderByDescending(d => d.CreationTime).First();
             var message = File.ReadAllText(Path.Combine(sent.FullName, "message.txt"));
-            StringAssert.Contains("Subject: Run fails (Issue from Examplesoft Predictor", message);
+            // The program's version (025's Version.cs gives it).
+            StringAssert.Contains("Subject: Run fails (Issue from Examplesoft Predictor " + typeof(Lorleno.Client.BusinessEntity.Mark).Assembly.GetName().Version.ToString(3) + ")", message);
             StringAssert.Contains("Step 3 failed", message);
             StringAssert.Contains("System Information", message);
             StringAssert.Contains("something went wrong", File.ReadAllText(Path.Combine(sent.FullName, Path.GetFileName(_logFile))));
