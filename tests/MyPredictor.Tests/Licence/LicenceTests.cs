@@ -99,6 +99,20 @@ namespace MyPredictor.Tests.Licence
             }
         }
 
+        /// <summary>Help > Licence's dialog shows each part of the licence control whole.</summary>
+        [Test]
+        public void TheLicenceDialogShowsTheControlsPartsWhole()
+        {
+            var control = new LicenceSettingControl();
+            new LicenseSettingsHelper(control, new LicenseReader()).ShowStandAlone();
+            using (var form = Application.OpenForms.Cast<Form>().Single(f => f.Text == LicenseSettingsHelper.DEFAULT_TITLE))
+            {
+                Application.DoEvents();
+                foreach (Control part in control.Controls)
+                    Assert.IsTrue(control.ClientRectangle.Contains(part.Bounds), part.Text + " " + part.Bounds + " in " + control.ClientSize);
+            }
+        }
+
         [Test]
         public void PredictorRightsListOneRecordPerFeatureUnderTheRootAndRebuildTheTree()
         {
