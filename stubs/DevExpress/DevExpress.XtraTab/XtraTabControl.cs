@@ -54,10 +54,11 @@ namespace DevExpress.XtraTab
             base.OnSelecting(e);
         }
 
-        protected override void OnSelected(TabControlEventArgs e)
+        /// <summary>The page being left: a change deselects it before it selects the next.</summary>
+        protected override void OnDeselecting(TabControlCancelEventArgs e)
         {
             _current = e.TabPage as XtraTabPage;
-            base.OnSelected(e);
+            base.OnDeselecting(e);
         }
 
         private DevExpress.Utils.DefaultBoolean _showTabHeader = DevExpress.Utils.DefaultBoolean.Default;

@@ -20,15 +20,20 @@ namespace MyPredictor.Tests.Views
     [TestFixture, Apartment(ApartmentState.STA)]
     public class StrategySectionTests
     {
+        /// <summary>The section added to the WorkItem, as MainViewPresenter adds it, in the edition given.</summary>
+        private static StrategySection add(WorkItem workItem, ProductMode mode)
+        {
+            workItem.Services.AddNew<ProductModeLocatorService>().Init(mode);
+            workItem.Services.Add<ILicenseReader>(new LicenseReader());
+            return workItem.SmartParts.AddNew<StrategySection>();
+        }
+
         [TestCase(ProductMode.ITSM, new[] { "Strategy Setup", "Treatment Unit Cost", "Maintenance Cost", "Operational Cost", "User Cost", "Budget", "Benefit Variation" })]
         [TestCase(ProductMode.Full, new[] { "Strategy Setup", "Treatment Unit Cost", "Maintenance Cost", "Operational Cost", "User Cost", "Budget" })]
         public void StrategySection_AddsItsPagesInOrder_BenefitVariationOnlyInItsm(ProductMode mode, string[] pages)
         {
             var workItem = new WorkItem();
-            workItem.Services.AddNew<ProductModeLocatorService>().Init(mode);
-            workItem.Services.Add<ILicenseReader>(new LicenseReader());
-
-            var section = workItem.SmartParts.AddNew<StrategySection>();
+            var section = add(workItem, mode);
 
             var tabs = section.Controls.OfType<XtraTabControl>().Single();
             Assert.That(tabs.TabPages.Cast<XtraTabPage>().Select(p => p.Text), Is.EqualTo(pages));
@@ -38,9 +43,7 @@ namespace MyPredictor.Tests.Views
         public void StrategySection_LoadsEachPageWithItsDataOverTheStrategy()
         {
             var workItem = new WorkItem();
-            workItem.Services.AddNew<ProductModeLocatorService>().Init(ProductMode.ITSM);
-            workItem.Services.Add<ILicenseReader>(new LicenseReader());
-            var section = workItem.SmartParts.AddNew<StrategySection>();
+            var section = add(workItem, ProductMode.ITSM);
             var presenter = workItem.Items.Select(i => i.Value).OfType<StrategySectionPresenter>().Single();
             presenter.SectionData = new EnginePortfolio(1000).Simulation.Strategy;
 
@@ -50,6 +53,29 @@ namespace MyPredictor.Tests.Views
                 presenter.LoadSectionData(page);
 
             Assert.That(pages.Select(p => p.SectionData), Has.All.Not.Null);
+        }
+
+        [Test]
+        public void FirstTabChange_RunsTheCheckOfThePageLeft()
+        {
+            var workItem = new WorkItem();
+            var section = add(workItem, ProductMode.Full);
+            using (var form = new System.Windows.Forms.Form())
+            {
+                form.Controls.Add(section);
+                form.Show();
+                section.LoadData(new EnginePortfolio(1000).Simulation.Strategy);
+                var tabs = section.Controls.OfType<XtraTabControl>().Single();
+                var name = McdmTests.all(tabs.SelectedTabPage).SelectMany(c => c.DataBindings.Cast<System.Windows.Forms.Binding>())
+                    .Single(b => b.BindingMemberInfo.BindingField == "Name");
+                name.Control.Text = "";
+                name.WriteValue();
+
+                // The user clicks the next tab: the empty name keeps Strategy Setup open.
+                tabs.SelectedTabPageIndex = 1;
+
+                Assert.That(tabs.SelectedTabPage.Text, Is.EqualTo("Strategy Setup"));
+            }
         }
     }
 }

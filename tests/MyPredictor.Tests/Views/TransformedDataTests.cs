@@ -29,6 +29,8 @@ namespace MyPredictor.Tests.Views
             MainContainerSettings.Setup();
             var portfolio = new EnginePortfolio(1000);
             var data = portfolio.Simulation.Data;
+            // Named, as Data Setup requires before another tab opens.
+            data.ShortDescription = "Roads data";
             var workItem = new WorkItem();
             workItem.Services.AddNew<LicenseReader, ILicenseReader>();
 
