@@ -1,6 +1,7 @@
 // Stand-in for DevExpress.XtraLayout.LayoutControl: a panel that places each control of its groups'
 // items in the item's cell (less padding and caption), hides those of hidden items and draws the
-// captions.
+// captions; of a tabbed group it shows the selected page under the page headers, a click on a
+// header selecting it.
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
@@ -91,13 +92,14 @@ namespace DevExpress.XtraLayout
         public void BeginInit() { }
         public void EndInit() { }
 
-        private static IEnumerable<BaseLayoutItem> allItems(LayoutControlGroup group, bool visibleOnly = false)
+        /// <summary>The items of a group and of its groups; of a tabbed group's pages only the selected one is visible.</summary>
+        private static IEnumerable<BaseLayoutItem> allItems(LayoutGroup group, bool visibleOnly = false)
         {
             foreach (var item in group.Items)
             {
-                if (visibleOnly && item.Visibility == Utils.LayoutVisibility.Never) continue;
+                if (visibleOnly && (item.Visibility == Utils.LayoutVisibility.Never || group is TabbedControlGroup tabs && item != tabs.SelectedTabPage)) continue;
                 yield return item;
-                if (item is LayoutControlGroup inner)
+                if (item is LayoutGroup inner)
                 {
                     foreach (var innerItem in allItems(inner, visibleOnly)) yield return innerItem;
                 }
@@ -107,6 +109,8 @@ namespace DevExpress.XtraLayout
         private static int captionHeight(BaseLayoutItem item)
         {
             if (!item.TextVisible || string.IsNullOrEmpty(item.Text) || item is LayoutControlGroup group && !group.GroupBordersVisible) return 0;
+            // A tabbed group shows its pages' captions as tab headers instead.
+            if (item is TabbedControlGroup || item.Parent is TabbedControlGroup) return 0;
             return item.TextSize.Height > 0 ? item.TextSize.Height : (item.AppearanceItemCaption.Font ?? Control.DefaultFont).Height;
         }
 
@@ -163,6 +167,7 @@ namespace DevExpress.XtraLayout
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
+            foreach (var tabs in allItems(_root, true).OfType<TabbedControlGroup>()) drawHeaders(e.Graphics, tabs);
             foreach (var item in allItems(_root, true).Where(i => captionHeight(i) > 0))
             {
                 var caption = item.AppearanceItemCaption;
@@ -180,6 +185,61 @@ namespace DevExpress.XtraLayout
                 if (control != null && item.TextLocation != Locations.Top) at = Rectangle.FromLTRB(at.Left, control.Top, at.Right, control.Bottom);
                 TextRenderer.DrawText(e.Graphics, item.Text, caption.Font ?? Font, at, color,
                     TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis | (item.TextLocation == Locations.Top ? TextFormatFlags.Default : TextFormatFlags.VerticalCenter));
+            }
+        }
+
+        /// <summary>
+        /// The page headers of a tabbed group, side by side above its pages (in the top of its
+        /// inset), each as wide as its caption, or all as wide where those do not fit; none where
+        /// ShowTabHeader is False.
+        /// </summary>
+        private List<Rectangle> headersOf(TabbedControlGroup tabs)
+        {
+            var headers = new List<Rectangle>();
+            if (tabs.ShowTabHeader == DefaultBoolean.False || tabs.Items.Count == 0) return headers;
+            var bounds = boundsOf(tabs);
+            var inset = insetOf(tabs);
+            var widths = tabs.Items.Select(p => TextRenderer.MeasureText(p.Text ?? string.Empty, headerFont(tabs, p)).Width + 12).ToList();
+            int room = bounds.Width - 2 * inset.X, height = Font.Height + 8, x = bounds.X + inset.X;
+            foreach (var width in widths.Sum() > room ? Enumerable.Repeat(room / widths.Count, widths.Count) : widths)
+            {
+                headers.Add(new Rectangle(x, bounds.Y + System.Math.Max(0, inset.Y - height - 2), width, height));
+                x += width;
+            }
+            return headers;
+        }
+
+        private Font headerFont(TabbedControlGroup tabs, BaseLayoutItem page)
+        {
+            return page == tabs.SelectedTabPage ? (page as LayoutGroup)?.AppearanceTabPage.HeaderActive.Font ?? Font : Font;
+        }
+
+        private void drawHeaders(Graphics graphics, TabbedControlGroup tabs)
+        {
+            var headers = headersOf(tabs);
+            if (tabs.SelectedTabPage != null && headers.Count > 0)
+            {
+                var page = boundsOf(tabs.SelectedTabPage);
+                graphics.DrawRectangle(SystemPens.ControlDark, Rectangle.FromLTRB(page.Left - 1, headers[0].Bottom, page.Right, page.Bottom));
+            }
+            for (int i = 0; i < headers.Count; i++)
+            {
+                var page = tabs.Items[i];
+                graphics.FillRectangle(page == tabs.SelectedTabPage ? SystemBrushes.Window : SystemBrushes.Control, headers[i]);
+                graphics.DrawRectangle(SystemPens.ControlDark, headers[i]);
+                TextRenderer.DrawText(graphics, page.Text, headerFont(tabs, page), headers[i], ForeColor,
+                    TextFormatFlags.SingleLine | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+            }
+        }
+
+        /// <summary>A click on a page header shows that page.</summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            foreach (var tabs in allItems(_root, true).OfType<TabbedControlGroup>().ToList())
+            {
+                int index = headersOf(tabs).FindIndex(h => h.Contains(e.Location));
+                if (index >= 0) tabs.SelectedTabPageIndex = index;
             }
         }
 

@@ -5,9 +5,17 @@ namespace DevExpress.XtraLayout
 {
     public class TabbedControlGroup : LayoutGroup
     {
+        private int _selectedTabPageIndex;
+
         public LayoutGroupItemCollection TabPages => Items;
         public DefaultBoolean ShowTabHeader { get; set; }
-        public int SelectedTabPageIndex { get; set; }
+
+        /// <summary>The page shown; setting it lays the layout control out again.</summary>
+        public int SelectedTabPageIndex
+        {
+            get => _selectedTabPageIndex;
+            set { _selectedTabPageIndex = value; Owner?.PerformLayout(); Owner?.Invalidate(); }
+        }
 
         public LayoutGroup SelectedTabPage
         {

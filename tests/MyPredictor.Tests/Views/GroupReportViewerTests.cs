@@ -60,6 +60,7 @@ namespace MyPredictor.Tests.Views
 
             MainContainer.Instance.Services.Add<IDataComponentFacade>(new DataComponentFacade(new SessionLayer(_portfolio.Session.DataLayer)), true);
             MainContainer.Instance.Services.Add<IMessageBoxTool>(_messages = new Messages(), true);
+            MainContainer.Instance.Services.Add<IChartConfiguration>(new Lorleno.Client.MyPredictor.Services.ChartConfigService(), true);
             _work = new WorkItem();
             _work.Services.AddNew<ProductModeLocatorService>().Init(ProductMode.Premium);
             _work.Services.Add<ILicenseReader>(new PremiumLicence());
@@ -127,8 +128,24 @@ namespace MyPredictor.Tests.Views
             Assert.That(before, Is.LessThanOrEqualTo(1500));
             Assert.That(frontLoaded, Is.GreaterThan(1500));
 
-            // "Split Equally" gives each year the same share again, and the rerun spends as at first.
-            planB.DistributeBudgetEqually();
+            // The report's window lists a row per simulation; "Split Equally" on Plan B's row gives
+            // each of its years the same share again, and the rerun spends as at first.
+            _presenter.ShowReport(record);
+            var form = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Last(f => f.Text == "Trade-off");
+            try
+            {
+                var page = McdmTests.all(form).OfType<ComparativeAnalysisPage>().Single();
+                var simulations = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(ComparativeAnalysisPage)
+                    .GetField("gridViewAnalysis", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(page);
+                Assert.That(Enumerable.Range(0, simulations.RowCount).Select(simulations.GetRow), Is.EqualTo(root.SimulationList));
+                simulations.FocusedRowHandle = root.SimulationList.IndexOf(planB);
+                McdmTests.all(page).OfType<System.Windows.Forms.Button>().Single(b => b.Text == "Split Equally").PerformClick();
+            }
+            finally
+            {
+                form.Dispose();
+            }
+            Assert.That(_messages.Shown, Is.Empty);
             Assert.That(planB.YearList.Select(y => y.Budget), Is.All.EqualTo(1500m));
             Assert.That(comparative.RunAnalysis()[_second.Oid].Years.Single(y => y.Year == first.AnalysisYear).Treatments.Sum(t => t.Cost), Is.EqualTo(before).Within(1e-6));
         }

@@ -130,8 +130,8 @@ namespace Lorleno.Client.MyPredictor.Views.ReportView.Components.ComparativeAnal
             // The order matters. The simulation and year sources are chained to the model source,
             // so each must load after the source it reads from.
             this.bindingSourceModel.LoadData(this._presenter.DataViewModel.RootRecord);
-            this.bindingSourceSimulation.LoadData(this.bindingSourceModel);
-            this.bindingSourceYear.LoadData(this.bindingSourceSimulation);
+            this.bindingSourceSimulation.LoadData(this.bindingSourceModel, "SimulationList");
+            this.bindingSourceYear.LoadData(this.bindingSourceSimulation, "YearList");
         }
 
         private void simpleButton_Select_Click(object sender, EventArgs e)
