@@ -3,7 +3,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Threading;
-using System.Windows.Forms;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
@@ -13,26 +12,21 @@ using Lorleno.Client.MyPredictor.Component.Services;
 using Lorleno.Client.MyPredictor.Services;
 using Lorleno.Client.MyPredictor.Views.DataSection.AddDataWizard;
 using Lorleno.Client.MyPredictor.Views.DataSection.DataDescriptionPage;
-using Lorleno.Client.MyPredictor.Views.DataSection.DataWizard;
 using Lorleno.Client.MyPredictor.Views.DataSection.DataMappingPage.DataObjects;
 using Lorleno.Client.MyPredictor.Views.DataSection.DataScalingPage;
 using Lorleno.Client.MyPredictor.Views.DataSection.DataSourcingPage;
 using Lorleno.Client.MyPredictor.Views.DataSection.DataSourcingPage.DataProviders;
 using Lorleno.Client.MyPredictor.Views.DataSection.DataSourcingPage.DataProviders.Csv;
-using Lorleno.Client.MyPredictor.Views.DataSection.DsSettingPage;
 using Lorleno.Common;
-using Lorleno.Common.Component.DialogHelper;
 using Microsoft.Practices.CompositeUI;
-using MyPredictor.Tests.Engine;
 using NUnit.Framework;
-using static MyPredictor.Tests.Views.McdmTests;
 using KeyValuePair = Lorleno.Client.BusinessEntity.Interfaces.DataImportSettings.KeyValuePair;
 
 namespace MyPredictor.Tests.Views
 {
     /// <summary>
-    /// The Add Data wizard and the re-import wizard, page by page with the models their presenters
-    /// give each page over one data set.
+    /// The Add Data wizard, page by page with the models its presenter gives each page over one
+    /// data set (Data Setup's re-import is driven through the program in FullEditionPagesTests).
     /// </summary>
     [TestFixture]
     public class DataSectionTests
@@ -133,65 +127,6 @@ namespace MyPredictor.Tests.Views
             {
                 wizard.Close();
             }
-        }
-
-        /// <summary>
-        /// Data Setup's "Import Data...", as its presenter opens the wizard: the dialog shows the first
-        /// step with the rows of the data's source.
-        /// </summary>
-        [Test, Apartment(ApartmentState.STA)]
-        public void ImportDataWizard_OpensOnTheSourceStepWithTheDatasRows()
-        {
-            var workItem = new WorkItem();
-            workItem.Services.AddNew<LicenseReader, ILicenseReader>();
-            var wizard = workItem.SmartParts.AddNew<DataWizard>();
-            try
-            {
-                wizard.LoadData(new DataWizardModel(new EnginePortfolio(1000).Simulation.Data));
-                var steps = wizard.ChildSections.ToList();
-                object shown = null;
-                var sourceRows = 0;
-                Answer(form =>
-                {
-                    try
-                    {
-                        shown = steps.SingleOrDefault(c => ((Control)c).Visible);
-                        sourceRows = all((Control)steps[0]).OfType<DevExpress.XtraGrid.GridControl>().Single().Rows.Count;
-                    }
-                    finally
-                    {
-                        ((XtraDialogForm)form).ForceToClose();
-                    }
-                });
-                new ImportDataHelper(wizard).Show();
-
-                Assert.That(shown, Is.InstanceOf<DataSourcingPage>());
-                Assert.That(sourceRows, Is.GreaterThan(0));
-            }
-            finally
-            {
-                wizard.Close();
-            }
-        }
-
-        [Test]
-        public void ReImport_ReplacesTheDataSetsRows_AndKeepsItsMapping()
-        {
-            var portfolio = new EnginePortfolio(1000);
-            var data = portfolio.Simulation.Data;
-            var setting = new DsSettingPageModel(data);
-
-            IDataImportSettings settings;
-            var source = ReadCsv("Id,Name,Length,Condition,Safety\nB1,New,10,80,80\nB2,Newer,20,60,60\n", out settings);
-            source.Tables[0].TableName = "Assets";
-            new DataSourcingPageModel(setting.Root).SetSourceData(source, settings);
-            var mapping = new DataMappingPageDS(setting.Root);
-            var feedbacks = new List<InvalidMappedRecord>();
-
-            Assert.That(mapping.ExtraValidation(ref feedbacks), Is.True, string.Join("; ", feedbacks.Select(f => f.Message)));
-            Assert.That(mapping.UniqueAssetIDColumn, Is.EqualTo("Id"));
-            Assert.That(setting.RecordCount, Is.EqualTo(2));
-            Assert.That(data.DataSource.Tables[0].Rows.Cast<DataRow>().Select(r => r["Id"]), Is.EqualTo(new[] { "B1", "B2" }));
         }
     }
 }
