@@ -16,6 +16,8 @@ namespace DevExpress.Xpo
         public string Column;
         public Type MemberType;
         public FieldInfo Field;
+        /// <summary>For a field of a stored struct (a rule's asset), the object's field holding the struct.</summary>
+        public FieldInfo Outer;
         public PropertyInfo Property;
         public MemberKind Kind;
         public bool Aggregated;
@@ -45,12 +47,19 @@ namespace DevExpress.Xpo
 
         public object GetValue(object obj)
         {
+            if (Outer != null) return Field.GetValue(Outer.GetValue(obj));
             return Field != null ? Field.GetValue(obj) : Property.GetValue(obj, null);
         }
 
         public void SetValue(object obj, object value)
         {
-            if (Field != null) Field.SetValue(obj, value);
+            if (Outer != null)
+            {
+                var boxed = Outer.GetValue(obj);
+                Field.SetValue(boxed, value);
+                Outer.SetValue(obj, boxed);
+            }
+            else if (Field != null) Field.SetValue(obj, value);
             else Property.SetValue(obj, value, null);
         }
 
@@ -228,7 +237,14 @@ namespace DevExpress.Xpo
         private void add(MemberMap member)
         {
             if (typeof(XPBaseObject).IsAssignableFrom(member.MemberType)) member.Kind = MemberKind.Reference;
-            else if (!isStorable(member.MemberType)) return;
+            else if (!isStorable(member.MemberType))
+            {
+                // A struct field is stored as the struct's persistent fields, a column each.
+                if (member.Field != null && member.MemberType.IsValueType)
+                    foreach (var field in member.MemberType.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Where(f => f.IsDefined(typeof(PersistentAttribute), false)))
+                        add(new MemberMap { Name = member.Name + "." + field.Name, Column = member.Column + field.Name, MemberType = field.FieldType, Field = field, Outer = member.Field, DeclaringType = member.DeclaringType });
+                return;
+            }
             Persistent.Add(member);
             _byName[member.Name] = member;
             if (member.IsKey) Key = member;
