@@ -37,7 +37,7 @@ namespace MyPredictor.Tests
         {
             SynchronizationContext.SetSynchronizationContext(null);
             _closed.Clear();
-            Form waiting = null;
+            Form waiting = null, tried = null;
             var since = DateTime.Now;
             _watch = new System.Windows.Forms.Timer { Interval = 250 };
             _watch.Tick += (s, e) =>
@@ -49,6 +49,13 @@ namespace MyPredictor.Tests
                     since = DateTime.Now;
                 }
                 if (top == null || (_closed.Count == 0 && DateTime.Now - since < Patience)) return;
+                // A form that refused to close is disposed.
+                if (top == tried)
+                {
+                    top.Dispose();
+                    return;
+                }
+                tried = top;
                 _closed.Add("\"" + top.Text + "\": " + string.Join(" ", Views.McdmTests.all(top).Where(c => c is Label || c is TextBoxBase).Select(c => c.Text)));
                 if (top is XtraDialogForm) ((XtraDialogForm)top).ForceToClose();
                 else top.Close();
