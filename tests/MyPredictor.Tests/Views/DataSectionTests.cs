@@ -3,6 +3,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
 using Lorleno.Client.BusinessEntity.Interfaces.Core;
@@ -18,8 +19,10 @@ using Lorleno.Client.MyPredictor.Views.DataSection.DataSourcingPage;
 using Lorleno.Client.MyPredictor.Views.DataSection.DataSourcingPage.DataProviders;
 using Lorleno.Client.MyPredictor.Views.DataSection.DataSourcingPage.DataProviders.Csv;
 using Lorleno.Common;
+using Lorleno.Common.Component.DialogHelper;
 using Microsoft.Practices.CompositeUI;
 using NUnit.Framework;
+using static MyPredictor.Tests.Views.McdmTests;
 using KeyValuePair = Lorleno.Client.BusinessEntity.Interfaces.DataImportSettings.KeyValuePair;
 
 namespace MyPredictor.Tests.Views
