@@ -93,12 +93,20 @@ namespace MyPredictor.Tests.Startup
             _answers.Clear();
             // The portfolio is closed as on leaving the program, which releases what the open file
             // registered; the MCDM navigation registers its tree once, for the one start of the program.
-            if (_module != null)
-                _module.EventTopics[ClientEventTopicNames.MPP_VIEW_ASK_CLOSE].Fire(this, new CloseMainViewEventArg(), _module, PublicationScope.WorkItem);
-            MainContainer.Instance.Services.Remove<Lorleno.Client.MyPredictor.Component.NavTreeList.INavTreeListService>();
-            _app.RootWorkItem.Dispose();
-            if (!_app.Shell.IsDisposed) _app.Shell.Dispose();
-            if (Directory.Exists(_folder)) Directory.Delete(_folder, true);
+            try
+            {
+                if (_module != null)
+                    _module.EventTopics[ClientEventTopicNames.MPP_VIEW_ASK_CLOSE].Fire(this, new CloseMainViewEventArg(), _module, PublicationScope.WorkItem);
+            }
+            finally
+            {
+                // After a failed test the close may fail or be refused: what the open file registered goes all the same.
+                MainContainer.Instance.Services.Remove<IDataComponentFacade>();
+                MainContainer.Instance.Services.Remove<Lorleno.Client.MyPredictor.Component.NavTreeList.INavTreeListService>();
+                _app.RootWorkItem.Dispose();
+                if (!_app.Shell.IsDisposed) _app.Shell.Dispose();
+                if (Directory.Exists(_folder)) Directory.Delete(_folder, true);
+            }
         }
 
         [Test]
@@ -247,9 +255,14 @@ namespace MyPredictor.Tests.Startup
                 Assert.That(names(kind), Is.EquivalentTo(new[] { first, kind + " B" }));
             }
 
+            // Edit > Duplicate Item, with the data set's node selected in the tree. The module read the
+            // trial's mode as it loaded; in the full edition its menu enables the item for the node.
             var data = names("Data").Single();
             named("Data copy");
-            presenter.AskDuplicateHandler(this, new RecordChainEventArg(chain(item("Data", data))));
+            var nav = module.Items.Select(i => i.Value).OfType<CustomizedTreeListPresenter>().Single();
+            nav.AskSelectNode(nav.GetTreeNodeData(item("Data", data)));
+            module.Commands[ClientCommandNames.DUPLICATE_ITEM].Status = Microsoft.Practices.CompositeUI.Commands.CommandStatus.Enabled;
+            menuItem("&Edit", "Duplicate Item").PerformClick();
             Assert.That(names("Data"), Is.EquivalentTo(new[] { data, "Data copy" }));
             Assert.That(stored<Lorleno.Client.BusinessEntity.Interfaces.Core.IData>(chain(item("Data", "Data copy"))).RecordCount,
                 Is.EqualTo(stored<Lorleno.Client.BusinessEntity.Interfaces.Core.IData>(chain(item("Data", data))).RecordCount).And.GreaterThan(0));
@@ -533,20 +546,40 @@ namespace MyPredictor.Tests.Startup
             Assert.That(wizardShown, Is.True);
         }
 
+        /// <summary>
+        /// Tool > DP Simulator on the selected portfolio lists the degradation profiles its first
+        /// template holds in the file (every template holds the portfolio's profiles, here one the
+        /// test renamed), and Run plots the spread of each condition of the profile chosen.
+        /// </summary>
         [Test]
-        public void FullEdition_DPSimulatorShowsTheFirstTemplatesProfiles_OfTheSelectedPortfolio()
+        public void FullEdition_DPSimulatorShowsTheFirstTemplatesProfiles_AndRunPlotsEachConditionsSpread()
         {
             var module = startWithDemo();
             licensed(module);
+            string[] profiles;
+            using (var processor = MainContainer.Instance.Services.Get<IDataComponentFacade>().CreateDataAccessProcessor())
+            {
+                var first = processor.Load<IPortfolio>().Single().Templates.First();
+                first.DegradationProfiles.Last().ShortDescription = "Culvert decay";
+                processor.Save();
+                profiles = first.DegradationProfiles.Select(p => p.ShortDescription).ToArray();
+            }
             var treePresenter = module.Items.Select(i => i.Value).OfType<CustomizedTreeListPresenter>().Single();
             treePresenter.AskSelectNode(treePresenter.GetTreeNodeData(tree().Nodes[0]));
-            DPSimulationUserControl shown = null;
+            string[] listed = null;
+            int[] points = null;
 
-            answer(DPSimulationHelper.DEFAULT_TITLE, form => shown = all(form).OfType<DPSimulationUserControl>().Single(), "Close");
+            answer(DPSimulationHelper.DEFAULT_TITLE, form =>
+            {
+                listed = all(form).OfType<ComboBox>().Single(c => c.Name == "comboBoxEdit_Profile").Items.Cast<object>().Select(i => i.ToString()).ToArray();
+                all(form).OfType<Button>().Single(b => b.Name == "simpleButton_Run").PerformClick();
+                points = all(form).OfType<DevExpress.XtraCharts.ChartControl>().Single().Series.Cast<DevExpress.XtraCharts.Series>().Select(s => s.Points.Count).ToArray();
+            }, "Close");
             module.Commands[ClientCommandNames.DP_SIMULATOR_COMMAND].Execute();
             Application.DoEvents();
 
-            Assert.That(shown, Is.Not.Null);
+            Assert.That(listed, Is.EqualTo(profiles).And.Contains("Culvert decay"));
+            Assert.That(points, Has.Length.EqualTo(6).And.All.GreaterThan(0));
         }
 
         [Test]
@@ -592,11 +625,10 @@ namespace MyPredictor.Tests.Startup
             var treePresenter = module.Items.Select(i => i.Value).OfType<CustomizedTreeListPresenter>().Single();
             treePresenter.AskViewNode(treePresenter.GetTreeNodeData(tree().Nodes[0].Nodes[0]));
             Application.DoEvents();
-            var menu = all(_app.Shell).OfType<ToolStrip>().Single(s => s.Tag is Bar && ((Bar)s.Tag).BarName == "Main menu");
-            var file = (ToolStripMenuItem)menu.Items.Cast<ToolStripItem>().Single(i => i.Text == "&File");
+            var file = (ToolStripMenuItem)menuItem("&File", null);
 
             file.ShowDropDown();
-            var planning = file.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Service Planning");
+            var planning = menuItem("&File", "Service Planning");
             Assert.That(planning.Enabled, Is.True);
             file.HideDropDown();
             planning.PerformClick();
@@ -665,6 +697,14 @@ namespace MyPredictor.Tests.Startup
         private DevExpress.XtraTreeList.TreeList tree()
         {
             return all(_app.Shell).OfType<CustomizedTreeList>().Single().TreeList;
+        }
+
+        /// <summary>The item of the shell's main menu named (the menu itself for no item).</summary>
+        private ToolStripItem menuItem(string menu, string item)
+        {
+            var bar = all(_app.Shell).OfType<ToolStrip>().Single(s => s.Tag is Bar && ((Bar)s.Tag).BarName == "Main menu");
+            var top = (ToolStripMenuItem)bar.Items.Cast<ToolStripItem>().Single(i => i.Text == menu);
+            return item == null ? top : top.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == item);
         }
 
         private string portfolioName()
