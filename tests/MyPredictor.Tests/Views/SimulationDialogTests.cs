@@ -19,7 +19,6 @@ using Lorleno.Client.MyPredictor.Views.OptimizationView.OptimizationForm.DataObj
 using Lorleno.Client.MyPredictor.Views.OptimizationView.OptimizationResultForm;
 using Lorleno.Client.MyPredictor.Views.SimulationSection;
 using Lorleno.Client.MyPredictor.Views.SimulationSection.EnvironmentalActivityPage.DataObjects;
-using Lorleno.Client.MyPredictor.Views.SimulationSection.SimulationSettingPage.DataObjects;
 using Lorleno.Client.MyPredictor.Views.SimulationSection.TreatmentRulePage;
 using Lorleno.Client.MyPredictor.Views.SimulationSection.TreatmentRulePage.DataObjects;
 using Lorleno.Common.Component.DialogHelper;
@@ -93,21 +92,32 @@ namespace MyPredictor.Tests.Views
             return presenter;
         }
     
+        /// <summary>
+        /// The simulation list's Edit: a name typed on the Simulation Setup page is kept by Save,
+        /// which refuses an empty name (the dialog stays open).
+        /// </summary>
         [Test]
-        public void EditSimulation_SetupPageRenamesTheSimulation_AndRefusesAnEmptyName()
+        public void EditSimulation_SaveKeepsTheNameTypedOnTheSetupPage_AndRefusesAnEmptyName()
         {
-            _workItem.Services.AddNew<LicenseReader, ILicenseReader>();
-            var dialog = _workItem.SmartParts.AddNew<EditSimulation>();
-            dialog.LoadData(_portfolio.Simulation);
+            var presenter = simulationList();
+            var refused = false;
 
-            // The first page, loaded with the dialog, is the Simulation Setup page.
-            var setup = (SimulationSettingPageDs)((Lorleno.Client.MyPredictor.Component.Sections.BaseSection)dialog.SelectedSection).SectionData;
-            setup.SimulationName = "";
-            Assert.IsFalse(setup.IsValid);
-            setup.SimulationName = "Renamed";
-            Assert.IsTrue(setup.IsValid);
-            Assert.AreEqual("Renamed", _portfolio.Simulation.ShortDescription);
-            dialog.Close();
+            McdmTests.Answer(form =>
+            {
+                var name = McdmTests.all(form).First(c => c.Name == "staticTextEdit_Name");
+                // The name is taken as the editor is left.
+                name.Text = "";
+                form.ValidateChildren();
+                McdmTests.all(form).OfType<Button>().First(b => b.Text == "Save").PerformClick();
+                refused = form.Visible;
+                name.Text = "Renamed";
+                form.ValidateChildren();
+            }, "Save");
+            presenter.EditSimulation(presenter.DataStore.SimulationRecords.Single());
+
+            Assert.IsTrue(refused);
+            using (var processor = MainContainer.Instance.Services.Get<IDataComponentFacade>().CreateDataAccessProcessor())
+                Assert.AreEqual("Renamed", processor.Load<ISimulation>().Single().ShortDescription);
         }
 
         /// <summary>
