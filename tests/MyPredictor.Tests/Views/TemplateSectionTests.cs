@@ -2,6 +2,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraTab;
+using Lorleno.Client.BusinessEntity.Interfaces.Core;
 using Lorleno.Client.MyPredictor.Component.Services;
 using Lorleno.Client.MyPredictor.Data.Manager;
 using Lorleno.Client.MyPredictor.Services;
@@ -55,6 +56,10 @@ namespace MyPredictor.Tests.Views
             }));
         }
 
+        /// <summary>
+        /// The simulation list's Duplicate saves a copy under the name given, on the source's data,
+        /// model and strategy and with its settings; Remove deletes the source from the portfolio.
+        /// </summary>
         [Test]
         public void SimulationList_DuplicatesAndRemovesSimulations()
         {
@@ -62,23 +67,24 @@ namespace MyPredictor.Tests.Views
             var presenter = _workItem.Items.Select(i => i.Value).OfType<SimulationViewerPresenter>().Single();
             presenter.SectionData = new ReportViewerModel(_portfolio.Template.Oid);
             var plan = presenter.DataStore.SimulationRecords.Single();
-
-            var timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
+            // The simulations as the portfolio's store holds them.
+            ISimulation[] stored()
             {
-                var form = Application.OpenForms.OfType<XtraDialogForm>().FirstOrDefault(f => f.Visible && f.Text == "Duplicate Simulation");
-                if (form == null) return;
-                timer.Stop();
-                all(form).OfType<TextBox>().Single().Text = "Plan A (copy)";
-                all(form).OfType<Button>().First(b => b.Text == "OK").PerformClick();
-            };
-            timer.Start();
+                using (var processor = MainContainer.Instance.Services.Get<IDataComponentFacade>().CreateDataAccessProcessor())
+                    return processor.Load<ISimulation>().ToArray();
+            }
+
+            Answer(form => all(form).OfType<TextBox>().Single().Text = "Plan A (copy)");
             presenter.DuplicateSimulation(plan);
 
             CollectionAssert.AreEquivalent(new[] { "Plan A", "Plan A (copy)" }, presenter.DataStore.SimulationRecords.Select(r => r.SimulationName));
+            var copy = stored().Single(s => s.ShortDescription == "Plan A (copy)");
+            Assert.AreEqual(new object[] { _portfolio.Simulation.Data.Oid, _portfolio.Simulation.Model.Oid, _portfolio.Simulation.Strategy.Oid, SimulationBehaviour.QuickPass },
+                new object[] { copy.Data.Oid, copy.Model.Oid, copy.Strategy.Oid, copy.SimulationBehaviour });
 
             presenter.RemoveSimulation(presenter.DataStore.SimulationRecords.Single(r => r.SimulationName == "Plan A"));
             Assert.AreEqual(new[] { "Plan A (copy)" }, presenter.DataStore.SimulationRecords.Select(r => r.SimulationName));
+            Assert.AreEqual(new[] { "Plan A (copy)" }, stored().Select(s => s.ShortDescription));
             viewer.Dispose();
         }
 
