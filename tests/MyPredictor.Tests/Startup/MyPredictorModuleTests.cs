@@ -173,6 +173,45 @@ namespace MyPredictor.Tests.Startup
         }
 
         /// <summary>
+        /// The main view's Save and Revert in the full edition: a strategy renamed on Strategy Setup is
+        /// written by Save, and the portfolio opened again from its file shows the name; renamed once
+        /// more, Revert (confirmed) brings the stored name back.
+        /// </summary>
+        [Test]
+        public void FullEdition_SaveKeepsAStrategysNewNameInTheFile_AndRevertBringsTheStoredNameBack()
+        {
+            var module = startWithDemo();
+            licensed(module);
+            var display = _app.RootWorkItem.Workspaces[WorkspaceNames.MainDisplayWorkspace];
+            var nav = module.Items.Select(i => i.Value).OfType<CustomizedTreeListPresenter>().Single();
+            nav.AskViewNode(nav.GetTreeNodeData(group(0, "Strategy").Nodes[0]));
+            Application.DoEvents();
+            var page = all((Control)display.ActiveSmartPart).OfType<Lorleno.Client.MyPredictor.Views.StrategySection.StrategySettingPage.StrategySettingPage>().Single();
+            var name = all(page).OfType<TextBox>().Single(b => b.DataBindings.Cast<Binding>().Any(d => d.BindingMemberInfo.BindingField == "Name"));
+            void edit(string text, string button)
+            {
+                // As when the user leaves the field: the binding writes the name, the bar's buttons follow.
+                name.Text = text;
+                name.DataBindings.Cast<Binding>().Single().WriteValue();
+                Application.DoEvents();
+                all((Control)display.ActiveSmartPart).OfType<Button>().Single(b => b.Name == button).PerformClick();
+                Application.DoEvents();
+            }
+
+            edit("Renewals 2030", "simpleButton_Save");
+            answer(null, form => { });
+            edit("Renewals 2031", "simpleButton_Revert");
+            var reverted = name.Text;
+            // The portfolio opened again from its file; a change left unsaved would be asked about: No drops it.
+            answer(null, form => { }, "No");
+            fileDialog(Directory.GetFiles(DemoFileConstants.PredictorSamplesDirectory, "*.ppf").Single());
+            module.Commands[ClientCommandNames.OPEN_PORTFOLIO].Execute();
+            Application.DoEvents();
+
+            Assert.That(new[] { reverted, group(0, "Strategy").Nodes[0].GetValue(0) }, Is.EqualTo(new[] { "Renewals 2030", "Renewals 2030" }));
+        }
+
+        /// <summary>
         /// The demo's first template opens its Advanced Setup page and its strategy the Treatment Unit
         /// Cost page, whose grids show their rows (a page that fails to load keeps the tab before it,
         /// after its error message).
@@ -395,7 +434,8 @@ namespace MyPredictor.Tests.Startup
                 var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !(f is XtraDialogForm) && all(f).OfType<ComboBox>().Any());
                 if (form == null) return;
                 timer.Dispose();
-                all(form).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = path;
+                // The file name box (empty, or holding the name the dialog suggests), not the type or folder list.
+                all(form).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
                 all(form).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save" || b.Text.Replace("&", "") == "Open").PerformClick();
             };
             timer.Start();
@@ -489,6 +529,32 @@ namespace MyPredictor.Tests.Startup
 
             Assert.That(display.ActiveSmartPart, Is.InstanceOf<MainView>());
             Assert.That(_app.Shell.Text, Does.EndWith("Roads.ppf"));
+        }
+
+        /// <summary>
+        /// File > Download Sample Portfolio in the full edition writes the region's sample portfolio
+        /// where the save dialog chooses, and no copy of it in the samples folder; the file opens with
+        /// the sample's templates.
+        /// </summary>
+        [Test]
+        public void FullEdition_DownloadSamplePortfolioWritesItWhereChosen_AndItOpensWithItsTemplates()
+        {
+            var module = start();
+            licensed(module);
+            var sample = Path.Combine(_folder, "Sample.ppf");
+
+            fileDialog(sample);
+            module.Commands[ClientCommandNames.DOWNLOAD_DEMOFILE_COMMAND].Execute();
+            Application.DoEvents();
+            Assert.That(File.Exists(sample), Is.True);
+            Assert.That(Directory.GetFiles(DemoFileConstants.PredictorSamplesDirectory), Is.Empty);
+
+            fileDialog(sample);
+            module.Commands[ClientCommandNames.OPEN_PORTFOLIO].Execute();
+            Application.DoEvents();
+            Assert.That(_app.Shell.Text, Does.EndWith("Sample.ppf"));
+            // The region's sample: in the US the sewer scenario's one template, elsewhere the local government's five.
+            Assert.That(tree().Nodes[0].Nodes.Count, Is.EqualTo(System.Globalization.CultureInfo.CurrentCulture.IetfLanguageTag == "en-US" ? 1 : 5));
         }
 
         [Test]
