@@ -18,7 +18,24 @@ namespace DevExpress.XtraLayout
         public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
         public Point Location { get; set; }
         public Size Size { get; set; }
-        public Size MinSize { get; set; }
+        private Size _minSize;
+
+        /// <summary>
+        /// A minimum above the maximum raises the maximum; an item narrower than a new minimum
+        /// takes it within its group (LayoutGroup.Widen).
+        /// </summary>
+        public Size MinSize
+        {
+            get => _minSize;
+            set
+            {
+                _minSize = value;
+                if (MaxSize.Width > 0 && MaxSize.Width < value.Width) MaxSize = new Size(value.Width, MaxSize.Height);
+                if (MaxSize.Height > 0 && MaxSize.Height < value.Height) MaxSize = new Size(MaxSize.Width, value.Height);
+                if (Size.Width > 0 && Size.Width < value.Width) Parent?.Widen(this, value.Width);
+            }
+        }
+
         public Size MaxSize { get; set; }
         public SizeConstraintsType SizeConstraintsType { get; set; }
         public Utils.Padding Padding { get; set; }

@@ -44,7 +44,10 @@ namespace DevExpress.XtraLayout
         /// from); when the group is larger or smaller, each edge in the right (lower) half moves
         /// with the group's right (bottom) side, and items of a fixed size keep it. An item of a
         /// fixed width moves with the right side where the items of its row that can take the
-        /// change are all on its left.
+        /// change are all on its left (not those whose control has a maximum width); the only
+        /// item of its row that can take it takes it all.
+        /// No item reaches past its group's right side (an item sized at run time for the
+        /// control's width).
         /// </summary>
         private Rectangle boundsOf(BaseLayoutItem item)
         {
@@ -58,20 +61,27 @@ namespace DevExpress.XtraLayout
             int dx = outer.Width - design.Width, dy = outer.Height - design.Height;
             bool fixedWidth = isFixed(item.MinSize.Width, item.MaxSize.Width, item);
             bool fixedHeight = isFixed(item.MinSize.Height, item.MaxSize.Height, item);
-            var stretching = (group ?? _root).Items.Where(i => !isFixed(i.MinSize.Width, i.MaxSize.Width, i)
-                && i.Location.Y < item.Location.Y + item.Size.Height && item.Location.Y < i.Location.Y + i.Size.Height).ToList();
-            bool follows = fixedWidth ? stretching.Any() && stretching.All(i => i.Location.X < item.Location.X) : (at.Left - outer.X) * 2 > design.Width;
+            var stretching = (group ?? _root).Items.Where(i => !isFixed(i.MinSize.Width, i.MaxSize.Width, i) && sameRow(i, item)
+                && !((i as LayoutControlItem)?.Control?.MaximumSize.Width > 0)).ToList();
+            bool sole = stretching.Count == 1 && stretching[0] == item;
+            bool follows = fixedWidth ? stretching.Any() && stretching.All(i => i.Location.X < item.Location.X) : !sole && (at.Left - outer.X) * 2 > design.Width;
 
             int left = at.Left + (follows ? dx : 0);
-            int right = fixedWidth ? left + at.Width : at.Right + ((at.Right - outer.X) * 2 > design.Width ? dx : 0);
+            int right = System.Math.Min(outer.Right - inset.X, fixedWidth ? left + at.Width : at.Right + (sole || (at.Right - outer.X) * 2 > design.Width ? dx : 0));
             int top = at.Top + ((at.Top - outer.Y) * 2 > design.Height ? dy : 0);
             int bottom = fixedHeight ? top + at.Height : at.Bottom + ((at.Bottom - outer.Y) * 2 > design.Height ? dy : 0);
             return new Rectangle(left, top, System.Math.Max(0, right - left), System.Math.Max(0, bottom - top));
         }
 
-        private static bool isFixed(int min, int max, BaseLayoutItem item)
+        internal static bool isFixed(int min, int max, BaseLayoutItem item)
         {
             return item.SizeConstraintsType == SizeConstraintsType.Custom && max > 0 && max == min;
+        }
+
+        /// <summary>Whether two items of a group share a row (their heights overlap).</summary>
+        internal static bool sameRow(BaseLayoutItem a, BaseLayoutItem b)
+        {
+            return a.Location.Y < b.Location.Y + b.Size.Height && b.Location.Y < a.Location.Y + a.Size.Height;
         }
 
         /// <summary>

@@ -2,6 +2,7 @@
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraTab;
 using System.Drawing;
+using System.Linq;
 
 namespace DevExpress.XtraLayout
 {
@@ -47,9 +48,31 @@ namespace DevExpress.XtraLayout
             Owner?.PerformLayout();
         }
 
+        /// <summary>Places item below the group's items, across the group (as high as its minimum where it has no size).</summary>
         public void AddItem(BaseLayoutItem item)
         {
+            if (item.Size.IsEmpty) item.Size = new Size(Size.Width, item.MinSize.Height);
+            item.Location = new Point(0, Items.Count == 0 ? 0 : Items.Max(i => i.Location.Y + i.Size.Height));
             Items.Add(item);
+            Owner?.PerformLayout();
+        }
+
+        /// <summary>
+        /// Widens item to width by its left edge: the items wholly on its left in its row move
+        /// left as much, up to the first that can stretch, which gives up the room.
+        /// </summary>
+        internal void Widen(BaseLayoutItem item, int width)
+        {
+            int more = width - item.Size.Width;
+            var left = Items.Where(i => LayoutControl.sameRow(i, item) && i.Location.X + i.Size.Width <= item.Location.X).OrderByDescending(i => i.Location.X).ToList();
+            item.Location = new Point(item.Location.X - more, item.Location.Y);
+            item.Size = new Size(width, item.Size.Height);
+            foreach (var i in left)
+            {
+                if (!LayoutControl.isFixed(i.MinSize.Width, i.MaxSize.Width, i)) { i.Size = new Size(i.Size.Width - more, i.Size.Height); break; }
+                i.Location = new Point(i.Location.X - more, i.Location.Y);
+            }
+            Owner?.PerformLayout();
         }
 
         public bool Remove(BaseLayoutItem item)

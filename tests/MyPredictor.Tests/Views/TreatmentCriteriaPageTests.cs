@@ -1,11 +1,12 @@
 using System.ComponentModel;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraGrid;
 using Microsoft.Practices.CompositeUI;
 using Lorleno.Client.MyPredictor.Report.Components.ProgressTracker;
 using Lorleno.Common;
 using Lorleno.Client.MyPredictor.Views.ModelSection.Components.CriteriaReport;
-using Lorleno.Client.MyPredictor.Views.ModelSection.Components.ServiceCriteriaGrid.DataObjects;
 using Lorleno.Client.MyPredictor.Views.ModelSection.TreatmentCriteriaPage;
 using MyPredictor.Tests.Engine;
 using NUnit.Framework;
@@ -93,11 +94,23 @@ namespace MyPredictor.Tests.Views
         [Test]
         public void CsvExportWritesARowPerSituationWithItsCriteria()
         {
-            var page = PageModel(new EnginePortfolio(100));
-            // States 0 to 3 of Condition ticked in the criteria grid: the range editor stores their native range.
-            var condition = (ServiceGridRecord)page.Treatments.Single().Situations.Single().ServiceCriterias.Single(c => c.Name == "Condition");
-            condition.Score0 = condition.Score1 = condition.Score2 = condition.Score3 = TriggerState.FullInActive;
-            new CustomRangeControlDS(condition).UpdateRanges();
+            var page = new TreatmentCriteriaPageModel(new EnginePortfolio(100).Simulation.Model);
+            var view = new WorkItem().SmartParts.AddNew<TreatmentCriteriaPage>();
+            view.LoadData(page);
+            using (var form = new Form())
+            {
+                form.Controls.Add(view);
+                form.Show();
+                // States 0 to 3 of Condition ticked in the page's criteria grid: its range editor (Native Scale) stores their native range.
+                var grid = McdmTests.all(form).OfType<GridControl>().First(g => g.Columns.Contains("Score0"));
+                var row = grid.Rows.Cast<DataGridViewRow>().Single(r => "Condition".Equals(r.Cells["Name"].Value));
+                foreach (var state in new[] { "Score0", "Score1", "Score2", "Score3" })
+                {
+                    grid.CurrentCell = row.Cells[state];
+                    typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, row.Index) });
+                }
+            }
             var export = new ExportTreatmentCriteriaData(page);
 
             var rows = export.FillData(new ExportTracker(new BackgroundWorker { WorkerReportsProgress = true }));
