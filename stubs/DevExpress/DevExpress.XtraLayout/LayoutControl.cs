@@ -47,7 +47,7 @@ namespace DevExpress.XtraLayout
         /// change are all on its left (not those whose control has a maximum width); the only
         /// item of its row that can take it takes it all.
         /// No item reaches past its group's right side (an item sized at run time for the
-        /// control's width).
+        /// control's width); in a group whose items all have a fixed height none moves down or up.
         /// </summary>
         private Rectangle boundsOf(BaseLayoutItem item)
         {
@@ -68,7 +68,8 @@ namespace DevExpress.XtraLayout
 
             int left = at.Left + (follows ? dx : 0);
             int right = System.Math.Min(outer.Right - inset.X, fixedWidth ? left + at.Width : at.Right + (sole || (at.Right - outer.X) * 2 > design.Width ? dx : 0));
-            int top = at.Top + ((at.Top - outer.Y) * 2 > design.Height ? dy : 0);
+            bool tallens = (group ?? _root).Items.Any(i => !isFixed(i.MinSize.Height, i.MaxSize.Height, i));
+            int top = at.Top + (tallens && (at.Top - outer.Y) * 2 > design.Height ? dy : 0);
             int bottom = fixedHeight ? top + at.Height : at.Bottom + ((at.Bottom - outer.Y) * 2 > design.Height ? dy : 0);
             return new Rectangle(left, top, System.Math.Max(0, right - left), System.Math.Max(0, bottom - top));
         }
