@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.XtraCharts.ChartControl: a chart; the stand-in holds its series, diagram, titles and palettes and draws each series as a line of its point values, with the titles above.
+// Stand-in for DevExpress.XtraCharts.ChartControl: a chart; the stand-in holds its series, diagram, titles and palettes and draws each series as a line of its point values (at their arguments where these are numeric), with the titles above.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -75,7 +75,8 @@ namespace DevExpress.XtraCharts
         public bool IsPrintingAvailable => true;
 
         public void BeginInit() { }
-        public void EndInit() { }
+        /// <summary>Rebinds the series, whose data members may have changed since BeginInit.</summary>
+        public void EndInit() => RefreshData();
 
         public void RefreshData()
         {
@@ -126,7 +127,7 @@ namespace DevExpress.XtraCharts
             var rows = rowsOf(_dataSource).ToList();
             foreach (var group in rows.GroupBy(r => valueOf(r, SeriesDataMember)?.ToString() ?? string.Empty))
             {
-                var series = new Series { Name = group.Key, View = SeriesTemplate.View, Label = SeriesTemplate.Label, LabelsVisibility = SeriesTemplate.LabelsVisibility };
+                var series = new Series { Name = group.Key, View = SeriesTemplate.View, Label = SeriesTemplate.Label, LabelsVisibility = SeriesTemplate.LabelsVisibility, ArgumentScaleType = SeriesTemplate.ArgumentScaleType };
                 addPoints(series, SeriesTemplate, group);
                 _boundSeries.Add(series);
                 Series.Add(series);
@@ -190,6 +191,9 @@ namespace DevExpress.XtraCharts
             double min = Math.Min(0, values.Min()), max = Math.Max(values.Max(), min + 1);
             g.DrawRectangle(Pens.Gray, plot);
             var palette = PaletteRepository.ContainsKey(PaletteName) ? PaletteRepository[PaletteName] : null;
+            // Numeric arguments place their points at their values, on the range of all of them; other points stand by index.
+            var arguments = Series.Cast<Series>().Where(numeric).SelectMany(s => s.Points.Cast<SeriesPoint>().Select(p => double.Parse(p.Argument))).ToList();
+            double first = arguments.DefaultIfEmpty().Min(), span = arguments.Count > 0 && arguments.Max() > first ? arguments.Max() - first : 1;
             var index = 0;
             foreach (Series series in Series)
             {
@@ -198,7 +202,8 @@ namespace DevExpress.XtraCharts
                 index++;
                 if (points.Count == 0) continue;
                 var step = points.Count > 1 ? plot.Width / (float)(points.Count - 1) : 0;
-                var drawn = points.Select((p, i) => new PointF(plot.Left + i * step, (float)(plot.Bottom - (p.Values[0] - min) / (max - min) * plot.Height))).ToArray();
+                var byArgument = numeric(series);
+                var drawn = points.Select((p, i) => new PointF(byArgument ? plot.Left + (float)((double.Parse(p.Argument) - first) / span * plot.Width) : plot.Left + i * step, (float)(plot.Bottom - (p.Values[0] - min) / (max - min) * plot.Height))).ToArray();
                 using (var pen = new Pen(color, 2))
                 {
                     if (drawn.Length > 1) g.DrawLines(pen, drawn);
@@ -214,6 +219,9 @@ namespace DevExpress.XtraCharts
                 }
             }
         }
+
+        private static bool numeric(Series series) =>
+            series.ArgumentScaleType == ScaleType.Numerical && series.Points.Cast<SeriesPoint>().All(p => double.TryParse(p.Argument, out _));
 
         protected virtual void OnCustomDrawSeries(CustomDrawSeriesEventArgs e) { CustomDrawSeries?.Invoke(this, e); }
         protected virtual void OnCustomDrawCrosshair(CustomDrawCrosshairEventArgs e) { CustomDrawCrosshair?.Invoke(this, e); }

@@ -22,7 +22,7 @@ namespace DevExpress.XtraEditors
             {
                 if (Equals(_editValue, value)) return;
                 _editValue = value;
-                foreach (var button in Controls.OfType<RadioButton>()) button.Checked = Equals(button.Tag, value);
+                SelectedIndex = indexOf(value);
                 EditValueChanged?.Invoke(this, EventArgs.Empty);
             }
         }
@@ -30,14 +30,21 @@ namespace DevExpress.XtraEditors
         protected override void OnCreateControl()
         {
             base.OnCreateControl();
+            if (_selectedIndex < 0) _selectedIndex = indexOf(_editValue);
             var left = 0;
             foreach (var item in Properties.Items)
             {
-                var button = new RadioButton { Text = item.Description, Tag = item.Value, AutoSize = true, Left = left, Checked = Equals(item.Value, _editValue) };
-                button.CheckedChanged += (s, e) => { if (((RadioButton)s).Checked) EditValue = ((RadioButton)s).Tag; };
+                var button = new RadioButton { Text = item.Description, AutoSize = true, Left = left };
                 Controls.Add(button);
                 left += button.PreferredSize.Width + 8;
             }
+        }
+
+        /// <summary>The checked item's index: the one already checked when it holds the value (items may share a value), else the first that does.</summary>
+        private int indexOf(object value)
+        {
+            if (_selectedIndex >= 0 && _selectedIndex < Properties.Items.Count && Equals(Properties.Items[_selectedIndex].Value, value)) return _selectedIndex;
+            return Properties.Items.FindIndex(i => Equals(i.Value, value));
         }
 
         private int _selectedIndex = -1;

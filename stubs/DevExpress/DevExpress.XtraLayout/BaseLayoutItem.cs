@@ -10,7 +10,9 @@ namespace DevExpress.XtraLayout
     public abstract class BaseLayoutItem : Component, ISupportInitialize
     {
         public string Name { get; set; }
-        public string Text { get; set; }
+        private string _text;
+        /// <summary>The caption; its layout control draws a new one at once.</summary>
+        public string Text { get => _text; set { _text = value; Owner?.Invalidate(); } }
         public string CustomizationFormText { get; set; }
         public bool TextVisible { get; set; } = true;
         public Size TextSize { get; set; }

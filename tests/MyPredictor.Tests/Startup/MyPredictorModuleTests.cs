@@ -27,6 +27,7 @@ using Lorleno.Client.MyPredictor.Views.TemplateSection;
 using Lorleno.Client.MyPredictor.Views.ModelSection.ModelSettingPage;
 using Lorleno.Client.MyPredictor.Views.NavGroup.CustomizedTreeList;
 using Lorleno.Client.MyPredictor.Views.PortfolioSection.DPSimulation;
+using Lorleno.Client.MyPredictor.Views.TemplateSection.DegradationProfilePage;
 using Lorleno.Client.MyPredictor.Views.TemplateSection.TsDescriptionPage;
 using Lorleno.Client.MyPredictor.Views.WelcomeScreenView;
 using Lorleno.Common;
@@ -609,33 +610,117 @@ namespace MyPredictor.Tests.Startup
 
         /// <summary>
         /// The demo's charts draw the points of their pages: the Life Cycle page's charts those of the
-        /// first model's services, the Transformed Data page's spider chart those of its data's service.
+        /// first model's services, each at its remaining life (the uneven ages of the first service
+        /// bend its line), the Transformed Data page's spider chart those of its data's service, and
+        /// its distribution chart the network measure of each band or, once picked instead, the
+        /// number of assets.
         /// </summary>
         [Test]
-        public void Trial_TheDemosLifeCycleAndSpiderChartsDrawTheirPoints()
+        public void Trial_TheDemosLifeCycleSpiderAndDistributionChartsDrawTheirPoints()
         {
             var module = startWithDemo();
-            var treePresenter = module.Items.Select(i => i.Value).OfType<CustomizedTreeListPresenter>().Single();
-            var display = (Control)_app.RootWorkItem.Workspaces[WorkspaceNames.MainDisplayWorkspace].ActiveSmartPart;
-            DevExpress.XtraCharts.SeriesPoint[] points(DevExpress.XtraCharts.ChartControl chart) =>
-                chart.Series.Cast<DevExpress.XtraCharts.Series>().SelectMany(s => s.Points).ToArray();
-            void page(TreeListNode node, string tab)
-            {
-                treePresenter.AskViewNode(treePresenter.GetTreeNodeData(node));
-                Application.DoEvents();
-                var tabs = all(display).OfType<XtraTabControl>().First();
-                tabs.SelectedTabPage = tabs.TabPages.Cast<XtraTabPage>().Single(p => p.Text == tab);
-                Application.DoEvents();
-            }
-
-            page(models().Nodes[0], "Life Cycle");
+            var display = page(module, models().Nodes[0], "Life Cycle");
             var lifeCycle = all(display).OfType<Lorleno.Client.MyPredictor.Views.ModelSection.LifeCyclePage.LifeCycleChartControl>().Single().GetChartControls();
             Assert.That(lifeCycle.Select(c => points(c).Length), Has.All.GreaterThan(0));
+            Assert.That(bend(lifeCycle[0]), Is.GreaterThan(20));
 
-            page(tree().Nodes[0].Nodes[0].Nodes.Cast<TreeListNode>().Single(n => n.GetValue(0).ToString() == "Data").Nodes[0], "Transformed Data");
+            page(module, group(0, "Data").Nodes[0], "Transformed Data");
             all(display).OfType<Button>().Single(b => b.Text == "Show Spider Chart").PerformClick();
             var spider = Application.OpenForms.Cast<Form>().SelectMany(f => all(f)).OfType<DevExpress.XtraCharts.ChartControl>().Single(c => c.Name == "chartControl_Spider");
             Assert.That(points(spider).Select(p => p.Values[0]), Has.Some.GreaterThan(0));
+
+            all(display).OfType<Button>().Single(b => b.Text == "Show Bar Chart").PerformClick();
+            var floating = Application.OpenForms.Cast<Form>().SelectMany(f => all(f)).ToList();
+            var distribution = floating.OfType<DevExpress.XtraCharts.ChartControl>().Single(c => c.Name == "chartControl_Distribution");
+            var choice = all(floating.OfType<DevExpress.XtraEditors.RadioGroup>().Single()).OfType<RadioButton>().ToList();
+            Assert.That(choice.Select(b => b.Checked), Is.EqualTo(new[] { true, false }));
+            choice[1].PerformClick();
+            Assert.That(choice.Select(b => b.Checked), Is.EqualTo(new[] { false, true }));
+            // The demo's 30 assets.
+            Assert.That(points(distribution).Sum(p => p.Values[0]), Is.EqualTo(30));
+        }
+
+        /// <summary>The demo strategy's Budget page redraws its chart when a year's budget is edited in its grid.</summary>
+        [Test]
+        public void Trial_TheDemosBudgetChartFollowsAnEditedYear()
+        {
+            var module = startWithDemo();
+            var budget = all(page(module, group(0, "Strategy").Nodes[0], "Budget")).OfType<Lorleno.Client.MyPredictor.Views.StrategySection.BudgetPage.BudgetPage>().Single();
+            var grid = all(budget).OfType<DevExpress.XtraGrid.GridControl>().Single();
+
+            // Year 3's budget typed in as a user does.
+            grid.CurrentCell = grid.Rows[2].Cells.Cast<DataGridViewCell>().Last(c => c.Visible);
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = "50000";
+            grid.EndEdit();
+            Application.DoEvents();
+            var drawn = points(all(budget).OfType<DevExpress.XtraCharts.ChartControl>().Single()).Single(p => p.Argument == "3").Values[0];
+
+            // The demo keeps no change: closing the portfolio says so.
+            answer("Error", form => { }, "Close");
+            module.EventTopics[ClientEventTopicNames.MPP_VIEW_ASK_CLOSE].Fire(this, new CloseMainViewEventArg(), module, PublicationScope.WorkItem);
+            Assert.That(drawn, Is.EqualTo(50000));
+        }
+
+        /// <summary>
+        /// The demo template's Degradation Profile page follows the profile picked in its list: its
+        /// layout draws the picked profile's recommended minimum life.
+        /// </summary>
+        [Test]
+        public void Trial_TheDemosDegradationProfilePageShowsThePickedProfilesMinimumLife()
+        {
+            var module = startWithDemo();
+            var profiles = all(page(module, tree().Nodes[0].Nodes[0], "Degradation Profile")).OfType<DegradationProfilePage>().Single();
+            var layout = all(profiles).OfType<DevExpress.XtraLayout.LayoutControl>().First(l => l.Items.Any(i => i.Name == "lblMinimumLife"));
+            var minimumLife = layout.Items.Single(i => i.Name == "lblMinimumLife");
+            var first = minimumLife.Text;
+            string drawn = null;
+            layout.Paint += (s, e) => drawn = minimumLife.Text;
+
+            var grid = all(profiles).OfType<DevExpress.XtraGrid.GridControl>().Single(g => g.Name == "DegradationProfileGridControl");
+            var row = grid.Rows.Cast<DataGridViewRow>().Single(r => ((DegradationProfileRecord)r.DataBoundItem).Name == "Cysalix Life Cycle Profile H");
+            grid.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            Application.DoEvents();
+
+            Assert.That(drawn, Is.EqualTo(((DegradationProfileRecord)row.DataBoundItem).GetMinimumLife()).And.Not.EqualTo(first));
+        }
+
+        /// <summary>Shows the section of a node of the portfolio tree at the tab named; returns the main view that shows it.</summary>
+        private Control page(WorkItem module, TreeListNode node, string tab)
+        {
+            var treePresenter = module.Items.Select(i => i.Value).OfType<CustomizedTreeListPresenter>().Single();
+            var display = (Control)_app.RootWorkItem.Workspaces[WorkspaceNames.MainDisplayWorkspace].ActiveSmartPart;
+            treePresenter.AskViewNode(treePresenter.GetTreeNodeData(node));
+            Application.DoEvents();
+            var tabs = all(display).OfType<XtraTabControl>().First();
+            tabs.SelectedTabPage = tabs.TabPages.Cast<XtraTabPage>().Single(p => p.Text == tab);
+            Application.DoEvents();
+            return display;
+        }
+
+        private static DevExpress.XtraCharts.SeriesPoint[] points(DevExpress.XtraCharts.ChartControl chart)
+        {
+            return chart.Series.Cast<DevExpress.XtraCharts.Series>().SelectMany(s => s.Points).ToArray();
+        }
+
+        /// <summary>
+        /// How far, in pixels, the line a chart draws strays from the straight line between its ends,
+        /// on the chart's image as its menu copies it (the line's pixels are the coloured ones).
+        /// </summary>
+        private static double bend(DevExpress.XtraCharts.ChartControl chart)
+        {
+            using (var stream = new MemoryStream())
+            {
+                chart.ExportToImage(stream, System.Drawing.Imaging.ImageFormat.Bmp);
+                using (var image = new System.Drawing.Bitmap(stream))
+                {
+                    var line = Enumerable.Range(0, image.Width)
+                        .Select(x => new { x, y = Enumerable.Range(0, image.Height).Where(y => { var c = image.GetPixel(x, y); return Math.Max(c.R, Math.Max(c.G, c.B)) - Math.Min(c.R, Math.Min(c.G, c.B)) > 40; }).ToList() })
+                        .Where(c => c.y.Count > 0).Select(c => new { c.x, y = c.y.Average() }).ToList();
+                    var (first, last) = (line.First(), line.Last());
+                    return line.Max(c => Math.Abs(c.y - (first.y + (last.y - first.y) * (c.x - first.x) / (last.x - first.x))));
+                }
+            }
         }
 
         /// <summary>The full edition behind the licence: the test's own reader grants it, and the test sets the mode.</summary>

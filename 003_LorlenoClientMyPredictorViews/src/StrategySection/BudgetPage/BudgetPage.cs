@@ -18,7 +18,7 @@ namespace Lorleno.Client.MyPredictor.Views.StrategySection.BudgetPage
         public BudgetPage()
         {
             InitializeComponent();
-            this.bindingSourceBudget.ListChanged += (s, e) => RefreshChart();
+            this.gridView_Budget.CellValueChanged += (s, e) => RefreshChart();
         }
 
         protected override void OnLoad(EventArgs e)
