@@ -176,12 +176,14 @@ namespace MyPredictor.Tests.Startup
             Assert.That(fields.Zip(fields.Skip(1), (above, below) => above.Bottom <= below.Top), Has.All.True);
             Assert.That(fields[0].Text, Is.EqualTo(model.Name).And.Not.Empty);
             var triggers = all(fields[2]).OfType<RadioButton>().ToList();
-            Assert.That(triggers.Single(b => b.Checked).Tag, Is.EqualTo(model.TriggerOption));
+            object checkedValue() => ((DevExpress.XtraEditors.RadioGroup)fields[2]).Properties.Items[triggers.FindIndex(b => b.Checked)].Value;
+            Assert.That(triggers.Count(b => b.Checked), Is.EqualTo(1));
+            Assert.That(checkedValue(), Is.EqualTo(model.TriggerOption));
             var save = all(_app.Shell).OfType<Button>().Single(b => b.Name == "simpleButton_Save");
             Assert.That(save.Enabled, Is.False);
             triggers.First(b => !b.Checked).PerformClick();
             Application.DoEvents();
-            Assert.That(model.TriggerOption, Is.EqualTo(triggers.Single(b => b.Checked).Tag));
+            Assert.That(model.TriggerOption, Is.EqualTo(checkedValue()));
             Assert.That(save.Enabled, Is.True);
             rename(box(modelPage, "textEdit_Name"), "Bridge Model");
             Assert.That(model.Name, Is.EqualTo("Bridge Model"));
