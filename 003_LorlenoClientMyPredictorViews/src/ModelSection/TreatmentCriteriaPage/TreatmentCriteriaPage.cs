@@ -155,7 +155,15 @@ namespace Lorleno.Client.MyPredictor.Views.ModelSection.TreatmentCriteriaPage
 
         private void btnExport_Click(object sender, EventArgs e)
         {
-            _presenter.Export();
+            try
+            {
+                _presenter.Export();
+            }
+            catch (Exception ex)
+            {
+                // As the Degradation Profile page's Export All: a failed export or open is reported, not fatal.
+                GlobalMessageBox.Show("Export process failed", ex);
+            }
         }
 
         private void btnReport_Click(object sender, EventArgs e)
