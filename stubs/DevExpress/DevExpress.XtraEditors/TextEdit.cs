@@ -1,5 +1,6 @@
 // Stand-in for DevExpress.XtraEditors.TextEdit: a TextBox whose Properties set its look and password
-// character; EditValue is its text.
+// character; EditValue is the text, or a number or date set (shown through the mask where it formats the
+// shown value, else through the display format) until the text changes.
 using DevExpress.XtraEditors.Repository;
 using System;
 using System.Windows.Forms;
@@ -12,6 +13,7 @@ namespace DevExpress.XtraEditors
         {
             Properties = new RepositoryItemTextEdit(this);
             TextChanged += (s, e) => EditValueChanged?.Invoke(this, EventArgs.Empty);
+            Properties.Mask.Changed += (s, e) => { if (Text == _displayText) ShowEditValue(); };
         }
 
         public event EventHandler EditValueChanged;
@@ -32,10 +34,21 @@ namespace DevExpress.XtraEditors
             }
         }
 
+        private object _editValue;
+        private string _displayText;
+
         public object EditValue
         {
-            get => Text;
-            set => Text = value?.ToString() ?? string.Empty;
+            get => _editValue is IFormattable && Text == _displayText ? _editValue : Text;
+            set { _editValue = value; ShowEditValue(); }
+        }
+
+        private void ShowEditValue()
+        {
+            var mask = Properties.Mask;
+            _displayText = mask.UseMaskAsDisplayFormat && _editValue is IFormattable value
+                ? value.ToString(mask.EditMask, null) : Properties.DisplayFormat.GetDisplayText(_editValue);
+            Text = _displayText;
         }
     }
 }

@@ -651,7 +651,7 @@ namespace MyPredictor.Tests.Startup
         /// <summary>
         /// The demo's charts draw the points of their pages: the Life Cycle page's charts those of the
         /// first model's services, the Transformed Data page's spider chart those of its data's service.
-        /// The Transformed Data page shows its data's totals and scaling method.
+        /// The Transformed Data page shows its data's totals (in the page's number formats) and scaling method.
         /// </summary>
         [Test]
         public void Trial_TheDemosLifeCycleAndSpiderChartsDrawTheirPoints()
@@ -677,7 +677,7 @@ namespace MyPredictor.Tests.Startup
             page(tree().Nodes[0].Nodes[0].Nodes.Cast<TreeListNode>().Single(n => n.GetValue(0).ToString() == "Data").Nodes[0], "Transformed Data");
             var totals = new[] { "staticTextEdit_Num", "staticTextEdit_Area", "staticTextEdit_ScalingMethod" }.Select(n => all(display).Single(c => c.Name == n).Text).ToList();
             Assert.That(totals, Has.All.Not.Empty);
-            Assert.That(totals[0], Is.EqualTo("30"));
+            Assert.That(totals.Take(2), Is.EqualTo(new[] { "30", "8,107.00" }));
             all(display).OfType<Button>().Single(b => b.Text == "Show Spider Chart").PerformClick();
             var spider = Application.OpenForms.Cast<Form>().SelectMany(f => all(f)).OfType<DevExpress.XtraCharts.ChartControl>().Single(c => c.Name == "chartControl_Spider");
             Assert.That(points(spider).Select(p => p.Values[0]), Has.Some.GreaterThan(0));
