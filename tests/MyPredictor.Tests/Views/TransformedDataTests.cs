@@ -29,8 +29,6 @@ namespace MyPredictor.Tests.Views
             MainContainerSettings.Setup();
             var portfolio = new EnginePortfolio(1000);
             var data = portfolio.Simulation.Data;
-            // Named, as Data Setup requires before another tab opens.
-            data.ShortDescription = "Roads data";
             var workItem = new WorkItem();
             workItem.Services.AddNew<LicenseReader, ILicenseReader>();
 
@@ -44,9 +42,17 @@ namespace MyPredictor.Tests.Views
                 Assert.That(section.ChildSections.Select(s => s.SectionDesc.Name), Is.EqualTo(new[] { "Data Setup", "Transformed Data" }));
                 Assert.That(section.ChildSections.Last(), Is.InstanceOf<DsTransformedDataPage>());
 
+                // Unnamed, Data Setup keeps its tab and the Errors window names the field by its caption.
+                var tabs = section.Controls.OfType<DevExpress.XtraTab.XtraTabControl>().Single();
+                tabs.SelectedTabPage = tabs.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().Last();
+                Assert.That(all(form.OwnedForms.Single(f => f.Text == "Errors")).OfType<ListBox>().Single().Items.Cast<object>().Select(i => i.ToString()),
+                    Is.EqualTo(new[] { "Data Name - Can not be empty" }));
+                var name = all(tabs.SelectedTabPage).Single(c => c.Name == "textEdit_Name");
+                name.Text = "Roads data";
+                name.DataBindings[0].WriteValue();
+
                 // The page's tab selected: the Band filter names the bands, and the grid's headers are
                 // the captions of the data's columns.
-                var tabs = section.Controls.OfType<DevExpress.XtraTab.XtraTabControl>().Single();
                 tabs.SelectedTabPage = tabs.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().Last();
                 var page = (Control)section.ChildSections.Last();
                 Assert.That(all(page).OfType<DevExpress.XtraEditors.CheckedComboBoxEdit>().Single().Text, Does.StartWith("Asset, "));

@@ -16,6 +16,8 @@ namespace Lorleno.Client.MyPredictor.Views.DataSection.DsSettingPage
         public DsSettingPage()
         {
             InitializeComponent();
+            // The Errors window names the field as the Add Data wizard's description page does.
+            addStandardControl(textEdit_Name, "Data Name");
         }
 
         protected override void OnLoad(EventArgs e)
