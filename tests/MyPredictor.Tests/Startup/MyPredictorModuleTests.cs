@@ -722,7 +722,8 @@ namespace MyPredictor.Tests.Startup
         /// first model's services, each at its remaining life (the uneven ages of the first service
         /// bend its line), the Transformed Data page's spider chart those of its data's service, and
         /// its distribution chart the network measure of each band or, once picked instead, the
-        /// number of assets. The Transformed Data page shows its data's totals and scaling method.
+        /// number of assets. The Transformed Data page shows its data's totals (in the page's number
+        /// formats) and scaling method.
         /// </summary>
         [Test]
         public void Trial_TheDemosLifeCycleSpiderAndDistributionChartsDrawTheirPoints()
@@ -736,7 +737,7 @@ namespace MyPredictor.Tests.Startup
             page(module, group(0, "Data").Nodes[0], "Transformed Data");
             var totals = new[] { "staticTextEdit_Num", "staticTextEdit_Area", "staticTextEdit_ScalingMethod" }.Select(n => all(display).Single(c => c.Name == n).Text).ToList();
             Assert.That(totals, Has.All.Not.Empty);
-            Assert.That(totals[0], Is.EqualTo("30"));
+            Assert.That(totals.Take(2), Is.EqualTo(new[] { "30", "8,107.00" }));
             all(display).OfType<Button>().Single(b => b.Text == "Show Spider Chart").PerformClick();
             var spider = Application.OpenForms.Cast<Form>().SelectMany(f => all(f)).OfType<DevExpress.XtraCharts.ChartControl>().Single(c => c.Name == "chartControl_Spider");
             Assert.That(points(spider).Select(p => p.Values[0]), Has.Some.GreaterThan(0));
