@@ -1,4 +1,5 @@
 // Stand-in for DevExpress.XtraGrid.Columns.GridColumn: a column of a grid view.
+using System.ComponentModel;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
@@ -14,12 +15,51 @@ namespace DevExpress.XtraGrid.Columns
         public string Caption
         {
             get => _caption;
-            set { _caption = value; View?.GridControl?.ShowCaption(this); }
+            set { _caption = value; View?.GridControl?.ShowColumn(this); }
         }
 
         public string FieldName { get; set; }
-        public bool Visible { get; set; } = true;
-        public int VisibleIndex { get; set; }
+        private bool _visible;
+        private int _visibleIndex = -1;
+
+        /// <summary>Whether the grid shows the column: hidden until made visible or given a visible index.</summary>
+        public bool Visible
+        {
+            get => _visible;
+            set { _visible = value; View?.GridControl?.ShowColumn(this); }
+        }
+
+        public int VisibleIndex
+        {
+            get => _visibleIndex;
+            set { _visibleIndex = value; Visible = value >= 0; }
+        }
+
+        /// <summary>The value of the column's field in a row's object; a dotted FieldName names a property of a property.</summary>
+        internal object GetValue(object row)
+        {
+            return fieldProperty(ref row, FieldName)?.GetValue(row);
+        }
+
+        /// <summary>Sets the column's field in a row's object; false when it has no such field to set.</summary>
+        internal bool SetValue(object row, object value)
+        {
+            var property = fieldProperty(ref row, FieldName);
+            if (property == null || property.IsReadOnly) return false;
+            property.SetValue(row, value);
+            return true;
+        }
+
+        private static PropertyDescriptor fieldProperty(ref object owner, string field)
+        {
+            if (owner == null || field == null) return null;
+            var property = TypeDescriptor.GetProperties(owner)[field];
+            var dot = field.IndexOf('.');
+            if (property != null || dot < 0) return property;
+            owner = TypeDescriptor.GetProperties(owner)[field.Substring(0, dot)]?.GetValue(owner);
+            return fieldProperty(ref owner, field.Substring(dot + 1));
+        }
+
         public int Width { get; set; }
         public int MaxWidth { get; set; }
         public int MinWidth { get; set; }

@@ -32,6 +32,7 @@ namespace DevExpress.XtraGrid.Columns
         {
             item.View = _view;
             base.InsertItem(index, item);
+            _view?.GridControl?.ShowColumn(item);
         }
     }
 }

@@ -84,9 +84,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void SetRowCellValue(int rowHandle, GridColumn column, object value)
         {
             var row = GetRow(rowHandle);
-            var property = row == null || column == null ? null : System.ComponentModel.TypeDescriptor.GetProperties(row)[column.FieldName];
-            if (property == null) return;
-            property.SetValue(row, value);
+            if (row == null || column == null || !column.SetValue(row, value)) return;
             GridControl.InvalidateRow(rowHandle);
             RaiseCellValueChanged(new CellValueChangedEventArgs(rowHandle, column, value));
         }
@@ -168,7 +166,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DrawFocusRectStyle FocusRectStyle { get; set; }
 
 
-        public int SelectedRowsCount => GridControl?.SelectedRows.Count ?? 0;
+        /// <summary>How many rows are selected: those of the selected cells too, as a clicked row is selected.</summary>
+        public int SelectedRowsCount => GetSelectedRows().Length;
 
         /// <summary>The table row shown in a row, when the grid shows a DataTable.</summary>
         public System.Data.DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as System.Data.DataRowView)?.Row;
@@ -216,8 +215,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>The value of a column's field in a row.</summary>
         public object GetRowCellValue(int rowHandle, GridColumn column)
         {
-            var row = GetRow(rowHandle);
-            return row == null || column == null ? null : System.ComponentModel.TypeDescriptor.GetProperties(row)[column.FieldName]?.GetValue(row);
+            return column?.GetValue(GetRow(rowHandle));
         }
 
         public void RaiseValidatingEditor(BaseContainerValidateEditorEventArgs e)

@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Base;
 
@@ -81,14 +82,80 @@ namespace DevExpress.XtraGrid
             if (!(MainView is Views.Grid.GridView view) || view.Columns.Count == 0) return;
             var column = view.Columns[e.Column.DataPropertyName];
             if (column == null) e.Column.Visible = false;
-            else ShowCaption(column);
+            else ShowColumn(column);
         }
 
-        internal void ShowCaption(DevExpress.XtraGrid.Columns.GridColumn column)
+        /// <summary>
+        /// The grid's column of a view's column shows while that is visible, under its caption. A
+        /// dotted FieldName (a property of a property) gets a column of its own, whose cells the
+        /// grid reads and writes through that path (CellValueNeeded / CellValuePushed).
+        /// </summary>
+        internal void ShowColumn(DevExpress.XtraGrid.Columns.GridColumn column)
         {
-            if (string.IsNullOrEmpty(column.Caption)) return;
+            if (column.FieldName?.Contains(".") == true && !Columns.Cast<DataGridViewColumn>().Any(c => c.DataPropertyName == column.FieldName))
+            {
+                VirtualMode = true;
+                Columns.Add(new DataGridViewTextBoxColumn { Name = column.FieldName, DataPropertyName = column.FieldName, ReadOnly = column.OptionsColumn.ReadOnly });
+            }
             foreach (DataGridViewColumn shown in Columns)
-                if (shown.DataPropertyName == column.FieldName) shown.HeaderText = column.Caption;
+                if (shown.DataPropertyName == column.FieldName)
+                {
+                    if (!string.IsNullOrEmpty(column.Caption)) shown.HeaderText = column.Caption;
+                    shown.Visible = column.Visible;
+                }
+        }
+
+        private DevExpress.XtraGrid.Columns.GridColumn viewColumn(int columnIndex)
+        {
+            var gridColumn = Columns[columnIndex];
+            return (MainView as Views.Grid.GridView)?.Columns[string.IsNullOrEmpty(gridColumn.DataPropertyName) ? gridColumn.Name : gridColumn.DataPropertyName];
+        }
+
+        protected override void OnCellValueNeeded(DataGridViewCellValueEventArgs e)
+        {
+            base.OnCellValueNeeded(e);
+            e.Value = viewColumn(e.ColumnIndex)?.GetValue(Rows[e.RowIndex].DataBoundItem);
+        }
+
+        protected override void OnCellValuePushed(DataGridViewCellValueEventArgs e)
+        {
+            base.OnCellValuePushed(e);
+            viewColumn(e.ColumnIndex)?.SetValue(Rows[e.RowIndex].DataBoundItem, e.Value);
+        }
+
+        private CurrencyManager _boundList;
+        private string _boundFields;
+
+        /// <summary>
+        /// Each column shows the field it was bound to by name. Mono's grid keeps a column on the
+        /// place its field had among the list's fields when it bound, while those change: a binding
+        /// source given another list, or a list whose fields Mono takes from its first item, when it
+        /// gets one (cells showed another field's value). When they change, the grid binds anew.
+        /// </summary>
+        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
+        {
+            base.OnDataBindingComplete(e);
+            var list = DataSource == null ? null : BindingContext?[DataSource, DataMember] as CurrencyManager;
+            if (list != _boundList)
+            {
+                if (_boundList != null) _boundList.ListChanged -= boundListChanged;
+                _boundList = list;
+                if (list != null) list.ListChanged += boundListChanged;
+            }
+            _boundFields = fieldsOf(list);
+        }
+
+        private static string fieldsOf(CurrencyManager list)
+        {
+            return list == null ? null : string.Join("\n", list.GetItemProperties().Cast<PropertyDescriptor>().Select(p => p.Name));
+        }
+
+        private void boundListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (fieldsOf(_boundList) == _boundFields) return;
+            var source = DataSource;
+            DataSource = null;
+            DataSource = source;
         }
 
         /// <summary>The main view's CustomColumnDisplayText sets the text a cell shows (cells of columns the view has not got raise none of its events).</summary>

@@ -151,12 +151,21 @@ namespace MyPredictor.Tests.Views
                 var steps = wizard.ChildSections.ToList();
                 object shown = null;
                 var sourceRows = 0;
+                var services = new List<string>();
                 Answer(form =>
                 {
                     try
                     {
                         shown = steps.SingleOrDefault(c => ((Control)c).Visible);
                         sourceRows = all((Control)steps[0]).OfType<DevExpress.XtraGrid.GridControl>().Single().Rows.Count;
+
+                        // Step 2, the service mappings: each service's name and column, the column edited in the grid.
+                        all(form).OfType<Button>().Single(b => b.Text == "Next >").PerformClick();
+                        var grid = all((Control)steps[1]).OfType<DevExpress.XtraGrid.GridControl>().Single(g => g.Name == "gridControl2");
+                        int column(string header) => grid.Columns.Cast<DataGridViewColumn>().Single(c => c.Visible && c.HeaderText == header).Index;
+                        grid.Rows[1].Cells[column("Service Criteria")].Value = "Condition";
+                        services.AddRange(grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column("Name")].Value + " - " + r.Cells[column("Service Criteria")].Value));
+                        services.Add(((DataMappingPageDS)steps[1].SectionData).Services.Single(m => m.Condition.DisplayName == "Safety").Condition.Mapping);
                     }
                     finally
                     {
@@ -167,6 +176,7 @@ namespace MyPredictor.Tests.Views
 
                 Assert.That(shown, Is.InstanceOf<DataSourcingPage>());
                 Assert.That(sourceRows, Is.GreaterThan(0));
+                Assert.That(services, Is.EqualTo(new[] { "Condition - Condition", "Safety - Condition", "Surface - ", "Condition" }));
             }
             finally
             {

@@ -149,6 +149,78 @@ namespace MyPredictor.Tests.Views
             dialog.Close();
         }
 
+        /// <summary>
+        /// Edit Simulation's Force Rules page: a rule added with the asset picked and Add shows in the
+        /// rule grid with each value under its own header.
+        /// </summary>
+        [Test]
+        public void ForceRulesPage_ShowsAnAddedRuleUnderItsHeaders()
+        {
+            _workItem.Services.AddNew<LicenseReader, ILicenseReader>();
+            MainContainer.Instance.Services.Add<IMessageBoxTool>(new GroupReportViewerTests.Messages(), true);
+            var dialog = _workItem.SmartParts.AddNew<EditSimulation>();
+            var form = new Form();
+            try
+            {
+                form.Controls.Add(dialog);
+                form.Show();
+                dialog.LoadData(_portfolio.Simulation);
+                var tabs = all(dialog).OfType<XtraTabControl>().First();
+                var page = tabs.TabPages.Cast<XtraTabPage>().Single(p => p.Text == "Force Rules");
+                tabs.SelectedTabPage = page;
+                ((ListBox)all(page).First(c => c.Name == "listBox_Assets")).SelectedIndex = 0;
+                // The asset is taken as the list is left for Add.
+                form.ValidateChildren();
+                all(page).OfType<Button>().Single(b => b.Text == "Add").PerformClick();
+
+                var grid = all(page).OfType<GridControl>().Single();
+                var shown = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).ToDictionary(c => c.HeaderText, c => grid.Rows[0].Cells[c.Index].Value);
+                Assert.AreEqual(new object[] { 1, "A1", "Reseal", 0.0, true },
+                    new[] { "Year", "Unique Asset Id", "Treatment", "Cost", "Skip Prior Year" }.Select(h => shown[h]).ToArray());
+            }
+            finally
+            {
+                dialog.Close();
+                form.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// The Optimisation wizard from the simulation list: on its Desired Service Level page, "-"
+        /// removes the row clicked.
+        /// </summary>
+        [Test]
+        public void OptimisationWizard_MinusRemovesTheClickedDesiredServiceRow()
+        {
+            var presenter = simulationList();
+            string[] left = null;
+            McdmTests.Answer(form =>
+            {
+                try
+                {
+                    Button button(string text) => all(form).OfType<Button>().First(b => b.Text == text && b.Visible);
+                    button("Next >").PerformClick();
+                    button("Next >").PerformClick();
+                    button("+").PerformClick();
+                    button("+").PerformClick();
+                    var grid = all(form).OfType<GridControl>().Single(g => g.Name == "gridControl_SoftConstrains");
+                    var state = grid.Columns.Cast<DataGridViewColumn>().Single(c => c.Visible && c.HeaderText == "State").Index;
+                    for (var row = 0; row < 3; row++) grid.Rows[row].Cells[state].Value = (row + 1).ToString();
+                    // The second row clicked, then "-".
+                    grid.CurrentCell = grid.Rows[1].Cells[state];
+                    button("-").PerformClick();
+                    left = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[state].Value.ToString()).ToArray();
+                }
+                finally
+                {
+                    ((XtraDialogForm)form).ForceToClose();
+                }
+            });
+            presenter.DoOptimization(new SimulationRecord(_portfolio.Simulation));
+
+            Assert.AreEqual(new[] { "1", "3" }, left);
+        }
+
         [Test]
         public void SimulationSetupPage_ShowsItsSettingsPanesApart()
         {

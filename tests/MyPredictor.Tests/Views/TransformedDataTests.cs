@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Threading;
@@ -49,8 +50,14 @@ namespace MyPredictor.Tests.Views
                 var page = (Control)section.ChildSections.Last();
                 Assert.That(all(page).OfType<DevExpress.XtraEditors.CheckedComboBoxEdit>().Single().Text, Does.StartWith("Asset, "));
                 var shown = new DsTransformedDataPageModel(data).CreateTransformedData().Tables[0].Columns.Cast<DataColumn>().Select(c => c.Caption);
-                var headers = all(page).OfType<DevExpress.XtraGrid.GridControl>().Single(g => g.ColumnCount > 0).Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText);
-                Assert.That(headers, Is.EquivalentTo(shown));
+                var shownGrid = all(page).OfType<DevExpress.XtraGrid.GridControl>().Single(g => g.ColumnCount > 0);
+                IEnumerable<string> headers() => shownGrid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText).ToList();
+                Assert.That(headers(), Is.EquivalentTo(shown));
+
+                // Only Asset left ticked in the Band filter: the grid shows the Asset band's columns alone.
+                all(page).OfType<Lorleno.Common.Component.UIControls.ChartFilter.ChartFilterSimple>().Single().ApplyFilter(new[] { "Asset" });
+                var assetBand = ((DevExpress.XtraGrid.Views.BandedGrid.BandedGridView)shownGrid.MainView).Bands.First();
+                Assert.That(headers(), Is.EquivalentTo(assetBand.Columns.Select(c => c.Caption)));
             }
             finally
             {
