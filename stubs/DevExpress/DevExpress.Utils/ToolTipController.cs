@@ -66,9 +66,15 @@ namespace DevExpress.Utils
             }
             _shownInfoText = args.Info.Text;
             _toolTip.OwnerDraw = CustomDraw != null;
-            _toolTip.ToolTipTitle = args.Info.Title ?? string.Empty;
+            _toolTip.ToolTipTitle = asStored(args.Info.Title ?? string.Empty);
             var text = AllowHtmlText ? System.Text.RegularExpressions.Regex.Replace(infoText(args.Info) ?? string.Empty, "<[^>]+>", string.Empty) : infoText(args.Info);
-            _toolTip.Show(text, control, point.X + 16, point.Y + 16, AutoPopDelay);
+            _toolTip.Show(asStored(text), control, point.X + 16, point.Y + 16, AutoPopDelay);
+        }
+
+        /// <summary>Mono's tool tip takes "&" for a mnemonic prefix; doubled, it shows as stored.</summary>
+        private static string asStored(string text)
+        {
+            return text?.Replace("&", "&&");
         }
 
         /// <summary>Lets CalcSize handlers size the tool tip about to show.</summary>
@@ -99,8 +105,8 @@ namespace DevExpress.Utils
             var point = control.PointToClient(Cursor.Position);
             _shownOn = control;
             _shownText = info.Title + "\n" + info.Text;
-            _toolTip.ToolTipTitle = info.Title ?? string.Empty;
-            _toolTip.Show(info.Text, control, point.X + 16, point.Y + 16, AutoPopDelay);
+            _toolTip.ToolTipTitle = asStored(info.Title ?? string.Empty);
+            _toolTip.Show(asStored(info.Text), control, point.X + 16, point.Y + 16, AutoPopDelay);
         }
 
         public void HideHint()
@@ -112,7 +118,7 @@ namespace DevExpress.Utils
 
         public void SetToolTip(Control control, string text)
         {
-            _toolTip.SetToolTip(control, text);
+            _toolTip.SetToolTip(control, asStored(text));
         }
 
         protected override void Dispose(bool disposing)
@@ -129,7 +135,7 @@ namespace DevExpress.Utils
             var point = control.PointToClient(cursorPosition);
             _shownOn = control;
             _shownText = toolTip;
-            _toolTip.Show(toolTip, control, point.X + 16, point.Y + 16, AutoPopDelay);
+            _toolTip.Show(asStored(toolTip), control, point.X + 16, point.Y + 16, AutoPopDelay);
         }
     }
 }

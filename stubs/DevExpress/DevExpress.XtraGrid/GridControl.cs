@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Base;
@@ -218,6 +219,15 @@ namespace DevExpress.XtraGrid
             e.PaintBackground(e.CellBounds, true);
             view.RaiseCustomDrawCell(args);
             if (args.Handled) e.Handled = true;
+            else if (e.FormattedValue is string text && text.Contains("&"))
+            {
+                // Mono's text cell takes "&" for a mnemonic prefix: such a text is drawn as stored.
+                e.Paint(e.CellBounds, e.PaintParts & ~DataGridViewPaintParts.ContentForeground);
+                var selected = (e.State & DataGridViewElementStates.Selected) != 0;
+                TextRenderer.DrawText(e.Graphics, text, e.CellStyle.Font, Rectangle.Inflate(e.CellBounds, -2, 0), selected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor,
+                    TextFormatFlags.NoPrefix | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.TextBoxControl);
+                e.Handled = true;
+            }
         }
 
         protected override void OnCellMouseClick(DataGridViewCellMouseEventArgs e)

@@ -177,7 +177,8 @@ namespace DevExpress.XtraTreeList
             {
                 e.Graphics.FillRectangle(brush, e.Bounds);
             }
-            TextRenderer.DrawText(e.Graphics, e.Node.Text, font, e.Bounds.Location, fore);
+            // The text as stored: no "&" taken for a mnemonic, and room below the line for a "_".
+            TextRenderer.DrawText(e.Graphics, e.Node.Text, font, new Rectangle(e.Bounds.X, e.Bounds.Y, short.MaxValue, e.Bounds.Height), fore, TextFormatFlags.NoPrefix | TextFormatFlags.SingleLine);
         }
 
         /// <summary>Focuses the node under the pointer on mouse down, as the tree list does before its click events.</summary>
