@@ -75,8 +75,14 @@ namespace DevExpress.XtraGrid.Columns
         /// <summary>The column's position in its view's columns.</summary>
         public int AbsoluteIndex => View?.Columns.IndexOf(this) ?? -1;
         public DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
-        /// <summary>The column's place among the grouping columns; -1 when it does not group.</summary>
-        public int GroupIndex { get; set; } = -1;
+        private int _groupIndex = -1;
+
+        /// <summary>The column's place among the grouping columns; -1 when it does not group. The grid draws no group rows, so a grouping column shows.</summary>
+        public int GroupIndex
+        {
+            get => _groupIndex;
+            set { _groupIndex = value; View?.GridControl?.ShowColumn(this); }
+        }
         /// <summary>An image shown in the column header, and where it sits.</summary>
         public System.Drawing.Image Image { get; set; }
         public System.Drawing.StringAlignment ImageAlignment { get; set; }

@@ -87,9 +87,10 @@ namespace DevExpress.XtraGrid
         }
 
         /// <summary>
-        /// The grid's column of a view's column shows while that is visible, under its caption. A
-        /// dotted FieldName (a property of a property) gets a column of its own, whose cells the
-        /// grid reads and writes through that path (CellValueNeeded / CellValuePushed).
+        /// The grid's column of a view's column shows while that is visible (or groups, as the grid
+        /// draws no group rows), under its caption. A dotted FieldName (a property of a property)
+        /// gets a column of its own, whose cells the grid reads and writes through that path
+        /// (CellValueNeeded / CellValuePushed).
         /// </summary>
         internal void ShowColumn(DevExpress.XtraGrid.Columns.GridColumn column)
         {
@@ -102,7 +103,7 @@ namespace DevExpress.XtraGrid
                 if (shown.DataPropertyName == column.FieldName)
                 {
                     if (!string.IsNullOrEmpty(column.Caption)) shown.HeaderText = column.Caption;
-                    shown.Visible = column.Visible;
+                    shown.Visible = column.Visible || column.GroupIndex >= 0;
                 }
         }
 
@@ -144,6 +145,13 @@ namespace DevExpress.XtraGrid
                 if (list != null) list.ListChanged += boundListChanged;
             }
             _boundFields = fieldsOf(list);
+            if (!(MainView is Views.Grid.GridView view)) return;
+            // The view's columns given a VisibleIndex stand first, in its order: each in turn is given
+            // a DisplayIndex past the others (Mono's grid renumbers them, moving it last).
+            var shown = Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).ToList();
+            var ordered = view.Columns.Where(c => c.Visible && c.VisibleIndex >= 0).OrderBy(c => c.VisibleIndex)
+                .SelectMany(c => shown.Where(g => g.DataPropertyName == c.FieldName)).Concat(shown).Distinct().ToList();
+            for (var i = 0; i < ordered.Count; i++) ordered[i].DisplayIndex = ordered.Count + i;
         }
 
         private static string fieldsOf(CurrencyManager list)
@@ -224,7 +232,7 @@ namespace DevExpress.XtraGrid
                 // Mono's text cell takes "&" for a mnemonic prefix: such a text is drawn as stored.
                 e.Paint(e.CellBounds, e.PaintParts & ~DataGridViewPaintParts.ContentForeground);
                 var selected = (e.State & DataGridViewElementStates.Selected) != 0;
-                TextRenderer.DrawText(e.Graphics, text, e.CellStyle.Font, Rectangle.Inflate(e.CellBounds, -2, 0), selected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor,
+                TextRenderer.DrawText(e.Graphics, text, e.CellStyle.Font, e.CellBounds, selected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor,
                     TextFormatFlags.NoPrefix | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.TextBoxControl);
                 e.Handled = true;
             }

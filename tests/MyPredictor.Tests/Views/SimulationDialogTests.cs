@@ -151,7 +151,7 @@ namespace MyPredictor.Tests.Views
 
         /// <summary>
         /// Edit Simulation's Force Rules page: a rule added with the asset picked and Add shows in the
-        /// rule grid with each value under its own header.
+        /// rule grid with each value under its own header, the headers in the page's order.
         /// </summary>
         [Test]
         public void ForceRulesPage_ShowsAnAddedRuleUnderItsHeaders()
@@ -174,9 +174,9 @@ namespace MyPredictor.Tests.Views
                 all(page).OfType<Button>().Single(b => b.Text == "Add").PerformClick();
 
                 var grid = all(page).OfType<GridControl>().Single();
-                var shown = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).ToDictionary(c => c.HeaderText, c => grid.Rows[0].Cells[c.Index].Value);
-                Assert.AreEqual(new object[] { 1, "A1", "Reseal", 0.0, true },
-                    new[] { "Year", "Unique Asset Id", "Treatment", "Cost", "Skip Prior Year" }.Select(h => shown[h]).ToArray());
+                var shown = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
+                Assert.AreEqual(new[] { "Year", "Unique Asset Id", "Treatment", "Skip Prior Year", "Cost" }, shown.Select(c => c.HeaderText).ToArray());
+                Assert.AreEqual(new object[] { 1, "A1", "Reseal", true, 0.0 }, shown.Select(c => grid.Rows[0].Cells[c.Index].Value).ToArray());
             }
             finally
             {
