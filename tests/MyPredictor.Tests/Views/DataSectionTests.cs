@@ -19,9 +19,11 @@ using Lorleno.Client.MyPredictor.Views.DataSection.DataScalingPage;
 using Lorleno.Client.MyPredictor.Views.DataSection.DataSourcingPage;
 using Lorleno.Client.MyPredictor.Views.DataSection.DataSourcingPage.DataProviders;
 using Lorleno.Client.MyPredictor.Views.DataSection.DataSourcingPage.DataProviders.Csv;
+using Lorleno.Client.MyPredictor.Views.DataSection.DataWizard;
 using Lorleno.Common;
 using Lorleno.Common.Component.DialogHelper;
 using Microsoft.Practices.CompositeUI;
+using MyPredictor.Tests.Engine;
 using NUnit.Framework;
 using static MyPredictor.Tests.Views.McdmTests;
 using KeyValuePair = Lorleno.Client.BusinessEntity.Interfaces.DataImportSettings.KeyValuePair;
@@ -126,6 +128,56 @@ namespace MyPredictor.Tests.Views
 
                 Assert.That(wizard.ChildSections.Select(s => s.SectionDesc.Name),
                     Is.EqualTo(new[] { "Step 1 - General Settings", "Step 2 - Choose Data Source", "Step 3 - Mapping", "Step 4 - Scaling" }));
+            }
+            finally
+            {
+                wizard.Close();
+            }
+        }
+
+        /// <summary>
+        /// Data Setup's "Import Data...", as its presenter opens the wizard: the dialog shows the first
+        /// step with the rows of the data's source, and the mapping step each service's name and
+        /// column (nested members of its rows), keeping a column chosen in the grid.
+        /// </summary>
+        [Test, Apartment(ApartmentState.STA)]
+        public void ImportDataWizard_ShowsTheSourceRows_AndEachServicesMappingToEdit()
+        {
+            var workItem = new WorkItem();
+            workItem.Services.AddNew<LicenseReader, ILicenseReader>();
+            var wizard = workItem.SmartParts.AddNew<DataWizard>();
+            try
+            {
+                wizard.LoadData(new DataWizardModel(new EnginePortfolio(1000).Simulation.Data));
+                var steps = wizard.ChildSections.ToList();
+                object shown = null;
+                var sourceRows = 0;
+                var services = new List<string>();
+                Answer(form =>
+                {
+                    try
+                    {
+                        shown = steps.SingleOrDefault(c => ((Control)c).Visible);
+                        sourceRows = all((Control)steps[0]).OfType<DevExpress.XtraGrid.GridControl>().Single().Rows.Count;
+
+                        // Step 2, the service mappings: each service's name and column, the column edited in the grid.
+                        all(form).OfType<Button>().Single(b => b.Text == "Next >").PerformClick();
+                        var grid = all((Control)steps[1]).OfType<DevExpress.XtraGrid.GridControl>().Single(g => g.Name == "gridControl2");
+                        int column(string header) => grid.Columns.Cast<DataGridViewColumn>().Single(c => c.Visible && c.HeaderText == header).Index;
+                        grid.Rows[1].Cells[column("Service Criteria")].Value = "Condition";
+                        services.AddRange(grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column("Name")].Value + " - " + r.Cells[column("Service Criteria")].Value));
+                        services.Add(((DataMappingPageDS)steps[1].SectionData).Services.Single(m => m.Condition.DisplayName == "Safety").Condition.Mapping);
+                    }
+                    finally
+                    {
+                        ((XtraDialogForm)form).ForceToClose();
+                    }
+                });
+                new ImportDataHelper(wizard).Show();
+
+                Assert.That(shown, Is.InstanceOf<DataSourcingPage>());
+                Assert.That(sourceRows, Is.GreaterThan(0));
+                Assert.That(services, Is.EqualTo(new[] { "Condition - Condition", "Safety - Condition", "Surface - ", "Condition" }));
             }
             finally
             {
