@@ -1,5 +1,6 @@
 // Stand-in for DevExpress.XtraEditors.RangeControl: a strip whose client draws the content, with two
-// thumbs the mouse drags over it; the client turns their normalized positions into the selected range.
+// thumbs the mouse drags over it; the client turns their normalized positions into the selected range and is told
+// of each change, a range set in code too.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -51,6 +52,7 @@ namespace DevExpress.XtraEditors
                 {
                     _normalizedMin = _client.GetNormalizedValue(value.Minimum);
                     _normalizedMax = _client.GetNormalizedValue(value.Maximum);
+                    _client.OnRangeChanged(value.Minimum, value.Maximum);
                 }
                 Invalidate();
             }

@@ -15,7 +15,8 @@ namespace DevExpress.XtraEditors
         public RepositoryItemSpinEdit Properties { get; }
         public IStyleController StyleController { get; set; }
 
-        /// <summary>The value; one set in code may lie outside the bounds (they hold the user's entries), which then take it in.</summary>
+        /// <summary>The value; one set in code may lie outside the bounds (they hold the user's entries), which then take it in.
+        /// Under an integer mask ("d") it is shown without decimals.</summary>
         public object EditValue
         {
             get => Value;
@@ -25,6 +26,7 @@ namespace DevExpress.XtraEditors
                 Minimum = System.Math.Min(Minimum, number);
                 Maximum = System.Math.Max(Maximum, number);
                 Value = number;
+                if (Properties.Mask.EditMask == "d") DecimalPlaces = 0;
             }
         }
 

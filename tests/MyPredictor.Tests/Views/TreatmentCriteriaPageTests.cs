@@ -103,9 +103,10 @@ namespace MyPredictor.Tests.Views
                 form.Show();
                 // States 0 to 3 of Condition ticked in the page's criteria grid: its range editor (Native Scale) stores their native range.
                 var grid = McdmTests.all(form).OfType<GridControl>().First(g => g.Columns.Contains("Score0"));
-                var row = grid.Rows.Cast<DataGridViewRow>().Single(r => "Condition".Equals(r.Cells["Name"].Value));
                 foreach (var state in new[] { "Score0", "Score1", "Score2", "Score3" })
                 {
+                    // Each tick refreshes the grid (the editor reports the range it was given), which renews its rows.
+                    var row = grid.Rows.Cast<DataGridViewRow>().Single(r => "Condition".Equals(r.Cells["Name"].Value));
                     grid.CurrentCell = row.Cells[state];
                     typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
                         .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, row.Index) });
