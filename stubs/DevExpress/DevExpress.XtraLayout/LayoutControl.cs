@@ -127,7 +127,7 @@ namespace DevExpress.XtraLayout
 
         /// <summary>
         /// Where an item's caption stands in its cell (the item less its padding): above the
-        /// control for TextLocation Top, else on its left, as wide as its TextSize or its text,
+        /// control for TextLocation Top, below it for Bottom, else on its left, as wide as its TextSize or its text,
         /// whichever is wider, and the distance to the control, within the cell.
         /// </summary>
         private Rectangle captionOf(BaseLayoutItem item, Rectangle cell)
@@ -135,6 +135,7 @@ namespace DevExpress.XtraLayout
             int height = captionHeight(item);
             if (height == 0) return new Rectangle(cell.Location, Size.Empty);
             if (item.TextLocation == Locations.Top) return new Rectangle(cell.X, cell.Y, cell.Width, height);
+            if (item.TextLocation == Locations.Bottom) return new Rectangle(cell.X, cell.Bottom - height, cell.Width, height);
             var width = System.Math.Max(item.TextSize.Width, TextRenderer.MeasureText(item.Text, item.AppearanceItemCaption.Font ?? Font).Width);
             return new Rectangle(cell.X, cell.Y, System.Math.Min(width + item.TextToControlDistance, cell.Width), cell.Height);
         }
@@ -159,6 +160,7 @@ namespace DevExpress.XtraLayout
                 var caption = captionOf(item, cell);
                 var bounds = item.TextLocation == Locations.Top
                     ? Rectangle.FromLTRB(cell.Left, caption.Bottom, cell.Right, cell.Bottom)
+                    : item.TextLocation == Locations.Bottom ? Rectangle.FromLTRB(cell.Left, cell.Top, cell.Right, cell.Bottom - caption.Height)
                     : Rectangle.FromLTRB(caption.Right, cell.Top, cell.Right, cell.Bottom);
                 // A label is never made lower than its text (into the item's padding).
                 if (item.Control is Label) bounds.Height = System.Math.Max(bounds.Height, item.Control.PreferredSize.Height);
@@ -193,9 +195,10 @@ namespace DevExpress.XtraLayout
                 }
                 var at = captionOf(item, cellOf(item, bounds));
                 var control = (item as LayoutControlItem)?.Control;
-                if (control != null && item.TextLocation != Locations.Top) at = Rectangle.FromLTRB(at.Left, control.Top, at.Right, control.Bottom);
+                bool stacked = item.TextLocation == Locations.Top || item.TextLocation == Locations.Bottom;
+                if (control != null && !stacked) at = Rectangle.FromLTRB(at.Left, control.Top, at.Right, control.Bottom);
                 TextRenderer.DrawText(e.Graphics, item.Text, caption.Font ?? Font, at, color,
-                    TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis | (item.TextLocation == Locations.Top ? TextFormatFlags.Default : TextFormatFlags.VerticalCenter));
+                    TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis | (stacked ? TextFormatFlags.Default : TextFormatFlags.VerticalCenter));
             }
         }
 

@@ -135,6 +135,8 @@ namespace MyPredictor.Tests.Views
             try
             {
                 var page = McdmTests.all(form).OfType<ComparativeAnalysisPage>().Single();
+                // The Planned Budget box fills its item's width; its caption stands below it (TextLocation Bottom).
+                Assert.That(McdmTests.all(page).OfType<DevExpress.XtraEditors.SpinEdit>().Single().Width, Is.GreaterThan(100));
                 var simulations = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(ComparativeAnalysisPage)
                     .GetField("gridViewAnalysis", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(page);
                 Assert.That(Enumerable.Range(0, simulations.RowCount).Select(simulations.GetRow), Is.EqualTo(root.SimulationList));
