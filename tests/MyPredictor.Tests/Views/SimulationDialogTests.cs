@@ -44,6 +44,8 @@ namespace MyPredictor.Tests.Views
         public void SetUp()
         {
             _portfolio = new EnginePortfolio(100);
+            // Named, as Simulation Setup lets no tab change leave an empty name.
+            _portfolio.Simulation.ShortDescription = "Base";
             _workItem = new WorkItem();
         }
 
@@ -78,7 +80,6 @@ namespace MyPredictor.Tests.Views
         private SimulationViewerPresenter simulationList()
         {
             // The names the dialogs list the choices by.
-            _portfolio.Simulation.ShortDescription = "Base";
             _portfolio.Simulation.Data.ShortDescription = "Assets";
             _portfolio.Simulation.Model.ShortDescription = "Model";
             _portfolio.Simulation.Strategy.ShortDescription = "Plan";
