@@ -68,6 +68,6 @@ namespace DevExpress.XtraLayout
         public Rectangle Bounds => new Rectangle(Location, Size);
 
         public void BeginInit() { }
-        public void EndInit() { }
+        public virtual void EndInit() { }
     }
 }

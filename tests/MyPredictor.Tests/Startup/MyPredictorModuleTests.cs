@@ -796,6 +796,7 @@ namespace MyPredictor.Tests.Startup
             Application.DoEvents();
 
             Assert.That(drawn, Is.EqualTo(((DegradationProfileRecord)row.DataBoundItem).GetMinimumLife()).And.Not.EqualTo(first));
+            Assert.That(layout.Items.Where(i => i.Name == "simpleLabelItem2").Select(c => c.Location.X + TextRenderer.MeasureText(c.Text, c.AppearanceItemCaption.Font).Width).Single(), Is.LessThanOrEqualTo(minimumLife.Location.X), "the caption ends at or left of its value");
         }
 
         /// <summary>Shows the section of a node of the portfolio tree at the tab named; returns the main view that shows it.</summary>
