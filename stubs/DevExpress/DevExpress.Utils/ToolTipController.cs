@@ -15,6 +15,7 @@ namespace DevExpress.Utils
         {
             _toolTip.Popup += onPopup;
             _toolTip.Draw += onDraw;
+            _toolTip.OwnerDraw = true;
         }
 
         public ToolTipController(IContainer container)
@@ -65,7 +66,6 @@ namespace DevExpress.Utils
                 return;
             }
             _shownInfoText = args.Info.Text;
-            _toolTip.OwnerDraw = CustomDraw != null;
             _toolTip.ToolTipTitle = asStored(args.Info.Title ?? string.Empty);
             var text = AllowHtmlText ? System.Text.RegularExpressions.Regex.Replace(infoText(args.Info) ?? string.Empty, "<[^>]+>", string.Empty) : infoText(args.Info);
             _toolTip.Show(asStored(text), control, point.X + 16, point.Y + 16, AutoPopDelay);
@@ -86,7 +86,7 @@ namespace DevExpress.Utils
             e.ToolTipSize = args.Size;
         }
 
-        /// <summary>Lets CustomDraw handlers paint the tool tip; unhandled, it is drawn as usual.</summary>
+        /// <summary>Lets CustomDraw handlers paint the tool tip; unhandled, it is drawn where Mono's theme draws it.</summary>
         private void onDraw(object sender, DrawToolTipEventArgs e)
         {
             var args = new ToolTipControllerCustomDrawEventArgs(new Drawing.GraphicsCache(e.Graphics), new ToolTipControllerShowEventArgs(_shownOn, _shownInfoText));
@@ -94,7 +94,16 @@ namespace DevExpress.Utils
             if (args.Handled) return;
             e.DrawBackground();
             e.DrawBorder();
-            e.DrawText();
+            // Mono's theme draws a title in its measured height, which cuts off a "_": here it has room below the line.
+            var title = _toolTip.ToolTipTitle;
+            var top = 1;
+            if (title.Length > 0)
+                using (var bold = new Font(e.Font, FontStyle.Bold))
+                {
+                    top = 16 + TextRenderer.MeasureText(title, bold).Height;
+                    TextRenderer.DrawText(e.Graphics, title, bold, new Rectangle(8, 8, e.Bounds.Width, top - 8), _toolTip.ForeColor, TextFormatFlags.HidePrefix);
+                }
+            TextRenderer.DrawText(e.Graphics, e.ToolTipText, e.Font, new Rectangle(title.Length > 0 ? 8 : 2, top, e.Bounds.Width, e.Bounds.Height), _toolTip.ForeColor, TextFormatFlags.HidePrefix);
         }
 
         /// <summary>Shows an object's tool tip at the pointer, over the active window.</summary>

@@ -63,6 +63,9 @@ namespace DevExpress.XtraEditors.Repository
             {
                 _borderStyle = value;
                 if (_owner != null) _owner.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.Fixed3D;
+                // Mono keeps a one-line box without border to its font height, cutting off a "_" and descenders;
+                // a multi-line box without wrapping keeps the height it is given.
+                if (_owner != null && value == BorderStyles.NoBorder && !_owner.Multiline) { _owner.Multiline = true; _owner.WordWrap = false; }
             }
         }
     

@@ -43,6 +43,14 @@ namespace DevExpress.XtraEditors
             set { _editValue = value; ShowEditValue(); }
         }
 
+        /// <summary>A borderless one-line editor (multi-line without wrapping, see RepositoryItemTextEdit.BorderStyle) is as high
+        /// as its text with room below the line, at the top of the room it is given, as Mono sizes a one-line box.</summary>
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            if (Multiline && !WordWrap && BorderStyle == BorderStyle.None) height = Math.Min(height, PreferredHeight + 3);
+            base.SetBoundsCore(x, y, width, height, specified);
+        }
+
         private void ShowEditValue()
         {
             var mask = Properties.Mask;
