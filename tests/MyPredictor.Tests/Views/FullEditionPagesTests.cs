@@ -10,7 +10,6 @@ using Lorleno.Client.MyPredictor.Data.Manager;
 using Lorleno.Client.MyPredictor.Views.DataSection.DataSourcingPage;
 using Lorleno.Client.MyPredictor.Views.DataSection.DataSourcingPage.DataProviders;
 using Lorleno.Client.MyPredictor.Views.DataSection.DataWizard;
-using Lorleno.Client.MyPredictor.Views.NavGroup.CustomizedTreeList;
 using Lorleno.Common.Component;
 using NUnit.Framework;
 using static MyPredictor.Tests.Views.McdmTests;
@@ -143,16 +142,10 @@ namespace MyPredictor.Tests.Startup
 
         private string _portfolio;
 
-        /// <summary>Opens the node's section in the main view on the page named.</summary>
-        private Control open(Microsoft.Practices.CompositeUI.WorkItem module, TreeListNode node, string page)
+        /// <summary>Opens the node's section in the main view on the tab named; returns that tab's page.</summary>
+        private Control open(Microsoft.Practices.CompositeUI.WorkItem module, TreeListNode node, string tab)
         {
-            var nav = module.Items.Select(i => i.Value).OfType<CustomizedTreeListPresenter>().Single();
-            nav.AskViewNode(nav.GetTreeNodeData(node));
-            Application.DoEvents();
-            var tabs = all((Control)_app.RootWorkItem.Workspaces[WorkspaceNames.MainDisplayWorkspace].ActiveSmartPart).OfType<XtraTabControl>().First();
-            tabs.SelectedTabPage = tabs.TabPages.Cast<XtraTabPage>().Single(p => p.Text == page);
-            Application.DoEvents();
-            return tabs.SelectedTabPage;
+            return all(page(module, node, tab)).OfType<XtraTabControl>().First().SelectedTabPage;
         }
 
         /// <summary>The main view's Save, once the edit has enabled it.</summary>
