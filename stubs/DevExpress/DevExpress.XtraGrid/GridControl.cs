@@ -172,8 +172,7 @@ namespace DevExpress.XtraGrid
         {
             base.OnCellFormatting(e);
             if (e.RowIndex < 0 || !(MainView is Views.Grid.GridView view)) return;
-            var gridColumn = Columns[e.ColumnIndex];
-            var column = view.Columns[string.IsNullOrEmpty(gridColumn.DataPropertyName) ? gridColumn.Name : gridColumn.DataPropertyName];
+            var column = viewColumn(e.ColumnIndex);
             if (column == null) return;
             var text = view.RaiseCustomColumnDisplayText(column, e.Value, Convert.ToString(e.Value));
             if (text != Convert.ToString(e.Value)) { e.Value = text; e.FormattingApplied = true; }
@@ -211,8 +210,7 @@ namespace DevExpress.XtraGrid
         {
             base.OnCellValueChanged(e);
             if (e.RowIndex < 0 || e.ColumnIndex < 0 || !(MainView is Views.Grid.GridView view)) return;
-            var gridColumn = Columns[e.ColumnIndex];
-            var column = view.Columns[string.IsNullOrEmpty(gridColumn.DataPropertyName) ? gridColumn.Name : gridColumn.DataPropertyName];
+            var column = viewColumn(e.ColumnIndex);
             view.RaiseCellValueChanged(new CellValueChangedEventArgs(e.RowIndex, column, Rows[e.RowIndex].Cells[e.ColumnIndex].Value));
         }
 
@@ -221,8 +219,7 @@ namespace DevExpress.XtraGrid
         {
             base.OnCellPainting(e);
             if (e.RowIndex < 0 || e.ColumnIndex < 0 || !(MainView is Views.Grid.GridView view)) return;
-            var gridColumn = Columns[e.ColumnIndex];
-            var column = view.Columns[string.IsNullOrEmpty(gridColumn.DataPropertyName) ? gridColumn.Name : gridColumn.DataPropertyName];
+            var column = viewColumn(e.ColumnIndex);
             var args = new RowCellCustomDrawEventArgs(new DevExpress.Utils.Drawing.GraphicsCache(e.Graphics), e.CellBounds, column?.AppearanceCell ?? new DevExpress.Utils.AppearanceObject(), e.RowIndex, column, e.Value, Convert.ToString(e.FormattedValue));
             e.PaintBackground(e.CellBounds, true);
             view.RaiseCustomDrawCell(args);
@@ -242,9 +239,9 @@ namespace DevExpress.XtraGrid
         {
             base.OnCellMouseClick(e);
             if (e.RowIndex < 0 || e.ColumnIndex < 0 || !(MainView is Views.Grid.GridView view)) return;
-            var gridColumn = Columns[e.ColumnIndex];
-            view.RaiseRowCellClick(new Views.Grid.RowCellClickEventArgs(e, e.RowIndex, view.Columns[string.IsNullOrEmpty(gridColumn.DataPropertyName) ? gridColumn.Name : gridColumn.DataPropertyName], Rows[e.RowIndex].Cells[e.ColumnIndex].Value));
-            if (view.Columns[string.IsNullOrEmpty(gridColumn.DataPropertyName) ? gridColumn.Name : gridColumn.DataPropertyName]?.ColumnEdit is DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit buttonEdit && buttonEdit.Buttons.Count > 0)
+            var column = viewColumn(e.ColumnIndex);
+            view.RaiseRowCellClick(new Views.Grid.RowCellClickEventArgs(e, e.RowIndex, column, Rows[e.RowIndex].Cells[e.ColumnIndex].Value));
+            if (column?.ColumnEdit is DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit buttonEdit && buttonEdit.Buttons.Count > 0)
                 buttonEdit.PerformClick(buttonEdit.Buttons[0]);
         }
 
@@ -290,8 +287,7 @@ namespace DevExpress.XtraGrid
         {
             base.OnCellContentClick(e);
             if (e.RowIndex < 0 || e.ColumnIndex < 0 || !(MainView is Views.Grid.GridView view)) return;
-            var gridColumn = Columns[e.ColumnIndex];
-            var column = view.Columns[string.IsNullOrEmpty(gridColumn.DataPropertyName) ? gridColumn.Name : gridColumn.DataPropertyName];
+            var column = viewColumn(e.ColumnIndex);
             view.RaiseCellValueChanging(new CellValueChangedEventArgs(e.RowIndex, column, Rows[e.RowIndex].Cells[e.ColumnIndex].Value));
         }
 
